@@ -1,0 +1,11 @@
+namespace AmplifyColor
+{
+	/// <summary>
+	/// Mobile is 0, so an unset quality is Mobile, not Standard.
+	/// </summary>
+	public enum Quality
+	{
+		Mobile,
+		Standard
+	}
+}

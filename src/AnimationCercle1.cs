@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; attaching it adds no behaviour beyond marking the object.
+/// </summary>
+public class AnimationCercle1 : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Adds no members; all behaviour comes from FContentPrefab.
+/// </summary>
+public class FChatPrefab : FContentPrefab {
+}

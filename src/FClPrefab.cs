@@ -1,0 +1,7 @@
+using IXVIRO.Custom;
+
+/// <summary>
+/// Empty panel type that only shares the FContentPrefab base.
+/// </summary>
+public class FClPrefab : FContentPrefab {
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using UnityEngine.Networking;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Holds button references and their label texts, assigned in the Inspector.
+/// </summary>
+public class FConnexionWebPrefab : FContentPrefab
+{
+    public Button[] buttons;
+
+    public Text[] textButtons;
+}

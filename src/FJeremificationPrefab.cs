@@ -1,0 +1,9 @@
+using FEngine;
+using UnityEngine;
+
+/// <summary>
+/// Adds no members; all behaviour comes from FContentPrefab.
+/// </summary>
+public class FJeremificationPrefab : FContentPrefab
+{
+}

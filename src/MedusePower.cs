@@ -1,0 +1,10 @@
+/// <summary>
+/// volMemoire is 0, so an unset power reads as volMemoire.
+/// </summary>
+public enum MedusePower
+{
+	volMemoire,
+	Xanatifier,
+	kill,
+	drainer
+}

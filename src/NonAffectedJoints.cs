@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[ System.Serializable ]
+public class NonAffectedJoints
+{
+	public Transform joint;
+	/// <summary>
+	/// How strongly this joint is affected.
+	/// </summary>
+	public float effect;
+}

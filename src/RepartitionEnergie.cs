@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class RepartitionEnergie
+{
+    public RepartitionEnergie()
+    {
+    }
+
+    public void Start() 
+    {
+    
+    }
+
+    public void VERIFRepartitionEnergie()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.Serialization;
+
+/// <summary>
+/// Plain class with no members, not a MonoBehaviour, so not attachable.
+/// </summary>
+public class SoundChannel
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// No members of its own; it adds nothing beyond MonoBehaviour.
+/// </summary>
+public class SuperscannAnimFond : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker component with no members; only its presence carries meaning.
+/// </summary>
+public class inhiBloc : MonoBehaviour {
+
+}

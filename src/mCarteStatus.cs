@@ -1,0 +1,9 @@
+/// <summary>
+/// nothing is last (2), so default(mCarteStatus) is selected.
+/// </summary>
+public enum mCarteStatus
+{
+	selected,
+	tower,
+	nothing
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// notUnlocked is 0 and the default. hasUnlock is 2.
+/// </summary>
+public enum unlockingState
+{
+	notUnlocked,
+	isUnlocking,
+	hasUnlock
+}
