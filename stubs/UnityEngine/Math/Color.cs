@@ -1,0 +1,45 @@
+// Stand-in for Unity's engine: UnityEngine.Color (linear RGBA floats).
+using System;
+
+namespace UnityEngine
+{
+	[Serializable]
+	public struct Color : IEquatable<Color>
+	{
+		public float r, g, b, a;
+
+		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+		public Color(float r, float g, float b) : this(r, g, b, 1f) { }
+
+		public static Color white => new Color(1f, 1f, 1f, 1f);
+		public static Color black => new Color(0f, 0f, 0f, 1f);
+		public static Color red => new Color(1f, 0f, 0f, 1f);
+		public static Color green => new Color(0f, 1f, 0f, 1f);
+		public static Color blue => new Color(0f, 0f, 1f, 1f);
+		public static Color yellow => new Color(1f, 0.921568632f, 0.0156862754f, 1f);
+		public static Color cyan => new Color(0f, 1f, 1f, 1f);
+		public static Color magenta => new Color(1f, 0f, 1f, 1f);
+		public static Color grey => new Color(0.5f, 0.5f, 0.5f, 1f);
+		public static Color gray => grey;
+		public static Color clear => new Color(0f, 0f, 0f, 0f);
+
+		public static Color Lerp(Color x, Color y, float t) => LerpUnclamped(x, y, Mathf.Clamp01(t));
+		public static Color LerpUnclamped(Color x, Color y, float t) =>
+			new Color(x.r + (y.r - x.r) * t, x.g + (y.g - x.g) * t, x.b + (y.b - x.b) * t, x.a + (y.a - x.a) * t);
+
+		public static Color operator +(Color x, Color y) => new Color(x.r + y.r, x.g + y.g, x.b + y.b, x.a + y.a);
+		public static Color operator -(Color x, Color y) => new Color(x.r - y.r, x.g - y.g, x.b - y.b, x.a - y.a);
+		public static Color operator *(Color x, Color y) => new Color(x.r * y.r, x.g * y.g, x.b * y.b, x.a * y.a);
+		public static Color operator *(Color x, float d) => new Color(x.r * d, x.g * d, x.b * d, x.a * d);
+		public static bool operator ==(Color x, Color y) => (Vector4)x == (Vector4)y;
+		public static bool operator !=(Color x, Color y) => !(x == y);
+
+		public static implicit operator Vector4(Color c) => new Vector4(c.r, c.g, c.b, c.a);
+		public static implicit operator Color(Vector4 v) => new Color(v.x, v.y, v.z, v.w);
+
+		public bool Equals(Color o) => r == o.r && g == o.g && b == o.b && a == o.a;
+		public override bool Equals(object o) => o is Color c && Equals(c);
+		public override int GetHashCode() => HashCode.Combine(r, g, b, a);
+		public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
+	}
+}
