@@ -46,7 +46,7 @@ namespace UnityEngine
 			set => this = Euler(value);
 		}
 
-		static float Deg(float rad) { float d = rad * Mathf.Rad2Deg % 360f; return d < 0f ? d + 360f : d; }
+		static float Deg(float rad) { float d = rad * Mathf.Rad2Deg % 360f; return d < 0f ? d + 360f : d + 0f; }
 
 		public static Quaternion Inverse(Quaternion q)
 		{
