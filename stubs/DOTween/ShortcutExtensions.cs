@@ -128,8 +128,10 @@ namespace DG.Tweening
 		public static Tweener DOOffset(this Material target, Vector2 endValue, string property, float duration) =>
 			DOTween.To(target, () => target.GetTextureOffset(property), x => target.SetTextureOffset(property, x), endValue, duration);
 
+		// a texture's tiling is the xy of its "<name>_ST" vector, (1, 1) until set
 		public static Tweener DOTiling(this Material target, Vector2 endValue, string property, float duration) =>
-			DOTween.To(target, () => target.GetTextureScale(property), x => target.SetTextureScale(property, x), endValue, duration);
+			DOTween.To(target, () => target.HasProperty(property + "_ST") ? (Vector2)target.GetVector(property + "_ST") : Vector2.one,
+				x => target.SetTextureScale(property, x), endValue, duration);
 
 		public static int DOKill(this Material target, bool complete = false) => DOTween.Kill(target, complete);
 
