@@ -49,7 +49,7 @@ namespace UnityEngine
 
 		public Color color { get => GetColor("_Color", Color.white); set => SetColor("_Color", value); }
 		public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
-		public Vector2 mainTextureScale { get => GetVector("_MainTex_ST", new Vector4(1f, 1f, 0f, 0f)); set => SetTextureScale("_MainTex", value); }
+		public Vector2 mainTextureScale { get => GetTextureScale("_MainTex"); set => SetTextureScale("_MainTex", value); }
 		public Vector2 mainTextureOffset { get => GetTextureOffset("_MainTex"); set => SetTextureOffset("_MainTex", value); }
 
 		public void SetFloat(string name, float value) => floats[name] = value;
@@ -77,6 +77,7 @@ namespace UnityEngine
 			Vector4 st = GetVector(name + "_ST", new Vector4(1f, 1f, 0f, 0f));
 			vectors[name + "_ST"] = new Vector4(value.x, value.y, st.z, st.w);
 		}
+		public Vector2 GetTextureScale(string name) => GetVector(name + "_ST", new Vector4(1f, 1f, 0f, 0f));
 
 		public void EnableKeyword(string keyword) => keywords.Add(keyword);
 		public void DisableKeyword(string keyword) => keywords.Remove(keyword);
