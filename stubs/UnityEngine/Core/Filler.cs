@@ -52,8 +52,15 @@ namespace UnityEngine
 					if (p != null)
 						f.SetValue(c, p);
 				}
+				else if (PlainSerializable(t))
+					f.SetValue(c, Activator.CreateInstance(t));
 			}
 		}
+
+		// a [Serializable] class of the game's: Unity's serializer never leaves such a field null
+		static bool PlainSerializable(Type t) =>
+			t.IsClass && t.IsSerializable && !t.IsAbstract && !t.ContainsGenericParameters && !typeof(Delegate).IsAssignableFrom(t)
+			&& t.Assembly != typeof(object).Assembly && t.Namespace?.StartsWith("System") != true && t.GetConstructor(Type.EmptyTypes) != null;
 
 		// a concrete type for an abstract field type (Renderer, Graphic...), searched in the loaded assemblies
 		internal static Type Concrete(Type t)

@@ -72,8 +72,8 @@ namespace UnityEngine
 		{
 			if (!lenient || destroyed || type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type))
 				return null;
-			var c = AddComponent(type);
-			Filler.FillLenient(c);
+			Component c = null;
+			Host.Suspended(this, () => Filler.FillLenient(c = AddComponent(type)));
 			return c;
 		}
 

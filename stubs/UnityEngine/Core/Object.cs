@@ -66,7 +66,13 @@ namespace UnityEngine
 
 		public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
 		public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
-		public static Object[] FindObjectsOfType(Type type) => Scenes.LiveComponents(type, false).Cast<Object>().ToArray();
+		public static Object[] FindObjectsOfType(Type type)
+		{
+			var found = Scenes.LiveComponents(type, false).ToArray();
+			var array = Array.CreateInstance(type, found.Length);
+			Array.Copy(found, array, found.Length);
+			return (Object[])array;
+		}
 		public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
 	}
 }

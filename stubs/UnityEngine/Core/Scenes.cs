@@ -151,6 +151,7 @@ namespace UnityEngine
 			int previous = activeHandle;
 			activeHandle = data.handle;
 			var builder = builders.FirstOrDefault(b => b.name == name).builder;
+			int firstNew = objects.Count;
 			buildDepth++;
 			try
 			{
@@ -171,6 +172,8 @@ namespace UnityEngine
 				activeHandle = previous;
 			foreach (var root in Roots(data.handle))
 				Lifecycle.Refresh(root);
+			foreach (var g in objects.Skip(firstNew).ToArray())
+				Lifecycle.Refresh(g);
 			Debug.Log("[scene] " + name + " loaded");
 			try
 			{
