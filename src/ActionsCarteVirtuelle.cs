@@ -1,12 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Core.Enums;
-using DG.Tweening.Plugins;
-using DG.Tweening.Plugins.Core;
-using DG.Tweening.Plugins.Core.PathCore;
-using DG.Tweening.Plugins.Options;
 using UnityEngine;
 using UnityStandardAssets.ImageEffects;
 

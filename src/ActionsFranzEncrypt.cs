@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using UnityEngine.UI;
-using SafeCoroutine;
 
 /// <summary>
 /// Actions pour la fenetre FranzEncrypt

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SWS;
 using UnityEngine;
 
 public class ActionsOvervehicule : ActionsF

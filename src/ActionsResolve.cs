@@ -1,4 +1,3 @@
-using MoreMountains.NiceVibrations;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;

@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using System;
-using UnityThreading;
-using PathologicalGames;
-using SimpleJSON;
 
 
 

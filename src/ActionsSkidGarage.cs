@@ -1,5 +1,4 @@
 using UnityEngine;
-using SafeCoroutine;
 using DG.Tweening;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Lean.Touch;
 using UnityEngine;
 
 public partial class ActionsTransition : ActionsF

@@ -1,8 +1,6 @@
-using AlmostEngine.SoundBank;
 using DG.Tweening;
 using SoundManager;
 using UnityEngine;
-using UnityEngine.Video;
 
 public partial class ActionsTransition : ActionsF
 {

@@ -6,8 +6,6 @@ using static VirtualBuild;
 using static VarG;
 using static Territoire;
 using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 
 public class ActionsVirtualBuilder : ActionsF
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DG.Tweening;
-using MoreMountains.NiceVibrations;
 using UnityEngine;
 using UnityEngine.UI;
 

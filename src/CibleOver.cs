@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using SafeCoroutine;
 
 public class CibleOver : MonoBehaviour {
 

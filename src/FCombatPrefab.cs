@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Pathfinding.Ionic.Zip;
 
 /// <summary>
 /// Battle panel: builds one fight's scene, zone and camera pivot, toggles its timers, and ends it

@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.Networking;
 using UnityEngine.EventSystems;
 
 public class FConsoleCodePrefab : FContentPrefab

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DarkTonic.MasterAudio;
 using UnityEngine.UI;
 using DG.Tweening;
 

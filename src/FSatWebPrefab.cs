@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using I2.Loc;
-using DarkTonic.MasterAudio;
 
 /// <summary>
 /// Web console window. Every button plays the same click sound before calling the controller.

@@ -1,6 +1,5 @@
 using DG.Tweening;
 using MENU;
-using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using XaNa_Console;

@@ -1,7 +1,5 @@
 using DG.Tweening;
 using MENU;
-using Photon.Pun;
-using Photon.Realtime;
 using UnityEngine;
 using UnityEngine.UI;
 

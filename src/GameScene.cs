@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 using Pathfinding;
-using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine.UI;
 using UnityStandardAssets.ImageEffects;
 using DG.Tweening;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Edelweiss.DecalSystem;
 using DG.Tweening;
 using Edelweiss.Coroutine;
 public class GaugeVirtualObject : MonoBehaviour

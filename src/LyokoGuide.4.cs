@@ -4,7 +4,6 @@ using System.Linq;
 using DG.Tweening;
 using Pathfinding.RVO;
 using UnityEngine;
-using UnityEngine.AI;
 
 public partial class LyokoGuide : LyokoElement
 {

@@ -3,8 +3,6 @@ using Pathfinding.RVO;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.AI;
-using UnityEngine.Experimental.Rendering;
 using UnityEngine.Rendering;
 
 public partial class LyokoGuide : LyokoElement

@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using Pathfinding;
 using Pathfinding.RVO;
 using Pathfinding.Examples;
-using UnityStandardAssets.Cameras;
 
 //Script placé sur chaque guide Lyoko ou Xana, contenant leurs actions et variables
 

@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using RalvoTraOld;
 using firstPersonGame;
 using System.Linq;
-using UnityEngine.SocialPlatforms;
 using Object = UnityEngine.Object;
 
 public partial class LyokoGuide : LyokoElement

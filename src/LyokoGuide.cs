@@ -9,7 +9,6 @@ using DG.Tweening;
 using Pathfinding;
 using Pathfinding.RVO;
 
-using SafeCoroutine;
 
 public partial class LyokoGuide : LyokoElement
 {

@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using CI.QuickSave;
-using CI.QuickSave.Core.Serialisers;
-using CI.QuickSave.Core.Storage;
-using CI.QuickSave.Core.Settings;
 
 /// <summary>
 /// Static mission state shared by every caller; each configuration method overwrites all step and

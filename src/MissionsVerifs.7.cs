@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lean.Touch;
 using MissPixel;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Assertions;
 
 public partial class MissionsVerifs {
     /// <summary>

@@ -3,7 +3,6 @@ using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using MEC;
 
 public class MondeVirtuel : VirtualBuild
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Serialization;
 
 /// <summary>
 /// Plain class with no members, not a MonoBehaviour, so not attachable.

@@ -1,6 +1,4 @@
 using UnityEngine;
-using RootMotion.FinalIK;
-using RootMotion.Demos;
 
 public class StartOptions : MonoBehaviour 
 {
