@@ -1,28 +1,32 @@
 // Stand-in for Unity's engine: renderers, mesh filter, text mesh, light and reflection probe (settings holders;
-// nothing is drawn). Renderer.material gives this renderer its own copy of the shared material, as Unity does.
+// nothing is drawn). Renderer.material / MeshFilter.mesh give this component its own copy of the shared one, as Unity does.
 namespace UnityEngine
 {
 	public class Renderer : Component
 	{
 		Material shared;
-		bool instanced;
+		int instancedFor;   // id of the renderer that owns `shared` as its own copy (a clone makes its own)
 		bool _enabled = true;
 
 		// scene data is absent: a renderer without a material shows a blank one
 		public Material sharedMaterial
 		{
 			get => shared ??= new Material(Shader.Find("Standard")) { name = "Default-Material" };
-			set { shared = value; instanced = false; }
+			set { shared = value; instancedFor = 0; }
 		}
 
 		public Material material
 		{
 			get
 			{
-				if (!instanced) { shared = new Material(sharedMaterial) { name = sharedMaterial.name + " (Instance)" }; instanced = true; }
+				if (instancedFor != GetInstanceID())
+				{
+					shared = new Material(sharedMaterial) { name = sharedMaterial.name + " (Instance)" };
+					instancedFor = GetInstanceID();
+				}
 				return shared;
 			}
-			set { shared = value; instanced = true; }
+			set { shared = value; instancedFor = GetInstanceID(); }
 		}
 
 		public bool enabled { get => _enabled; set => _enabled = value; }
@@ -45,33 +49,27 @@ namespace UnityEngine
 
 	public class LineRenderer : Renderer
 	{
-		Vector3[] positions = new Vector3[2];
+		readonly Vector3[] positions = new Vector3[2];
 
 		public Color startColor { get; set; } = Color.white;
 		public Color endColor { get; set; } = Color.white;
-		public int positionCount
-		{
-			get => positions.Length;
-			set => System.Array.Resize(ref positions, value);
-		}
 		public void SetPosition(int index, Vector3 position) => positions[index] = position;
-		public Vector3 GetPosition(int index) => positions[index];
 	}
 
 	public class MeshFilter : Component
 	{
 		Mesh shared;
-		bool instanced;
+		int instancedFor;
 
-		public Mesh sharedMesh { get => shared; set { shared = value; instanced = false; } }
+		public Mesh sharedMesh { get => shared; set { shared = value; instancedFor = 0; } }
 		public Mesh mesh
 		{
 			get
 			{
-				if (!instanced && shared != null) { shared = (Mesh)shared.CloneAsset(); instanced = true; }
-				return shared ??= new Mesh();
+				if (instancedFor != GetInstanceID()) { shared = shared != null ? (Mesh)shared.CloneAsset() : new Mesh(); instancedFor = GetInstanceID(); }
+				return shared;
 			}
-			set { shared = value; instanced = true; }
+			set { shared = value; instancedFor = GetInstanceID(); }
 		}
 	}
 
@@ -83,7 +81,6 @@ namespace UnityEngine
 	public class Light : Behaviour
 	{
 		public Color color { get; set; } = Color.white;
-		public float intensity { get; set; } = 1f;
 	}
 
 	public class ReflectionProbe : Behaviour { }

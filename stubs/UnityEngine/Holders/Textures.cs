@@ -29,7 +29,6 @@ namespace UnityEngine
 		}
 
 		public Color GetPixel(int x, int y) => Pixels()[Math.Clamp(y, 0, h - 1) * w + Math.Clamp(x, 0, w - 1)];
-		public void SetPixel(int x, int y, Color color) => Pixels()[Math.Clamp(y, 0, h - 1) * w + Math.Clamp(x, 0, w - 1)] = color;
 
 		internal override Object CloneAsset()
 		{

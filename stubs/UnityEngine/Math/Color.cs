@@ -20,10 +20,7 @@ namespace UnityEngine
 		public static Color cyan => new Color(0f, 1f, 1f, 1f);
 		public static Color magenta => new Color(1f, 0f, 1f, 1f);
 		public static Color grey => new Color(0.5f, 0.5f, 0.5f, 1f);
-		public static Color gray => grey;
-		public static Color clear => new Color(0f, 0f, 0f, 0f);
 
-		public static Color Lerp(Color x, Color y, float t) => LerpUnclamped(x, y, Mathf.Clamp01(t));
 		public static Color LerpUnclamped(Color x, Color y, float t) =>
 			new Color(x.r + (y.r - x.r) * t, x.g + (y.g - x.g) * t, x.b + (y.b - x.b) * t, x.a + (y.a - x.a) * t);
 

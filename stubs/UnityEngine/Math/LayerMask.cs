@@ -21,8 +21,6 @@ namespace UnityEngine
 		public static implicit operator int(LayerMask m) => m.mask;
 		public static implicit operator LayerMask(int i) => new LayerMask { mask = i };
 
-		public static string LayerToName(int layer) => layer >= 0 && layer < 32 ? names[layer] ?? "" : "";
-
 		public static int NameToLayer(string layerName)
 		{
 			if (string.IsNullOrEmpty(layerName)) return -1;

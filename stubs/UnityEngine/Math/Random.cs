@@ -11,10 +11,5 @@ namespace UnityEngine
 		public static int Range(int min, int max) => max > min ? rng.Next(min, max) : min;
 		public static float Range(float min, float max) => min + (float)rng.NextDouble() * (max - min);
 		public static float value => (float)rng.NextDouble();
-
-		public static Vector2 insideUnitCircle
-		{
-			get { float a = Range(0f, 2f * Mathf.PI), r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); }
-		}
 	}
 }

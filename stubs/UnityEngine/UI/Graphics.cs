@@ -81,7 +81,6 @@ namespace UnityEngine.UI
 	public class Shadow : BaseMeshEffect
 	{
 		public Color effectColor { get; set; } = new Color(0f, 0f, 0f, 0.5f);
-		public Vector2 effectDistance { get; set; } = new Vector2(1f, -1f);
 	}
 
 	public class Outline : Shadow { }
@@ -94,7 +93,6 @@ namespace UnityEngine.UI
 		readonly List<int> indices = new List<int>();
 
 		public int currentVertCount => vertices.Count;
-		public int currentIndexCount => indices.Count;
 
 		public void Clear() { vertices.Clear(); indices.Clear(); }
 

@@ -12,13 +12,12 @@ namespace UnityEngine.UI
 		public Color pressedColor { get; set; }
 		public Color disabledColor { get; set; }
 		public float colorMultiplier { get; set; }
-		public float fadeDuration { get; set; }
 
 		public static ColorBlock defaultColorBlock => new ColorBlock
 		{
 			normalColor = new Color32(255, 255, 255, 255), highlightedColor = new Color32(245, 245, 245, 255),
 			pressedColor = new Color32(200, 200, 200, 255), disabledColor = new Color32(200, 200, 200, 128),
-			colorMultiplier = 1f, fadeDuration = 0.1f
+			colorMultiplier = 1f
 		};
 	}
 
@@ -26,7 +25,6 @@ namespace UnityEngine.UI
 	{
 		public Sprite highlightedSprite { get; set; }
 		public Sprite pressedSprite { get; set; }
-		public Sprite disabledSprite { get; set; }
 	}
 
 	[RequireComponent(typeof(RectTransform))]
@@ -77,16 +75,14 @@ namespace UnityEngine.UI
 
 		public float minValue { get; set; }
 		public float maxValue { get; set; } = 1f;
-		public bool wholeNumbers { get; set; }
 		public SliderEvent onValueChanged { get; set; } = new SliderEvent();
 
 		public float value
 		{
-			get => wholeNumbers ? Mathf.Round(m_Value) : m_Value;
+			get => m_Value;
 			set
 			{
 				float v = Mathf.Clamp(value, minValue, maxValue);
-				if (wholeNumbers) v = Mathf.Round(v);
 				if (m_Value == v) return;
 				m_Value = v;
 				onValueChanged.Invoke(v);
@@ -113,7 +109,6 @@ namespace UnityEngine.UI
 			get => position;
 			set { if (position == value) return; position = value; onValueChanged.Invoke(value); }
 		}
-		public float horizontalNormalizedPosition { get => position.x; set => normalizedPosition = new Vector2(value, position.y); }
 		public float verticalNormalizedPosition { get => position.y; set => normalizedPosition = new Vector2(position.x, value); }
 
 		// layout is not computed (nothing is drawn)
@@ -135,7 +130,6 @@ namespace UnityEngine.UI
 
 		public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
 		public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
-		public int characterLimit { get; set; }
 		public bool readOnly { get; set; }
 		public int caretPosition { get; set; }
 
@@ -145,7 +139,6 @@ namespace UnityEngine.UI
 			set
 			{
 				value ??= "";
-				if (characterLimit > 0 && value.Length > characterLimit) value = value.Substring(0, characterLimit);
 				if (m_Text == value) return;
 				m_Text = value;
 				if (caretPosition > m_Text.Length) caretPosition = m_Text.Length;
