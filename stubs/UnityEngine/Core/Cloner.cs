@@ -47,7 +47,7 @@ namespace UnityEngine
 					t.position = position.Value;
 					t.rotation = rotation.Value;
 				}
-				else if (parent != null && worldSpace)
+				else if (parent == null || worldSpace)
 				{
 					t.position = source.transform.position;
 					t.rotation = source.transform.rotation;
@@ -113,13 +113,11 @@ namespace UnityEngine
 				var v = Copy(f.GetValue(from), map, 0);
 				if (v != NotCopied)
 					f.SetValue(to, v);
-				else if (mine)
-					f.SetValue(to, f.GetValue(from));
 			}
 		}
 
 		// a serialized value: engine objects remapped, collections and plain serializable classes copied;
-		// NotCopied for what Unity does not serialize (dictionaries...)
+		// NotCopied for what Unity does not serialize (dictionaries, delegates...): the copy keeps its own
 		static object Copy(object v, Dictionary<object, object> map, int depth)
 		{
 			if (v == null || v is string || v.GetType().IsPrimitive || v.GetType().IsEnum)

@@ -23,14 +23,15 @@ namespace UnityEngine
 		public int GetInstanceID() => instanceId;
 
 		public override string ToString() => name + " (" + GetType().FullName + ")";
-		public override bool Equals(object o) => o is Object other ? this == other : o == null && destroyed;
+		public override bool Equals(object o) => (o == null || o is Object) && this == (Object)o;
 		public override int GetHashCode() => instanceId;
 
 		static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed;
 
+		// as Unity: a destroyed object equals null; two objects are equal only if they are the same object
 		public static bool operator ==(Object a, Object b)
 		{
-			if (IsNull(a) || IsNull(b))
+			if (ReferenceEquals(a, null) || ReferenceEquals(b, null))
 				return IsNull(a) && IsNull(b);
 			return ReferenceEquals(a, b);
 		}

@@ -49,7 +49,7 @@ namespace UnityEngine
 				return prefab;
 			var segment = path.Split('/').Last();
 			var script = Script(segment) ?? Script(Strip(segment, "_Prefab")) ?? Script(Strip(segment, "Prefab"))
-				?? (path.StartsWith("FX/Fx_", StringComparison.OrdinalIgnoreCase) ? Script("Fx_Vmap") : null);
+				?? (path.StartsWith("FX/Fx_", StringComparison.Ordinal) ? Script("Fx_Vmap") : null);
 			Scenes.assetDepth++;
 			try
 			{
