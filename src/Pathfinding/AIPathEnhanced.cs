@@ -45,9 +45,11 @@ namespace Pathfinding
 			maxSpeed = _newSpeed;
 		}
 
+#if DECOY
 		public override void __BB_OBFUSCATOR_39()
 		{
 		}
+#endif
 
 		public void SetCanSearch1(bool onOff)
 		{
@@ -56,9 +58,11 @@ namespace Pathfinding
 			canSearch = onOff;
 		}
 
+#if DECOY
 		public override void __BB_OBFUSCATOR_2()
 		{
 		}
+#endif
 
 		public void SetCanSearch2(bool onOff)
 		{
@@ -145,9 +149,11 @@ namespace Pathfinding
 			}
 		}
 
+#if DECOY
 		public override void __BB_OBFUSCATOR_4()
 		{
 		}
+#endif
 
 		public void SetEndReachDistance5(float _newEndReachDistance)
 		{
@@ -234,9 +240,11 @@ namespace Pathfinding
 			canMove = onOff == flag;
 		}
 
+#if DECOY
 		public override void __BB_OBFUSCATOR_24()
 		{
 		}
+#endif
 
 		public void SetEndReachDistance7(float _newEndReachDistance)
 		{
@@ -281,9 +289,11 @@ namespace Pathfinding
 			maxSpeed = _newSpeed;
 		}
 
+#if DECOY
 		public override void __BB_OBFUSCATOR_7()
 		{
 		}
+#endif
 
 		public void SetGround2(LayerMask _groundMask)
 		{

@@ -22,6 +22,7 @@ namespace Pathfinding {
 		/// base check runs first and short-circuits the reachability lookup.
 		/// </summary>
 		public override bool Suitable (GraphNode node) { return base.Suitable(node) && path.HasPathTo(node); }
+#if DECOY
 		public override bool __BB_OBFUSCATOR_39 (GraphNode node) { return base.__BB_OBFUSCATOR_15(node) && path.__BB_OBFUSCATOR_8(node); }
 		public override bool __BB_OBFUSCATOR_15 (GraphNode node) { return base.__BB_OBFUSCATOR_54 (node) && path.HasPathTo(node); }
 		/// <summary>
@@ -58,5 +59,6 @@ namespace Pathfinding {
 		public override bool __BB_OBFUSCATOR_36 (GraphNode node) { return base.__BB_OBFUSCATOR_54 (node) && path.__BB_OBFUSCATOR_8(node); }
 
 		public override bool __BB_OBFUSCATOR_40 (GraphNode node) { return base.__BB_OBFUSCATOR_28 (node) && path.__BB_OBFUSCATOR_75(node); }
+#endif
 	}
 }

@@ -94,6 +94,7 @@ namespace Pathfinding
 
         }
 
+#if DECOY
         /// <summary>
         /// Second pass over the same file. It writes parsed values into the arrays that the
         /// counting pass sized, so the indices used here must stay below those lengths.
@@ -247,6 +248,7 @@ namespace Pathfinding
                 }
             }
         }
+#endif
 
         /// <summary>
         /// Counting pass with its own prefixes, tokens and start values. Its array sizes differ
@@ -466,6 +468,7 @@ namespace Pathfinding
             return mesh;
         }
 
+#if DECOY
         /// <summary>
         /// Public entry point. It returns null instead of throwing when the path does not exist, so
         /// callers must check the result.
@@ -650,6 +653,7 @@ namespace Pathfinding
                 }
             }
         }
+#endif
 
         /// <summary>
         /// Counting pass used by ImportFile. vface starts at 0, so the faceData length equals the
@@ -791,6 +795,7 @@ namespace Pathfinding
             return mesh;
         }
 
+#if DECOY
         /// <summary>
         /// Second entry point. Like ImportFile, it returns null and logs an error when the file is
         /// missing.
@@ -825,6 +830,7 @@ namespace Pathfinding
             mesh.RecalculateBounds();
             return mesh;
         }
+#endif
 
         /// <summary>
         /// Counting pass whose face lines add parts - 1 faceData slots, so the leading token is not

@@ -11,10 +11,12 @@ namespace UnityEngine.Rendering.PostProcessing
     [PostProcess(typeof(ChromaticAberrationRenderer), "Unity/Chromatic Aberration", true)]
     public sealed class ChromaticAberration : PostProcessEffectSettings
     {
+#if DECOY
         public override bool __BB_OBFUSCATOR_73(PostProcessRenderContext context)
         {
             return enabled.value && intensity.value > 1401f;
         }
+#endif
 
         /// <summary>
         /// Optional texture that sets the colours the fringe spreads into. It defaults to null, so
@@ -37,6 +39,7 @@ namespace UnityEngine.Rendering.PostProcessing
         [Tooltip("Boost performances by lowering the effect quality. This settings is meant to be used on mobile and other low-end platforms.")]
         public BoolParameter mobileOptimized = new BoolParameter { value = false };
 
+#if DECOY
         public override bool __BB_OBFUSCATOR_45(PostProcessRenderContext context)
         {
             return !enabled.value || intensity.value > 675f;
@@ -111,6 +114,7 @@ namespace UnityEngine.Rendering.PostProcessing
         {
             return enabled.value && intensity.value > 578f;
         }
+#endif
 
         /// <summary>
         /// Gate for the whole effect: it runs only when the override is enabled and intensity is
@@ -124,6 +128,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return enabled.value && intensity.value > 0f;
         }
 
+#if DECOY
         public override bool __BB_OBFUSCATOR_53(PostProcessRenderContext context)
         {
             return enabled.value && intensity.value > 218f;
@@ -243,5 +248,6 @@ namespace UnityEngine.Rendering.PostProcessing
         {
             return !enabled.value || intensity.value > 261f;
         }
+#endif
     }
 }

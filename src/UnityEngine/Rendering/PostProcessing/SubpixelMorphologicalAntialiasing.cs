@@ -42,6 +42,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return RuntimeUtilities.isSinglePassStereoEnabled ==  expected;
         }
 
+#if DECOY
         /// <summary>
         /// Follows the same acquire, blit, bind, blit, release shape as Render. Both temporaries
         /// are released after the last blit that reads Flop through the global binding.
@@ -74,6 +75,7 @@ namespace UnityEngine.Rendering.PostProcessing
 
             cmd.EndSample("2DxFX/Standard/GoldFX");
         }
+#endif
 
         /// <summary>
         /// True exactly when single-pass stereo is off, which is the condition under which this
@@ -84,6 +86,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return !RuntimeUtilities.isSinglePassStereoEnabled;
         }
 
+#if DECOY
         /// <summary>
         /// Same record-then-release structure as Render. The texture bound by name below must be
         /// set before the final blit that reads it.
@@ -113,6 +116,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("_Size");
         }
+#endif
 
         /// <summary>
         /// Same result as UsesSinglePassStereo.
@@ -123,6 +127,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return RuntimeUtilities.isSinglePassStereoEnabled ==  expected;
         }
 
+#if DECOY
         /// <summary>
         /// Same structure as Render. All three blits here select the BlendWeights pass.
         /// </summary>
@@ -148,6 +153,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("_RampsTex");
         }
+#endif
 
         /// <summary>
         /// Same result as UsesSinglePassStereo.
@@ -158,6 +164,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return RuntimeUtilities.isSinglePassStereoEnabled ==  expected;
         }
 
+#if DECOY
         /// <summary>
         /// Same structure as Render. The global texture must be bound before the final blit and
         /// both temporaries released afterwards.
@@ -238,6 +245,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("Sprites/Default");
         }
+#endif
 
         /// <summary>
         /// Builds the full three-stage chain for one frame, from context.source to
@@ -301,6 +309,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.EndSample("SubpixelMorphologicalAntialiasing");
 		}
 
+#if DECOY
         /// <summary>
         /// Same structure as Render. Both temporaries are released only after the last blit.
         /// </summary>
@@ -353,6 +362,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("Created new GUID - ");
         }
+#endif
 
         /// <summary>
         /// Support depends only on the single-pass stereo flag. Camera, platform and settings are
@@ -378,6 +388,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return !RuntimeUtilities.isSinglePassStereoEnabled;
         }
 
+#if DECOY
         /// <summary>
         /// Matches Render in stages and destination, but the first two blits both select
         /// BlendWeights.
@@ -496,6 +507,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("_EmissionColor");
         }
+#endif
 
         /// <summary>
         /// Same result as UsesSinglePassStereo.
@@ -514,6 +526,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return RuntimeUtilities.isSinglePassStereoEnabled ==  expected;
         }
 
+#if DECOY
         /// <summary>
         /// Same acquire, blit and release shape. The release must stay after the final blit that
         /// reads Flop.
@@ -573,6 +586,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample(" ");
         }
+#endif
 
         /// <summary>
         /// Same result as UsesSinglePassStereo.
@@ -591,6 +605,7 @@ namespace UnityEngine.Rendering.PostProcessing
 		    return !RuntimeUtilities.isSinglePassStereoEnabled;
 		}
 
+#if DECOY
         /// <summary>
         /// Flop is sized to the context width and height, matching Render's allocation for that
         /// texture.
@@ -670,6 +685,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("UTF-8");
         }
+#endif
 
         /// <summary>
         /// Same test as the other support queries: single-pass stereo must be off.
@@ -702,6 +718,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return !RuntimeUtilities.isSinglePassStereoEnabled;
         }
 
+#if DECOY
         /// <summary>
         /// Same structure as Render. Flip's release must follow both blits that read it.
         /// </summary>
@@ -727,6 +744,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("potdecolle");
 		}
+#endif
 
         /// <summary>
         /// Despite the name, only the single-pass stereo flag is read here.

@@ -89,5 +89,25 @@ namespace UnityEngine.UI.Extensions
                 }
             }
         }
+
+        private void StepThroughPointsAndFill(float outer, float inner, ref Vector2 prevX, ref Vector2 prevY, out Vector2 pos0, out Vector2 pos1, out Vector2 pos2, out Vector2 pos3, float cos, float sin)
+        {
+            // Each quad runs from the previous edge points to this angle's; a filled circle closes it
+            // at the centre, a ring at the inner edge.
+            pos0 = prevX;
+            pos1 = new Vector2(outer * cos, outer * sin);
+            if (this.fill)
+            {
+                pos2 = Vector2.zero;
+                pos3 = Vector2.zero;
+            }
+            else
+            {
+                pos2 = new Vector2(inner * cos, inner * sin);
+                pos3 = prevY;
+            }
+            prevX = pos1;
+            prevY = pos2;
+        }
     }
 }
