@@ -79,7 +79,7 @@ namespace UnityEngine
 		{
 			if (float.IsNegativeInfinity(normalizedTime))
 			{
-				if (stateName != state)
+				if (stateName != state || Over)
 					Enter(stateName, 0f);
 			}
 			else
@@ -91,7 +91,7 @@ namespace UnityEngine
 		public void CrossFade(string stateName, float normalizedTransitionDuration, int layer) => CrossFade(stateName, normalizedTransitionDuration, layer, float.NegativeInfinity);
 		public void CrossFade(string stateName, float normalizedTransitionDuration, int layer, float normalizedTimeOffset)
 		{
-			if (stateName != state)
+			if (stateName != state || Over)
 				Enter(stateName, float.IsNegativeInfinity(normalizedTimeOffset) ? 0f : normalizedTimeOffset);
 		}
 		public void CrossFadeInFixedTime(string stateName, float fixedTransitionDuration, int layer = -1, float fixedTimeOffset = 0f) =>
@@ -109,6 +109,9 @@ namespace UnityEngine
 		public float GetFloat(string name) => parameters.TryGetValue(name, out var v) && v is float f ? f : 0f;
 		public void SetInteger(string name, int value) => parameters[name] = value;
 		public int GetInteger(string name) => parameters.TryGetValue(name, out var v) && v is int i ? i : 0;
+
+		// the state's clip has played out (its controller would have moved on): playing it again restarts it
+		bool Over => pending.Count == 0 && stateTime >= 1f;
 
 		void Enter(string stateName, float normalizedTime)
 		{
@@ -150,18 +153,36 @@ namespace UnityEngine
 						break;
 					a.pending.Remove(e);
 					var list = a.pending;
-					a.gameObject.SendMessage(e.method, e.argument, SendMessageOptions.RequireReceiver);
+					Fire(a.gameObject, e);
 					if (list != a.pending || a.destroyed)
 						break;
 				}
 			}
 		}
 
+		// "Type.method": on the script Type of the Animator's object or a parent (the prefab's layout is absent; a
+		// script only clips call, as AnimationEvents, is added to the Animator's object as the prefab carries it)
+		static void Fire(GameObject go, Event e)
+		{
+			int dot = e.method.LastIndexOf('.');
+			if (dot >= 0)
+			{
+				var type = Resources.Script(e.method.Substring(0, dot));
+				if (type == null)
+				{
+					Messages.LogOnce("AnimationEvents.txt: no script class " + e.method.Substring(0, dot));
+					return;
+				}
+				go = (go.GetComponentInParent(type) ?? go.AddComponent(type)).gameObject;
+			}
+			go.SendMessage(e.method.Substring(dot + 1), e.argument, SendMessageOptions.RequireReceiver);
+		}
+
 		// AnimationEvents.txt: one event a line, fields separated by tabs or spaces:
 		//   owner  state  time  method  [argument]
 		// owner: the Animator's GameObject name, a component type on it, or Type.field; state "Entry" is the
 		// state an Animator starts in when it becomes active; time in seconds of the 1 s clip's time; the argument
-		// is an int, a float or else a string. Lines starting with # are comments.
+		// is an int, a float or else a string; method may be Type.method (see Fire). Lines starting with # are comments.
 		static Dictionary<(string, string), List<Event>> Table()
 		{
 			if (table != null)

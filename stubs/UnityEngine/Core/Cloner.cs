@@ -159,7 +159,9 @@ namespace UnityEngine
 				var copy = RuntimeHelpers.GetUninitializedObject(type);
 				map[v] = copy;
 				foreach (var f in Filler.Fields(type))
-					if (!f.IsStatic && !f.IsLiteral)
+					if (v is Events.UnityEventBase && f.FieldType == typeof(List<Delegate>))
+						f.SetValue(copy, new List<Delegate>());	// runtime listeners stay with the original, as in Unity
+					else if (!f.IsStatic && !f.IsLiteral)
 					{
 						var x = Copy(f.GetValue(v), map, depth + 1);
 						f.SetValue(copy, x == NotCopied ? f.GetValue(v) : x);

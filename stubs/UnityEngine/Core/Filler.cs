@@ -99,7 +99,7 @@ namespace UnityEngine
 				if (reuse != null)
 					return reuse;
 				var type = Concrete(t);
-				if (type == null)
+				if (type == null || Entity(type))
 					return null;
 				var g = Child(name, owner.go);
 				var c = g.AddComponent(type);
@@ -108,6 +108,24 @@ namespace UnityEngine
 				return c;
 			}
 			return Blank(t, name);
+		}
+
+		// a script keeping a static list of its instances (guides, towers, objectives...) is an entity the game
+		// makes or finds itself: a scene gives an object's parts, not such references
+		static readonly Dictionary<Type, bool> entities = new Dictionary<Type, bool>();
+		internal static bool Entity(Type t)
+		{
+			if (entities.TryGetValue(t, out var found))
+				return found;
+			for (var k = t; k != null && k.Assembly != typeof(Object).Assembly && !found; k = k.BaseType)
+				foreach (var f in k.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					var e = f.FieldType.IsArray ? f.FieldType.GetElementType()
+						: f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) ? f.FieldType.GetGenericArguments()[0] : null;
+					if (e != null && typeof(Component).IsAssignableFrom(e) && e.IsAssignableFrom(t))
+						found = true;
+				}
+			return entities[t] = found;
 		}
 
 		// a blank asset of type t (Material, Sprite, AudioClip, a ScriptableObject...)

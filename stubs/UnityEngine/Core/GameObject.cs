@@ -67,10 +67,10 @@ namespace UnityEngine
 		}
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
-		// lenient placeholders add the component asked for
+		// lenient placeholders add the component asked for (not an entity: a guide, a tower... is no part)
 		Component Lenient(Type type)
 		{
-			if (!lenient || destroyed || type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type))
+			if (!lenient || destroyed || type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type) || Filler.Entity(type))
 				return null;
 			Component c = null;
 			Host.Suspended(this, () => Filler.FillLenient(c = AddComponent(type)));

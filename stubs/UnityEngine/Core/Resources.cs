@@ -67,7 +67,7 @@ namespace UnityEngine
 		static string Strip(string s, string suffix) => s.EndsWith(suffix) && s.Length > suffix.Length ? s.Substring(0, s.Length - suffix.Length) : null;
 
 		// a script class of the loaded assemblies by its simple name
-		static Type Script(string name)
+		internal static Type Script(string name)
 		{
 			if (name == null)
 				return null;

@@ -18,7 +18,8 @@ namespace UnityEngine
 			new Resolution { width = 1280, height = 720, refreshRate = 60 },
 			new Resolution { width = 1920, height = 1080, refreshRate = 60 },
 		};
-		public static Resolution currentResolution => new Resolution { width = width, height = height, refreshRate = 60 };
+		// the desktop's resolution (Unity reports it in windowed mode too), not the window's size
+		public static Resolution currentResolution => resolutions[resolutions.Length - 1];
 		public static int width { get; private set; } = 1920;
 		public static int height { get; private set; } = 1080;
 		public static bool fullScreen { get; set; } = true;
