@@ -1,8 +1,191 @@
-// The stand-in for Unity's player: the program's start.
-public static class Program
+// The stand-in for Unity's player: the program's start. The scene files are absent: a builder per scene name
+// (Scenes/*.cs) makes that scene's root objects with the game's classes, as its file would. The player loads
+// the launcher, runs frames in simulated time, passes the typed lines in and prints what a player reads.
+//   usage: Player [--data DIR]   (DIR: the data folder; a fresh temporary folder by default)
+// Input, one line at a time (then SettleTime simulated seconds run):
+//   text          goes to the focused input field (the game's terminal) with Return pressed for one frame;
+//                 with no field focused, a button's word (Words) clicks it; an empty line is Return alone
+//   :click Class.Method [arg]   calls a button handler a scene file would wire, on the live object of that
+//                 class (arg: the method's argument, or, for a method without one, the object's name)
+//   :key Name     presses a key (KeyCode name) for one frame
+//   :wait S       runs S simulated seconds
+//   :quit         ends the run (as do Application.Quit and the end of input)
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static partial class Player
 {
+	public const float Dt = 1f / 60f;
+	public const float SettleTime = 2f;
+	public static TextWriter Out = Console.Out;
+	static bool quit;
+
+	// buttons a player names by their word where no input field takes the text
+	static readonly Dictionary<string, string> Words = new Dictionary<string, string>
+	{
+		["start"] = "LauncherScene.BtnClicStart",
+	};
+
 	public static int Main(string[] args)
 	{
+		int d = Array.IndexOf(args, "--data");
+		Start(d >= 0 && d + 1 < args.Length ? args[d + 1] : null);
+		string line;
+		while (!Host.Quit && !quit && (line = Console.ReadLine()) != null)
+			Enter(line);
+		Host.Log.Flush();
 		return 0;
 	}
+
+	public static void Start(string data)
+	{
+		Host.DataPath = data ?? Directory.CreateTempSubdirectory("player-").FullName;
+		Host.Log = new StreamWriter(Path.Combine(Host.DataPath, "player.log")) { AutoFlush = true };
+		Print("[data] " + Host.DataPath);
+		// As in Unity's editor, where the game was played: the editor skips the onboarding tutorial so the
+		// terminal opens at the end of the interface load, and keeps the game running on the preferences that
+		// a build quits on (host.md §3); a debug build's window closing doesn't quit (Fenetre.Fermer).
+		Application.isEditor = true;
+		Debug.isDebugBuild = true;
+		SceneManager.sceneLoaded += (s, m) => { watches.RemoveAll(w => w.owner == null); Print("[scene] " + s.name + " loaded"); };
+		Host.RegisterScene("Launcher", s => BuildLauncher(s));	// build index 0: the first scene
+		Host.RegisterScene("IntroScene", s => BuildIntro(s));
+		Host.RegisterScene("MenuScene", s => BuildMenu(s));
+		Host.RegisterScene("GameScene", s => BuildGame(s));
+		Host.RegisterScene("Results", s => BuildResults(s));
+		Host.RegisterScene("ReadmeScene", s => BuildReadme(s));
+		Host.RegisterScene("DbgScene", s => BuildDbg(s));
+		Host.LoadFirstScene("Launcher");
+		Run(SettleTime);
+	}
+
+	// the builders (Scenes/*.cs); a scene whose builder isn't built loads empty
+	static partial void BuildLauncher(Scene s);
+	static partial void BuildIntro(Scene s);
+	static partial void BuildMenu(Scene s);
+	static partial void BuildGame(Scene s);
+	static partial void BuildResults(Scene s);
+	static partial void BuildReadme(Scene s);
+	static partial void BuildDbg(Scene s);
+
+	public static void Run(float seconds)
+	{
+		for (float t = 0f; t < seconds && !Host.Quit; t += Dt)
+		{
+			Host.Frame(Dt);
+			Poll();
+		}
+	}
+
+	// one line of input, then the settle time
+	public static void Enter(string line)
+	{
+		var f = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+		try
+		{
+			switch (line.StartsWith(":") ? f[0] : "")
+			{
+				case ":click": Click(f[1]); break;
+				case ":key": Host.PressKey(Enum.Parse<KeyCode>(f[1], true)); break;
+				case ":wait": Run(float.Parse(f[1], CultureInfo.InvariantCulture)); return;
+				case ":quit": quit = true; return;
+				case "":
+					var field = UnityEngine.Object.FindObjectsOfType<InputField>().FirstOrDefault(x => x.isFocused);
+					if (field != null)
+						field.text = line;
+					else if (line != "" && Words.TryGetValue(line.Trim().ToLowerInvariant(), out var button))
+					{
+						Click(button);
+						break;
+					}
+					Host.PressKey(KeyCode.Return);
+					break;
+				default: Console.Error.WriteLine("[player] unknown command " + f[0]); return;
+			}
+		}
+		catch (Exception e)
+		{
+			Console.Error.WriteLine("[player] " + line + ": " + e);
+		}
+		Run(SettleTime);
+	}
+
+	// Class.Method [arg] on the live object of that class (a static method needs none)
+	static void Click(string command)
+	{
+		var f = command.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+		int dot = f[0].LastIndexOf('.');
+		var type = typeof(Player).Assembly.GetReferencedAssemblies().Select(Assembly.Load).SelectMany(a => a.GetTypes())
+			.FirstOrDefault(t => t.Name == f[0].Substring(0, dot) && typeof(MonoBehaviour).IsAssignableFrom(t))
+			?? throw new ArgumentException("no script class " + f[0].Substring(0, dot));
+		var method = type.GetMethod(f[0].Substring(dot + 1), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
+			?? throw new ArgumentException("no method " + f[0]);
+		var ps = method.GetParameters();
+		string arg = f.Length > 1 ? f[1] : null;
+		object target = null;
+		if (!method.IsStatic)
+			target = UnityEngine.Object.FindObjectsOfType(type).Cast<Component>()
+				.FirstOrDefault(c => ps.Length > 0 || arg == null || c.gameObject.name == arg)
+				?? throw new ArgumentException("no live " + type.Name + (ps.Length == 0 && arg != null ? " named " + arg : ""));
+		var args = ps.Select((p, i) => i > 0 || arg == null ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
+		Print("[click] " + command);
+		method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
+	}
+
+	static object Parse(string s, Type t) =>
+		t == typeof(string) ? s
+		: t.IsEnum ? Enum.Parse(t, s, true)
+		: t == typeof(GameObject) ? GameObject.Find(s)
+		: Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+
+	public static void Print(string text) => Out.WriteLine(text);
+
+	// what a player reads: watchers run after each frame while their owner lives
+	static readonly List<(UnityEngine.Object owner, Action poll)> watches = new List<(UnityEngine.Object, Action)>();
+
+	public static void Each(UnityEngine.Object owner, Action poll) => watches.Add((owner, poll));
+
+	// a value (null: nothing to show) printed each time it changes to something
+	public static void Show(string label, UnityEngine.Object owner, Func<string> read)
+	{
+		string last = null;
+		Each(owner, () =>
+		{
+			var v = read();
+			if (v != last && !string.IsNullOrWhiteSpace(last = v))
+				Print(label + " " + Plain(v).Replace("\n", "\n    "));
+		});
+	}
+
+	// a Text while it is displayed
+	public static void Show(string label, Text text) => Show(label, text, () => text.isActiveAndEnabled ? text.text : null);
+
+	static void Poll()
+	{
+		foreach (var (owner, poll) in watches.ToArray())
+			if (owner != null)
+				poll();
+	}
+
+	// a scene object (with a RectTransform, as UI objects have) under parent, carrying the components
+	static GameObject Make(string name, GameObject parent, params Type[] components)
+	{
+		var go = new GameObject(name, components.Prepend(typeof(RectTransform)).ToArray());
+		if (parent != null)
+			go.transform.SetParent(parent.transform, false);
+		return go;
+	}
+
+	static T Make<T>(string name, GameObject parent, params Type[] components) where T : Component =>
+		(T)Make(name, parent, components.Append(typeof(T)).ToArray()).GetComponent(typeof(T));
+
+	public static string Plain(string s) => Regex.Replace(s, "<[^>]*>", "").Trim();
 }
