@@ -1,0 +1,224 @@
+// GameScene (host.md §1.3): the filters and sounds, VarG, the GameScene root with its scene references, the
+// objects the game finds by name, the virtual world (sectors and their towers, the 3D miniature), the real
+// world (stage, canvas, subtitle banners, the objectives named obj_*). Everything else the scene file would
+// hold is a blank placeholder (Host.Fill). Prints the terminal as it grows and the windows opening and closing.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Pathfinding;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static partial class Player
+{
+	// the sectors of the virtual world (VarG.OnGameInit finds them by name), in the miniature's order
+	static readonly string[] Secteurs = { "desert", "montagne", "banquise", "foret", "carthage" };
+
+	// the real world's destinations (RealObjectif: the object's name is the objective's)
+	static readonly string[] ObjectifsUsine = { "factory", "bridge", "scanners", "cathedrale", "cathedrale_arrivee", "labo", "superc", "ElevatorPos0", "AscenseurScanners", "roomj" };
+	static readonly string[] ObjectifsVille = { "kadic", "city", "forest", "forestroad", "park", "dorm", "classroom", "canteen", "gym", "administration", "yumishouse", "hermitage", "sewers", "cliffs" };
+
+	// Resources/DatabaseRef: a life reference per being the game names (warriors, monsters, vehicles); the
+	// assets are absent, each is a blank one
+	static readonly string[] Vies = { "aelita", "odd", "ulrich", "yumi", "william", "franz", "jeremie", "kankrelat", "krabe", "block",
+		"tarentule", "frolion", "manta", "megatank", "rampant", "clone", "clone_polymorphe", "lgXana", "gardien", "meduse", "kalamar",
+		"kongre", "rekin", "kolosse", "manta_franz", "rampant_franz", "test", "overbike", "overboard", "overwing", "skidbladnir",
+		"navskidP", "navskidR", "navskidS", "navskidY" };
+	static RefLyokoLife[] vies;
+
+	static partial void BuildGame(Scene s)
+	{
+		Host.RegisterResource("DatabaseRef", t => vies ??= Vies.Select(n =>
+		{
+			var vie = ScriptableObject.CreateInstance<RefLyokoLife>();
+			vie.name = vie.nom = n;
+			vie.defense = vie.attack = 1f;
+			vie.UhdRef = Resources.Load<GameObject>("UHD/" + n);
+			vie.model_S3_merged = Resources.Load<Mesh>("S3/" + n);
+			vie.model_S4_merged = Resources.Load<Mesh>("S4/" + n);
+			return vie;
+		}).ToArray());
+		Filtres();
+		Sons();
+		var varG = Make<VarG>("VarG", null);
+		Host.Fill(varG);
+
+		// the root: the interface canvas and its controller
+		var root = Make("GameScene", null, typeof(Canvas), typeof(OptimizationManager));
+		var game = root.AddComponent<GameScene>();
+		var chargeur = Make("chargeur", root, typeof(ChargeurCLP), typeof(Animator));
+		chargeur.SetActive(false);	// its clip runs the interface load (AnimationEvents.txt) once LancerInterface shows it
+		game.chargeurLoad = chargeur;
+		var cam = Make<Camera>("mainCam", root, typeof(Animator));
+		cam.tag = "MainCamera";
+		game.mainCam = cam;
+		game.scanographes3D_LOAD = Enumerable.Range(0, 3).Select(i => Scanographe(root)).ToList();
+		game.targetTextureBattleCamLOAD = Enumerable.Range(0, 5).Select(i => new RenderTexture(256, 256, 0)).ToList();
+		game.targetTextureBattleCARDSCamLOAD = Enumerable.Range(0, 5).Select(i => new RenderTexture(256, 256, 0)).ToList();
+		var elevator2D = Make<ElevatorLockMap2D>("elevator2D", root);
+		elevator2D.doors2D.AddRange(Enumerable.Range(0, 5).Select(i => Make<Animator>("door" + i, elevator2D.gameObject)));	// a door per floor
+		game.elevator2DLOAD = elevator2D.gameObject;
+		// prefabs: assets, not scene objects
+		game.cgPrefabLoad = Resources.Load<CarteGraph>("Autres/CarteGraph");
+		game.ObjectiveLinePrefab = Resources.Load<GameObject>("Autres/ObjectiveLine");
+		game.hopperSpherePrefab = Resources.Load<GameObject>("Autres/hopperSphere");
+		game.skidbladnirVmapPrefab = Resources.Load<GameObject>("Autres/skidbladnirVmap");
+		game.guardianSpherePrefab = Resources.Load<GameObject>("Autres/guardianSphere");
+
+		// objects the game finds by name: they add the components asked of them, as the scene gives them
+		foreach (var name in new[] { "MainCameraMENU", "RTCam_IFSCL", "RTCam_LyokoMap", "RTCam_ElevatorLockMap", "RTCam_Strategic",
+			"Camera_GrilleConnexion", "PositionCamPanorama", "RTCam_LG_virt", "RTCam_LG_virtComplete", "DebugTimerSliderPrefab",
+			"SuperscanTowerField3D", "TourSuperscan", "analysisBasic3D", "analysisbugEarthCode3D",
+			"analysisExchange3D", "analysisConfusion3D", "analysisFusion3D", "SeparatedSectorElements", "3D_sectorCarthage", "3D_sectorSkid",
+			"3D_sectorMeshSeparated", "3D_sectorMeshSeparated_Dissolve", "3D_sectorCarthage_Dissolve", "transLG", "grillesConnexion3D",
+			"FXtarget", "TargetCRD", "CibleOver", "journalVideoFranz3D", "journalVideoJeremie3D", "H_core", "brain3D", "lyokoMap",
+			"fondDefilants", "CamLocator_parent", "DirectionalLightUHD", "PointLightingDistance2Camera", "hopper3D_sphere",
+			"guardian3D_sphere", "skidbladnir_vmap", "Marabounta" })
+			Host.MarkLenient(Make(name, null));
+		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "InterfaceBoutonsHaut", "BarreTransfert" })
+			Host.MarkLenient(Make(name, root));
+		Make("EventSystem", null, typeof(EventSystem));
+		Make("A*Pathfinding", null, typeof(AstarPath));
+
+		// the virtual world: the sectors with their towers, the network, and the 3D miniature
+		var lyoko3D = Make<Lyoko3D>("lyoko3D", null);
+		lyoko3D.territoires = Secteurs.Select(n => Make("lyoko3D_" + n, lyoko3D.gameObject, typeof(MeshRenderer))).ToArray();
+		lyoko3D.territoiresDissolve = Secteurs.Select(n => Make("lyoko3D_" + n + "_dissolve", lyoko3D.gameObject)).ToArray();
+		lyoko3D.territoiresDissolveMesh = lyoko3D.territoiresDissolve.Select(g => g.AddComponent<MeshRenderer>()).ToArray();
+		foreach (var n in Secteurs)	// meshes: they add the renderers and colliders asked of them
+		{
+			var t = n == "carthage" ? Make<TerritoireCarthage>(n, null) : Make<Territoire>(n, null);
+			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject)).ToList();
+			foreach (var g in t.GetComponentsInChildren<Transform>())
+				Host.MarkLenient(g.gameObject);
+		}
+		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
+
+		// the real world
+		var stage = Make<RealWorldStage>("RealWorldStage", null);
+		stage.playerControls = Make<RealPlayerParameters>("playerControls", stage.gameObject);
+		stage.elevator3D = Make<Elevator3D>("elevator3D", stage.gameObject);
+		for (int i = 0; i < 5; i++)	// its floors, top to bottom, and their doors
+		{
+			var floor = Make("floor" + i, stage.elevator3D.gameObject).transform;
+			floor.localPosition = new Vector3(0f, -10f * i, 0f);
+			stage.elevator3D.elevatorHeights.Add(floor);
+			stage.factoryDoorsList.Add(Make<FactoryDoorController>("door" + i, stage.gameObject));
+		}
+		var realCanvas = Make<RealWorldCanvas>("RealWorldCanvas", null);
+		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
+			Make(type.Name, null, type);
+		var maze = Make<MazeGenerator>("MazeGenerator", null);
+		for (int i = 0; i < 4; i++)
+			Make("tile" + i, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
+		var subtitles = Make<SubtitleManager>("SubtitleManager", null);
+		subtitles.bannersOnLoad = Enumerable.Range(0, 3).Select(i => Make<SubtitleBanner>("subtitleBanner" + i, subtitles.gameObject)).ToList();
+		foreach (var n in ObjectifsUsine.Concat(ObjectifsVille))
+		{
+			var o = Make<RealObjectif>("obj_" + n, null);
+			o.worldType = ObjectifsUsine.Contains(n) ? WorldType.factory : WorldType.city;
+			o.inUsine = ObjectifsUsine.Contains(n) && n != "factory" && n != "bridge";
+		}
+		foreach (var sg in new[] { RoSousGroupes.cathedrale, RoSousGroupes.labo, RoSousGroupes.scanners, RoSousGroupes.superc, RoSousGroupes.immusroom })
+		{
+			var o = Make<RealObjectif>("obj_Ascenseur_" + sg, null);
+			o.worldType = WorldType.factory;
+			o.inUsine = o.isAscenseur = true;
+			o.sousGroupe = sg;
+		}
+
+		foreach (var g in s.GetRootGameObjects())
+			Host.Fill(g);
+		Prefabs();
+		realCanvas.popupImpossible.gameObject.SetActive(false);
+		Show("[popup]", realCanvas.popupImpossible.TXT);
+		foreach (var banner in subtitles.bannersOnLoad)
+			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
+		ShowTerminal(game);
+		ShowWindows(game);
+	}
+
+	// a scanner: its entry, inside and exit are objectives (Scanographe3D.Init names them)
+	static Scanographe3D Scanographe(GameObject parent)
+	{
+		var scanner = Make<Scanographe3D>("scanographe", parent);
+		scanner.entree = Make<RealObjectif>("entree", scanner.gameObject);
+		scanner.inside = Make<RealObjectif>("inside", scanner.gameObject);
+		scanner.sortie = Make<RealObjectif>("sortie", scanner.gameObject);
+		foreach (var o in new[] { scanner.entree, scanner.inside, scanner.sortie })
+		{
+			o.worldType = WorldType.factory;
+			o.inUsine = true;
+			o.sousGroupe = RoSousGroupes.scanners;
+		}
+		return scanner;
+	}
+
+	// what the absent prefab files hold beyond blanks: the parts their lists index (once: prefabs stay loaded)
+	static bool prefabsDone;
+	static void Prefabs()
+	{
+		if (prefabsDone)
+			return;
+		prefabsDone = true;
+		var horloge = Resources.Load<FHorlogePrefab>("FContentPrefab/FHorlogePrefab");
+		horloge.dangerBlock.AddRange(Parts<ClockDanger>(horloge, 1));
+		horloge.programWait.AddRange(Parts<ClockWaitProgram>(horloge, 5));
+		horloge.clockPortraits.AddRange(Parts<ClockPortrait>(horloge, 5));	// a portrait per warrior on Lyoko
+		var web = Resources.Load<FConnexionWebPrefab>("FContentPrefab/FConnexionWebPrefab");
+		web.buttons = Parts<Button>(web, 4);
+		web.textButtons = Parts<Text>(web, 3);
+		var scanners = Resources.Load<FScannersPrefab>("FContentPrefab/FScannersPrefab");
+		scanners.scannersListe.AddRange(Parts<ScannerObject>(scanners, 3));
+		Parts<AudioSource>(Resources.Load<FTelephonePrefab>("FContentPrefab/FTelephonePrefab"), 1);
+	}
+
+	static T[] Parts<T>(Component prefab, int n) where T : Component => Enumerable.Range(0, n).Select(i =>
+	{
+		var part = Make<T>(typeof(T).Name + i, prefab.gameObject);
+		Host.Fill(part);
+		return part;
+	}).ToArray();
+
+	// the terminal's log: MSG writes each line on top, so the new lines are those above the text seen
+	static void ShowTerminal(GameScene game)
+	{
+		string seen = "";
+		Each(game, () =>
+		{
+			var aff = ActionsF.terminal?.graph?.aff;
+			if (aff == null || aff.text == seen)
+				return;
+			var added = aff.text.EndsWith(seen) ? aff.text.Substring(0, aff.text.Length - seen.Length) : aff.text;
+			seen = aff.text;
+			foreach (var line in added.Split('\n', StringSplitOptions.RemoveEmptyEntries).Reverse())
+				Print("[terminal] " + Plain(line));
+		});
+	}
+
+	// the windows (Fenetre.liste) as their state changes: open, closed, minimised
+	static void ShowWindows(GameScene game)
+	{
+		var known = new Dictionary<Fenetre, (uint etat, bool minimized)>();
+		Each(game, () =>
+		{
+			foreach (var go in Fenetre.liste.ToArray())
+			{
+				var f = go != null ? go.GetComponent<Fenetre>() : null;
+				if (f == null || f.actionLink == null)
+					continue;
+				var now = (f.actionLink.etat, f.minimized);
+				known.TryGetValue(f, out var was);
+				known[f] = now;
+				if (now.minimized && !was.minimized)
+					Print("[window] " + f.nf + " minimised");
+				else if (now.etat == (uint)FCState.open && (was.etat != now.etat || was.minimized))
+					Print("[window] " + f.nf + " opened");
+				else if (now.etat == (uint)FCState.closed && was.etat != now.etat)
+					Print("[window] " + f.nf + " closed");
+			}
+		});
+	}
+}
