@@ -106,6 +106,8 @@ public static partial class Player
 						Click(button);
 						break;
 					}
+					else if (line != "")
+						Console.Error.WriteLine("[player] no input field has the focus: Return alone");
 					Host.PressKey(KeyCode.Return);
 					break;
 				default: Console.Error.WriteLine("[player] unknown command " + f[0]); return;
