@@ -417,11 +417,17 @@ public class ActionsTerminal : ActionsF
 	private bool tunnel(string[] m)
 	{
 		if (m.Length == 1) { ouvrirF(ActionsF.carthageTunnel); return true; }
-		if (m.Length != 2) { return false; }
+		if (m.Length != 2 || !(m[1] == "exe" || m[1] == "stop" || Territoire.IsATerritoire(m[1]))) { return false; }
+		// The tunnel window acts only while it is fully open.
+		if (!ActionsF.carthageTunnel.IsOpen(true))
+		{
+			GameScene.gProcedures.tunnel.msg_pas_init();
+			return true;
+		}
 		if (m[1] == "exe") { ActionsF.carthageTunnel.OpenSelectedTunnel(); return true; }
 		if (m[1] == "stop") { ActionsF.carthageTunnel.CloseTunnel(true); return true; }
-		if (Territoire.IsATerritoire(m[1])) { ActionsF.carthageTunnel.SelectTunnel(Territoire.getByName(m[1])); return true; }
-		return false;
+		ActionsF.carthageTunnel.SelectTunnel(Territoire.getByName(m[1]));
+		return true;
 	}
 
 	private bool cd(string[] m)
