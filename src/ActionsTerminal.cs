@@ -1165,18 +1165,21 @@ public class ActionsTerminal : ActionsF
 
 	/// <summary>
 	/// Window created with that name (third argument of its constructor), as Fenetre names its
-	/// object "Fenetre_" + name.
+	/// object "Fenetre_" + name. A name shared by several windows (com cards, anomalies...) names
+	/// none of them.
 	/// </summary>
 	private ActionsF fenetreNommee(string mot)
 	{
+		ActionsF trouvee = null;
 		foreach (GameObject g in Fenetre.liste)
 		{
 			if (g.name.ToLower() == "fenetre_" + mot)
 			{
-				return g.GetComponent<Fenetre>().actionLink;
+				if (trouvee != null) { return null; }
+				trouvee = g.GetComponent<Fenetre>().actionLink;
 			}
 		}
-		return null;
+		return trouvee;
 	}
 
 	private LyokoGuerrier guerrierNomme(string mot)
