@@ -107,7 +107,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		locateMode = true;
 		graph.rawCollider.SetActive(false);
 		camStrategicRTSmouse.enabled = false;
-		((Component)fGameObject).GetComponent<DragPanel>().enabled = false;
+		fGameObject.GetComponent<DragPanel>().enabled = false;
 	}
 
 	public void StopCentrage()
@@ -823,7 +823,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		locateMode = true;
 		graph.rawCollider.SetActive(false);
 		camStrategicRTSmouse.enabled = false;
-		((Component)fGameObject).GetComponent<DragPanel>().enabled = true;
+		fGameObject.GetComponent<DragPanel>().enabled = true;
 	}
 
 	public void FinLOC(bool withEndMessage = true)

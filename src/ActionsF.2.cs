@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using DG.Tweening;
 
 
-public class ActionsF {
+public partial class ActionsF {
     
     static public bool allActionsLoaded = false;
 static public bool firstLoadReady = false;

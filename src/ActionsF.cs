@@ -8,6 +8,7 @@ using UnityEngine;
 //contient les methodes de FenetreGameObject_0_9
 public partial class ActionsF {
 
+#if REPEAT
     //declaration de l'objet fenetre
     public FContentPrefab fGameObject;
     
@@ -41,10 +42,11 @@ public partial class ActionsF {
         //initialisation des pointeurs :
         fGameObject = fenetreGameObject;
     }
+#endif
 
     public virtual void SetFenetreGameObject(FContentPrefab fenetreGameObject)
     {
-        fGameObject = fenetreGameObject;
+        fGameObject = fenetreGameObject.gameObject;
     }
 
     /// <summary>
@@ -117,6 +119,7 @@ public partial class ActionsF {
 
     }
 
+#if REPEAT
     /// <summary>
     /// Close this instance. si etat == OPEN
     /// appelle la fonction fermeturecallback de chaque fenetre
@@ -143,6 +146,7 @@ public partial class ActionsF {
             }
         }
     }
+#endif
 
     /// <summary>
     /// durée de l'animation fermeture de fenetre !!!
@@ -166,6 +170,7 @@ public partial class ActionsF {
         
     }
    
+#if REPEAT
     public virtual void OnOpenStarted()
     {
 
@@ -185,6 +190,7 @@ public partial class ActionsF {
     {
 
     }
+#endif
 
     public virtual void OnOpenStartedAlt()
     {
