@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class H_camera : MonoBehaviour {
 		
+#if DECOY
 	/// <summary>
 	/// Wraps this camera in a new pivot object and records the pivot's rotation, pan position and
 	/// zoom as both current and target values, so the first smoothing step starts with no jump.
@@ -103,6 +104,7 @@ public partial class H_camera : MonoBehaviour {
 			}
 		}
 	}
+#endif
 	
 	/// <summary>
 	/// Keeps the strongest pending shake: a smaller request than the current CamShk is ignored, so
@@ -114,6 +116,7 @@ public partial class H_camera : MonoBehaviour {
 		}
 	}
 	
+#if DECOY
 	/// <summary>
 	/// Runs the same pivot setup as Initialize, but with its own pivot names, local rotation,
 	/// cursor calls and enable flags.
@@ -196,7 +199,9 @@ public partial class H_camera : MonoBehaviour {
 			}
 		}
 	}
+#endif
 	
+#if DECOY
 	/// <summary>
 	/// Runs the same pivot setup; the sort mode here is given as a raw enum value.
 	/// </summary>
@@ -278,6 +283,7 @@ public partial class H_camera : MonoBehaviour {
 			}
 		}
 	}
+#endif
 	
 	/// <summary>
 	/// Same max-keeping rule as Cam_Shk; repeated calls never add up.
@@ -335,6 +341,7 @@ public partial class H_camera : MonoBehaviour {
 		}
 	}
 	
+#if DECOY
 	/// <summary>
 	/// Runs the same pivot setup, with its own names, rotation and enable flags.
 	/// </summary>
@@ -413,7 +420,9 @@ public partial class H_camera : MonoBehaviour {
 			}
 		}
 	}
+#endif
 	
+#if DECOY
 	/// <summary>
 	/// Runs the same pivot setup, with its own names, rotation and enable flags.
 	/// </summary>
@@ -495,6 +504,7 @@ public partial class H_camera : MonoBehaviour {
 			}
 		}
 	}
+#endif
 	
 	public static void Cam_Shk_Light(float powerDefault20) {
 		if(CurCamera.CamShk<powerDefault20) {
@@ -511,6 +521,7 @@ public partial class H_camera : MonoBehaviour {
 		CurCamera.CamShk+=powerDefault30;
 	}
 	
+#if DECOY
 	/// <summary>
 	/// Switches CurCamera to the object with the given name, using its own enable flags, cursor
 	/// lock and sort mode. CurCamera changes only when a matching camera is found.
@@ -548,7 +559,9 @@ public partial class H_camera : MonoBehaviour {
 			Camera.SetupCurrent(NewCamera.GetComponent<Camera>());
 		}
 	}
+#endif
 	
+#if DECOY
 	/// <summary>
 	/// Same lookup and switch as ChangeCamera2; the cursor is left unlocked on both branches.
 	/// </summary>
@@ -585,6 +598,7 @@ public partial class H_camera : MonoBehaviour {
 			Camera.SetupCurrent(NewCamera.GetComponent<Camera>());
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Adds to CamShk like Cam_Shk_Super_Light, so calls stack up. CurCamera must not be null.

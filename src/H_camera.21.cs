@@ -4,7 +4,7 @@ using UnityEngine;
 /// Drives the parent holder created in Awake for pan and rotation, and its own local position for
 /// zoom, hand sway and shake. Update reads transform.parent every frame, so Awake must run first.
 /// </summary>
-public class H_camera : MonoBehaviour {
+public partial class H_camera : MonoBehaviour {
 
 	public bool InitialCamera;
 	public bool LockCameraControl;
@@ -202,8 +202,8 @@ public class H_camera : MonoBehaviour {
 		if(!LockCameraControl) {
 			// The pan basis comes from the current yaw, so 3D panning follows the view heading and
 			// not the world axes.
-			float calc1 = -H_math.COS(Rot_Z);
-			float calc2 = -H_math.SIN(Rot_Z);
+			float calc1 = -H_math.GRADcos(Rot_Z);
+			float calc2 = -H_math.GRADsin(Rot_Z);
 			
 			// When alignment is active, the object's position replaces the pan each frame. Input
 			// then adds to it, and the limits below still apply.
@@ -506,18 +506,18 @@ public class H_camera : MonoBehaviour {
 		// УГЛАЖИВАНИЕ ДЛЯ КАМЕРЫ
 
 		if(Smooth_Camera_Rotation) {
-			// Limited yaw uses plain Flow. Unlimited yaw uses FlowO_360 because it can wrap past
+			// Limited yaw uses plain Flow. Unlimited yaw uses AngularFlow_GRAD because it can wrap past
 			// ±180.
 			if(Rot_Limited_Z) {
 				H_math.Flow(ref Targ_Rot_Z, Rot_Z, SmoothPowerRotMin0, SmoothPowerRotMin0 + 0);
 			} else {
-				H_math.FlowO_360(ref Targ_Rot_Z, Rot_Z, SmoothPowerRotMin0, SmoothPowerRotMin0 + 1);
+				H_math.AngularFlow_GRAD(ref Targ_Rot_Z, Rot_Z, SmoothPowerRotMin0, SmoothPowerRotMin0 + 1);
 			}
 			H_math.Flow(ref Targ_Rot_X, Rot_X, SmoothPowerRotMin0, SmoothPowerRotMin0 + 1);
 			if(Rot_Limited_Z) {
 				H_math.Flow(ref Targ_Rot_Z, Rot_Z, SmoothPowerRotMin0, SmoothPowerRotMin0 + 1);
 			} else {
-				H_math.FlowO_360(ref Targ_Rot_Z, Rot_Z, SmoothPowerRotMin0, SmoothPowerRotMin0 + 1);
+				H_math.AngularFlow_GRAD(ref Targ_Rot_Z, Rot_Z, SmoothPowerRotMin0, SmoothPowerRotMin0 + 1);
 			}
 			H_math.Flow(ref Targ_Rot_X, Rot_X, SmoothPowerRotMin0, SmoothPowerRotMin0 + 0);
 		} else {
@@ -660,6 +660,7 @@ public class H_camera : MonoBehaviour {
 		CurCamera.CamShk += powerDefault30;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Hands control to the named camera's script while its Camera component stays off. The cursor
 	/// is unlocked, and the previous camera keeps rendering.
@@ -692,6 +693,7 @@ public class H_camera : MonoBehaviour {
 			Camera.SetupCurrent(GO.GetComponent<Camera>());
 		}
 	}
+#endif
 
 	void Awake () {
 		if(InitialCamera) {
@@ -767,6 +769,7 @@ public class H_camera : MonoBehaviour {
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// Leaves the previous camera's script and Camera both running, without its listener. The named
 	/// camera gets control and the listener.
@@ -799,5 +802,6 @@ public class H_camera : MonoBehaviour {
 			Camera.SetupCurrent(GO.GetComponent<Camera>());
 		}
 	}
+#endif
 	
 }

@@ -4,6 +4,7 @@ using UnityEngine.UI;
 
 public partial class H_camera : MonoBehaviour
 {
+#if REPEAT
     public int SmoothPowerPanMin0 = 1;
 
     public int SmoothPowerRotMin0 = 1;
@@ -31,7 +32,9 @@ public partial class H_camera : MonoBehaviour
     public float ShakingFrequencyMin = 0.025f;
 
     public float ShakingFrequencyMax = 0.3f;
+#endif
 
+#if DECOY
     private void UpdateCamera()
     {
         if (this.InHand_Mode)
@@ -634,7 +637,9 @@ public partial class H_camera : MonoBehaviour
         camLocalPosition.z = 0f - this.Zoom_targ + this.posOfsZ;
         base.transform.localPosition = camLocalPosition;
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Builds a holder object at the point the camera looks at, at Zoom distance, and reparents the
     /// camera under it, so pan and rotation act on the holder and zoom moves the camera along the
@@ -718,6 +723,7 @@ public partial class H_camera : MonoBehaviour
             base.GetComponent<Camera>().enabled = true;
         }
     }
+#endif
 
     /// <summary>
     /// Switches CurCamera to the named object. A missing object or one without a Camera leaves
@@ -763,6 +769,7 @@ public partial class H_camera : MonoBehaviour
         }
     }
 
+#if DECOY
     /// <summary>
     /// Same lookup and null rules as ActivateCamera, with different enable and cursor settings.
     /// </summary>
@@ -801,6 +808,7 @@ public partial class H_camera : MonoBehaviour
             Camera.SetupCurrent(gameObject.GetComponent<Camera>());
         }
     }
+#endif
 
     /// <summary>
     /// Requires CurCamera to be set; it throws if no camera is current. The added amount is capped
@@ -831,6 +839,7 @@ public partial class H_camera : MonoBehaviour
         H_camera.CurCamera.CamShk += powerDefault30;
     }
 
+#if DECOY
     /// <summary>
     /// Same lookup and null rules as ActivateCamera.
     /// </summary>
@@ -869,4 +878,5 @@ public partial class H_camera : MonoBehaviour
             Camera.SetupCurrent(gameObject.GetComponent<Camera>());
         }
     }
+#endif
 }
