@@ -4,6 +4,7 @@ using System;
 
 public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 	
+#if DECOY
 	void RefreshMaterialState () {
 		
 		if(gameObject.GetComponent<Image>() !=null && CanvasImage ==null) 
@@ -170,7 +171,9 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 			}
 		}
 	}
+#endif
 	
+#if DECOY
 	/// <summary>
 	/// Sets up the material once: it builds defaultMaterial and assigns either a new temporary
 	/// material or the ForceMaterial. It also enables ActiveChange only when the temporary material
@@ -229,6 +232,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		}
 		
 	}
+#endif
 	
 	/// <summary>
 	/// Only raises the flag. The material itself is rebuilt on the next refresh call that checks
@@ -239,6 +243,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		ShaderChange=1;
 	}
 	
+#if DECOY
 	void InitializeMaterialAlternate()
 	{
 		if(gameObject.GetComponent<Image>() !=null && CanvasImage==null) 
@@ -285,7 +290,9 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		}
 		
 	}
+#endif
 	
+#if DECOY
 	/// <summary>
 	/// Same flow as RefreshMaterialState. Here a missing ForceMaterial with ShaderChange 0 rebuilds
 	/// the temporary material on every call.
@@ -434,7 +441,9 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 			}
 		}
 	}
+#endif
 	
+#if DECOY
 	void RefreshMaterialStateAlternate () 
 	{
 		
@@ -581,11 +590,14 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 			}
 		}
 	}
+#endif
 	
+#if DECOY
 	public void RequestRefresh()
 	{
 		__BB_OBFUSCATOR_30();
 	}
+#endif
 	
 	void RequestShaderChange()
 	{
@@ -633,6 +645,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		}
 	}
 	
+#if DECOY
 	/// <summary>
 	/// Same setup as InitializeMaterial, but ActiveChange is left false, so no shader values are
 	/// pushed until something sets it.
@@ -684,6 +697,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		}
 		
 	}
+#endif
 	
 	/// <summary>
 	/// The Image is cached early so later calls can use CanvasImage without looking it up. It stays
@@ -705,6 +719,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		}
 	}
 	
+#if REPEAT
 	/// <summary>
 	/// Releases the temporary material only when a ForceMaterial exists, then points the target at
 	/// defaultMaterial with default hide flags.
@@ -731,4 +746,5 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 			}
 		}
 	}
+#endif
 }

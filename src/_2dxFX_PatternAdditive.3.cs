@@ -11,8 +11,10 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		ShaderChange = 0;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Lets other code run Update immediately, outside the frame loop.
 	/// </summary>
 	public void CallUpdate(){Update();}
+#endif
 }

@@ -3,6 +3,7 @@ using UnityEngine.UI;
 
 public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 
+#if DECOY
     private void UpdatePatternKeepingMode()
     {
 
@@ -148,6 +149,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
         }//
 
     }
+#endif
 
     /// <summary>
     /// Only runs in the editor outside play mode, so play-time materials are left in place when the
@@ -192,6 +194,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 
     }
 
+#if DECOY
     /// <summary>
     /// Builds the default material first so the restore methods always have something to put back,
     /// then assigns either a new generated material or the forced one.
@@ -239,6 +242,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
         }
 
     }
+#endif
 
     private void RestoreDefaultMaterialHidingSprite()
     {
@@ -276,6 +280,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 
     }
 
+#if DECOY
     private void UpdatePattern()
     {
 
@@ -403,6 +408,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
         }//
 
     }
+#endif
 
     /// <summary>
     /// Runs in play mode as well, unlike the editor-only restore methods, but only acts when both a
@@ -474,6 +480,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 
     }
 
+#if DECOY
     /// <summary>
     /// Leaves ActiveChange false, so the update methods write no properties until a forced-material
     /// switch sets it.
@@ -520,6 +527,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
         }
 
     }
+#endif
 
     /// <summary>
     /// Same as ReleaseTempMaterial except the Image branch hides the default material in the
@@ -551,14 +559,18 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 
     }
 
+#if DECOY
     public void InvokeLinkedStep()
     {
         __BB_OBFUSCATOR_124();
     }
+#endif
 
+#if DECOY
     public void InvokeOtherLinkedStep()
     {
         __BB_OBFUSCATOR_30();
     }
+#endif
 
 }///_2dxFX_PatternAdditive

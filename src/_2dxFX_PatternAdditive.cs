@@ -55,6 +55,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 	private Material defaultMaterial;
 	private Image CanvasImage;
 
+#if REPEAT
 	private void RestoreDefaultMaterial ()
 	{
 		// CanvasImage is looked up only once and kept, so later calls reuse it instead of
@@ -76,6 +77,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 			}
 		}
 	}
+#endif
 
 	private void FindCanvasImage ()
 	{
@@ -84,6 +86,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	private void SetupMaterial ()
 	{
 		if (GetComponent<Image> () != null && CanvasImage == null) {
@@ -128,6 +131,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 			GetComponent<Renderer> ().sharedMaterial.SetTexture ("{0:000} %", __MainTex2);
 		}
 	}
+#endif
 
 	private void LoadCanvasImage ()
 	{
@@ -161,6 +165,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 		}
 	}
 
+#if REPEAT
 	private void ReleaseTempMaterial ()
 	{
 		if (GetComponent<Image> () != null && CanvasImage == null) {
@@ -179,11 +184,14 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void InvokeRefresh ()
 	{
 		__BB_OBFUSCATOR_133 ();
 	}
+#endif
 
 	private void GetCanvasImage ()
 	{
@@ -199,6 +207,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	private void SetupMaterialHidden ()
 	{
 		if (GetComponent<Image> () != null && CanvasImage == null) {
@@ -236,7 +245,9 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 			GetComponent<Renderer> ().sharedMaterial.SetTexture ("_Dithering_Coords", __MainTex2);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Public entry so other code can force one refresh outside the normal frame loop.
 	/// </summary>
@@ -244,6 +255,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 	{
 		Update ();
 	}
+#endif
 
 	private void PickCanvasImage ()
 	{
@@ -252,6 +264,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	private void RefreshMaterial ()
 	{
 		if (GetComponent<Image> () != null && CanvasImage == null) {
@@ -375,6 +388,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 			}
 		}
 	}
+#endif
 
 	private void GrabCanvasImage ()
 	{
@@ -383,10 +397,12 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void InvokeRefreshAlt ()
 	{
 		__BB_OBFUSCATOR_133 ();
 	}
+#endif
 
 	/// <summary>
 	/// Clearing the latch makes the next refresh create or reapply the material again.
@@ -403,6 +419,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	private void RefreshMaterialActive ()
 	{
 		if (GetComponent<Image> () != null && CanvasImage == null) {
@@ -512,6 +529,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 			}
 		}
 	}
+#endif
 
 	private void EditorResetMaterial ()
 	{
