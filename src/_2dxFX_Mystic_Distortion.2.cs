@@ -121,10 +121,12 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void CallRefreshEffect()
 	{
 		this.RefreshEffect();
 	}
+#endif
 
 	/// <summary>
 	/// Same binding steps, with ActiveChange false and no hiding of the temp material.
@@ -181,10 +183,12 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void TriggerRefreshEffect()
 	{
 		this.RefreshEffect();
 	}
+#endif
 
 	/// <summary>
 	/// Runs only in the editor outside play mode. It destroys the temp material and puts
@@ -290,10 +294,12 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		this.ShaderChange = 0;
 	}
 
+#if DECOY
 	public void CallRestoreEffect()
 	{
 		this.RestoreEffect();
 	}
+#endif
 
 	private void FetchCanvasImage()
 	{

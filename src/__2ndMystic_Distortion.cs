@@ -55,6 +55,20 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	[Range(0f, 50f)][HideInInspector]
 
 	public float AutoRandomRange = 10f;
+	[HideInInspector]
+	public bool AutoPlayWaveX;
+	[HideInInspector]
+	public bool AutoPlayWaveY;
+	[HideInInspector]
+	public bool AutoRandom;
+	private float _Pitch_Offset;
+	private Material tempMaterial;
+	private Material defaultMaterial;
+	[HideInInspector]
+	public Material ForceMaterial;
+	[HideInInspector]
+	public int ShaderChange;
+	private Image CanvasImage;
 
 	/// <summary>
 	/// Per-frame refresh: rebuild or swap the material when ShaderChange asks for it, then push the
@@ -368,6 +382,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// Public entry point for pushing current settings to the material on demand.
 	/// </summary>
@@ -375,6 +390,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	{
 		ApplyEffect();
 	}
+#endif
 
 	private void RefreshEffectC()
 	{
