@@ -8,13 +8,14 @@ using UnityEngine.UI;
 /// on this.name, so renaming a button in the scene silently drops its label or action with no
 /// error.
 /// </summary>
-public class UpperButton : MonoBehaviour
+public partial class UpperButton : MonoBehaviour
 {
     /// <summary>
     /// Must be assigned in the inspector; every label branch writes to it, so a missing reference
     /// throws when a matching name is hit.
     /// </summary>
     public UnityEngine.UI.Text texte;
+#if DECOY
     /// <summary>
     /// Names that match no case leave the current label untouched, so a button keeps whatever text
     /// it already had.
@@ -69,7 +70,9 @@ public class UpperButton : MonoBehaviour
                 break;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Like SetTextTool, only names listed here get a label; names shared with other methods (such
     /// as "aelita") may get different text depending on which method the button calls.
@@ -145,7 +148,9 @@ public class UpperButton : MonoBehaviour
                 break;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// The name " " also appears in SetTextTool with a different result, so the text a button shows
     /// depends on which of the two methods is wired to it.
@@ -227,7 +232,9 @@ public class UpperButton : MonoBehaviour
                 break;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Despite its name, this method only sets label text; the overlay itself is toggled by the
     /// static SetHighlight helpers.
@@ -306,6 +313,7 @@ public class UpperButton : MonoBehaviour
                 break;
         }
     }
+#endif
     /// <summary>
     /// All the SetHighlight variants toggle the same GameScene.Instance.UIHighlight object, so
     /// turning one off hides the overlay for every caller. GameScene.Instance must exist when these
@@ -490,6 +498,7 @@ public class UpperButton : MonoBehaviour
                 break;
         }
     }
+#if DECOY
     /// <summary>
     /// Sets the onClick 3
     /// </summary>
@@ -554,6 +563,8 @@ public class UpperButton : MonoBehaviour
                 break;
         }
     }
+#endif
+#if DECOY
     /// <summary>
     /// Sets the onClick 4
     /// </summary>
@@ -629,4 +640,5 @@ public class UpperButton : MonoBehaviour
                 break;
         }
     }
+#endif
 }

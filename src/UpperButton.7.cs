@@ -12,6 +12,10 @@ using DG.Tweening;
 
 public partial class UpperButton : MonoBehaviour
 {
+	// Name-to-index tables of Clic (qy) and MajName (qw), each built on its first use.
+	private static Dictionary<string, int> qy;
+	private static Dictionary<string, int> qw;
+
 	/// <summary>
 	/// Clicking dispatches on the GameObject's name, so renaming a button in the scene changes or
 	/// removes its action.
@@ -291,5 +295,31 @@ public partial class UpperButton : MonoBehaviour
 				}
 			}
 		}
+	}
+
+	public void BoxColliderActive()
+	{
+		GetComponent<BoxCollider>().enabled = true;
+	}
+
+	public void BoxColliderDesactive()
+	{
+		GetComponent<BoxCollider>().enabled = false;
+	}
+
+	public void ImageDesactive()
+	{
+		GetComponent<Image>().enabled = false;
+	}
+
+	// The glow of the label is its outline; the glow of the button is the outline on the button.
+	public void UnglowButton()
+	{
+		texte.GetComponent<Outline>().enabled = false;
+	}
+
+	public void DisableOutlineGlow()
+	{
+		GetComponent<Outline>().enabled = false;
 	}
 }
