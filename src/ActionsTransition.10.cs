@@ -63,7 +63,7 @@ public partial class ActionsTransition : ActionsF
 		UpdateTextesCases();
 		// Panel selection runs after the data reset and label refresh, then the forced panel index
 		// goes back to 0 for the next opening.
-		SetCasevirt(forceCaseVirtOpen, _run: false);
+		SetCasevirt(forceCaseVirtOpen, boutonouauto: false);
 		SetForceCaseVirt_OnOpening(0);
 	}
 
@@ -138,6 +138,7 @@ public partial class ActionsTransition : ActionsF
 		}
 	}
 
+#if DECOY
 	public void ShowDnaCase(string nomperso2 = "", bool canAutoOpen = false, bool orClose = true)
 	{
 		LyokoGuerrier byName = LyokoGuerrier.GetByName(nomperso2);
@@ -184,4 +185,5 @@ public partial class ActionsTransition : ActionsF
 			ActionsAnomalie.ShowAlert(byName.nomTraduit, MSG.GetText("NOTFOUND : "));
 		}
 	}
+#endif
 }

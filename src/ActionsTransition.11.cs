@@ -2,8 +2,9 @@ using UnityEngine;
 using DG.Tweening;
 using UnityEngine.UI;
 
-public class ActionsTransition : ActionsF
+public partial class ActionsTransition : ActionsF
 {
+#if REPEAT
   public FTransitionPrefab graph;
   public int caseAffichee;
   public Territoire sectorDisplayed;
@@ -17,6 +18,7 @@ public class ActionsTransition : ActionsF
 
   public string nomLG_choisi;
   string lastDisplayedLG;
+#endif
 
 
 
@@ -627,6 +629,7 @@ public class ActionsTransition : ActionsF
 
 
 
+#if DECOY
   /// <summary>
   /// Switches to slot 7 unless the sector view is already showing, then stores t. A null t, or a
   /// sector whose status is concealed_ennemy, gets the scanner placeholder view instead of
@@ -669,7 +672,9 @@ public class ActionsTransition : ActionsF
 
     }
   }
+#endif
 
+#if DECOY
   /// <summary>
   /// Static hook for a scan. When DNA fusion is enabled and not yet triggered, only the fusion roll
   /// happens. Xana confusion is rolled only when fusion is disabled or already triggered, so one
@@ -694,8 +699,10 @@ public class ActionsTransition : ActionsF
       }
     }
   }
+#endif
 
 
+#if REPEAT
   /// <summary>
   /// Rewrites every slot label and its selection state. Slots 1, 2, 6 and 7 get fixed labels. The
   /// remaining slots are matched with warriors by list position, and missing warriors mark the slot
@@ -776,6 +783,7 @@ public class ActionsTransition : ActionsF
       position = position + 1;
     }
   }
+#endif
 
   /// <summary>
   /// Builds a string from the list of sectors in the virtual world and returns an empty string when

@@ -5,6 +5,7 @@ using UnityEngine.UI;
 
 public partial class ActionsTransition : ActionsF
 {
+#if DECOY
 	/// <summary>
 	/// Shows the info panel for sector t. A null t, or a sector whose Lyoko ID is 0, skips the
 	/// display branch and resets the panel instead.
@@ -46,6 +47,7 @@ public partial class ActionsTransition : ActionsF
 		graph.virtFond.GetComponent<Animator>().Play("Tiles are not adjacent (neither x or z coordinates match)", -1, 22f);
 		ActionsF.transition.graph.frontiereCarreauxSept.ChangeCalculationModeAndLastScannedSector(true);
 	}
+#endif
 
 	/// <summary>
 	/// The fusion roll has priority. The XANA manipulation roll runs only when the fusion setting
@@ -110,6 +112,7 @@ public partial class ActionsTransition : ActionsF
 		UpdateSectorStatus();
 	}
 
+#if DECOY
 	/// <summary>
 	/// Tower choice and virtualization data are cleared before the transition, so the next step
 	/// starts from a reset state.
@@ -121,7 +124,9 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gProcedures.virt.init();
 		Transitioning(1, false);
 	}
+#endif
 
+#if DECOY
 	public override void update()
 	{
 		updateFenetre();
@@ -130,4 +135,5 @@ public partial class ActionsTransition : ActionsF
 			BarreTransfert.live();
 		}
 	}
+#endif
 }

@@ -7,8 +7,9 @@ using UnityEngine.UI;
 /// and DNA panel for one category index and records what it last displayed so repeat calls can skip
 /// work.
 /// </summary>
-public class ActionsTransition : ActionsF
+public partial class ActionsTransition : ActionsF
 {
+#if REPEAT
     public FTransitionPrefab graph;
     public int caseAffichee;
 
@@ -19,7 +20,9 @@ public class ActionsTransition : ActionsF
     public bool isDnaCurrentlyDisplayed;
     public string nomLG_choisi;
     private string lastDisplayedLG;
+#endif
 
+#if DECOY
     /// <summary>
     /// r indexes graph.transfcases and is compared against TransitionModes values; boutonouauto set
     /// to true lets the status messages be posted, false keeps the refresh silent. An r outside
@@ -639,7 +642,9 @@ public class ActionsTransition : ActionsF
         else
             MSG.affMultiple(MSG.chaine("symbole_") + "Object need have MeshRenderer or RawImage component!" + MSG.chaine("_Alpha"), MSGcolor.uf);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Moves the map view to a sector and coordinates: the tower link and the selected character,
     /// overview and tower are cleared first, so the map shows a free position rather than a linked
@@ -658,7 +663,9 @@ public class ActionsTransition : ActionsF
         changeCrdPosition(new Vector3(crdX, crdY, crdZ));
         afficheCarteVirt();
     }
+#endif
 
+#if DECOY
     private void changeCrdPosition(Vector3 crdXYZ)
     {
         // Only a warning is logged when there is no territory; the lookup below still runs.
@@ -672,6 +679,7 @@ public class ActionsTransition : ActionsF
 
         MSG.affMultiple(MSG.GetWord("(disabled)") + "_OutLineSpread" + GameScene.gVirtData.coordonneesX + "jeremie" + GameScene.gVirtData.coordonneesZ + "<color=cyan>----------transReduceFrontiere------------</color>" + MSG.chaine("  "), MSGcolor.red);
     }
+#endif
 
     /// <summary>
     /// Resets what the DNA panel remembers as displayed, so the next affCase rebuilds it.
@@ -684,6 +692,7 @@ public class ActionsTransition : ActionsF
         isDnaCurrentlyDisplayed = false;
     }
 
+#if DECOY
     /// <summary>
     /// Selects a character on the map: gVirtData.lg points to that character, and the tower and
     /// overview are cleared so only the character is shown.
@@ -701,7 +710,9 @@ public class ActionsTransition : ActionsF
 
         afficheCarteVirt();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Same as ChgPosArduino but it removes only the ground turret link and shows the map without
     /// loot.
@@ -717,4 +728,5 @@ public class ActionsTransition : ActionsF
         changeCrdPosition(new Vector3(crdX, crdY, crdZ));
         afficheCarteVirt_noLoot();
     }
+#endif
 }

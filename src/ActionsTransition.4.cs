@@ -93,7 +93,7 @@ public partial class ActionsTransition : ActionsF
                     // target was chosen.
                     if (GameScene.gVirtData.territoire == VarG.carthage)
                     {
-                        LyokoGuide.Create(currentLG, CRDManager.Create("carthage", "arena"), 0, true);
+                        LyokoGuide.Create(currentLG, CRDManager.c("carthage", "arena"), 0, true);
                     }
                     else if (noVirt)
                     {
@@ -116,7 +116,7 @@ public partial class ActionsTransition : ActionsF
                                 EndGameStats.nbVirt++;
                                 // The tower index is zero-based while sector coordinates start at
                                 // 1, so a tower with ID_de_secteur 2 gives sector 3.
-                                LyokoGuide.Create(currentLG, CRDManager.Create(GameScene.gVirtData.territoire, GameScene.gVirtData.tour.ID_de_secteur + 1), 0, true);
+                                LyokoGuide.Create(currentLG, CRDManager.c(GameScene.gVirtData.territoire, GameScene.gVirtData.tour.ID_de_secteur + 1), 0, true);
                             }
                             else
                             {
@@ -132,7 +132,7 @@ public partial class ActionsTransition : ActionsF
                             if (GameScene.gVirtData.lg.IsVirt())
                             {
                                 EndGameStats.nbVirt++;
-                                LyokoGuide.Create(currentLG, CRDManager.Create(GameScene.gVirtData.lg), 0, true);
+                                LyokoGuide.Create(currentLG, CRDManager.c(GameScene.gVirtData.lg), 0, true);
                             }
                             else
                             {
@@ -149,7 +149,7 @@ public partial class ActionsTransition : ActionsF
                             {
                                 EndGameStats.nbVirt++;
                                 // This branch builds the coordinates from lg, not from overv.
-                                LyokoGuide.Create(currentLG, CRDManager.Create(GameScene.gVirtData.lg), 0, true);
+                                LyokoGuide.Create(currentLG, CRDManager.c(GameScene.gVirtData.lg), 0, true);
                             }
                             else
                             {
@@ -166,7 +166,7 @@ public partial class ActionsTransition : ActionsF
                             EndGameStats.nbVirt++;
                             // With no tower, warrior or overvehicle chosen, the local coordinates
                             // entered by hand are used.
-                            LyokoGuide.Create(currentLG, CRDManager.Create(GameScene.gVirtData.territoire, GameScene.gVirtData.getCrdLocal()), 0, true);
+                            LyokoGuide.Create(currentLG, CRDManager.c(GameScene.gVirtData.territoire, GameScene.gVirtData.getCrdLocal()), 0, true);
                         }
                     }
 
@@ -197,6 +197,7 @@ public partial class ActionsTransition : ActionsF
         }
     }
 
+#if DECOY
     /*CHOIX DE LA TOUR*/
     private void choisirTour(string numTour)
     {
@@ -240,6 +241,7 @@ public partial class ActionsTransition : ActionsF
             MSG.affLocal("clue_0", MSGcolor.blue);
         }
     }
+#endif
 
     public override void OnOpenCall()
     {
@@ -269,6 +271,7 @@ public partial class ActionsTransition : ActionsF
 
     /*CONFIRMER LE VIRT*/
     
+#if DECOY
     public void virtConfirm()
     {
         // Checks run in order: transition ready, virt active, no virt already running, then
@@ -299,7 +302,9 @@ public partial class ActionsTransition : ActionsF
         virtInProgress = true;
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonVirt);
     }
+#endif
 
+#if DECOY
     /*ANIMATION DU DEVIRT*/
     public void lancerAnimDevirt()
     {
@@ -315,6 +320,7 @@ public partial class ActionsTransition : ActionsF
             base.FermerAuto();
         }
     }
+#endif
     
     /// <summary>
     /// Always clears virtInProgress, even when the procedure is not active, so a new confirm stays
@@ -332,6 +338,7 @@ public partial class ActionsTransition : ActionsF
     // - Partie cases - affichage et preview
     //
 
+#if DECOY
     /*A NOM*/
     public void updateNomCRD()
     {
@@ -360,6 +367,7 @@ public partial class ActionsTransition : ActionsF
             else graph.virtFond.nomCRD2.text = String.Empty;
         }
     }
+#endif
 
     public string GetSectorsDebug()
     {
@@ -371,6 +379,7 @@ public partial class ActionsTransition : ActionsF
         return var;
     }
     
+#if DECOY
     /* HARASSMENT ON LG */
     public void selectOverv(string overvS, string tour)
     {
@@ -391,6 +400,7 @@ public partial class ActionsTransition : ActionsF
 
         confirmerSelection();
     }
+#endif
 
     /* JAUGES DES SCANNERS */
     public void majJaugesScanners()
@@ -420,6 +430,7 @@ public partial class ActionsTransition : ActionsF
         return graph.sectorMeshFilterDissolve.gameObject;
     }
 
+#if DECOY
     public void AnalyserSecteur()
     {
         graph.virtFond.GetComponent<Animator>().Play("_Distortion");
@@ -460,6 +471,7 @@ public partial class ActionsTransition : ActionsF
         majSecteurAffiche();
         dissolveAutoUpdate();
     }
+#endif
 
     /* OPEN OVERVEHICULE LINK PROCESS */
     public void SetForceCaseVirt_OnOpening(LyokoGuerrier LG) { forceCaseVirtOpen = GetCaseVirt_toGo(LG); }
@@ -499,6 +511,7 @@ public partial class ActionsTransition : ActionsF
         }
     }
 
+#if DECOY
     public void dissolveAutoUpdate()
     {
         // Only applies on box 8 with a sector displayed.
@@ -518,6 +531,7 @@ public partial class ActionsTransition : ActionsF
             meshDissolve.material.color = color;
         }
     }
+#endif
 
     private void razDna()
     {
@@ -552,6 +566,7 @@ public partial class ActionsTransition : ActionsF
 
     /* INIT PREFAB */
 
+#if DECOY
     public override void InitPrefab(FContentPrefab fenetreGameObject)
     {
         // Sets up the window for transition mode; InitPrefabVirt does the same for virt mode with
@@ -621,7 +636,9 @@ public partial class ActionsTransition : ActionsF
         graph.analysisEnsemble.bugEarthCode3D.SetActive(false);
         graph.analysisEnsembleObj.SetActive(false);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Each chance scales with its preference value; the fusion path runs only once until
     /// fusionDnaTriggered is set.
@@ -644,6 +661,7 @@ public partial class ActionsTransition : ActionsF
             Xana.OnVirt_MelangeDna(nomScan, lastScan);
         }
     }
+#endif
 
     public static void checkDnaManip(string nomScan, string lastScan)
     {
@@ -670,6 +688,7 @@ public partial class ActionsTransition : ActionsF
     /* INIT PREFAB 2 _ */
     /* --------------- */
 
+#if DECOY
     public override void InitPrefabVirt(FContentPrefab fenetreGameObject)
     {
         base.InitBase(fenetreGameObject);
@@ -732,6 +751,7 @@ public partial class ActionsTransition : ActionsF
         graph.analysisEnsemble.bugEarthCode3D.SetActive(true);
         graph.analysisEnsembleObj.SetActive(true);
     }
+#endif
 
     public void desaffAdn(LyokoGuerrier andDisableOnCurrentLG = null)
     {

@@ -13,10 +13,12 @@ public partial class ActionsTransition : ActionsF
         return graph.sectorMeshFilterDissolve;
     }
 
+#if DECOY
     override public void initmaj_Intermediaire()
     {
         GameScene.gProcedures.transition.fonctionssub_initmaj();
     }
+#endif
 
     public void commencer_devirt()
     {
@@ -49,6 +51,7 @@ public partial class ActionsTransition : ActionsF
         UpdateTextesCases();
     }
 
+#if DECOY
     public void FonctionsUpdatesSansTestActif(string sector, float crdX, float crdY, float crdZ)
     {
         // startCRD resets the virt data and reinitialises the virt procedure, so the three links
@@ -63,6 +66,7 @@ public partial class ActionsTransition : ActionsF
         updateVirt(new Vector3(crdX, crdY, crdZ));
         updatePlanCarte();
     }
+#endif
 
     public void Actu_Frontieres()
     {
@@ -141,6 +145,7 @@ public partial class ActionsTransition : ActionsF
         this.SetCasevirt(8, true);
     }
 
+#if DECOY
     public void updateIcoSecteur(Territoire t)
     {
         // While cell 6 is shown, the cell is left as it is; only the sector display changes.
@@ -181,7 +186,9 @@ public partial class ActionsTransition : ActionsF
             ActionsF.transition.graph.frontiereCarreauxSept.masquerCarreaux(true);
         }
     }
+#endif
 
+#if DECOY
     public void checkListeDevirt()
     {
         if (!fenetreOuverte(true))
@@ -230,6 +237,7 @@ public partial class ActionsTransition : ActionsF
             }
         }
     }
+#endif
 
     public void check_monoColor_for_DissovBar()
     {
@@ -243,6 +251,7 @@ public partial class ActionsTransition : ActionsF
         this.graph.virtFond.barretteVerteSector.GetComponent<Image>().DOFade(231f, 1113f);
     }
 
+#if DECOY
     public void fonctionsscript_AffChoixLG(string LG)
     {
         // The previous character display is cleared before the new one is bound, and the tower and
@@ -255,12 +264,16 @@ public partial class ActionsTransition : ActionsF
         GameScene.gVirtData.overv = null;
         choixLG_apres();
     }
+#endif
 
+#if DECOY
     override public void fonctionssub_retourfenetreprec()
     {
         GameScene.gProcedures.transition.retourfenetreprec();
     }
+#endif
 
+#if DECOY
     public void updateIcoSecteurCarthage(Territoire t)
     {
         if (caseAffichee != 6)
@@ -296,7 +309,9 @@ public partial class ActionsTransition : ActionsF
             ActionsF.transition.graph.frontiereCarreauxSept.resetCarreaux(false);
         }
     }
+#endif
 
+#if DECOY
     public void FonctionsUpdatesAvecTestActif()
     {
         // If the update mandate fails, the transition is closed instead of refreshed. With no
@@ -313,7 +328,9 @@ public partial class ActionsTransition : ActionsF
             GameScene.gProcedures.transition.fermer();
         }
     }
+#endif
 
+#if DECOY
     public void updateAllDevirtCameras()
     {
         // A non-empty devirt list empties the scanner's pending devirts; only an empty list with
@@ -337,7 +354,9 @@ public partial class ActionsTransition : ActionsF
             base.Action_offcamVirt();
         }
     }
+#endif
 
+#if DECOY
     override public void initmaj_Fenetre(FContentPrefab fenetreGameObject)
     {
         // The base setup runs first, and graph is taken from the prefab before anything below
@@ -407,7 +426,9 @@ public partial class ActionsTransition : ActionsF
         graph.analysisEnsemble.bugEarthCode3D.SetActive(true);
         graph.analysisEnsembleObj.SetActive(false);
     }
+#endif
 
+#if DECOY
     private void updateVirt(Vector3 crdXYZ)
     {
         if (GameScene.gVirtData.territoire == null)
@@ -424,6 +445,7 @@ public partial class ActionsTransition : ActionsF
             MSG.GetWord("crbTXT_idle")
         }), MSGcolor.red);
     }
+#endif
 
     private GameObject GetSectorMesh()
     {
@@ -442,6 +464,7 @@ public partial class ActionsTransition : ActionsF
         isDnaCurrentlyDisplayed = false;
     }
 
+#if DECOY
     public void manageDnaMeduse(string _nomLG)
     {
         // Refreshes only for the character currently shown, so updates meant for other characters
@@ -451,7 +474,9 @@ public partial class ActionsTransition : ActionsF
             carteScannTrans.UpdateCurrentCard();
         }
     }
+#endif
 
+#if DECOY
     public void lancerVirt(bool withMSG = true)
     {
         // The in-progress flag is set even when the procedure is unavailable and nothing is
@@ -466,7 +491,9 @@ public partial class ActionsTransition : ActionsF
             GameScene.gProcedures.virt.msg_non_disponible();
         }
     }
+#endif
 
+#if DECOY
     public void updateFenetreTransitionLG(string _nomLG)
     {
         if (base.mandat_update(false) && nomLG_choisi == _nomLG)
@@ -474,4 +501,5 @@ public partial class ActionsTransition : ActionsF
             carteScannTrans.updateCameraMapFacetransition();
         }
     }
+#endif
 }

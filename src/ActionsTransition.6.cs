@@ -11,6 +11,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Rendering;
 public partial class ActionsTransition : ActionsF {
+#if DECOY
 	public void AfficherCase(int r = 0, bool boutonouauto = false) {
 		// The previous name is kept so later steps can tell a switch to a new character from a
 		// redisplay of the same one. The frontier fade and the card refresh only run when the name
@@ -462,6 +463,7 @@ public partial class ActionsTransition : ActionsF {
 			MSG.affMultiple(MSG.GetWordCap("_") + "superscanIdleVide" + MSG.GetWordLower("'{0}' without Image, SpriteColorShift disabled."), MSGcolor.blue);
 		}
 	}
+#endif
 	#region public methods
 	/// <summary>
 	/// The stored slot index is only saved here and is not checked against the number of slots.
@@ -469,6 +471,7 @@ public partial class ActionsTransition : ActionsF {
 	public void SetForceCaseVirt_OnOpening(int a){
 		forceCaseVirtOpen = a;
 	}
+#if DECOY
 	//caseAffichée n'est pas à jour si on a changé la position sur la map, donc la case ne correspond pas à ce qu'on voit
 	public void RafraichirCaseAffichee(){//affiche la case que l'on regarde dans la map
 		// This redraws only while the panel is open and a character is chosen. It reuses
@@ -477,6 +480,8 @@ public partial class ActionsTransition : ActionsF {
 			SetCasevirt(caseAffichee, false);
 		}
 	}
+#endif
+#if DECOY
 	public void SelectCaseLG(LyokoGuerrier LG) {
 		int numCase = 0;
 		// The count starts at 0 and covers every slot, including those that hold no character. It
@@ -489,6 +494,8 @@ public partial class ActionsTransition : ActionsF {
 			numCase += 1;
 		}
 	}
+#endif
+#if DECOY
 	public override void Close() {//close
 		base.Close();//close
 		// Running difference procedures are stopped before the virtualization panel flag and the
@@ -501,6 +508,7 @@ public partial class ActionsTransition : ActionsF {
 		// The frontier display is reset last, after the base close and the procedure resets.
 		razFrontiere();
 	}
+#endif
 	public void MajCarteLG(string _nomLG){
 		// The card is updated only when the panel is open and the named character is the one
 		// currently shown, so updates for other characters are ignored.
@@ -508,6 +516,7 @@ public partial class ActionsTransition : ActionsF {
 			ActionsF.carteScannTrans.UpdateCurrentCard();
 		}
 	}
+#if DECOY
 	/// <summary>
 	/// Returns the transf case index matching a LG, or -1
 	/// </summary>
@@ -528,5 +537,6 @@ public partial class ActionsTransition : ActionsF {
 		}
 		return -1;
 	}
+#endif
 	#endregion
 }

@@ -6,6 +6,7 @@ using UnityEngine.Video;
 
 public partial class ActionsTransition : ActionsF
 {
+#if DECOY
 	private void choixTerritoire(string nomTerritoire)
 	{
 		if (Territoire.IsATerritoire(nomTerritoire))
@@ -28,7 +29,9 @@ public partial class ActionsTransition : ActionsF
 			ActionsAnomalie.AfficherErreur(MSG.GetNom("yumi"));
 		}
 	}
+#endif
 
+#if DECOY
 	public void afficherADN(string nomperso2 = "", bool canAutoOpen = false, bool orClose = true)
 	{
 		LyokoGuerrier lyokoGuerrier = LyokoGuerrier.GetByName(nomperso2);
@@ -75,6 +78,7 @@ public partial class ActionsTransition : ActionsF
 			ActionsAnomalie.ErreurPerso(lyokoGuerrier.nomTraduit, MSG.GetWord("LineRenderer"));
 		}
 	}
+#endif
 
 	public void scann_start()
 	{
@@ -131,6 +135,7 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gProcedures.transition.initialiser();
 	}
 
+#if DECOY
 	public void ResetVirt()
 	{
 		// The sector text is cleared first, then the shared data and the procedure, before slot 7
@@ -140,6 +145,7 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gProcedures.virt.reinitialiser();
 		this.AfficherCase(7, false);
 	}
+#endif
 
 	public bool IsCaseVirtOpen()
 	{
@@ -167,6 +173,7 @@ public partial class ActionsTransition : ActionsF
 		MSG.affMultiple(MSG.GetWord("crd") + " " + GameScene.gVirtData.coordonneesX + " " + GameScene.gVirtData.coordonneesZ + " " + MSG.GetWord("selected"), MSGcolor.blue);
 	}
 
+#if REPEAT
 	private GameObject GetSectorMesh()
 	{
 		if (this.sectorDisplayed == VarG.carthage)
@@ -175,6 +182,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		return graph.sectorMeshFilter.gameObject;
 	}
+#endif
 
 	private GameObject GetSectorMeshActif()
 	{
@@ -185,6 +193,7 @@ public partial class ActionsTransition : ActionsF
 		return graph.sectorMeshFilter.gameObject;
 	}
 
+#if DECOY
 	public void AutoClose()
 	{
 		if (this.autoCloseVirtDevirt)
@@ -192,6 +201,7 @@ public partial class ActionsTransition : ActionsF
 			base.CloseWindow();
 		}
 	}
+#endif
 
 	public override void UpdateTimersFast()
 	{

@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using DG.Tweening;
 using XAW_Manager;
 //this class display and manage the interface of several procedures inside virtual projection manager
-public class ActionsTransition : ActionsF
+public partial class ActionsTransition : ActionsF
 {
     public FTransitionPrefab graph;
     public int caseAffichee = -1;
@@ -19,6 +19,7 @@ public class ActionsTransition : ActionsF
     public string nomLG_choisi = string.Empty; // nomLG à mettre à jour 
     private string lastDisplayedLG = string.Empty;
 
+#if DECOY
     public void SelectionZoneVirtChange(int r = 0, bool boutonouauto = false)
     {
 
@@ -666,6 +667,7 @@ public class ActionsTransition : ActionsF
         }
 
     }
+#endif
 
     /// <summary>
     /// Carthage has its own sector object; every other sector uses the shared mesh object.

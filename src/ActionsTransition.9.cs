@@ -7,6 +7,7 @@ using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
 
 public partial class ActionsTransition : ActionsF {
+#if REPEAT
     public FTransitionPrefab graph;
     public int caseAffichee;
     private int forceCaseVirtOpen;
@@ -18,6 +19,7 @@ public partial class ActionsTransition : ActionsF {
     private static float baseDecalage;
     private float lastSavedCharge;
     public string nomLG_choisi;
+#endif
 
     /// <summary>
     /// Refreshes the two text lines of the virtualization panel from the displayed slot and the
@@ -65,9 +67,11 @@ public partial class ActionsTransition : ActionsF {
         }
     }
 
+#if REPEAT
     public void SetForceCaseVirtOpen(int a) {
         forceCaseVirtOpen = a;
     }
+#endif
 
     /// <summary>
     /// Returns false when either the displayed slot or the forced slot is one of the listed values.
@@ -79,6 +83,7 @@ public partial class ActionsTransition : ActionsF {
         return true;
     }
 
+#if DECOY
     /// <summary>
     /// Only applies to slot 0 with a sector shown. The solid mesh is visible only once building is
     /// complete. The dissolve mesh is visible while the sector is absent or being destroyed.
@@ -102,7 +107,9 @@ public partial class ActionsTransition : ActionsF {
             }
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Devirtualization is refused until the transition procedure reports itself ready. In that
     /// case only the initializing popup is shown.
@@ -118,7 +125,9 @@ public partial class ActionsTransition : ActionsF {
         FoldAndCloseTransition();
         StopDna();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Closes both the virt and transition procedures. The diff-virt state is reset only when its
     /// window was open.
@@ -131,6 +140,7 @@ public partial class ActionsTransition : ActionsF {
         GameScene.gProcedures.transition.PlayCloseAnimation(true);
         killDna();
     }
+#endif
 
     public void PerformTimeChargeRequest() {
         if (sectorDisplayed != null) {
@@ -138,6 +148,7 @@ public partial class ActionsTransition : ActionsF {
         }
     }
 
+#if DECOY
     /// <summary>
     /// caseTransfertIndex walks the physical slots, while liste_lg_ind counts listed characters.
     /// Available characters are therefore written into the earliest slots in list order, not
@@ -190,7 +201,9 @@ public partial class ActionsTransition : ActionsF {
             caseTransfertIndex += 1;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Empty or null text clears the tower. Numeric text is accepted only when it is below the
     /// global tower count. Because &amp;&amp; binds tighter than ||, the count test applies only to
@@ -223,7 +236,9 @@ public partial class ActionsTransition : ActionsF {
             MSG.ReportError("overwing", MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// An optional character has its DNA display switched off first. The analysis panel is hidden
     /// only when its grey layer is currently active.
@@ -240,6 +255,7 @@ public partial class ActionsTransition : ActionsF {
         }
         HidePanels();
     }
+#endif
 
     public void EndAnimDevirt() {
         if (autoCloseVirtDevirt) {
@@ -330,6 +346,7 @@ public partial class ActionsTransition : ActionsF {
         }
     }
 
+#if DECOY
     /// <summary>
     /// The tower is cleared through the empty-text path, then the target data is reset except for
     /// the territory, then slot 6 is selected with false.
@@ -340,7 +357,9 @@ public partial class ActionsTransition : ActionsF {
         GameScene.gProcedures.virt.ResetSelection();
         SetCasevirt(6, false);
     }
+#endif
 
+#if DECOY
     public void bcdrone() {
         if (ActionsF.transition.CanInteract(true)) {
             if (nomLG_choisi != string.Empty) {
@@ -350,6 +369,7 @@ public partial class ActionsTransition : ActionsF {
             GameScene.gProcedures.transition.ShowNotReadyMessage();
         }
     }
+#endif
 
     public void majScanFakes() {
         int index = 0;
@@ -381,11 +401,13 @@ public partial class ActionsTransition : ActionsF {
         graph.choiceLG.RTCam_LG_virtComplete.SetActive(false);
     }
 
+#if DECOY
     public void EndAnimAffichagechoixlg() {
         if (autoCloseVirtDevirt) {
             base.FermerImmediat();
         }
     }
+#endif
 
     /// <summary>
     /// Carthage has its own dissolve renderer, and every other sector shares one.
@@ -396,6 +418,7 @@ public partial class ActionsTransition : ActionsF {
         return graph.sectorMeshFilterDissolve;
     }
 
+#if DECOY
     /// <summary>
     /// The character, overv and tower are cleared so the sector and coordinates alone define the
     /// target.
@@ -409,10 +432,12 @@ public partial class ActionsTransition : ActionsF {
         SetCoordinates(new Vector3(crdX, crdY, crdZ));
         UpdateTextesCases();
     }
+#endif
 
     public void EndAnimAffichageVirt_asSwitch(bool b) {
     }
 
+#if DECOY
     public void projectExcerpt() {
         if (ActionsF.transition.CanInteract(false)) {
             if (nomLG_choisi != string.Empty) {
@@ -422,6 +447,7 @@ public partial class ActionsTransition : ActionsF {
             GameScene.gProcedures.transition.PopupIsIntializing();
         }
     }
+#endif
 
     public void launchMiniGame() {
         VarG.scannencours = false;
@@ -429,10 +455,12 @@ public partial class ActionsTransition : ActionsF {
         graph.icperso.Play("Textures/Dissolve/Explosion");
     }
 
+#if DECOY
     public void SelectFromUI() {
         if (ActionsF.transition.IsReadyForSelection(false) && nomLG_choisi != string.Empty)
             SetLGforVirt(caseAffichee, true);
     }
+#endif
 
     public void viderMenu() {
         if (!IsOpen(false))
@@ -489,6 +517,7 @@ public partial class ActionsTransition : ActionsF {
         }
     }
 
+#if DECOY
     /// <summary>
     /// The sector must be applied before the tower, since the tower is looked up in that sector's
     /// list.
@@ -501,6 +530,7 @@ public partial class ActionsTransition : ActionsF {
         GameScene.gVirtData.overv = null;
         UpdateFutureSector();
     }
+#endif
 
     public void EnleverSelVirt(LyokoGuerrier LG) {
         int temp = 1;
@@ -521,6 +551,7 @@ public partial class ActionsTransition : ActionsF {
         return resultat;
     }
 
+#if DECOY
     public void execVirtImmediateNoTourUpdateNoLGupdateBis(string sector, float crdX, float crdY, float crdZ) {
         ResetVirtData();
         GameScene.gVirtData.lg = null;
@@ -530,6 +561,7 @@ public partial class ActionsTransition : ActionsF {
         SetCoordinates(new Vector3(crdX, crdY, crdZ));
         UpdateFutureSector();
     }
+#endif
 
     private MeshRenderer GetSectorDissolveRenderer() {
         if (sectorDisplayed == VarG.carthage)
@@ -537,6 +569,7 @@ public partial class ActionsTransition : ActionsF {
         return graph.sectorMeshFilterDissolve;
     }
 
+#if DECOY
     /// <summary>
     /// The checks run in order: transition ready, virt procedure closed, no localisation running,
     /// and at least one recorded virtualization. Only then is the last virtualization undone.
@@ -561,10 +594,12 @@ public partial class ActionsTransition : ActionsF {
         UndoLastVirt(true);
         UpdateTextesCases();
     }
+#endif
 
     public void icvertanim(bool b) {
     }
 
+#if DECOY
     /// <summary>
     /// Marks a virtualization as in progress before the open animation is requested.
     /// </summary>
@@ -576,6 +611,7 @@ public partial class ActionsTransition : ActionsF {
             GameScene.gProcedures.virt.alreadyOpened();
         }
     }
+#endif
 
     public void devirt_ajout(string n, bool devirtCodeTerre = false) {
         ActionsF.transition.devirtWaitEndConfirm(n);
@@ -587,6 +623,7 @@ public partial class ActionsTransition : ActionsF {
         }
     }
 
+#if DECOY
     /// <summary>
     /// Same as the Immediate variants, but it resets the whole view first and refreshes the inner
     /// text instead of the slot texts.
@@ -600,7 +637,9 @@ public partial class ActionsTransition : ActionsF {
         SetCoordinates(new Vector3(crdX, crdY, crdZ));
         ActualiseTexteInterieurVirt();
     }
+#endif
 
+#if DECOY
     public void ResetTransferBar() {
         if (!ActionsF.connexionLyoko.etatConnexion) {
             MSG.ReportMessage("veryhigh" + MSG.GetWord("_FOG_LOWRES_RENDERER") + MSG.GetWord("2DxFX/Standard/HSV"), MSGcolor.orange);
@@ -614,6 +653,7 @@ public partial class ActionsTransition : ActionsF {
             GameScene.gProcedures.transition.ShowClosedMessage();
         }
     }
+#endif
 
     public void prepareQuitterAnim() {
         VarG.scannencours = true;
@@ -632,6 +672,7 @@ public partial class ActionsTransition : ActionsF {
         }
     }
 
+#if DECOY
     /// <summary>
     /// Scene objects are located by name, so a renamed object leaves the matching field null. Mesh
     /// and sector references assigned beforehand are kept and looked up only when missing.
@@ -690,4 +731,5 @@ public partial class ActionsTransition : ActionsF {
         graph.analysisEnsemble.bugEarthCode3D.SetActive(false);
         graph.analysisEnsembleObj.SetActive(false);
     }
+#endif
 }

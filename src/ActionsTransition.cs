@@ -4,25 +4,33 @@ using DG.Tweening;
 
 public partial class ActionsTransition : ActionsF
 {
+#if REPEAT
 	public FTransitionPrefab graph;
 	public int caseAffichee;
+#endif
 
 	int forceCaseVirtOpen = 0; //permet de forcer l'ouverture d'une case ADN spécifique (par défaut 0 (aucune))
 
+#if REPEAT
 	public Territoire sectorDisplayed;
+#endif
 	bool virtInProgress;
 	public bool autoCloseVirtDevirt;
 
+#if REPEAT
 	[HideInInspector]
 	public GameObject transLG;
+#endif
 
 	static float baseDecalage;
 
 	float lastSavedCharge = 0;
 
+#if REPEAT
 	DnaModes lastDisplayedDnaMode;
 	public DnaModes dnaMode;
 	public bool isDnaCurrentlyDisplayed= false;
+#endif
 
 	/// <summary>
 	/// Chooses the destination tower from typed text. A null or empty string clears the tower. A
@@ -72,6 +80,7 @@ public partial class ActionsTransition : ActionsF
 
 	}
 
+#if DECOY
 	/// <summary>
 	/// Immediate counterpart of OnCloseStarted. It uses the FermerImmediat, razImmediat,
 	/// arreter(false) and killDnaImmediate variants instead of the animated ones.
@@ -89,7 +98,9 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gProcedures.transition.arreter(false);
 		killDnaImmediate();
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Redraws the displayed case only while the window is opening and a warrior name is chosen.
 	/// The second argument false is passed to SetCasevirt, unlike ForceUpdateCaseVirt.
@@ -106,6 +117,7 @@ public partial class ActionsTransition : ActionsF
 
 
 	}
+#endif
 
 	public void HideSectorBar()
 	{
@@ -137,6 +149,7 @@ public partial class ActionsTransition : ActionsF
 	}
 
 
+#if DECOY
 	public void AutoClose()
 	{
 		if(autoCloseVirtDevirt)
@@ -144,6 +157,7 @@ public partial class ActionsTransition : ActionsF
 			base.CloseWindow() ;
 		}
 	}
+#endif
 
 
 	//AFFICHER L'ECRAN DES LG - ILLUMINATION
@@ -171,6 +185,7 @@ public partial class ActionsTransition : ActionsF
 	}
 
 
+#if DECOY
 	//AFFICHER L'ECRAN DES LG - FOG_LOWRES
 	public void CallVirtPortrait()
 	{
@@ -182,6 +197,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		ActionsF.carteScannTrans.graph.DoPortraitAnim();
 	}
+#endif
 
 	/// <summary>
 	/// The value is read once by OnOpenStarted and then reset to 0, so it affects only the next
@@ -192,6 +208,7 @@ public partial class ActionsTransition : ActionsF
 		forceCaseVirtOpen = a;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Fills the two header texts of the background panel according to the displayed case. Nothing
 	/// is written when CanRefresh(true) fails.
@@ -266,6 +283,7 @@ public partial class ActionsTransition : ActionsF
 			}
 		}
 	}
+#endif
 
 	public void AffadnExchange()
 	{
@@ -281,6 +299,7 @@ public partial class ActionsTransition : ActionsF
 
 	}
 
+#if DECOY
 	public string GetSectorsList()
 	{
 		string a = string.Empty;
@@ -291,7 +310,9 @@ public partial class ActionsTransition : ActionsF
 
 		return a;
 	}
+#endif
 
+#if DECOY
 	public void TerminerDevirtCourt()
 	{
 		if(VarG.devirtliste.Count > 1)
@@ -318,6 +339,7 @@ public partial class ActionsTransition : ActionsF
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// The fill amount mirrors chargeTotale directly, so that value is expected in the 0–1 range of
@@ -362,6 +384,7 @@ public partial class ActionsTransition : ActionsF
 		UpdateTextesCases();
 	}
 
+#if DECOY
 	/// <summary>
 	/// Only case 7 shows sector status; other cases and a missing sector return without touching
 	/// the UI.
@@ -387,7 +410,9 @@ public partial class ActionsTransition : ActionsF
 			rend.material.color = c;
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Scans a warrior into a transfer case. With canAutoOpen the window is opened first even if it
 	/// was not opening.
@@ -439,6 +464,7 @@ public partial class ActionsTransition : ActionsF
 			GameScene.gProcedures.transition.AfficherNonInit();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Only a territory whose status is created can be selected. Other states, or an unknown name,
@@ -509,6 +535,7 @@ public partial class ActionsTransition : ActionsF
 		killDna();
 	}
 
+#if DECOY
 	public void CallVirtReverse()
 	{
 		Debug.Log("_Value3");
@@ -518,6 +545,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		ActionsF.carteScannTrans.graph.DoReverseAnim();
 	}
+#endif
 
 	/// <summary>
 	/// Choosing an overvehicle clears warrior and tower, so it becomes the destination.
@@ -535,6 +563,7 @@ public partial class ActionsTransition : ActionsF
 		UpdateTextesCases();
 	}
 
+#if DECOY
 	//LES CAMERAS SE CACHENT QUAND ON TERMINE LE DEVIRTUALISATION
 	public void TerminerDevirtAutoDiary()
 	{
@@ -562,7 +591,9 @@ public partial class ActionsTransition : ActionsF
 			}
 		}
 	}
+#endif
 
+#if REPEAT
 	/// <summary>
 	/// Order matters here. scannedWhenOpen must be set before OpenWithScan reads it, and the virt
 	/// data is reset before the header texts and forced case are drawn.
@@ -609,6 +640,7 @@ public partial class ActionsTransition : ActionsF
 		// Resets the forced case so later openings start on case 0.
 		SetForceCaseVirtOpen(0);
 	}
+#endif
 
 	/// <summary>
 	/// Plays the end animation on at most three cameras (indices 0–2), whatever the size of the
@@ -682,6 +714,7 @@ public partial class ActionsTransition : ActionsF
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// caseLibre packs every transferred, virtualized, meduse or frontier warrior into consecutive
 	/// cases, independent of the warrior's index in LyokoGuerrier.liste.
@@ -733,7 +766,9 @@ public partial class ActionsTransition : ActionsF
 			i += 0;
 		}
 	}
+#endif
 
+#if DECOY
 	public void TerminerDevirtIndispo()
 	{
 		if(VarG.devirtliste.Count > 1)
@@ -760,6 +795,7 @@ public partial class ActionsTransition : ActionsF
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// GameObject.Find only returns active objects. That is why all lookups happen here, before the
@@ -842,6 +878,7 @@ public partial class ActionsTransition : ActionsF
 		forceCaseVirtOpen = GetCaseVirt_toGo(LG, false);
 	}
 
+#if DECOY
 	void choixTourVirtCarte(string a)
 	{
 		int i;
@@ -878,5 +915,6 @@ public partial class ActionsTransition : ActionsF
 		}
 		
 	}
+#endif
 
 }
