@@ -66,6 +66,7 @@ public partial class LyokoGuide : LyokoElement {
 
 
 
+#if DECOY
 	/// <summary>
 	/// Damage applies only while PV is above zero, so hits on a dead unit never trigger
 	/// devirtualisation a second time. PV is clamped at 0, never negative.
@@ -100,6 +101,7 @@ public partial class LyokoGuide : LyokoElement {
 			PV = 0;
 		}
 	}
+#endif
 
 
 
@@ -296,6 +298,7 @@ public partial class LyokoGuide : LyokoElement {
 
 
 
+#if DECOY
 	public void SuperSmokedEnd(bool fromReboot = false) {
 		if (supersmokedBy == null) {
 			return;
@@ -318,6 +321,7 @@ public partial class LyokoGuide : LyokoElement {
 			LyokoGuerrier.GetByName(nom).ActiverDefense(1, 1944f);
 		}
 	}
+#endif
 	
 	void lookAt (LyokoGuide t) {
 		Debug.Log("LOOK AT");
@@ -506,6 +510,7 @@ public partial class LyokoGuide : LyokoElement {
 	}
 
 
+#if DECOY
     public void MakeEverythingOutTransporteur () {
         Descendre_vehicule(false);
         inTransporteur = false;
@@ -519,6 +524,7 @@ public partial class LyokoGuide : LyokoElement {
             VarG.meduseFonction.StopHunt();
         }
     }
+#endif
 
 
 
@@ -712,6 +718,7 @@ public partial class LyokoGuide : LyokoElement {
 
 
 
+#if DECOY
 	public void RefreshApparence () {
 		if (lgType == LgTypes.monstre && LyokoGuerrier.GetByName(nom).controleXana) {
 			if (LyokoGuerrier.GetByName(nom).isDefinitiveControl) {
@@ -768,6 +775,7 @@ public partial class LyokoGuide : LyokoElement {
 			SetApparence("Sprites/Default", " Point ", "terrainSurvol", "\n" + nom);
 		}
 	}
+#endif
 
 
     /// <summary>

@@ -263,6 +263,7 @@ public partial class LyokoGuide : LyokoElement
 		UpdateGroundMask();
 	}
 
+#if DECOY
 	/// <summary>
 	/// Brings the unit back to a plain ground state after a transition; lastPosition is synced so
 	/// the avoidance controller does not read the jump as a move.
@@ -277,6 +278,7 @@ public partial class LyokoGuide : LyokoElement
 		SetupVol(false);
 		AutoSet_EndReachDistance();
 	}
+#endif
 
 	public void DoParalyze(bool onOFF)
 	{
@@ -297,6 +299,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 	}
 
+#if REPEAT
 	/// <summary>
 	/// Moves the unit into another sector, through a tunnel when one is given or else through its
 	/// enterable tower, and announces the arrival.
@@ -387,6 +390,7 @@ public partial class LyokoGuide : LyokoElement
 			transform.DOLocalMove(tour.transform.localPosition, 1615f, true).OnComplete(new TweenCallback(ChangerTerritoireEnd));
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Moves mazeTarget to the given point only when the first hit straight below, on the two given
@@ -409,6 +413,7 @@ public partial class LyokoGuide : LyokoElement
 		return false;
 	}
 
+#if REPEAT
 	public void EnterMaze(bool direct = false)
 	{
 		// Entry needs a built graph; while it is missing, only a non-direct call shows a notice.
@@ -453,7 +458,9 @@ public partial class LyokoGuide : LyokoElement
 			MSG.ShowNotice("jeremie", MSGcolor.magenta);
 		}
 	}
+#endif
 
+#if DECOY
 	public void ShowTowerRegenFx(bool onOff)
 	{
 		if (onOff)
@@ -466,7 +473,9 @@ public partial class LyokoGuide : LyokoElement
 			DeleteChildFx(FxType.towerRegen);
 		}
 	}
+#endif
 
+#if REPEAT
 	/// <summary>
 	/// Sends the unit back up to the surface and picks where it lands; a direct call skips the fade
 	/// and tween.
@@ -573,6 +582,7 @@ public partial class LyokoGuide : LyokoElement
 			transform.DOLocalMove(transform.localPosition + new Vector3(1584f, 488f, 1129f), 1072f, true).OnComplete(() => Remonter_surfaceEnd(direct, targetPos));
 		}
 	}
+#endif
 
 	private void EndMoveMazeTweenReplacer()
 	{
@@ -606,7 +616,7 @@ public partial class LyokoGuide : LyokoElement
 			{
 				carthagePos = CarthagePos.inGarageElevatorRoom;
 			}
-			transform.DOMove(ascenseur.outTarget_Primary.position, 2f, true).OnComplete(() => OnElevatorExitPrimary(direct, ascenseur));
+			transform.DOMove(ascenseur.outTarget_Primary.position, 2f, true).OnComplete(() => ExitCarthageElevatorEnded(direct, ascenseur));
 		}
 		else
 		{
@@ -618,7 +628,7 @@ public partial class LyokoGuide : LyokoElement
 			{
 				carthagePos = CarthagePos.inGarageSkid;
 			}
-			transform.DOMove(ascenseur.outTarget_Secondary.position, 2f, true).OnComplete(() => OnElevatorExitSecondary(direct, ascenseur));
+			transform.DOMove(ascenseur.outTarget_Secondary.position, 2f, true).OnComplete(() => ExitCarthageElevatorEnded(direct, ascenseur));
 		}
 	}
 

@@ -12,6 +12,7 @@ using UnityEngine.Rendering;
 
 public partial class LyokoGuide : LyokoElement
 {
+#if REPEAT
     /// <summary>
     /// Methode principale pour devirtualiser un LG
     /// </summary>
@@ -280,6 +281,7 @@ public partial class LyokoGuide : LyokoElement
         gameObject.SetActive(true);
 
     }
+#endif
 
     /// <summary>
     /// +1 AP de plus pour cet LG
@@ -338,6 +340,7 @@ public partial class LyokoGuide : LyokoElement
         EndMoveMazeTweenReplacer();
     }
 
+#if DECOY
     /// <summary>
     /// Set character inside the carthage tunnels
     /// </summary>
@@ -351,6 +354,7 @@ public partial class LyokoGuide : LyokoElement
         // tween skips it.
         transform.DOMove(tunnel.exitEnd.transform.position, 6f).OnComplete(delegate { SetInTunnel_End(direct, tunnel); });
     }
+#endif
 
 
 
@@ -503,6 +507,7 @@ public partial class LyokoGuide : LyokoElement
         DebugLyokoGuide("Approach_interfaceEnd");
     }
 
+#if DECOY
     public void LoseAP(int perteAP)
     {
         // The AP cost is scaled by difficulty before it is taken off; AP is not clamped and can go
@@ -510,6 +515,7 @@ public partial class LyokoGuide : LyokoElement
         int i = DifficultyManager.Obj.GetModifiedValue(perteAP);
         AP -= i;
     }
+#endif
 
     /// <summary>
     /// Setup LG pathfinding Mouvements e rendering
@@ -636,6 +642,7 @@ public partial class LyokoGuide : LyokoElement
         return false;
     }
 
+#if DECOY
     public void GoCarthageMaze(bool direct = false)
     {
         TerritoireCarthage TerrActuel = GetTerritoire();
@@ -687,6 +694,7 @@ public partial class LyokoGuide : LyokoElement
             }
         }
     }
+#endif
     public void GoMaze(bool direct = false, CarthageAscenseur ascenseur = null){
 
         lgTransition = LgTransitions.maze;

@@ -14,6 +14,7 @@ using Random = UnityEngine.Random;
 
 public partial class LyokoGuide : LyokoElement
 {
+#if DECOY
     /// <summary>
     /// Snaps the map marker back to the guide, then either places the guide at a set spot or
     /// flickers its colours eight times and hides it; movement is restored afterwards in both
@@ -60,4 +61,5 @@ public partial class LyokoGuide : LyokoElement
         rvoController.enabled = true;
         SetupVol(false);
     }
+#endif
 }

@@ -36,6 +36,7 @@ public partial class LyokoGuide : LyokoElement
 
     #endregion
 
+#if DECOY
     public void UpdateXanaBehaviour()
     {
         // Behaviour only runs for Xana units that are live, not nested in another unit, not
@@ -202,6 +203,7 @@ public partial class LyokoGuide : LyokoElement
             }
         }
     }
+#endif
     private void SetApparence(string bgColor, string point, string lineColor, string symboleName)
     {
         Mpoint_spriteRenderer.sprite = SpriteSheet.getByName(GameScene.miniCartesPoints_sp, "MiniCartePoint_" + point, true);
@@ -410,6 +412,7 @@ public partial class LyokoGuide : LyokoElement
     }
 
 
+#if DECOY
     public void GiveLandOrder()
     { //bien atterrir
         // The land order is saved first. It is replayed right away only if the fall timer allows
@@ -422,6 +425,7 @@ public partial class LyokoGuide : LyokoElement
         }
 
     }
+#endif
 
 
     //STATIC------------------------------------------------------------------
@@ -435,6 +439,7 @@ public partial class LyokoGuide : LyokoElement
     }
 
 
+#if DECOY
     private void OnTowerEntered()
     { //une fois entré dans la tour
         // The RVO controller's last position is synced to the current position, so avoidance does
@@ -463,6 +468,7 @@ public partial class LyokoGuide : LyokoElement
             }
         }
     }
+#endif
 
     public bool VerifDevirt()
     {
@@ -483,6 +489,7 @@ public partial class LyokoGuide : LyokoElement
         return false;
     }
 
+#if DECOY
     public void GiveSimpleOrder(Order _order)
     {
         Debug.Log("DelayedAppearence" + nom + T_chute.__BB_OBFUSCATOR_39() + ",{}[]" + _order.ToString());
@@ -502,12 +509,14 @@ public partial class LyokoGuide : LyokoElement
             OnLanding_ReloadOrder();
         }
     }
+#endif
 
     private void OnThrowEnd()
     {
         EndThrow();
     }
 
+#if DECOY
     public void SetCarthageObjective(LyokoElement uniqueLyokoElement)
     {
         if (uniqueLyokoElement != null && carthageObjective != uniqueLyokoElement)
@@ -624,6 +633,7 @@ public partial class LyokoGuide : LyokoElement
             }
         }
     }
+#endif
 
     private void DeleteObjectifAlternatif(bool getBackOriginalObjectif = false)
     {
@@ -644,6 +654,7 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
+#if DECOY
     public void StopAelitaGuardianOrder()
     { //tp final gardien et aelita
         if (savedOrderType == Order.aelitaGuardianSetActivatePads)
@@ -651,6 +662,7 @@ public partial class LyokoGuide : LyokoElement
             DeleteAnyOrder();
         }
     }
+#endif
 
     private void Descendre_vehiculeEnd(bool inTower = false)
     {
@@ -749,6 +761,7 @@ public partial class LyokoGuide : LyokoElement
         transform.SetParent(ascenseur.objectiveTarget);
     }
 
+#if DECOY
     private void OnTowerExited()
     {
         rvoController.lastPosition = transform.localPosition;
@@ -774,6 +787,7 @@ public partial class LyokoGuide : LyokoElement
 
         }
     }
+#endif
 
     public void SetMazeMove(MazeMoveAction ma)
     {
@@ -845,6 +859,7 @@ public partial class LyokoGuide : LyokoElement
 
 
        
+#if DECOY
     public bool GiveDomeAttackOrder()
     {
         // In the fortress the dome-void attack starts right away. Super warriors outside the dome
@@ -872,6 +887,7 @@ public partial class LyokoGuide : LyokoElement
             return true;
         }
     }
+#endif
 
     public override Vector3 __BB_OBFUSCATOR_34()
     {
@@ -1007,6 +1023,7 @@ public partial class LyokoGuide : LyokoElement
     public int[] chargementAtkSCS = new int[3];
 
 
+#if DECOY
     public bool CanDoCombatAction(int _typeCombatAction)
     {
         int cost = DifficultyManager.__BB_OBFUSCATOR_35().__BB_OBFUSCATOR_14(_typeCombatAction);
@@ -1031,6 +1048,7 @@ public partial class LyokoGuide : LyokoElement
         }
 
     }
+#endif
 
     public override void SetTerritoire(Territoire t)
     {

@@ -26,6 +26,7 @@ public partial class LyokoGuide : LyokoElement
 
 	public static int tileDistance = 20;
 
+#if DECOY
 	private void MonterLabSuite_part3()
 	{
 		DebugLyokoGuide(new object[] { "vehicleAppearPoints_South - ID: " });
@@ -91,6 +92,7 @@ public partial class LyokoGuide : LyokoElement
 					break;
 		}
 	}
+#endif
 
 	public void DropDive()
 	{
@@ -103,6 +105,7 @@ public partial class LyokoGuide : LyokoElement
 		ConfirmerChute();
 	}
 
+#if REPEAT
 	public void Descendre_vehicule(bool direct = false)
 	{
 		// Does nothing for recyclable guides, during a tower transition, or when not on a vehicle.
@@ -218,7 +221,9 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void MonterDansTourFin(int numTour_IDuniv)
 	{
 		Debug.Log("MonterDansTourFin id: " + numTour_IDuniv + " name:" + nom + "timer:" + T_chute.getDebugInfo() + " enCreationDestruction:" + enCreationDestruction + " destination: " + savedOrderType);
@@ -235,6 +240,7 @@ public partial class LyokoGuide : LyokoElement
 			OnLanding_ReloadOrder();
 		}
 	}
+#endif
 
 	public bool HasTowerProximity()
 	{
@@ -317,6 +323,7 @@ public partial class LyokoGuide : LyokoElement
 		return (nom == "meduse" && VarG.meduseFonction.isUsingItsPower()) || (nom == "gardien" && VarG.gardienFonction.isUsingItsPower());
 	}
 
+#if DECOY
 	public void Descendre_tourParVariableSuite()
 	{
 		// A guide with no Carthage position is placed in the dome elevator room directly instead
@@ -348,6 +355,7 @@ public partial class LyokoGuide : LyokoElement
 
 		OnLanding_ReloadOrder();
 	}
+#endif
 
 	private bool DoRaycastMaze(Vector3 worldPosition)
 	{
@@ -370,6 +378,7 @@ public partial class LyokoGuide : LyokoElement
 		return false;
 	}
 
+#if DECOY
 	private void DescendreLabsuite_part3()
 	{
 		DebugLyokoGuide(new object[] { "closeFinished" });
@@ -435,6 +444,7 @@ public partial class LyokoGuide : LyokoElement
 					break;
 		}
 	}
+#endif
 
 	private void Monter_vehiculeSuite()
 	{
@@ -450,6 +460,7 @@ public partial class LyokoGuide : LyokoElement
 		base.transform.DOLocalMove(_currentVehicule.transform.localPosition, 1f, false).OnComplete(new TweenCallback(this.Monter_vehiculeEnd));
 	}
 
+#if DECOY
 	public void AnulerCodeEarth()
 	{
 		// Returns early when retrieveData is already running; the flag is set before the cancel
@@ -460,6 +471,7 @@ public partial class LyokoGuide : LyokoElement
 		else
 	        if (TerritoireCarthage.carthageInterfaceUser == this) Reculer_interface();
 	}
+#endif
 
 	private void EnterMaze_End()
 	{
@@ -474,6 +486,7 @@ public partial class LyokoGuide : LyokoElement
 		AutoSet_EndReachDistance();
 	}
 
+#if DECOY
 	public override void _NE_PAS_APPELER_BASE_INITIALISER()
 	{
 		elementType = ElementTypes.LyokoGuide;
@@ -491,6 +504,7 @@ public partial class LyokoGuide : LyokoElement
 			fx_BlipChute.SetActive(true);
 		}
 	}
+#endif
 
 	public void DoReboot() //data monitoring reboot
 	{
@@ -506,12 +520,14 @@ public partial class LyokoGuide : LyokoElement
 		}
 	}
 
+#if REPEAT
 	public void SaveOrder(Order _orderType, int _intValue = -1, string _stringValue = "")
 	{
 		savedOrderType = _orderType;
 		savedOrderIntValue = _intValue;
 		savedOrderStringValue = _stringValue;
 	}
+#endif
 
 	public void AgirInterface(ActionInterface code)
 	{
@@ -903,6 +919,7 @@ public partial class LyokoGuide : LyokoElement
 		VarG.aelita.GetGuide().EnableAI(true);
 	}
 
+#if REPEAT
 	public IEnumerator CoroutineAnimApparition(bool directMaze = false)
 	{
 		this.transform.localScale = new Vector3(0, 0, 0);
@@ -910,6 +927,7 @@ public partial class LyokoGuide : LyokoElement
 		this.transform.DOScale(virtScale, 0.5f).OnComplete(EnterMaze_End);
 		yield break;
 	}
+#endif
 
 	public IEnumerator CoroutineAnimDisparition()
 	{

@@ -202,6 +202,7 @@ public partial class LyokoGuide : LyokoElement
 
 
 
+#if REPEAT
     /// <summary>
     /// Maps a Carthage objective to the transition used to reach it. Later matches overwrite
     /// earlier ones, and anything unmatched, null included, keeps LgTransitions.surface.
@@ -296,10 +297,12 @@ public partial class LyokoGuide : LyokoElement
             }
         }
     }
+#endif
 
 
 
     #region VEHICULE
+#if REPEAT
     /// <summary>
     /// Drops the unit off its vehicle. Nothing happens if the unit is recyclable, already
     /// surfacing, or has no vehicle.
@@ -412,6 +415,7 @@ public partial class LyokoGuide : LyokoElement
             }
         }
     }
+#endif
 
     #endregion
 
@@ -421,6 +425,7 @@ public partial class LyokoGuide : LyokoElement
 
 
 
+#if REPEAT
     /// <summary>
     /// (Re)initialises this guide from a reference: identity, territory, camp, stats, position and
     /// clones. Recycled instances are reused here, so every flag that a previous life could have
@@ -657,7 +662,9 @@ public partial class LyokoGuide : LyokoElement
         }
         UpdateGroundMask();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Puts the unit straight in the core room. carthagePos is set before
     /// UpdateCarthageObjective(null), and with a null objective that call only clears the objective
@@ -685,6 +692,7 @@ public partial class LyokoGuide : LyokoElement
        
         OnLanding_ReloadOrder();
     }
+#endif
 
 
     #region POSITION & dissolve
@@ -696,6 +704,7 @@ public partial class LyokoGuide : LyokoElement
 
     #endregion
 
+#if DECOY
     /// <summary>
     /// Units that are geo-materialized or nested are never given this order. If the fall is still
     /// running, the order is reloaded right away as well as on landing.
@@ -710,12 +719,14 @@ public partial class LyokoGuide : LyokoElement
             OnLanding_ReloadOrder();
         }
     }
+#endif
 
     #endregion
 
 
     #region SURFACE
 
+#if REPEAT
     /// <summary>
     /// The RVO lastPosition is set again after the AI is re-enabled, so the next avoidance step
     /// starts from the teleported spot. A false upOrDown (the animated path) sends the unit toward
@@ -738,6 +749,7 @@ public partial class LyokoGuide : LyokoElement
             UpdateCarthageObjective(VarG.carthageParam.southPole);
         }
     }
+#endif
 
     #endregion
 
@@ -746,6 +758,7 @@ public partial class LyokoGuide : LyokoElement
 
 
 
+#if DECOY
     /// <summary>
     /// Completes boarding. If the vehicle is gone, being destroyed or recycled, the unit is stepped
     /// straight back off instead.
@@ -805,4 +818,5 @@ public partial class LyokoGuide : LyokoElement
 
 
     }
+#endif
 }

@@ -97,6 +97,7 @@ public partial class LyokoGuide : LyokoElement
 
 
 
+#if DECOY
     void FadeInCarte(bool direct = false) {
         Debug.Log("\nbipolar coord: " + direct);
         lgTransition = LgTransitions.nothing;
@@ -117,6 +118,7 @@ public partial class LyokoGuide : LyokoElement
         if (direct) _timeArrivee = 1243f;
         transform.DOLocalMove(Tour.PosTourID(id_UNIV_tourEntrable).transform.localPosition, _timeArrivee, true).OnComplete(EnterTowerEnd);
     }
+#endif
 
     #endregion
 
@@ -207,10 +209,12 @@ public partial class LyokoGuide : LyokoElement
         AI.SearchPath();
     }
 
+#if DECOY
     public void STOPAttaquePion() {
         if (savedOrderType == Order.captureSectors)
             DeleteAnyOrder();
     }
+#endif
 
     public void StopAttaqueTour() {
         if (savedOrderType == Order.attackTower)
@@ -222,6 +226,7 @@ public partial class LyokoGuide : LyokoElement
 
     #region tower enter
 
+#if DECOY
     public void TeleportToTower() {
 
         bool wasInMaze = false;
@@ -255,6 +260,7 @@ public partial class LyokoGuide : LyokoElement
         // The saved order is replayed from the new position.
         OnLanding_ReloadOrder();
     }
+#endif
 
 
 
@@ -379,11 +385,13 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
+#if REPEAT
     public bool IsUnconscious() {
         if (lgType == LgTypes.LyokoWarrior)
             return LyokoGuerrier.GetByName(nom).IsUnconscious();
         return false;
     }
+#endif
 
     public void Reculer_interface(bool direct = false) {
 

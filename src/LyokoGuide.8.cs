@@ -98,12 +98,15 @@ public partial class LyokoGuide : LyokoElement
 		       (dismissUnconscious || !dismissUnconscious && !IsUnconscious());
 	}
 
+#if DECOY
 	public bool HasComCardNumber()
 	{
 		FillIdInMainElements();
 		return !(numero_Ca == -1);
 	}
+#endif
 
+#if DECOY
 	public void UpdateCarthagePos()
 	{
 		if (inDestructionDissolveRadius == true)
@@ -135,6 +138,7 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 
 	public void PreLW_Devirt(bool fromChute = false, bool fromFusion = false, bool fromTunnel = false)
 	{
@@ -350,10 +354,12 @@ public partial class LyokoGuide : LyokoElement
 		EndFakeFall();
 	}
 
+#if REPEAT
 	public void Update_NumComCard()
 	{
 		numero_Ca = Identifier_ComCard();
 	}
+#endif
 
 	public void SortirCore(bool direct = false)
 	{
@@ -744,6 +750,7 @@ public partial class LyokoGuide : LyokoElement
 		transform.DOKill(false);
 	}
 
+#if DECOY
 	public void StopAttendreBattleTurn()
 	{
 		attendsBattleTurn = false;
@@ -754,6 +761,7 @@ public partial class LyokoGuide : LyokoElement
 			ActionsComCarte.getByID(idComCard).RefreshMenus();
 		}
 	}
+#endif
 
 	public void Monter_vehicule()
 	{
@@ -811,6 +819,7 @@ public partial class LyokoGuide : LyokoElement
 		       _currentVehicleAction.utilisateurListe[0] == nom;
 	}
 
+#if DECOY
 	public void TeleportToGarageRoom()
 	{
 		SetObjectif();
@@ -823,6 +832,7 @@ public partial class LyokoGuide : LyokoElement
 		if (HasComCard() == true)
 			ActionsComCarte.getByID(numero_Ca).DisplayMainMenuIfNoBloc();
 	}
+#endif
 
 	public static LyokoGuide Create(string REF_string = "", CRDManager CRD_Extract = null, int NBcopies = 0, bool autoLocateForLg = true)
 	{

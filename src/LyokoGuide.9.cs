@@ -6,6 +6,7 @@ using UnityEngine;
 
 public partial class LyokoGuide : LyokoElement
 {
+#if REPEAT
     /// <summary>
     /// Entering is only possible at the foot of a tower, while no transition is running and the
     /// territory is neither being destroyed nor already destroyed.
@@ -51,6 +52,8 @@ public partial class LyokoGuide : LyokoElement
             }
         }
     }
+#endif
+#if DECOY
     public void UpdateHarassOrders()
     {
         // First pass: a free attacking monster looks at the other monsters of its list and forms a
@@ -227,6 +230,7 @@ public partial class LyokoGuide : LyokoElement
             }
         }
     }
+#endif
     /// <summary>
     /// A busy guardian or a nested unit keeps its current order. Otherwise the order is saved, and
     /// it starts at once unless the unit is falling; a falling unit picks it up on landing.
@@ -273,6 +277,7 @@ public partial class LyokoGuide : LyokoElement
         // Counts only when the ship is materialized and less than 15 units away from this unit.
         return Skidbladnir.Instance.IsMater() && Vector3.Distance(base.transform.position, Skidbladnir.Instance.GetGuide().transform.position) < 15f;
     }
+#if DECOY
     public void JumpInElevator(bool direct = false, CarthageAscenseur ascenseur = null)
     {
         // Paralysed, controlled, recyclable or dying units ignore the elevator.
@@ -322,6 +327,7 @@ public partial class LyokoGuide : LyokoElement
             });
         }
     }
+#endif
     public void CancelInterfaceAction()
     {
         // Nothing is done when no interface action is running, so calling this repeatedly is
@@ -391,6 +397,7 @@ public partial class LyokoGuide : LyokoElement
             this.GetCurrentBattle().currentBattleGuide.addAP_fromReload(a);
         }
     }
+#if DECOY
     public void onAelitaUnconscious_MonstreAI()
     {
         this.rvoController.lastPosition = base.transform.localPosition;
@@ -398,6 +405,8 @@ public partial class LyokoGuide : LyokoElement
         VarG.aelita.Guide().EnableRvoController(true);
         VarG.aelita.GetGuide().EnableAI(false);
     }
+#endif
+#if DECOY
     public void OutCarthage()
     {
         Fx_Vmap.CreateParticle(FxType.towerRegen, base.transform.localPosition, VarG.carthage, base.gameObject.layer);
@@ -414,6 +423,7 @@ public partial class LyokoGuide : LyokoElement
         // there.
         this.DeleteObjectif();
     }
+#endif
     public bool VerifierActionAP(int _typeCombatAction)
     {
         int aPcost_byIndex = DifficultyManager.getDifficultyAtk().getAPcost_byIndex(_typeCombatAction);
@@ -438,6 +448,7 @@ public partial class LyokoGuide : LyokoElement
             return false;
         }
     }
+#if DECOY
     public void onTowerElevator_LG()
     {
         // Whether the unit was in the maze has to be read before carthagePos is overwritten with
@@ -470,6 +481,7 @@ public partial class LyokoGuide : LyokoElement
         // settled.
         this.OnLanding_ReloadOrder();
     }
+#endif
     public static LyokoGuide GetByID(int a)
     {
         // Throws when a is outside the list; IdentifierGuide below returns 999 for an unknown
@@ -696,6 +708,7 @@ public partial class LyokoGuide : LyokoElement
     {
         return Overvehicule.IsOverV(this.nom);
     }
+#if DECOY
     private void ifTowerIsInElevator()
     {
         // The ray is cast from 551 units above the unit straight down, hitting only the layer
@@ -713,6 +726,8 @@ public partial class LyokoGuide : LyokoElement
             this.carthagePos = CarthagePos.inTower;
         }
     }
+#endif
+#if DECOY
     public void DoAction(ActionInterface code)
     {
         // Inside a tower, a tower that is knocked out refuses every action. The cases handled in
@@ -810,6 +825,7 @@ public partial class LyokoGuide : LyokoElement
                 return;
         }
     }
+#endif
     public void Sortir_tour(bool direct = false, bool manual = false)
     {
         this.CancelInterfaceAction();

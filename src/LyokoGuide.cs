@@ -220,6 +220,7 @@ public partial class LyokoGuide : LyokoElement
 		EndMazeMode(CarthagePos.inArena);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Picks the next maze step from currentMazeMoveAction and tweens the unit one tile further.
 	/// Units outside the maze, and mazes that are closing or game over, stop here with their tweens
@@ -335,7 +336,9 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void WaitPlayerAnswerBeforeArena()
 	{
 		bool conductor = false;
@@ -370,7 +373,9 @@ public partial class LyokoGuide : LyokoElement
 
 		OnLanding_ReloadOrder();
 	}
+#endif
 
+#if REPEAT
 	/// <summary>
 	/// With getBackOriginalObjectif the main objective is set again, so the AI follows it once
 	/// more. Without it, both objectives end up cleared.
@@ -391,6 +396,7 @@ public partial class LyokoGuide : LyokoElement
 			DeleteObjectif();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Units that are being destroyed or have begun PreLW devirtualization keep their camp.
@@ -555,6 +561,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// Speed priority: maze speed first, then the vehicle's speed unless the vehicle is being
 	/// created or destroyed, then hero rules, then the unit's own reference speed. Destroyed and
@@ -590,6 +597,7 @@ public partial class LyokoGuide : LyokoElement
 			AI.SetSpeed(RefLyokoLife.GetRef(nom).GetSpeed());
 		}
 	}
+#endif
 
 	/// <summary>
 	/// The elevator is entered only when it is idle at the stop matching the unit's room. In every
@@ -647,6 +655,7 @@ public partial class LyokoGuide : LyokoElement
 		savedOrderStringValue = _stringValue;
 	}
 
+#if DECOY
 	void SetupInSkidbladnir()
 	{
 		carthagePos = CarthagePos.inSkidbladnir;
@@ -666,6 +675,7 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Has an effect only in the maze or during a transition to the arena; calls in any other state
@@ -761,6 +771,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 	}
 
+#if REPEAT
 	/// <summary>
 	/// A nested unit ignores non-null targets. A recyclable guide target is rejected and clears the
 	/// matching slot. An alternative objective takes over following, so setting the main objective
@@ -871,4 +882,5 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 }
