@@ -6,6 +6,7 @@ using UnityEngine.SceneManagement;
 
 public partial class MissionsVerifs
 {
+#if REPEAT
 	public static int cA;
 
 	public static int eA;
@@ -17,7 +18,9 @@ public partial class MissionsVerifs
 	private static bool verif;
 
 	public static bool conditionMultipleParties = false;
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Copies the manager's mission, step and condition into statics first, so every branch below
 	/// tests one consistent snapshot even if a call it makes changes MissionGestion. The result
@@ -796,6 +799,7 @@ public partial class MissionsVerifs
 		// Returns the value left by the last branch that ran, or the default true.
 		return MissionsVerifs.verif;
 	}
+#endif
 
 	/// <summary>
 	/// Returns true when the list is empty or every warrior passes. Returns false at the first

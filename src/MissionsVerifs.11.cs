@@ -6,6 +6,7 @@ using System.Linq;
 
 public partial class MissionsVerifs
 {
+#if DECOY
 	/// <summary>
 	/// Checks the current mission, stage and condition and returns true only when that condition is
 	/// met. Some branches instead advance the mission or wait for a click and return false.
@@ -1066,6 +1067,7 @@ public partial class MissionsVerifs
 		// that branch also set verif.
 		return verif;
 	}
+#endif
 
 	/// <summary>
 	/// This always returns false, whatever numF is.

@@ -5,6 +5,7 @@ using UnityEngine;
 
 public partial class MissionsVerifs
 {
+#if DECOY
   /// <summary>
   /// Reads the active mission ID, step (eA) and condition (cA) from MissionGestion into static
   /// fields and returns whether progress may continue. verif starts true, so any mission, step or
@@ -808,6 +809,7 @@ public partial class MissionsVerifs
     }
     return verif;
   }
+#endif
 
       /// <summary>
       /// Returns true if at least one virtualized warrior, other than the one named "territoire",

@@ -4,6 +4,7 @@ using UnityEngine.UI;
 
 public partial class MissionsVerifs
 {
+#if DECOY
 	/// <summary>
 	/// Reads the active mission, step and condition from MissionGestion into the shared fields,
 	/// then tests the one branch matching that triple. It returns the verif field, so a branch that
@@ -818,6 +819,7 @@ public partial class MissionsVerifs
 
 		return verif;
 	}
+#endif
 
 	/// <summary>
 	/// Always returns false whatever numF is passed, so any condition built on this helper can

@@ -4,6 +4,7 @@ using UnityEngine.UI;
 
 public partial class MissionsVerifs
 {
+#if DECOY
 	/// <summary>
 	/// Dispatches on mission, then step, then condition number and returns verif, which starts
 	/// true, so any combination not matched below counts as met. Some branches call MissionGestion
@@ -495,6 +496,7 @@ public partial class MissionsVerifs
 		// returns.
 		return MissionsVerifs.verif;
 	}
+#endif
 
 	private static bool __BB_OBFUSCATOR_44(int numF)
 	{

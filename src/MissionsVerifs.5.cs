@@ -5,6 +5,7 @@ using UnityEngine;
 
 public partial class MissionsVerifs
 {
+#if DECOY
     /// <summary>
     /// Tests the condition for the current mission, step and condition numbers held in
     /// MissionGestion and returns whether play may move on. Each mission block is an if/else-if
@@ -918,4 +919,5 @@ public partial class MissionsVerifs
         // keeps the step in place.
         return verif;
     }
+#endif
 }

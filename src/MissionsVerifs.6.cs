@@ -5,6 +5,7 @@ using UnityEngine;
 public partial class MissionsVerifs
 {
 
+#if DECOY
     /// <summary>
     /// Runs once per turn for the current mission, step and condition, and returns whether that
     /// condition counts as met. It starts from true, so any branch that only calls into
@@ -788,6 +789,7 @@ public partial class MissionsVerifs
         // returns the initial true.
         return verif;
     }
+#endif
 
     /// <summary>
     /// This always reports true and ignores numF, so a condition that uses it depends only on the
@@ -798,6 +800,7 @@ public partial class MissionsVerifs
         return true;
     }
 
+#if DECOY
     /// <summary>
     /// Returns true as soon as one warrior meets all four tests, and false for an empty
     /// LyokoGuerrier.liste.
@@ -818,4 +821,5 @@ public partial class MissionsVerifs
         }
         return devirtPresent;
     }
+#endif
 }

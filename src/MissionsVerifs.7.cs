@@ -8,6 +8,7 @@ using UnityEngine.UI;
 using UnityEngine.Assertions;
 
 public partial class MissionsVerifs {
+#if DECOY
     /// <summary>
     /// Called on each update. Returns true only when the current condition of the current step of
     /// the active mission is met on this call; every other path returns false.
@@ -760,4 +761,5 @@ public partial class MissionsVerifs {
         // return.
         return verif;
     }
+#endif
 }

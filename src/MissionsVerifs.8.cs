@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 public partial class MissionsVerifs
 {
+#if DECOY
     /// <summary>
     /// Checks the objective of the current mission, step and condition, and returns whether it is
     /// met. The result starts as true, so any mission, step or condition that no branch matches, or
@@ -674,11 +675,13 @@ public partial class MissionsVerifs
         }
         return verif;
     }
+#endif
     /// <summary>
     /// Returns true whatever numF is.
     /// </summary>
     private static bool verif_4_2(int numF)
     { return true; }
+#if DECOY
     /// <summary>
     /// Looks through every fighter for a transport check. The loop stops at the first fighter that
     /// passes Aelita's check, is not named " :", is not ready for the transporter, and stands on a
@@ -698,6 +701,7 @@ public partial class MissionsVerifs
         }
         return freine;
     }
+#endif
     /// <summary>
     /// Returns true whatever numF is.
     /// </summary>

@@ -5,6 +5,7 @@ using DG.Tweening;
 
 public partial class MissionsVerifs
 {
+#if DECOY
     /// <summary>
     /// Evaluated once per tick. It returns true only when the current condition of the current step
     /// is met. Branches that only call a MissionGestion method return false from here, and any
@@ -988,6 +989,7 @@ public partial class MissionsVerifs
         // verif is false unless one branch above set it to true during this call.
         return verif;
     }
+#endif
     
     /// <summary>
     /// This always returns false, whatever number is passed.

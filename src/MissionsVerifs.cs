@@ -14,6 +14,7 @@ public partial class MissionsVerifs
 
 	public static bool conditionMultipleParties;
 
+#if DECOY
 	/// <summary>
 	/// Returns true as soon as one hero is available, not named "Fog Volume Data", not ready for
 	/// the transporter and still on surface territory. An empty hero list gives false.
@@ -31,6 +32,7 @@ public partial class MissionsVerifs
 		}
 		return result;
 	}
+#endif
 
 	public static bool verifAllLGinLYOKO()
 	{
@@ -61,6 +63,7 @@ public partial class MissionsVerifs
 		return true;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same test as the transporter check, but the excluded name is "indispo". Returns true on the
 	/// first hero found and false when the list is empty.
@@ -78,6 +81,7 @@ public partial class MissionsVerifs
 		}
 		return result;
 	}
+#endif
 
 	private static bool IsBacking(int numF)
 	{
@@ -94,6 +98,7 @@ public partial class MissionsVerifs
 		return false;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same test with "tutoOnboarding0" as the excluded name. Returns true on the first hero found
 	/// and false when the list is empty.
@@ -111,6 +116,7 @@ public partial class MissionsVerifs
 		}
 		return result;
 	}
+#endif
 
 	private static bool HasLost(int numF)
 	{
@@ -147,6 +153,7 @@ public partial class MissionsVerifs
 		return true;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Runs once per frame. It copies the manager's current mission, step and condition into the
 	/// static fields, then picks the branch for that triple. Some branches set verif directly.
@@ -895,6 +902,7 @@ public partial class MissionsVerifs
 		}
 		return verif;
 	}
+#endif
 
 	private static bool HasActivatedDevices(int numF)
 	{

@@ -5,6 +5,7 @@ using DG.Tweening;
 
 public partial class MissionsVerifs
 {
+#if DECOY
     /// <summary>
     /// Runs once per tick and returns whether the current mission step and condition are met. Any
     /// branch that does not set verif returns false. Some branches hand control to MissionGestion
@@ -312,6 +313,7 @@ public partial class MissionsVerifs
 
 
     }
+#endif
 
 
 
