@@ -41,12 +41,9 @@ namespace DG.Tweening
 			return t;
 		}
 
-		// one component of a Vector3 moves (axis 0 = x, 1 = y, 2 = z)
-		internal static Tweener ToAxis(object target, DOGetter<Vector3> getter, DOSetter<Vector3> setter, int axis, float endValue, float duration, bool snapping = false)
-		{
-			var t = (TweenerCore<Vector3>)To(target, getter, setter, default, duration, snapping);
-			t.onStartup = c => { var e = c.startValue; e[axis] = endValue; c.endValue = e; };
-			return t;
-		}
+		// one component of a Vector3 moves (axis 0 = x, 1 = y, 2 = z); the others keep their current values
+		internal static Tweener ToAxis(object target, DOGetter<Vector3> getter, DOSetter<Vector3> setter, int axis, float endValue, float duration, bool snapping = false) =>
+			new TweenerCore<float>(target, () => getter()[axis], x => { var v = getter(); v[axis] = snapping ? Mathf.Round(x) : x; setter(v); },
+				endValue, duration, Mathf.LerpUnclamped, (a, b) => Math.Abs(b - a));
 	}
 }
