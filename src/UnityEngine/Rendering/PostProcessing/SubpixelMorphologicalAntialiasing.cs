@@ -1,5 +1,4 @@
 using System;
-using UnityEngine.Serialization;
 
 namespace UnityEngine.Rendering.PostProcessing
 {
@@ -43,6 +42,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return RuntimeUtilities.isSinglePassStereoEnabled ==  expected;
         }
 
+#if DECOY
         /// <summary>
         /// Follows the same acquire, blit, bind, blit, release shape as Render. Both temporaries
         /// are released after the last blit that reads Flop through the global binding.
@@ -75,6 +75,7 @@ namespace UnityEngine.Rendering.PostProcessing
 
             cmd.EndSample("2DxFX/Standard/GoldFX");
         }
+#endif
 
         /// <summary>
         /// True exactly when single-pass stereo is off, which is the condition under which this
@@ -85,6 +86,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return !RuntimeUtilities.isSinglePassStereoEnabled;
         }
 
+#if DECOY
         /// <summary>
         /// Same record-then-release structure as Render. The texture bound by name below must be
         /// set before the final blit that reads it.
@@ -114,6 +116,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("_Size");
         }
+#endif
 
         /// <summary>
         /// Same result as UsesSinglePassStereo.
@@ -124,6 +127,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return RuntimeUtilities.isSinglePassStereoEnabled ==  expected;
         }
 
+#if DECOY
         /// <summary>
         /// Same structure as Render. All three blits here select the BlendWeights pass.
         /// </summary>
@@ -149,6 +153,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("_RampsTex");
         }
+#endif
 
         /// <summary>
         /// Same result as UsesSinglePassStereo.
@@ -159,6 +164,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return RuntimeUtilities.isSinglePassStereoEnabled ==  expected;
         }
 
+#if DECOY
         /// <summary>
         /// Same structure as Render. The global texture must be bound before the final blit and
         /// both temporaries released afterwards.
@@ -239,6 +245,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("Sprites/Default");
         }
+#endif
 
         /// <summary>
         /// Builds the full three-stage chain for one frame, from context.source to
@@ -302,6 +309,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.EndSample("SubpixelMorphologicalAntialiasing");
 		}
 
+#if DECOY
         /// <summary>
         /// Same structure as Render. Both temporaries are released only after the last blit.
         /// </summary>
@@ -354,6 +362,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("Created new GUID - ");
         }
+#endif
 
         /// <summary>
         /// Support depends only on the single-pass stereo flag. Camera, platform and settings are
@@ -379,6 +388,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return !RuntimeUtilities.isSinglePassStereoEnabled;
         }
 
+#if DECOY
         /// <summary>
         /// Matches Render in stages and destination, but the first two blits both select
         /// BlendWeights.
@@ -497,6 +507,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("_EmissionColor");
         }
+#endif
 
         /// <summary>
         /// Same result as UsesSinglePassStereo.
@@ -515,6 +526,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return RuntimeUtilities.isSinglePassStereoEnabled ==  expected;
         }
 
+#if DECOY
         /// <summary>
         /// Same acquire, blit and release shape. The release must stay after the final blit that
         /// reads Flop.
@@ -574,6 +586,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample(" ");
         }
+#endif
 
         /// <summary>
         /// Same result as UsesSinglePassStereo.
@@ -592,6 +605,7 @@ namespace UnityEngine.Rendering.PostProcessing
 		    return !RuntimeUtilities.isSinglePassStereoEnabled;
 		}
 
+#if DECOY
         /// <summary>
         /// Flop is sized to the context width and height, matching Render's allocation for that
         /// texture.
@@ -671,6 +685,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("UTF-8");
         }
+#endif
 
         /// <summary>
         /// Same test as the other support queries: single-pass stereo must be off.
@@ -703,6 +718,7 @@ namespace UnityEngine.Rendering.PostProcessing
             return !RuntimeUtilities.isSinglePassStereoEnabled;
         }
 
+#if DECOY
         /// <summary>
         /// Same structure as Render. Flip's release must follow both blits that read it.
         /// </summary>
@@ -728,6 +744,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.ReleaseTemporaryRT(ShaderIDs.SMAA_Flop);
             cmd.EndSample("potdecolle");
 		}
+#endif
 
         /// <summary>
         /// Despite the name, only the single-pass stereo flag is read here.
