@@ -821,6 +821,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 	}
 
+#if DECOY
 	public void FreezeMovement(bool deleteTarget)
 	{
 		if (deleteTarget)
@@ -842,6 +843,7 @@ public partial class LyokoGuide : LyokoElement
 			rvoController.locked = true;
 		}
 	}
+#endif
 
 	public bool HasTourEntrable()
 	{

@@ -889,6 +889,7 @@ public partial class LyokoGuide : LyokoElement
     }
 #endif
 
+#if DECOY
     public override Vector3 __BB_OBFUSCATOR_34()
     {
        LyokoGuide lgTarg = this;
@@ -994,6 +995,7 @@ public partial class LyokoGuide : LyokoElement
 
         return result;
     }
+#endif
      #endregion
 
     #endregion

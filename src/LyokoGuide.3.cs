@@ -660,6 +660,7 @@ public partial class LyokoGuide : LyokoElement
 		else return false;
 	}
 
+#if DECOY
 	public void AnnulerTransition()
 	{
 		rvoController.SetGravity(true);
@@ -667,6 +668,7 @@ public partial class LyokoGuide : LyokoElement
 		EnableRvoController(true);
 		lgTransition = LgTransitions.nothing;
 	}
+#endif
 
 	public void SoustraireAP(int a)
 	{
@@ -952,6 +954,7 @@ public partial class LyokoGuide : LyokoElement
 		yield break;
 	}
 
+#if DECOY
 	public void SearchAtClosest()
 	{
 		// In the maze the distance is fixed at 7 and targets are ignored.
@@ -1020,5 +1023,6 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 
 }
