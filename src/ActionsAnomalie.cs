@@ -97,7 +97,7 @@ public class ActionsAnomalie : ActionsF
             Debug.Log("liste: " + liste.Count);
             for (int i = 0; i < liste.Count; i++)
             {
-                if (liste[i].etat == FenetreEtat.Close)
+                if (liste[i].etat == (uint)FCState.closed)
                 {
                     fenetreTOUuse = liste[i];
                     // Opening comes before the text is set, so the window reaches its open state
@@ -134,7 +134,7 @@ public class ActionsAnomalie : ActionsF
             Debug.Log("liste: " + liste.Count);
             for (int i = 0; i < liste.Count; i++)
             {
-                if (liste[i].etat == FenetreEtat.Close)
+                if (liste[i].etat == (uint)FCState.closed)
                 {
                     fenetreTOUuse = liste[i];
                     fenetreTOUuse.ouvrir(false);
@@ -208,7 +208,7 @@ public class ActionsAnomalie : ActionsF
             Debug.Log("liste: " + liste.Count);
             for (int i = 0; i < liste.Count; i++)
             {
-                if (liste[i].etat == FenetreEtat.Close)
+                if (liste[i].etat == (uint)FCState.closed)
                 {
                     fenetreTOUuse = liste[i];
                     fenetreTOUuse.ouvrir(false);

@@ -740,11 +740,11 @@ public class ActionsCombat : ActionsF
     }
     else
       Debug.Log((object) "IS NOT MAZE BATTLE");
-    // The first window that is both recyclable and maximized takes the battle, and the loop stops
+    // The first window that is both recyclable and closed takes the battle, and the loop stops
     // there. If none qualifies, nothing happens: no battle starts and no error is logged.
     foreach (ActionsCombat actionsCombat in ActionsCombat.liste)
     {
-      if (actionsCombat.recyclable && actionsCombat.etat == FContenu.FocusState.maximized)
+      if (actionsCombat.recyclable && actionsCombat.etat == (uint)FCState.closed)
       {
         // The window is marked non-recyclable before the battle is set up, so a later collision in
         // the same frame cannot pick this window again.
@@ -1260,7 +1260,7 @@ public class ActionsCombat : ActionsF
 
   /// <summary>
   /// Only windows that have had a battle initiated can be ended. The window becomes recyclable
-  /// again before it closes, so CreateNewBattle can reuse it once it is maximized.
+  /// again before it closes, so CreateNewBattle can reuse it once it is closed.
   /// </summary>
   public void endCurrentBattle()
   {

@@ -266,7 +266,7 @@ public virtual void Execution(bool withErrorMessage = true) {
      /// the "already open" message rather than being closed.
      /// </summary>
      public void ExecuteOrClose() {
-        if (this.etat == (uint)ActionEtat.OPEN)
+        if (this.etat == (uint)FCState.open)
         {
             this.Fermer();
         }
@@ -281,7 +281,7 @@ public virtual void Execution(bool withErrorMessage = true) {
  /// here but gets the "already open" message instead.
  /// </summary>
  public virtual void suiteExecution(bool withErrorMessage = true) {
-    if (this.etat == (uint)ActionEtat.CLOSE) {
+    if (this.etat == (uint)FCState.closed) {
         this.fenetre.ouvrir(withErrorMessage);
     } else if (withErrorMessage) {
         MSG.affDEJAouvert(this.fenetre.nf, MSGcolor.blue);
@@ -339,13 +339,13 @@ public virtual void Execution(bool withErrorMessage = true) {
  /* AUTRES CONDITIONS */
  public bool IsOpen(bool completely = false) {
     if (completely) {
-        if (this.etat == (uint)ActionEtat.OPEN) {
+        if (this.etat == (uint)FCState.open) {
             return true;
         } else {
             return false;
         }
     } else {
-        if ((this.etat == (uint)ActionEtat.OPEN) || (this.etat == (uint)ActionEtat.MIN)) {
+        if ((this.etat == (uint)FCState.open) || (this.etat == (uint)FCState.minimized)) {
             return true;
         } else {
             return false;
@@ -399,7 +399,7 @@ public virtual void Execution(bool withErrorMessage = true) {
     allCreated = false;
     foreach (ActionsF AF in liste) {
         AF.etape = 0;
-        AF.etat = (uint)ActionEtat.CLOSE;
+        AF.etat = (uint)FCState.closed;
 		
 		// Each entry gets its own fresh window object from the shared prefab; every member that
 		// reaches fenetre fails until this has run for that entry.

@@ -36,7 +36,7 @@ public class ActionsPictureViewer : ActionsF
 	/// being opened twice. Otherwise the first closed viewer in the list takes the file; if none is
 	/// closed, nothing opens.
 	/// </summary>
-	public static void ExecutionMultiple(string _fileName, Sprite[] _spritesheet = null){ foreach (ActionsPictureViewer a in liste) { if (a.IsOpen(false) && a.fileName == _fileName)	{ a.pushFront(false); MSG.affMultiple(MSG.GetWord("deja")+" "+MSG.GetWord("ouvert"), MSGcolor.grey); return; } } for (int c = 0; c < liste.Count; ++c) { if (liste[c].etat == (uint)FenetreState.closed) { liste[c].fileName = _fileName; if (_spritesheet != null) { liste[c].graph.SetFile(_spritesheet, _fileName); } else { liste[c].graph.SetFile(_fileName); } liste[c].ouvrir(false); break; } } }
+	public static void ExecutionMultiple(string _fileName, Sprite[] _spritesheet = null){ foreach (ActionsPictureViewer a in liste) { if (a.IsOpen(false) && a.fileName == _fileName)	{ a.pushFront(false); MSG.affMultiple(MSG.GetWord("deja")+" "+MSG.GetWord("ouvert"), MSGcolor.grey); return; } } for (int c = 0; c < liste.Count; ++c) { if (liste[c].etat == (uint)FCState.closed) { liste[c].fileName = _fileName; if (_spritesheet != null) { liste[c].graph.SetFile(_spritesheet, _fileName); } else { liste[c].graph.SetFile(_fileName); } liste[c].ouvrir(false); break; } } }
 
 	/// <summary>
 	/// Empties the list, so viewers must run Initialisation again to be found.

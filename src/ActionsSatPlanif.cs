@@ -31,9 +31,9 @@ public class ActionsSatPlanif : ActionsF
 
     public void selectMeteore(int id) {
         selectMeteoreID = id;
-        // Refreshes right away only when the window is the current software; the FREE_TOUCH check
-        // adds nothing once etat equals UPNCURRENTSOFT.
-        if (etat == ETATUP.UPNCURRENTSOFT && etat != ETATUP.FREE_TOUCH) {
+        // Opens the window when it is closed; an open window shows the new meteor on its next
+        // update. The second check adds nothing once etat is closed.
+        if (etat == (uint)FCState.closed && etat != (uint)FCState.closing) {
             Execution(true);
         }
     }
