@@ -1,0 +1,7 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class FCarthageSensorsPrefab : FContentPrefab {
+
+	public Text statut;
+}
