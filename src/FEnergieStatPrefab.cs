@@ -8,7 +8,7 @@ public class FEnergieStatPrefab : FContentPrefab
     public BlocEnergie blocEnergie1;
     public BlocEnergie blocEnergie2;
     public BlocEnergie blocEnergieUse;
-    public OverBlockEnergie overblock;
+    public BlocEnergie overblock;
     public Text txtDisplay;
 
     public void SwitchDisplayValues()

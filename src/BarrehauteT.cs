@@ -1,0 +1,6 @@
+using DG.Tweening;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BarrehauteT : MonoBehaviour {
+}
