@@ -1,0 +1,306 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+/// <summary>
+/// Menu principal (MenuScene) et menu pause (GameScene.menuPause).
+/// Chaque page (MenuBaseModes) remplit les boutons enfants : lignes (ButtonLine, choix),
+/// blocs (ButtonBloc, un LevelPreference chacun) et items (ButtonItem, inventaire).
+/// </summary>
+public class MenuBase : MonoBehaviour
+{
+	public static MenuBase Instance;
+	public static MenuBaseModes currentMenuMode = MenuBaseModes.nothing;
+
+	public static Sprite[] blocMenuBase_sp;
+	public static Sprite[] blocMenuIcons_sp;
+	public static Sprite[] blocMenuItems_sp;
+
+	[Header("couleurs")]
+	public Color menuItemAlpha;
+	public Color menuBlocTextColorGrey;
+	public Color menuBlocTextColorBlue;
+	public Color menuBlocTextColorRed;
+	public Color menuBlocRed;
+	public Color menuBlocGrey;
+	public Color menuBlocBlue;
+	public Color menuBlocItemColorGreen;
+
+	public Text description;
+	public Menu_AudioLayout audioLayout;
+	public MenuCredits credits;
+
+	private List<MenuButton> boutons = new List<MenuButton>();
+
+	public void Awake()
+	{
+		Instance = this;
+		blocMenuBase_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_BlocMenuBase");
+		blocMenuIcons_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_BlocMenuIcon");
+		blocMenuItems_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_BlocMenuItem");
+		ButtonBloc.idb = 0;
+		ButtonItem.RAZ();
+		boutons.AddRange(GetComponentsInChildren<MenuButton>(true));
+		foreach (MenuButton b in boutons)
+		{
+			b.initFirst();
+		}
+	}
+
+	public void Start()
+	{
+		// comme Results.Start : le filtre de transition ouvre la scene du menu
+		if (SceneManager.GetActiveScene().name == "MenuScene")
+		{
+			FiltresSystem.instance._fTransition.complete(TransitionType.initMenu);
+			Cursor.lockState = CursorLockMode.None;
+			Cursor.visible = true;
+			SavedPreferences.firstlaunchFinished.currentValue = 1;
+			XMLHandler.SauvegarderPreferences();
+		}
+		Initialisation(MenuBaseModes.main, false);
+	}
+
+	public static void Initialisation(MenuBaseModes mode, bool direct)
+	{
+		currentMenuMode = mode;
+		if (Instance.audioLayout)
+		{
+			Instance.audioLayout.gameObject.SetActive(mode == MenuBaseModes.audio);
+		}
+		if (Instance.credits)
+		{
+			Instance.credits.gameObject.SetActive(mode == MenuBaseModes.credits);
+		}
+		foreach (MenuButton b in Instance.boutons)
+		{
+			b.initialiser();
+		}
+		BackOnBaseDESCR();
+	}
+
+	private static bool EnJeu()
+	{
+		return SceneManager.GetActiveScene().name == "GameScene";
+	}
+
+	private static string[] Lignes(MenuBaseModes mode)
+	{
+		switch (mode)
+		{
+			case MenuBaseModes.main:
+				if (EnJeu())
+				{
+					return new string[] { "retourP", "options", "inventory", "quitterp" };
+				}
+				return new string[] { "campaignmode", "customgame", "quickgame", "options", "othergames", "quitter" };
+			case MenuBaseModes.partieperso:
+				return new string[] { "configurationGenerale", "configurationTeam", "configurationXanaLyoko", "configurationXanaEarth", "startGame", "retour" };
+			case MenuBaseModes.options:
+				return new string[] { "audio", "screenFolder", "resetAll", "retour" };
+			default:
+				return new string[] { "retour" };
+		}
+	}
+
+	private static LevelPreference[] Blocs(MenuBaseModes mode)
+	{
+		switch (mode)
+		{
+			case MenuBaseModes.options:
+				return new LevelPreference[] { SavedPreferences.quality, SavedPreferences.motionBlur, SavedPreferences.subtitles, SavedPreferences.voicesLangage, SavedPreferences.camSensibility, SavedPreferences.holomapNoise, SavedPreferences.difficultyLevel, SavedPreferences.countdownDesign };
+			case MenuBaseModes.config_generale:
+				return new LevelPreference[] { SavedPreferences.autoConnexionLC, SavedPreferences.lyokoOnStartup, SavedPreferences.mazeOnStartup, SavedPreferences.garageAndSkidOnStartup, SavedPreferences.costumes, SavedPreferences.franzHopperAlive, SavedPreferences.earthCodeResolved, SavedPreferences.earthTroubles, SavedPreferences.dnaFusion, SavedPreferences.matercodeCarthage, SavedPreferences.diaryDecyphered };
+			case MenuBaseModes.config_team:
+				return new LevelPreference[] { SavedPreferences.aelitaOnStartup, SavedPreferences.oddOnStartup, SavedPreferences.ulrichOnStartup, SavedPreferences.yumiOnStartup, SavedPreferences.williamOnStartup, SavedPreferences.lyokoTeamOnStartup };
+			case MenuBaseModes.config_xanaLyoko:
+				return new LevelPreference[] { SavedPreferences.xanaAttackOnStartup, SavedPreferences.xanaInitiativeLevel, SavedPreferences.xanaRandomMonster, SavedPreferences.xanaSectorAttacks, SavedPreferences.xanaCoreAttacks, SavedPreferences.xanaGarageAttacks, SavedPreferences.xanaSeaMonsterQuantity, SavedPreferences.xanaScyphozoaXanafie, SavedPreferences.xanaScyphozoaSteal, SavedPreferences.xanaScyphozoaDrain, SavedPreferences.xanaGuardianUse, SavedPreferences.xanaPolymorphUse, SavedPreferences.xanaKolossusUse, SavedPreferences.xanaKalamarUse, SavedPreferences.xanaFirewall, SavedPreferences.xanaDigitalSeaRise, SavedPreferences.xanaDoubleTower, SavedPreferences.xanaReplikaQuantity, SavedPreferences.xanaDnaManipulation, SavedPreferences.xanaVirtManipulation, SavedPreferences.xanaVehicleManipulation };
+			case MenuBaseModes.config_xanaEarth:
+				return SavedPreferences.attackPrefList.ToArray();
+			default:
+				return new LevelPreference[0];
+		}
+	}
+
+	// une description existe si la table Sentences a la ligne <mot>DESCR
+	private static bool ADescription(string mot)
+	{
+		return Array.IndexOf(MSG.sentencesInstance.rowNames, mot + "DESCR") >= 0;
+	}
+
+	/// <summary>
+	/// Init/Click/Enter/Exit de chaque bouton du menu, selon la page en cours et l'id du bouton
+	/// </summary>
+	public static void MenuButtonAction(MenuButton b, BtnLineAction blAction)
+	{
+		if (b is ButtonItem)
+		{
+			(b as ButtonItem).actionB_I(blAction);
+			return;
+		}
+		if (b is ButtonBloc)
+		{
+			LevelPreference[] blocs = Blocs(currentMenuMode);
+			if (b.id < blocs.Length)
+			{
+				b.actionB(blAction, blocs[b.id], true, ADescription(blocs[b.id].nom));
+				if (blAction == BtnLineAction.Click)
+				{
+					BanqueSonore.Instance.sourceBruitagesMenu.PlayOneShot(BanqueSonore.Instance.sonMenuBtnOptionSelect);
+					XMLHandler.SauvegarderPreferences();
+				}
+			}
+			return;
+		}
+		string[] lignes = Lignes(currentMenuMode);
+		if (b.id >= lignes.Length)
+		{
+			return;
+		}
+		if (blAction == BtnLineAction.Click)
+		{
+			Choisir(lignes[b.id]);
+		}
+		else
+		{
+			b.SetText(blAction, lignes[b.id], string.Empty, true, ADescription(lignes[b.id]), string.Empty, null, false, null, lignes[b.id] == "campaignmode");
+		}
+	}
+
+	private static void Choisir(string choix)
+	{
+		if (choix == "retour")
+		{
+			BanqueSonore.Instance.sourceBruitagesMenu.PlayOneShot(BanqueSonore.Instance.sonMenuBtnRetour);
+		}
+		else
+		{
+			BanqueSonore.Instance.sourceBruitagesMenu.PlayOneShot(BanqueSonore.Instance.sonMenuBtnSelect);
+		}
+		switch (choix)
+		{
+			case "quickgame":
+				LancerPartie("quickgame");
+				break;
+			case "startGame":
+				LancerPartie("customgame");
+				break;
+			case "customgame":
+				Initialisation(MenuBaseModes.partieperso, false);
+				break;
+			case "options":
+				Initialisation(MenuBaseModes.options, false);
+				break;
+			case "othergames":
+				Initialisation(MenuBaseModes.othergames, false);
+				break;
+			case "audio":
+				Initialisation(MenuBaseModes.audio, false);
+				break;
+			case "inventory":
+				Initialisation(MenuBaseModes.inventory, false);
+				break;
+			case "configurationGenerale":
+				Initialisation(MenuBaseModes.config_generale, false);
+				break;
+			case "configurationTeam":
+				Initialisation(MenuBaseModes.config_team, false);
+				break;
+			case "configurationXanaLyoko":
+				Initialisation(MenuBaseModes.config_xanaLyoko, false);
+				break;
+			case "configurationXanaEarth":
+				Initialisation(MenuBaseModes.config_xanaEarth, false);
+				break;
+			case "resetAll":
+				SavedPreferences.resetToDefault();
+				Initialisation(currentMenuMode, false);
+				break;
+			case "screenFolder":
+				Application.OpenURL("file://" + VarG.screenshotPath);
+				break;
+			case "retourP":
+				GameScene.disablePause();
+				break;
+			case "quitterp":
+				GameScene.FinishDisablingPause();
+				GameScene.gameOver(string.Empty, false, false);
+				break;
+			case "quitter":
+				VarG.quitterJeu();
+				break;
+			case "retour":
+				if (currentMenuMode == MenuBaseModes.config_generale || currentMenuMode == MenuBaseModes.config_team || currentMenuMode == MenuBaseModes.config_xanaLyoko || currentMenuMode == MenuBaseModes.config_xanaEarth)
+				{
+					Initialisation(MenuBaseModes.partieperso, false);
+				}
+				else if (currentMenuMode == MenuBaseModes.audio)
+				{
+					Initialisation(MenuBaseModes.options, false);
+				}
+				else
+				{
+					Initialisation(MenuBaseModes.main, false);
+				}
+				break;
+		}
+	}
+
+	private static void LancerPartie(string gameType)
+	{
+		VarG.gameType_Untranslated = gameType;
+		FiltresSystem.instance._fTransition.lancer(TransitionType.menuToGame, false);
+	}
+
+	/// <summary>
+	/// texte sous la liste : la phrase <key> (deja suffixee DESCR), vide si key est vide,
+	/// "disponible dans une future version" pour un choix indisponible
+	/// </summary>
+	public static void SetDescription(string key, bool disponible, bool direct)
+	{
+		if (!Instance.description)
+		{
+			return;
+		}
+		if (!disponible)
+		{
+			Instance.description.text = MSG.GetWord("indispoVersion");
+		}
+		else if (key == string.Empty)
+		{
+			Instance.description.text = string.Empty;
+		}
+		else
+		{
+			Instance.description.text = MSG.GetSentence(key);
+		}
+	}
+
+	public static void BackOnBaseDESCR()
+	{
+		SetDescription(string.Empty, true, true);
+	}
+
+	/// <summary>
+	/// true : popup d'attente pendant le changement de qualite (Popup.OnOpenComplete l'applique) ;
+	/// false (OptimizationManager.ResetQuality) : le popup disparait et la pause se termine
+	/// </summary>
+	public void DisplayQualityChange(bool afficher)
+	{
+		Popup popup = FiltresSystem.instance.filterPopup;
+		if (afficher)
+		{
+			popup.Appear(TypePopup.qualityUpdating, false, string.Empty);
+		}
+		else if (popup.typePopup == TypePopup.qualityUpdating)
+		{
+			popup.Disappear();
+			if (VarG.modePause)
+			{
+				GameScene.FinishDisablingPause();
+			}
+		}
+	}
+}
