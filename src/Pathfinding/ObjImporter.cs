@@ -7,6 +7,16 @@ namespace Pathfinding
 {
     public partial class ObjImporter
     {
+        private struct meshStruct
+        {
+            public Vector3[] vertices;
+            public Vector3[] normals;
+            public Vector2[] uv;
+            public int[] triangles;
+            public Vector3[] faceData;
+            public string fileName;
+        }
+
 
         /// <summary>
         /// Reads the whole file once and counts matching lines to size the buffers of a new
