@@ -1,7 +1,5 @@
-using MapEditor;
 using UnityEngine;
 using UnityEngine.UI;
-using VirtualGraph;
 
 /// <summary>
 /// Satellite tracking window for one selected meteor: shows the in-game clock, the impact countdown

@@ -1,6 +1,5 @@
 using AlmostEngine.SoundBank;
 using DG.Tweening;
-using SoundManager;
 using UnityEngine;
 using UnityEngine.Video;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using DG.Tweening;
-using XAW_Manager;
 //this class display and manage the interface of several procedures inside virtual projection manager
 public class ActionsTransition : ActionsF
 {

@@ -1,4 +1,3 @@
-using IXVIRO.Custom;
 
 /// <summary>
 /// Empty panel type that only shares the FContentPrefab base.

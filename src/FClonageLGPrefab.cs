@@ -1,5 +1,3 @@
-using IXVIRO.Class;
-using IXVIRO.Custom;
 using UnityEngine;
 using UnityEngine.UI;
 

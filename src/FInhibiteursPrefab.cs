@@ -1,4 +1,3 @@
-using FEngine;
 using UnityEngine;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using FEngine;
 using UnityEngine;
 
 /// <summary>

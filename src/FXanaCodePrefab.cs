@@ -1,9 +1,7 @@
 using DG.Tweening;
-using MENU;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using XaNa_Console;
 
 /// <summary>
 /// Closing is delegated to the action set by setAction, so setAction must run before this is called

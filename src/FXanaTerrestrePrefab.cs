@@ -1,5 +1,4 @@
 using DG.Tweening;
-using MENU;
 using Photon.Pun;
 using Photon.Realtime;
 using UnityEngine;

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DarkTonic.MasterAudio;
 using DG.Tweening;
-using Framework;
-using ObjectCollector;
 using Pathfinding.RVO;
 using UnityEngine;
 using UnityEngine.Events;

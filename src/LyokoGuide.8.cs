@@ -4,8 +4,6 @@ using DG.Tweening;
 using UnityEngine;
 using Pathfinding;
 using UnityEngine.UI;
-using RalvoTraOld;
-using firstPersonGame;
 using System.Linq;
 using UnityEngine.SocialPlatforms;
 using Object = UnityEngine.Object;

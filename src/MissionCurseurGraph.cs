@@ -1,4 +1,3 @@
-using Gameplay.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using CI.QuickSave;

@@ -1,4 +1,3 @@
-using Gameplay;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;

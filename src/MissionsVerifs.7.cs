@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lean.Touch;
-using MissPixel;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Assertions;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UNICC;
 
 //DEFINITION DES VIES POUR LES GARDIENS/VEHICULES
 public class RefLyokoLife : ScriptableObject {

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 
 using System;
 
-using Prisalix;
 public class ReloadLwAnmScript : MonoBehaviour
 
 	{

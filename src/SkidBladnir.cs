@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using PathologicalGames;
-using Mediabox;
 using DG.Tweening;
 ///<summary>Nested inside stage3DVirtual.
 /// </summary>

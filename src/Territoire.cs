@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using System;
-using static Filtre_visuel;
 
 /// <summary>
 /// Component for one sector of a virtual world. It is created and destroyed with a dissolve that
