@@ -463,7 +463,7 @@ public class ActionsTransition : ActionsF
                     Debug.Log("//////////////////////////abase");
                     graph.analysisEnsemble.abase.SetActive(true);
                     graph.analysisEnsemble.basic3D.SetActive(true);
-                    graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID,Item.addInventoryEntryUseState.DNABASE, false,null,false);
+                    graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID,1, false,null,false);
                     graph.analysisEnsemble.abase.GetComponent<Animator>().Play("dnaAnalysisIdle", 0);
                     graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
                     break;
@@ -480,8 +480,8 @@ public class ActionsTransition : ActionsF
 
                   case DnaModes.exchange:
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
-                    graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNABASE, false,null,false);
-                    graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.Dna_getCounterpart().nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNATARGET, false,null,false);
+                    graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, 1, false,null,false);
+                    graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.Dna_getCounterpart().nom, VarG.lyokoCostumesID, 2, false,null,false);
                     graph.analysisEnsemble.exchange.SetActive(true);
                     graph.analysisEnsemble.exchange3D.SetActive(true);
                     graph.analysisEnsemble.echange_flechesInvert.Play("dna_echangeFlecheInvert");
@@ -491,8 +491,8 @@ public class ActionsTransition : ActionsF
 
                   case DnaModes.fusion:
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
-                    graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNABASE, false,null,false);
-                    graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNATARGET, false,null,false);
+                    graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, 1, false,null,false);
+                    graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, 2, false,null,false);
                     graph.analysisEnsemble.fusionPortrait_up.sprite = SpriteSheet.getByName(GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_" + chosenLG.nom, true);
                     graph.analysisEnsemble.fusionPortrait_down.sprite = SpriteSheet.getByName(GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_kiwi", true);
                     graph.analysisEnsemble.fusionPortrait3D.sprite = SpriteSheet.getByName(GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + chosenLG.nom + "_3D", true);
@@ -504,8 +504,8 @@ public class ActionsTransition : ActionsF
 
                   case DnaModes.confusion:
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaConfusionIntro);
-                    graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNABASE, false,null,false);
-                    graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.Dna_getCounterpart().nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNATARGET, false,null,false);
+                    graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, 1, false,null,false);
+                    graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.Dna_getCounterpart().nom, VarG.lyokoCostumesID, 2, false,null,false);
                     graph.analysisEnsemble.confusion.SetActive(true);
                     graph.analysisEnsemble.confusion3D.SetActive(true);
                     graph.analysisEnsemble.dnaCorrectionBar.call();

@@ -267,9 +267,9 @@ public class DiffVirtManager
 								// A Carthage destination always maps to the arena coordinates
 								// rather than the guide's own coordinates.
 								if (lastVirtGuide.GetTerritoire() == VarG.carthage)
-									LyokoGuide.Create(front1StrNom, CRDManager.c("carthage", "arena"), CRDslider.regle.none, true);
+									LyokoGuide.Create(front1StrNom, CRDManager.c("carthage", "arena"), 0, true);
 								else
-									LyokoGuide.Create(front1StrNom, CRDManager.c(lastVirtGuide), CRDslider.regle.none, true);
+									LyokoGuide.Create(front1StrNom, CRDManager.c(lastVirtGuide), 0, true);
 								EndGameStats.nbVirt += 1;
 							}
 							else

@@ -65,8 +65,8 @@ public class DnaCorrectionBar : MonoBehaviour {
 	public void completeCorrectionBarLoad(){
         if (ActionsF.transition.nomLG_choisi != string.Empty) {
             LyokoGuerrier lg = LyokoGuerrier.GetByName(ActionsF.transition.nomLG_choisi);
-            // A Default state gets a full fill and a "..." label instead of a looked-up word.
-            if (lg.Dna_getState() == XanaState.Default) {
+            // A nothing state (no DNA change) gets a full fill and a "..." label instead of a looked-up word.
+            if (lg.Dna_getState() == DnaModes.nothing) {
                 FillToGreen();
                 txtStateName.text = "...";
             } else {

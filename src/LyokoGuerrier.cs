@@ -168,7 +168,7 @@ public partial class LyokoGuerrier {
 				if (world == WorldType.factory) {
 					// A hero whose objective is the scanners but who has not reached them yet gets
 					// the "en route" message rather than "unavailable".
-					if (objectifLastReached.sousGroupe == RoSousGroupes.scanners && !factoryGuide.isInsideElevator && factoryGuide.transition == CompoundTransition.none) {
+					if (objectifLastReached.sousGroupe == RoSousGroupes.scanners && !factoryGuide.isInsideElevator && factoryGuide.transition == TransitionFG.nothing) {
 						return true;
 					}
 					if (objectif.sousGroupe == RoSousGroupes.scanners) {

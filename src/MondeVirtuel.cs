@@ -221,7 +221,7 @@ public class MondeVirtuel : VirtualBuild
         // Only surface territories that are fully created are returned; an empty list means none.
         foreach(Territoire c in listeTerritoires)
         {
-            if(c.status == VirtualBuildStatus.created && c.tType == TerritoryType.Surface)
+            if(c.status == VirtualBuildStatus.created && c.tType == TerritoireType.surface)
             {
                 decomp.Add(c);
             }
