@@ -578,9 +578,9 @@ public partial class LyokoGuide : LyokoElement
 					return;
 
 				case ActionInterface.destroySector:
-					// Only forest territories can be destroyed, and the guide leaves the tower
+					// Only surface sectors can be destroyed, and the guide leaves the tower
 					// afterwards.
-					if (GetTerritoire().tType == TType.Foret)
+					if (GetTerritoire().tType == TerritoireType.surface)
 					{
 						currentActionInterface = code;
 						tour.GetTerritoire().Detruire(false, tour, null);
