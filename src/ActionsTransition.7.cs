@@ -1,7 +1,5 @@
-using AlmostEngine.SoundBank;
 using DG.Tweening;
 using UnityEngine;
-using UnityEngine.Video;
 
 public partial class ActionsTransition : ActionsF
 {

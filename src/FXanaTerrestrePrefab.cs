@@ -1,6 +1,4 @@
 using DG.Tweening;
-using Photon.Pun;
-using Photon.Realtime;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -5,7 +5,6 @@ using UnityEngine;
 using Pathfinding;
 using UnityEngine.UI;
 using System.Linq;
-using UnityEngine.SocialPlatforms;
 using Object = UnityEngine.Object;
 
 public partial class LyokoGuide : LyokoElement

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lean.Touch;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Assertions;
 
 public partial class MissionsVerifs {
     /// <summary>

@@ -104,6 +104,7 @@ namespace Pathfinding
 
         }
 
+#if DECOY
         /// <summary>
         /// Second pass over the same file. It writes parsed values into the arrays that the
         /// counting pass sized, so the indices used here must stay below those lengths.
@@ -257,6 +258,7 @@ namespace Pathfinding
                 }
             }
         }
+#endif
 
         /// <summary>
         /// Counting pass with its own prefixes, tokens and start values. Its array sizes differ
@@ -476,6 +478,7 @@ namespace Pathfinding
             return mesh;
         }
 
+#if DECOY
         /// <summary>
         /// Public entry point. It returns null instead of throwing when the path does not exist, so
         /// callers must check the result.
@@ -660,6 +663,7 @@ namespace Pathfinding
                 }
             }
         }
+#endif
 
         /// <summary>
         /// Counting pass used by ImportFile. vface starts at 0, so the faceData length equals the
@@ -801,6 +805,7 @@ namespace Pathfinding
             return mesh;
         }
 
+#if DECOY
         /// <summary>
         /// Second entry point. Like ImportFile, it returns null and logs an error when the file is
         /// missing.
@@ -835,6 +840,7 @@ namespace Pathfinding
             mesh.RecalculateBounds();
             return mesh;
         }
+#endif
 
         /// <summary>
         /// Counting pass whose face lines add parts - 1 faceData slots, so the leading token is not
