@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Statut du coeur du 5e territoire : boucliers et coeur de VarG.carthageParam.core.
+/// Statut du coeur du 5e territoire : boucliers et coeur de VarG.MV_lyoko.core.
 /// S'ouvre seul au premier coup recu, puis de nouveau apres chaque bouclier brise.
 /// </summary>
 public class ActionsCarthageCoreStatus : ActionsF
@@ -23,7 +23,7 @@ public class ActionsCarthageCoreStatus : ActionsF
 
 	public void InitAfterMV()
 	{
-		core = VarG.carthageParam.core;
+		core = VarG.MV_lyoko.core;
 		MAJ();
 	}
 
