@@ -1199,16 +1199,16 @@ public class ActionsCryptoSmasher : ActionsF
 	/// </summary>
 	public void configurer(int a)
 	{
-		// The cracker itself must not be disabled. Otherwise the procedure's "not initialised"
+		// The cracker window must not be closed. Otherwise the procedure's "not initialised"
 		// message is shown.
-		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
+		if (ActionsF.cryptoSmasher.etat != (uint)FCState.closed)
 		{
 			switch (a)
 			{
 			case 1:
-				// The satellite control must be in the unlocked state and not already released
+				// The satellite control window must be open and not already released
 				// through debloquage. A second run on it is refused with its own message.
-				if (ActionsF.satControl.etat == eSatControl.unlocked)
+				if (ActionsF.satControl.etat == (uint)FCState.open)
 				{
 					if (!ActionsF.satControl.debloquage)
 					{
