@@ -24,16 +24,16 @@ public class ButtonItem : MenuButton
 			InventoryItem inventoryItem = InventoryManager.possessedItems[id];
 			if (blAction == BtnLineAction.Click)
 			{
-				SetUnderline(state: true);
+				SetUnderline(onOff: true);
 			}
 			if (blAction == BtnLineAction.Init || blAction == BtnLineAction.Click)
 			{
-				SetText(blAction, string.Empty, inventoryItem.nom, defaultSwitch: false, useText2: true, inventoryItem.nom, null, animatePrevNext: false, null, false);
+				SetText(blAction, string.Empty, inventoryItem.nom, translateFirstWord: false, hasDescription: true, inventoryItem.nom, null, picVariation: false, null, false);
 			}
 		}
 		else if (blAction == BtnLineAction.Click)
 		{
-			SetText(blAction, string.Empty, string.Empty, defaultSwitch: false, useText2: false, string.Empty, null, animatePrevNext: false, null, true);
+			SetText(blAction, string.Empty, string.Empty, translateFirstWord: false, hasDescription: false, string.Empty, null, picVariation: false, null, true);
 		}
 	}
 
