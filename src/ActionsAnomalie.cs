@@ -96,7 +96,7 @@ public class ActionsAnomalie : ActionsF
             Debug.Log("liste: " + liste.Count);
             for (int i = 0; i < liste.Count; i++)
             {
-                if (liste[i].etat == FenetreEtat.Close)
+                if (liste[i].etat == (uint)FCState.closed)
                 {
                     fenetreTOUuse = liste[i];
                     // Opening comes before the text is set, so the window reaches its open state
@@ -133,7 +133,7 @@ public class ActionsAnomalie : ActionsF
             Debug.Log("liste: " + liste.Count);
             for (int i = 0; i < liste.Count; i++)
             {
-                if (liste[i].etat == FenetreEtat.Close)
+                if (liste[i].etat == (uint)FCState.closed)
                 {
                     fenetreTOUuse = liste[i];
                     fenetreTOUuse.ouvrir(false);
@@ -207,7 +207,7 @@ public class ActionsAnomalie : ActionsF
             Debug.Log("liste: " + liste.Count);
             for (int i = 0; i < liste.Count; i++)
             {
-                if (liste[i].etat == FenetreEtat.Close)
+                if (liste[i].etat == (uint)FCState.closed)
                 {
                     fenetreTOUuse = liste[i];
                     fenetreTOUuse.ouvrir(false);

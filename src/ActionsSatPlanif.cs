@@ -1,7 +1,5 @@
-using MapEditor;
 using UnityEngine;
 using UnityEngine.UI;
-using VirtualGraph;
 
 /// <summary>
 /// Satellite tracking window for one selected meteor: shows the in-game clock, the impact countdown
@@ -31,9 +29,9 @@ public class ActionsSatPlanif : ActionsF
 
     public void selectMeteore(int id) {
         selectMeteoreID = id;
-        // Refreshes right away only when the window is the current software; the FREE_TOUCH check
-        // adds nothing once etat equals UPNCURRENTSOFT.
-        if (etat == ETATUP.UPNCURRENTSOFT && etat != ETATUP.FREE_TOUCH) {
+        // Opens the window when it is closed; an open window shows the new meteor on its next
+        // update. The second check adds nothing once etat is closed.
+        if (etat == (uint)FCState.closed && etat != (uint)FCState.closing) {
             Execution(true);
         }
     }
