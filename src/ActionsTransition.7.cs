@@ -1,5 +1,4 @@
 using DG.Tweening;
-using SoundManager;
 using UnityEngine;
 
 public partial class ActionsTransition : ActionsF

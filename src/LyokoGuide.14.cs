@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using Framework;
-using ObjectCollector;
 using Pathfinding.RVO;
 using UnityEngine;
 using UnityEngine.Events;
