@@ -49,6 +49,7 @@ public partial class ActionsTransition : ActionsF
 	}
 #endif
 
+#if DECOY
 	/// <summary>
 	/// The fusion roll has priority. The XANA manipulation roll runs only when the fusion setting
 	/// is 1 or less, or fusion is already flagged.
@@ -69,6 +70,7 @@ public partial class ActionsTransition : ActionsF
 			Xana.CalculateAndPrepareTransition(nomScan, lastScan);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Runs when a sector is chosen. It fades the camera views in, swaps the 3D model, then

@@ -124,6 +124,7 @@ public partial class LyokoGuide : LyokoElement
 
     #region jump
 
+#if DECOY
     /// <summary>
     /// Any name other than "analysisFusion3D" returns true. The " " case is checked first and only
     /// returns true while the meduse superscan is active.
@@ -135,6 +136,7 @@ public partial class LyokoGuide : LyokoElement
             return true;
         return VarG.gardienFonction.IsSuperscanActive();
     }
+#endif
     #endregion
 
     //Questinos sur les LG for order

@@ -252,6 +252,7 @@ public partial class LyokoGuide : LyokoElement
             this.OnLanding_ReloadOrder();
         }
     }
+#if DECOY
     private bool SpawnCarthageZone(Vector3 worldPosition)
     {
         if (VarG.carthage.Get().statusM != MazeStatus.closed)
@@ -272,6 +273,7 @@ public partial class LyokoGuide : LyokoElement
         }
         return true;
     }
+#endif
     public bool HasSkidProximity()
     {
         // Counts only when the ship is materialized and less than 15 units away from this unit.
