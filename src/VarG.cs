@@ -165,16 +165,22 @@ public class VarG : MonoBehaviour
 
 		MV_lyoko = GameScene.stageRef.AddComponent<MondeVirtuel>().Initialisation("lyoko", Camps.jeremie, true, "carthage");
 
-		// Territoires de surface dans l'ordre de TerritoireChoix, puis le 5e territoire.
-		desert = InitTerritoire<Territoire>("desert", 0, TerritoireType.surface, false);
-		montagne = InitTerritoire<Territoire>("montagne", 1, TerritoireType.surface, false);
-		banquise = InitTerritoire<Territoire>("banquise", 2, TerritoireType.surface, false);
-		foret = InitTerritoire<Territoire>("foret", 3, TerritoireType.surface, false);
-		carthageParam = InitTerritoire<TerritoireCarthage>("carthage", 4, TerritoireType.carthage, true);
+		// Territoires de surface dans l'ordre de TerritoireChoix, puis le 5e territoire (avec son
+		// labyrinthe) et le réseau de la mer numérique, dans son propre monde. Tous sont retrouvés
+		// avant d'être initialisés: l'initialisation des tours compare déjà avec VarG.carthage.
+		desert = Trouver<Territoire>("desert");
+		montagne = Trouver<Territoire>("montagne");
+		banquise = Trouver<Territoire>("banquise");
+		foret = Trouver<Territoire>("foret");
+		carthageParam = Trouver<TerritoireCarthage>("carthage");
 		carthage = carthageParam;
-
-		MondeVirtuel mvReseau = GameScene.stageRef.AddComponent<MondeVirtuel>().Initialisation("reseau", Camps.jeremie);
-		reseau = Trouver<Territoire>("reseau").Initialisation("reseau", 5, new Vector2Int(0, 0), mvReseau, TerritoireType.reseau);
+		reseau = Trouver<Territoire>("reseau");
+		InitTerritoire(desert, "desert", 0, MV_lyoko, TerritoireType.surface, false);
+		InitTerritoire(montagne, "montagne", 1, MV_lyoko, TerritoireType.surface, false);
+		InitTerritoire(banquise, "banquise", 2, MV_lyoko, TerritoireType.surface, false);
+		InitTerritoire(foret, "foret", 3, MV_lyoko, TerritoireType.surface, false);
+		InitTerritoire(carthage, "carthage", 4, MV_lyoko, TerritoireType.carthage, true);
+		InitTerritoire(reseau, "reseau", 5, GameScene.stageRef.AddComponent<MondeVirtuel>().Initialisation("reseau", Camps.jeremie), TerritoireType.reseau, false);
 
 		garageSkid.Initialisation("garageSkid");
 		skidbladnir = GameScene.stageRef.AddComponent<Skidbladnir>();
@@ -208,16 +214,16 @@ public class VarG : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Le territoire est l'objet de la scène de jeu qui porte ce nom. Ses coordonnées bipolaires
-	/// sont tirées au hasard, comme ses codes de tour de passage.
+	/// Les coordonnées bipolaires sont tirées au hasard, comme les codes de tour de passage.
 	/// </summary>
-	private static T InitTerritoire<T>(string nom, int sectorID, TerritoireType tType, bool withMazeManager) where T : Territoire
+	private static void InitTerritoire(Territoire t, string nom, int sectorID, MondeVirtuel mv, TerritoireType tType, bool withMazeManager)
 	{
-		T t = Trouver<T>(nom);
-		t.Initialisation(nom, sectorID, new Vector2Int(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360)), MV_lyoko, tType, withMazeManager, false);
-		return t;
+		t.Initialisation(nom, sectorID, new Vector2Int(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360)), mv, tType, withMazeManager, false);
 	}
 
+	/// <summary>
+	/// Le territoire est l'objet actif de la scène de jeu qui porte ce nom.
+	/// </summary>
 	private static T Trouver<T>(string nom) where T : Component
 	{
 		return GameObject.Find(nom).GetComponent<T>();
