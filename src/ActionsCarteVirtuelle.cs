@@ -101,7 +101,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		locateMode = true;
 		graph.rawCollider.SetActive(false);
 		camStrategicRTSmouse.enabled = false;
-		((Component)fGameObject).GetComponent<DragPanel>().enabled = false;
+		fGameObject.GetComponent<DragPanel>().enabled = false;
 	}
 
 	public void StopCentrage()
@@ -817,7 +817,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		locateMode = true;
 		graph.rawCollider.SetActive(false);
 		camStrategicRTSmouse.enabled = false;
-		((Component)fGameObject).GetComponent<DragPanel>().enabled = true;
+		fGameObject.GetComponent<DragPanel>().enabled = true;
 	}
 
 	public void FinLOC(bool withEndMessage = true)

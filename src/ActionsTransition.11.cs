@@ -2,8 +2,9 @@ using UnityEngine;
 using DG.Tweening;
 using UnityEngine.UI;
 
-public class ActionsTransition : ActionsF
+public partial class ActionsTransition : ActionsF
 {
+#if REPEAT
   public FTransitionPrefab graph;
   public int caseAffichee;
   public Territoire sectorDisplayed;
@@ -17,6 +18,7 @@ public class ActionsTransition : ActionsF
 
   public string nomLG_choisi;
   string lastDisplayedLG;
+#endif
 
 
 
@@ -463,7 +465,7 @@ public class ActionsTransition : ActionsF
                     Debug.Log("//////////////////////////abase");
                     graph.analysisEnsemble.abase.SetActive(true);
                     graph.analysisEnsemble.basic3D.SetActive(true);
-                    graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID,Item.addInventoryEntryUseState.DNABASE, false,null,false);
+                    graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID,1, false,null,false);
                     graph.analysisEnsemble.abase.GetComponent<Animator>().Play("dnaAnalysisIdle", 0);
                     graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
                     break;
@@ -480,8 +482,8 @@ public class ActionsTransition : ActionsF
 
                   case DnaModes.exchange:
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
-                    graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNABASE, false,null,false);
-                    graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.Dna_getCounterpart().nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNATARGET, false,null,false);
+                    graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, 1, false,null,false);
+                    graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.Dna_getCounterpart().nom, VarG.lyokoCostumesID, 2, false,null,false);
                     graph.analysisEnsemble.exchange.SetActive(true);
                     graph.analysisEnsemble.exchange3D.SetActive(true);
                     graph.analysisEnsemble.echange_flechesInvert.Play("dna_echangeFlecheInvert");
@@ -491,8 +493,8 @@ public class ActionsTransition : ActionsF
 
                   case DnaModes.fusion:
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
-                    graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNABASE, false,null,false);
-                    graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNATARGET, false,null,false);
+                    graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, 1, false,null,false);
+                    graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, 2, false,null,false);
                     graph.analysisEnsemble.fusionPortrait_up.sprite = SpriteSheet.getByName(GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_" + chosenLG.nom, true);
                     graph.analysisEnsemble.fusionPortrait_down.sprite = SpriteSheet.getByName(GameScene.phoneFollowerPortraits_sp, "sps_telephoneFacesFollower_kiwi", true);
                     graph.analysisEnsemble.fusionPortrait3D.sprite = SpriteSheet.getByName(GameScene.dnaPortrait_sp, "sps_dnaPortrait_" + chosenLG.nom + "_3D", true);
@@ -504,8 +506,8 @@ public class ActionsTransition : ActionsF
 
                   case DnaModes.confusion:
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaConfusionIntro);
-                    graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNABASE, false,null,false);
-                    graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.Dna_getCounterpart().nom, VarG.lyokoCostumesID, Item.addInventoryEntryUseState.DNATARGET, false,null,false);
+                    graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.nom, VarG.lyokoCostumesID, 1, false,null,false);
+                    graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(chosenLG.Dna_getCounterpart().nom, VarG.lyokoCostumesID, 2, false,null,false);
                     graph.analysisEnsemble.confusion.SetActive(true);
                     graph.analysisEnsemble.confusion3D.SetActive(true);
                     graph.analysisEnsemble.dnaCorrectionBar.call();
@@ -627,6 +629,7 @@ public class ActionsTransition : ActionsF
 
 
 
+#if DECOY
   /// <summary>
   /// Switches to slot 7 unless the sector view is already showing, then stores t. A null t, or a
   /// sector whose status is concealed_ennemy, gets the scanner placeholder view instead of
@@ -669,7 +672,9 @@ public class ActionsTransition : ActionsF
 
     }
   }
+#endif
 
+#if DECOY
   /// <summary>
   /// Static hook for a scan. When DNA fusion is enabled and not yet triggered, only the fusion roll
   /// happens. Xana confusion is rolled only when fusion is disabled or already triggered, so one
@@ -694,8 +699,10 @@ public class ActionsTransition : ActionsF
       }
     }
   }
+#endif
 
 
+#if REPEAT
   /// <summary>
   /// Rewrites every slot label and its selection state. Slots 1, 2, 6 and 7 get fixed labels. The
   /// remaining slots are matched with warriors by list position, and missing warriors mark the slot
@@ -776,6 +783,7 @@ public class ActionsTransition : ActionsF
       position = position + 1;
     }
   }
+#endif
 
   /// <summary>
   /// Builds a string from the list of sectors in the virtual world and returns an empty string when

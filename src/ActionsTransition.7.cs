@@ -1,9 +1,9 @@
 using DG.Tweening;
-using SoundManager;
 using UnityEngine;
 
 public partial class ActionsTransition : ActionsF
 {
+#if DECOY
 	private void choixTerritoire(string nomTerritoire)
 	{
 		if (Territoire.IsATerritoire(nomTerritoire))
@@ -26,7 +26,9 @@ public partial class ActionsTransition : ActionsF
 			ActionsAnomalie.AfficherErreur(MSG.GetNom("yumi"));
 		}
 	}
+#endif
 
+#if DECOY
 	public void afficherADN(string nomperso2 = "", bool canAutoOpen = false, bool orClose = true)
 	{
 		LyokoGuerrier lyokoGuerrier = LyokoGuerrier.GetByName(nomperso2);
@@ -73,6 +75,7 @@ public partial class ActionsTransition : ActionsF
 			ActionsAnomalie.ErreurPerso(lyokoGuerrier.nomTraduit, MSG.GetWord("LineRenderer"));
 		}
 	}
+#endif
 
 	public void scann_start()
 	{
@@ -129,6 +132,7 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gProcedures.transition.initialiser();
 	}
 
+#if DECOY
 	public void ResetVirt()
 	{
 		// The sector text is cleared first, then the shared data and the procedure, before slot 7
@@ -138,6 +142,7 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gProcedures.virt.reinitialiser();
 		this.AfficherCase(7, false);
 	}
+#endif
 
 	public bool IsCaseVirtOpen()
 	{
@@ -165,6 +170,7 @@ public partial class ActionsTransition : ActionsF
 		MSG.affMultiple(MSG.GetWord("crd") + " " + GameScene.gVirtData.coordonneesX + " " + GameScene.gVirtData.coordonneesZ + " " + MSG.GetWord("selected"), MSGcolor.blue);
 	}
 
+#if REPEAT
 	private GameObject GetSectorMesh()
 	{
 		if (this.sectorDisplayed == VarG.carthage)
@@ -173,6 +179,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		return graph.sectorMeshFilter.gameObject;
 	}
+#endif
 
 	private GameObject GetSectorMeshActif()
 	{
@@ -183,6 +190,7 @@ public partial class ActionsTransition : ActionsF
 		return graph.sectorMeshFilter.gameObject;
 	}
 
+#if DECOY
 	public void AutoClose()
 	{
 		if (this.autoCloseVirtDevirt)
@@ -190,6 +198,7 @@ public partial class ActionsTransition : ActionsF
 			base.CloseWindow();
 		}
 	}
+#endif
 
 	public override void UpdateTimersFast()
 	{

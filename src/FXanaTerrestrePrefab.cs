@@ -1,5 +1,4 @@
 using DG.Tweening;
-using MENU;
 using UnityEngine;
 using UnityEngine.UI;
 

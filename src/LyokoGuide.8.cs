@@ -4,8 +4,6 @@ using DG.Tweening;
 using UnityEngine;
 using Pathfinding;
 using UnityEngine.UI;
-using RalvoTraOld;
-using firstPersonGame;
 using System.Linq;
 using Object = UnityEngine.Object;
 
@@ -97,12 +95,15 @@ public partial class LyokoGuide : LyokoElement
 		       (dismissUnconscious || !dismissUnconscious && !IsUnconscious());
 	}
 
+#if DECOY
 	public bool HasComCardNumber()
 	{
 		FillIdInMainElements();
 		return !(numero_Ca == -1);
 	}
+#endif
 
+#if DECOY
 	public void UpdateCarthagePos()
 	{
 		if (inDestructionDissolveRadius == true)
@@ -134,6 +135,7 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 
 	public void PreLW_Devirt(bool fromChute = false, bool fromFusion = false, bool fromTunnel = false)
 	{
@@ -349,10 +351,12 @@ public partial class LyokoGuide : LyokoElement
 		EndFakeFall();
 	}
 
+#if REPEAT
 	public void Update_NumComCard()
 	{
 		numero_Ca = Identifier_ComCard();
 	}
+#endif
 
 	public void SortirCore(bool direct = false)
 	{
@@ -743,6 +747,7 @@ public partial class LyokoGuide : LyokoElement
 		transform.DOKill(false);
 	}
 
+#if DECOY
 	public void StopAttendreBattleTurn()
 	{
 		attendsBattleTurn = false;
@@ -753,6 +758,7 @@ public partial class LyokoGuide : LyokoElement
 			ActionsComCarte.getByID(idComCard).RefreshMenus();
 		}
 	}
+#endif
 
 	public void Monter_vehicule()
 	{
@@ -810,6 +816,7 @@ public partial class LyokoGuide : LyokoElement
 		       _currentVehicleAction.utilisateurListe[0] == nom;
 	}
 
+#if DECOY
 	public void TeleportToGarageRoom()
 	{
 		SetObjectif();
@@ -822,6 +829,7 @@ public partial class LyokoGuide : LyokoElement
 		if (HasComCard() == true)
 			ActionsComCarte.getByID(numero_Ca).DisplayMainMenuIfNoBloc();
 	}
+#endif
 
 	public static LyokoGuide Create(string REF_string = "", CRDManager CRD_Extract = null, int NBcopies = 0, bool autoLocateForLg = true)
 	{

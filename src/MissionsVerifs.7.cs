@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MissPixel;
 using UnityEngine;
 using UnityEngine.UI;
 
 public partial class MissionsVerifs {
+#if DECOY
     /// <summary>
     /// Called on each update. Returns true only when the current condition of the current step of
     /// the active mission is met on this call; every other path returns false.
@@ -758,4 +758,5 @@ public partial class MissionsVerifs {
         // return.
         return verif;
     }
+#endif
 }
