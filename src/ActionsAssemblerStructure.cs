@@ -23,6 +23,7 @@ public class ActionsAssemblerStructure : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_54(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -30,7 +31,9 @@ public class ActionsAssemblerStructure : ActionsF
 		// always follows the most recent panel given to any setup override.
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_41()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -42,12 +45,15 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// This closes the window only when no virtual-world window is needed. Otherwise it shows a
@@ -65,6 +71,7 @@ public class ActionsAssemblerStructure : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_13()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -76,6 +83,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_73();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// This one is declared virtual, not override, so it starts a new slot that subclasses can
@@ -99,42 +107,55 @@ public class ActionsAssemblerStructure : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_46(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_21(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_24()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -146,7 +167,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_63()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -158,12 +181,15 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_30()
 	{
@@ -196,6 +222,7 @@ public class ActionsAssemblerStructure : ActionsF
 	{
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_10()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -207,12 +234,15 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_73();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// This follows the same rule as ReCallClose, with a blue notice in place of the grey one.
@@ -229,6 +259,7 @@ public class ActionsAssemblerStructure : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_11()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -240,6 +271,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
@@ -247,24 +279,31 @@ public class ActionsAssemblerStructure : ActionsF
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_61()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -276,7 +315,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.Fermer();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_50()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -288,6 +329,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_19()
 	{
@@ -301,6 +343,7 @@ public class ActionsAssemblerStructure : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_48()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -312,6 +355,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.Fermer();
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
 	{
@@ -319,18 +363,23 @@ public class ActionsAssemblerStructure : ActionsF
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_42()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -342,7 +391,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_35()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -354,7 +405,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_1()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -366,6 +419,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_73();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// This field holds null until one of the setup overrides runs. GetComponent also leaves it

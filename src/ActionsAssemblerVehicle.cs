@@ -10,10 +10,12 @@ public class ActionsAssemblerVehicle : ActionsF
 {
 	public FAssemblerVehiclePrefab graph;
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_50()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 	/// <summary>
 	/// A guide is created only when direct is true and CRDv is non-null. With the default arguments
@@ -35,10 +37,12 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_22()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_17(CRDManager CRDv=null, bool direct=false)
 	{
@@ -87,6 +91,7 @@ public class ActionsAssemblerVehicle : ActionsF
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_39( FContentPrefab fenetreGameObject)
 	{
 		// Base setup runs before graph is fetched, then the camera is turned off. The several
@@ -96,13 +101,16 @@ public class ActionsAssemblerVehicle : ActionsF
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_54( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_27()
 	{
@@ -114,18 +122,23 @@ public class ActionsAssemblerVehicle : ActionsF
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_97(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_71()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_1()
 	{
 		if (VirtualBuild.NeedSkidWindow())
@@ -137,7 +150,9 @@ public class ActionsAssemblerVehicle : ActionsF
 			__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_55()
 	{
 		if (VirtualBuild.NeedSkidWindow())
@@ -149,28 +164,37 @@ public class ActionsAssemblerVehicle : ActionsF
 			Fermer();
 		}
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_29()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_40()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_42()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
 	/// <summary>
 	/// The creation camera is switched on as soon as opening starts, so it is already rendering
@@ -213,12 +237,14 @@ public class ActionsAssemblerVehicle : ActionsF
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_103( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_64(CRDManager CRDv=null, bool direct=false)
 	{
@@ -228,45 +254,61 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_7()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_68()
 	{
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_51()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_84()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_92()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_8()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_15(CRDManager CRDv=null, bool direct=false)
 	{
@@ -276,6 +318,7 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_78( FContentPrefab fenetreGameObject)
 	{
 		// Same sequence as Initialisation, but this variant leaves the creation camera enabled
@@ -284,6 +327,7 @@ public class ActionsAssemblerVehicle : ActionsF
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_30( FContentPrefab fenetreGameObject)
 	{
@@ -304,10 +348,12 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_89()
 	{
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
 	/// <summary>
 	/// All parameters are forwarded unchanged to ActionsF. With no arguments the window is named
@@ -317,10 +363,12 @@ public class ActionsAssemblerVehicle : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_47()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_10(CRDManager CRDv=null, bool direct=false)
 	{
@@ -330,23 +378,28 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_49( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_81()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_76()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Here the non-blocked branch calls the base implementation explicitly, not this class's own
 	/// member with the same name.
@@ -362,21 +415,28 @@ public class ActionsAssemblerVehicle : ActionsF
 			base.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_59()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_21()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	/// <summary>
 	/// Also calls the base version. This class overrides that member to re-enable the camera, so
@@ -394,12 +454,14 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_67( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_74(CRDManager CRDv=null, bool direct=false)
 	{
@@ -409,6 +471,7 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_38()
 	{
 		if (VirtualBuild.NeedSkidWindow())
@@ -420,6 +483,7 @@ public class ActionsAssemblerVehicle : ActionsF
 			__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
 	public virtual void __BB_OBFUSCATOR_85()
 	{
@@ -438,15 +502,19 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public virtual bool __BB_OBFUSCATOR_48()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	/// <summary>
 	/// The base initialisation runs first, then graph is read from the window object. GetComponent
@@ -460,12 +528,14 @@ public class ActionsAssemblerVehicle : ActionsF
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_80( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 	/// <summary>
 	/// The close request is refused while VirtualBuild.NeedSkidWindow() is true: a message is shown
@@ -483,13 +553,16 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_45( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_33()
 	{
 		if (VirtualBuild.NeedSkidWindow())
@@ -501,56 +574,72 @@ public class ActionsAssemblerVehicle : ActionsF
 			__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_69()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_62()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_96()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_23()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_65( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_99()
 	{
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_52()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_100( FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_90()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_37()
 	{
 		if (VirtualBuild.NeedSkidWindow())
@@ -562,7 +651,9 @@ public class ActionsAssemblerVehicle : ActionsF
 			base.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_24()
 	{
 		if (VirtualBuild.NeedSkidWindow())
@@ -574,6 +665,7 @@ public class ActionsAssemblerVehicle : ActionsF
 			Fermer();
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_70(CRDManager CRDv=null, bool direct=false)
 	{
@@ -583,20 +675,24 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_56()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_73()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_83()
 	{
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_20(CRDManager CRDv=null, bool direct=false)
 	{
@@ -611,13 +707,16 @@ public class ActionsAssemblerVehicle : ActionsF
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_93( FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_35()
 	{
 		if (VirtualBuild.NeedSkidWindow())
@@ -629,65 +728,88 @@ public class ActionsAssemblerVehicle : ActionsF
 			__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_94( FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_43()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_0()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_72()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_82( FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60()
 	{
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_53()
 	{
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_102()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_46()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_66()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_91(CRDManager CRDv=null, bool direct=false)
 	{
@@ -697,8 +819,10 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_88()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 }

@@ -15,13 +15,16 @@ public class ActionsCamUsine : ActionsF
 		blipChaine(1);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12()
 	{
 		changerChaine(0);
 	}
+#endif
 
 	private void actualiserImage(){}
 
+#if DECOY
 	/// <summary>
 	/// Same as Initialisation but goes through a different base routine. Several overloads repeat
 	/// this pattern, so graph must be re-read in each one.
@@ -31,6 +34,7 @@ public class ActionsCamUsine : ActionsF
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	private void actualiserSon(){}
 
@@ -46,11 +50,13 @@ public class ActionsCamUsine : ActionsF
 		actualiserChaine();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_20(int chaine,int camera)
 	{
@@ -64,12 +70,16 @@ public class ActionsCamUsine : ActionsF
 
 	private void selectionnerChaine(int chaine){}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29()
 	{
 		blipChaine(1);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13(){}
+#endif
 
 	private void toutDebrouiller(){}
 
@@ -87,26 +97,32 @@ public class ActionsCamUsine : ActionsF
 		
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26()
 	{
 		selectionnerChaine(1);
 	}
+#endif
 
 	private void reinitialiser(){}
 
 	private void afficherGrilles(){}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11()
 	{
 		blipChaine(0);
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_25()
 	{
 		actualiserChaine();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17(){}
+#endif
 
 	private void boucleBlip(){}
 
@@ -118,13 +134,17 @@ public class ActionsCamUsine : ActionsF
 
 	private void changerChaine(int chaine){}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24(){}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	private void blipChaine(int chaine)
 	{
@@ -150,10 +170,12 @@ public class ActionsCamUsine : ActionsF
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7()
 	{
 		blipChaine(0);
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_1(int chaine,int camera)
 	{
@@ -171,11 +193,13 @@ public class ActionsCamUsine : ActionsF
 
 	private void terminer(){}
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_18( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// Every opening starts on channel 0, whatever channel was shown before.

@@ -69,6 +69,7 @@ public class ActionsCarteVirtuelle : ActionsF
 	{
 	}
 
+#if DECOY
 	public void AfficherRawLocatorAlt(bool onOff)
 	{
 		if (onOff)
@@ -95,6 +96,7 @@ public class ActionsCarteVirtuelle : ActionsF
 			GameScene.Instance.strategyCam.DOFieldOfView(367f, 994f);
 		}
 	}
+#endif
 
 	private void AffCompleteAlt()
 	{
@@ -113,6 +115,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		}
 	}
 
+#if DECOY
 	public void FinLOCAlt(bool withEndMessage = true)
 	{
 		logoCanChange = true;
@@ -168,6 +171,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		LocRaz();
 		graph.rawLocator.nomTarget.text = string.Empty;
 	}
+#endif
 
 	public void majTunnelFermeture(bool ouvrir)
 	{
@@ -211,6 +215,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4()
 	{
 		if (!__BB_OBFUSCATOR_107())
@@ -230,7 +235,9 @@ public class ActionsCarteVirtuelle : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void LocStartAlt(CRDManager CRDv)
 	{
 		if (CRDLOC_Extract != null)
@@ -379,6 +386,7 @@ public class ActionsCarteVirtuelle : ActionsF
 			GameScene.gProcedures.__BB_OBFUSCATOR_101();
 		}
 	}
+#endif
 
 	public override void Initialisation(FContentPrefab fenetreGameObject)
 	{
@@ -511,6 +519,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		currentCamSensibility = SavedPreferences.camSensibility.currentValue;
 	}
 
+#if DECOY
 	private void DesaffCompleteAlt()
 	{
 		if (((Behaviour)graph).isActiveAndEnabled && (bool)graph.rawLocator)
@@ -529,6 +538,7 @@ public class ActionsCarteVirtuelle : ActionsF
 			}
 		}
 	}
+#endif
 
 	public void DesaffichageCible(LyokoElement le)
 	{
@@ -604,6 +614,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		}
 	}
 
+#if DECOY
 	public void LocRazAlt()
 	{
 		CRDLOC_Extract = null;
@@ -614,6 +625,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		localisation_en_cours = false;
 		logoCanChange = false;
 	}
+#endif
 
 	public void UpdateCache(Territoire T)
 	{
@@ -646,6 +658,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		((Component)GameScene.Instance.strategyCam).gameObject.SetActive(false);
 	}
 
+#if DECOY
 	public virtual void InitialisationAlt(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -681,11 +694,13 @@ public class ActionsCarteVirtuelle : ActionsF
 		camRTS_component = ((Component)camStrategicRTS).gameObject.GetComponent<Camera>();
 		LockCamControl(true);
 	}
+#endif
 
 	public void RafraichirCible()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12()
 	{
 		if (!__BB_OBFUSCATOR_5(true))
@@ -763,6 +778,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		}
 		currentCamSensibility = SavedPreferences.camSensibility.currentValue;
 	}
+#endif
 
 	public void CallDestroyFilter()
 	{

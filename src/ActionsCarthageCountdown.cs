@@ -17,6 +17,7 @@ public class ActionsCarthageCountdown : ActionsF
     /// </summary>
     public bool variationActive;
 
+#if DECOY
     public override void __BB_OBFUSCATOR_80()
     {
         if (variationActive)
@@ -36,15 +37,19 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(580f, 1580f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_73()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_91(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -54,7 +59,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_1(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -63,7 +70,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_51()
     {
         base.__BB_OBFUSCATOR_81();
@@ -77,6 +86,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_42().SetActive(true);
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_75(bool withErrorMessage = true)
     {
@@ -101,10 +111,13 @@ public class ActionsCarthageCountdown : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_22()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16()
     {
         base.__BB_OBFUSCATOR_81();
@@ -118,6 +131,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_5().SetActive(true);
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_5()
     {
@@ -139,6 +153,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_100()
     {
         if (variationActive)
@@ -158,6 +173,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(58f, 168f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_30(bool withErrorMessage = true)
     {
@@ -178,6 +194,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_60()
     {
         base.OnOpenStarted();
@@ -191,7 +208,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_45().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_0(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -201,15 +220,21 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_50()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_104()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_65(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -228,7 +253,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_15(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -247,7 +274,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_71(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -256,6 +285,7 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_105()
     {
@@ -277,6 +307,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -286,7 +317,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_52(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -305,10 +338,13 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_64()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_44(bool withErrorMessage = true)
     {
@@ -329,10 +365,13 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_82()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_21()
     {
         base.__BB_OBFUSCATOR_136();
@@ -346,6 +385,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_42().SetActive(true);
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_97()
     {
@@ -375,6 +415,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_90()
     {
         if (variationActive)
@@ -394,11 +435,15 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(418f, 495f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_54()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_72()
     {
         base.__BB_OBFUSCATOR_2();
@@ -412,11 +457,15 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_71().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_49()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_98(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -435,7 +484,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_37()
     {
         base.__BB_OBFUSCATOR_2();
@@ -449,15 +500,21 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_71().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_43()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_78()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_8(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -476,15 +533,19 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_11()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_2()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_66()
     {
         base.__BB_OBFUSCATOR_81();
@@ -498,6 +559,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_51().SetActive(true);
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_31()
     {
@@ -517,6 +579,7 @@ public class ActionsCarthageCountdown : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -525,11 +588,15 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_69()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_106()
     {
         if (variationActive)
@@ -549,7 +616,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(1275f, 334f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_35()
     {
         if (variationActive)
@@ -569,7 +638,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(903f, 52f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_108()
     {
         base.OnOpenStarted();
@@ -583,7 +654,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_78().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_7()
     {
         base.__BB_OBFUSCATOR_2();
@@ -597,18 +670,23 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_13().SetActive(false);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_95()
     {
     }
+#endif
 
     public override void OnOpenFinished()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_109()
     {
     }
+#endif
 
     /// <summary>
     /// All parameters go straight to the base window action. With the defaults, the window has no
@@ -619,6 +697,7 @@ public class ActionsCarthageCountdown : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_76(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -627,6 +706,7 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
     {
@@ -647,6 +727,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_67()
     {
         if (variationActive)
@@ -666,6 +747,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(360f, 1399f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_23(bool withErrorMessage = true)
     {
@@ -713,14 +795,19 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_79()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_6()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_3(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -739,7 +826,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_18(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -748,6 +837,7 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_25()
     {
@@ -763,6 +853,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -781,7 +872,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_57(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -790,7 +883,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_68(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -799,7 +894,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_86(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -818,7 +915,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_2(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -828,10 +927,13 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_53()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_81()
     {
@@ -853,10 +955,13 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_59()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_92()
     {
         base.__BB_OBFUSCATOR_81();
@@ -870,7 +975,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_26().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_13(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -889,10 +996,13 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_103()
     {
     }
+#endif
 
     /// <summary>
     /// Runs the base open logic first, then syncs the countdown visuals with the mission timer's
@@ -919,6 +1029,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_74()
     {
         base.__BB_OBFUSCATOR_2();
@@ -932,7 +1043,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_45().SetActive(false);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_41(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -942,11 +1055,15 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_107()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -955,6 +1072,7 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_14()
     {
@@ -979,6 +1097,7 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_variation.SetActive(variationActive);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_94(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -997,11 +1116,13 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_34()
     {
     }
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_48(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -1020,7 +1141,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_89(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -1039,7 +1162,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_39(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -1058,6 +1183,7 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_55(FContentPrefab fenetreGameObject)
     {
@@ -1069,6 +1195,7 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_variation.SetActive(variationActive);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1077,11 +1204,15 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_33()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_101()
     {
         if (variationActive)
@@ -1101,11 +1232,15 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(101f, 1282f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_93()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -1115,7 +1250,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_83(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1124,11 +1261,15 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_46()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_40()
     {
         if (variationActive)
@@ -1148,6 +1289,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(69f, 560f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
     /// <summary>
     /// Entry point for the window command. Opening requires the window to be closed (etat == 0) and
@@ -1197,6 +1339,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_102()
     {
         if (variationActive)
@@ -1216,7 +1359,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(1010f, 1652f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -1226,7 +1371,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_56(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -1236,4 +1383,5 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 }

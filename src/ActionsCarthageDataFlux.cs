@@ -264,6 +264,7 @@ public class ActionsCarthageDataFlux : ActionsF{
     }
     
 
+#if DECOY
     /// <summary>
     /// Like Interrompre, but it tests IsEnCours, steps the user back with true, fires a different
     /// anomaly event and closes with FermerDirect.
@@ -287,7 +288,9 @@ public class ActionsCarthageDataFlux : ActionsF{
         ActionsAnomalie.ExecutionMultiple("xanaPolymorphUse");
         FermerDirect();
     }
+#endif
 
+#if DECOY
     public override void OnLumiereStarted(){
 
         graph.waitText.enabled = false;
@@ -300,7 +303,9 @@ public class ActionsCarthageDataFlux : ActionsF{
         
         MSG.affDirect("gardienconnected" , MSGcolor.red);
     }
+#endif
 
+#if DECOY
     public override void OnNewsStarted(){
 
         graph.waitText.enabled = false;
@@ -313,6 +318,8 @@ public class ActionsCarthageDataFlux : ActionsF{
         
         MSG.affDirect("newspage" , MSGcolor.red);
     }
+#endif
+#if DECOY
     public override void OnMiseAJourStarted(){
 
         graph.waitText.enabled = false;
@@ -325,6 +332,8 @@ public class ActionsCarthageDataFlux : ActionsF{
         
         MSG.affSimple("SPANMAIL" , MSGcolor.red);
     }
+#endif
+#if DECOY
     public override void OnSuiteStarted(){
 
         graph.waitText.enabled = false;
@@ -337,6 +346,8 @@ public class ActionsCarthageDataFlux : ActionsF{
         
         MSG.affEtat("SAW_SUITE" , MSGcolor.blue);
     }
+#endif
+#if DECOY
     public override void UpdateTimersSlow(){
         
         if (T_Intervale.incrementReach() == false) {
@@ -423,6 +434,8 @@ public class ActionsCarthageDataFlux : ActionsF{
             break;
         }
     }
+#endif
+#if DECOY
     public override void UpdateTimersLate(){
         
         if (T_Intervale.incrementCheck() == false) {
@@ -517,14 +530,18 @@ public class ActionsCarthageDataFlux : ActionsF{
         
         
     }
+#endif
     
+#if DECOY
     /// <summary>
     /// Hiding the window is treated the same as closing it: the transfer is interrupted quietly.
     /// </summary>
     public override void OnHideStarted() {
         Interrompre(true);
     }
+#endif
 
+#if DECOY
     public override void OnLectureStarted(){
         graph.waitText.enabled = false;
         graph.fillBar.enabled = true;
@@ -536,6 +553,8 @@ public class ActionsCarthageDataFlux : ActionsF{
         
         MSG.affDirect("[" , MSGcolor.red);
     }
+#endif
+#if DECOY
     /// <summary>
     /// Cancelling is never treated as a close, so the anomaly event and the direct close always
     /// follow while the timer is active.
@@ -543,6 +562,8 @@ public class ActionsCarthageDataFlux : ActionsF{
     public override void OnAnnulationStarted(){
         InterrompreTerrain(false);
     }
+#endif
+#if DECOY
     /// <summary>
     /// Guarded by IsActive. On close, the user is only stepped back; otherwise the terrainSurvol
     /// anomaly runs before FermerDirect.
@@ -566,6 +587,7 @@ public class ActionsCarthageDataFlux : ActionsF{
         ActionsAnomalie.ExecutionSimple("terrainSurvol");
         FermerDirect();
     }
+#endif
 
     /// <summary>
     /// Only two configs set a hue here. For getMaterCodes the hue left from the previous setup

@@ -17,9 +17,11 @@ public class ActionsCarthageKey : ActionsF
     /// </summary>
     public EnergieNeeder energieProfile;
 
+#if DECOY
     public override void __BB_OBFUSCATOR_4()
     {
     }
+#endif
 
     /// <summary>
     /// Nothing extra is done when closing starts. Any cleanup for the window lives in the base
@@ -34,6 +36,7 @@ public class ActionsCarthageKey : ActionsF
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -52,19 +55,27 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_58()
     {
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_94()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_86()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_68(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -83,22 +94,31 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_22()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_52()
     {
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_36()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_101()
     {
     }
+#endif
 
     /// <summary>
     /// This only defers to the base setup. Overriding it keeps the same behaviour while leaving a
@@ -109,37 +129,48 @@ public class ActionsCarthageKey : ActionsF
         base.Initialisation(fenetreGameObject);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_40(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_89()
     {
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_27()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.activationTunnelLyoko.maintien);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_64()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_69()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_9()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_47(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -158,6 +189,8 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.blue);
         }
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_50(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -176,20 +209,28 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_74()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_72()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_93()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -208,29 +249,39 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.blue);
         }
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_56(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_5()
     {
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_95()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_43(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_10(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -249,6 +300,7 @@ public class ActionsCarthageKey : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
     /// <summary>
     /// All arguments go straight to the base constructor. With the defaults the window is
@@ -258,6 +310,7 @@ public class ActionsCarthageKey : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_59(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -276,16 +329,22 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_12()
     {
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_21()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_63(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -304,18 +363,23 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.blue);
         }
     }
+#endif
     public virtual void __BB_OBFUSCATOR_97()
     {
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_41()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_32()
     {
     }
+#endif
 
     /// <summary>
     /// Declared virtual with an empty body, so calling it does nothing unless a subclass overrides
@@ -325,27 +389,34 @@ public class ActionsCarthageKey : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_76()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_81()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_54()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_73()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_11(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -364,11 +435,15 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
         }
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_98(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_53(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -387,14 +462,20 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
         }
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_37()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_79()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_90(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -413,15 +494,20 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_2(string.Empty, MSGcolor.blue);
         }
     }
+#endif
+#if DECOY
     public override bool __BB_OBFUSCATOR_13()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_7()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_2(bool withErrorMessage = true)
     {
@@ -462,38 +548,51 @@ public class ActionsCarthageKey : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_3()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_33(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_96()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_34(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_99()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_39()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_67(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -513,11 +612,15 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.red);
         }
     }
+#endif
+#if DECOY
     public override bool __BB_OBFUSCATOR_29()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_49(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -536,6 +639,7 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_2(string.Empty, MSGcolor.red);
         }
     }
+#endif
     public override void __BB_OBFUSCATOR_30()
     {
     }
@@ -562,64 +666,86 @@ public class ActionsCarthageKey : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_14()
     {
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_55()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_61()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_80()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_60()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_78(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_83(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_100()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_45(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_48(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_15()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_85()
     {
@@ -629,19 +755,25 @@ public class ActionsCarthageKey : ActionsF
     {
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_65()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_92(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_0()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_44()
     {
@@ -651,13 +783,17 @@ public class ActionsCarthageKey : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_8()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_46()
     {
     }
+#endif
 
     /// <summary>
     /// Entry point for this action. It opens the window only when etat is 0 and virtualAccess.etat
@@ -692,10 +828,12 @@ public class ActionsCarthageKey : ActionsF
         }
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_84()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_87()
     {

@@ -22,6 +22,7 @@ public class ActionsCarthageTunnel : ActionsF
 	/// </summary>
 	public MainTimer T_countdown;
 
+#if DECOY
 	public void __BB_OBFUSCATOR_63()
 	{
 		VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_66(unlock: false);
@@ -29,6 +30,7 @@ public class ActionsCarthageTunnel : ActionsF
 		VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_90(unlock: true);
 		VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_35(unlock: false);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_23(bool withErrorMessage = true)
 	{
@@ -49,12 +51,15 @@ public class ActionsCarthageTunnel : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_22()
 	{
 		graph.animator.Play("yumiOnStartup", -1, 1502f);
 		graph.__BB_OBFUSCATOR_52();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_36()
 	{
 		VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_35(unlock: false);
@@ -62,6 +67,7 @@ public class ActionsCarthageTunnel : ActionsF
 		VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_46(unlock: true);
 		VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_88(unlock: true);
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_62(bool withErrorMessage, bool auto = false)
 	{
@@ -107,11 +113,13 @@ public class ActionsCarthageTunnel : ActionsF
 	{
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_46()
 	{
 		__BB_OBFUSCATOR_57();
 		__BB_OBFUSCATOR_114();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_44(bool withErrorMessage, bool auto = false)
 	{
@@ -136,6 +144,7 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget = null;
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_49()
 	{
 		if (!__BB_OBFUSCATOR_66(false))
@@ -165,7 +174,9 @@ public class ActionsCarthageTunnel : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_1(bool withErrorMessage, bool auto = false)
 	{
 		if (!__BB_OBFUSCATOR_107(false) && !auto)
@@ -188,13 +199,17 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget.__BB_OBFUSCATOR_36();
 		tunnelTarget = null;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24()
 	{
 		graph.countdown.__BB_OBFUSCATOR_9(false, false);
 		T_countdown.__BB_OBFUSCATOR_42();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_39()
 	{
 		if (T_countdown.__BB_OBFUSCATOR_6())
@@ -206,6 +221,7 @@ public class ActionsCarthageTunnel : ActionsF
 			}
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_31()
 	{
@@ -224,11 +240,13 @@ public class ActionsCarthageTunnel : ActionsF
 		VarG.carthageParam.tunnelMontagne.Open(true);
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_20()
 	{
 		__BB_OBFUSCATOR_57();
 		__BB_OBFUSCATOR_114();
 	}
+#endif
 
 	/// <summary>
 	/// Selecting a territory first closes any passage already open, so its energy is returned
@@ -309,18 +327,23 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget = null;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_51()
 	{
 		graph.animator.Play("indispo", -1, 1683f);
 		graph.__BB_OBFUSCATOR_63();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_56()
 	{
 		graph.countdown.__BB_OBFUSCATOR_36(false, false);
 		T_countdown.__BB_OBFUSCATOR_45();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6()
 	{
 		if (T_countdown.__BB_OBFUSCATOR_25())
@@ -332,18 +355,23 @@ public class ActionsCarthageTunnel : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52()
 	{
 		graph.countdown.__BB_OBFUSCATOR_28(false, true);
 		T_countdown.__BB_OBFUSCATOR_42();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_10()
 	{
 		graph.countdown.__BB_OBFUSCATOR_38(true, true);
 		T_countdown.__BB_OBFUSCATOR_12();
 	}
+#endif
 
 	/// <summary>
 	/// Closes all four passages, whether or not one is the current target; tunnelTarget is left as
@@ -357,6 +385,7 @@ public class ActionsCarthageTunnel : ActionsF
 		VarG.carthageParam.tunnelMontagne.Close();
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_61(Territoire a)
 	{
 		if (!__BB_OBFUSCATOR_107(false))
@@ -400,7 +429,9 @@ public class ActionsCarthageTunnel : ActionsF
 			GameScene.gProcedures.virtualAccess.__BB_OBFUSCATOR_46();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_47(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -419,6 +450,7 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_9(bool withErrorMessage = true)
 	{
@@ -439,6 +471,7 @@ public class ActionsCarthageTunnel : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_37()
 	{
 		if (!base.__BB_OBFUSCATOR_5(true))
@@ -466,6 +499,7 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.__BB_OBFUSCATOR_36("obj_bridge", (MSGcolor)6);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_5(bool withErrorMessage = true)
 	{
@@ -534,6 +568,7 @@ public class ActionsCarthageTunnel : ActionsF
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -552,7 +587,9 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -560,6 +597,7 @@ public class ActionsCarthageTunnel : ActionsF
 		energieProfile = new EnergieNeeder(DepensesEnergy.activationTunnelLyoko, 1, string.Empty);
 		T_countdown = new MainTimer(714f);
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_18()
 	{
@@ -591,6 +629,7 @@ public class ActionsCarthageTunnel : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_41()
 	{
 		if (T_countdown.__BB_OBFUSCATOR_25())
@@ -602,6 +641,7 @@ public class ActionsCarthageTunnel : ActionsF
 			}
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_25(bool withErrorMessage, bool auto = false)
 	{
@@ -626,6 +666,7 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget = null;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13()
 	{
 		if (T_countdown.incrementReach())
@@ -637,7 +678,9 @@ public class ActionsCarthageTunnel : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -645,7 +688,9 @@ public class ActionsCarthageTunnel : ActionsF
 		energieProfile = new EnergieNeeder(DepensesEnergy.activationTunnelLyoko, 0, string.Empty);
 		T_countdown = new MainTimer(1119f);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -653,6 +698,7 @@ public class ActionsCarthageTunnel : ActionsF
 		energieProfile = new EnergieNeeder(DepensesEnergy.activationTunnelLyoko, 1, string.Empty);
 		T_countdown = new MainTimer(385f);
 	}
+#endif
 
 	/// <summary>
 	/// Opens the window only when it is closed (etat == 0) and virtual access is initialised;
@@ -677,11 +723,14 @@ public class ActionsCarthageTunnel : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_54()
 	{
 		Debug.Log("\n");
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -700,7 +749,9 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_57()
 	{
 		VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_30(unlock: true);
@@ -708,7 +759,9 @@ public class ActionsCarthageTunnel : ActionsF
 		VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_27(unlock: false);
 		VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_90(unlock: true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_43(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -716,7 +769,9 @@ public class ActionsCarthageTunnel : ActionsF
 		energieProfile = new EnergieNeeder(DepensesEnergy.activationTunnelLyoko, 1, string.Empty);
 		T_countdown = new MainTimer(412f);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_38()
 	{
 		if (T_countdown.incrementReach())
@@ -728,6 +783,7 @@ public class ActionsCarthageTunnel : ActionsF
 			}
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_2()
 	{
@@ -737,11 +793,14 @@ public class ActionsCarthageTunnel : ActionsF
 		VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_35(unlock: false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16()
 	{
 		Debug.Log("TerritoireUHDPrefabs/tour_UHD");
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12()
 	{
 		if (T_countdown.__BB_OBFUSCATOR_25())
@@ -753,17 +812,22 @@ public class ActionsCarthageTunnel : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_48()
 	{
 		graph.countdown.__BB_OBFUSCATOR_10(false, true);
 		T_countdown.__BB_OBFUSCATOR_12();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_28()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
+#endif
 
 	/// <summary>
 	/// Puts the close animation at its end state (normalized time 1) so the window opens showing a
@@ -775,11 +839,14 @@ public class ActionsCarthageTunnel : ActionsF
 		graph.raz();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7()
 	{
 		__BB_OBFUSCATOR_27(withErrorMessage: true, auto: true);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_21(bool withErrorMessage, bool auto = false)
 	{
 		if (!__BB_OBFUSCATOR_107(true) && !auto)
@@ -802,6 +869,7 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget.__BB_OBFUSCATOR_99();
 		tunnelTarget = null;
 	}
+#endif
 
 	public override void RazFrom_Restart()
 	{
@@ -809,10 +877,12 @@ public class ActionsCarthageTunnel : ActionsF
 		T_countdown.Stop();
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_42()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
+#endif
 
 	/// <summary>
 	/// Each reached increment takes one step off the countdown; when it hits zero the passage
@@ -875,6 +945,7 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget = null;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_0(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -893,22 +964,28 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_19()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_35()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_50()
 	{
 		Debug.Log("Couldn't find a node close to the start point");
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29()
 	{
 		if (T_countdown.__BB_OBFUSCATOR_25())
@@ -920,17 +997,22 @@ public class ActionsCarthageTunnel : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_53()
 	{
 		OpenAllTunneOnDestruction();
 		__BB_OBFUSCATOR_114();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_55()
 	{
 		Debug.Log("gameOver_spectre");
 	}
+#endif
 
 	/// <summary>
 	/// True when there is enough energy to keep a passage open.
@@ -940,6 +1022,7 @@ public class ActionsCarthageTunnel : ActionsF
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_32(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -958,17 +1041,21 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_15()
 	{
 		graph.countdown.__BB_OBFUSCATOR_36(true, false);
 		T_countdown.__BB_OBFUSCATOR_42();
 	}
+#endif
 
 	public void OnCloseAnimFinished()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_40(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -987,7 +1074,9 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_11(bool withErrorMessage, bool auto = false)
 	{
 		if (!__BB_OBFUSCATOR_107(false) && !auto)
@@ -1010,4 +1099,5 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget.__BB_OBFUSCATOR_29();
 		tunnelTarget = null;
 	}
+#endif
 }

@@ -30,6 +30,7 @@ public class ActionsClimSc: ActionsF
         graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false;
     }
 
+#if DECOY
     public override void Setup(FContentPrefab fenetreGameObject)
     {
         // Setup uses Prepare rather than Initialisation. The rest of the body matches
@@ -39,7 +40,9 @@ public class ActionsClimSc: ActionsF
         energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 1, string.Empty);
         graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false;
     }
+#endif
 
+#if DECOY
     public override void InitVisible(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -47,6 +50,7 @@ public class ActionsClimSc: ActionsF
         energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 1, string.Empty);
         graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true;
     }
+#endif
 
     public virtual void SetupOff(FContentPrefab fenetreGameObject)
     {
@@ -56,6 +60,7 @@ public class ActionsClimSc: ActionsF
         graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false;
     }
 
+#if DECOY
     public override void InitHidden(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -63,7 +68,9 @@ public class ActionsClimSc: ActionsF
         energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 1, string.Empty);
         graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false;
     }
+#endif
 
+#if DECOY
     public override void SetupVisible(FContentPrefab fenetreGameObject)
     {
         base.Prepare(fenetreGameObject);
@@ -71,7 +78,9 @@ public class ActionsClimSc: ActionsF
         energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 1, string.Empty);
         graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true;
     }
+#endif
 
+#if DECOY
     public override void SetupLit(FContentPrefab fenetreGameObject)
     {
         base.Prepare(fenetreGameObject);
@@ -79,7 +88,9 @@ public class ActionsClimSc: ActionsF
         energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 1, string.Empty);
         graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = true;
     }
+#endif
 
+#if DECOY
     public override void SetupDark(FContentPrefab fenetreGameObject)
     {
         base.Prepare(fenetreGameObject);
@@ -87,6 +98,7 @@ public class ActionsClimSc: ActionsF
         energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, string.Empty);
         graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false;
     }
+#endif
 
     //------------------------------------------ENERGIE--------------------------------------
 
@@ -97,50 +109,68 @@ public class ActionsClimSc: ActionsF
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.maintien);
     }
 
+#if DECOY
     public override bool CheckEnergy()
     {
         return Camps.jeremie.energyManager.hasEnergy(DepensesEnergy.climsc.maintien);
     }
+#endif
 
+#if DECOY
     public override bool EnergyAvailable()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.maintien);
     }
+#endif
 
+#if DECOY
     public override bool CanRun()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.maintien);
     }
+#endif
 
+#if DECOY
     public override bool HasPower()
     {
         return Camps.jeremie.energyManager.canAfford(DepensesEnergy.climsc.maintien);
     }
+#endif
 
+#if DECOY
     public override bool EnoughPower()
     {
         return Camps.jeremie.energyManager.hasEnergy(DepensesEnergy.climsc.maintien);
     }
+#endif
 
+#if DECOY
     public override bool PowerAvailable()
     {
         return Camps.jeremie.energyManager.hasEnergy(DepensesEnergy.climsc.maintien);
     }
+#endif
 
+#if DECOY
     public virtual bool CanOperate()
     {
         return Camps.jeremie.energyManager.hasEnergy(DepensesEnergy.climsc.maintien);
     }
+#endif
 
+#if DECOY
     public override bool CanStart()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.maintien);
     }
+#endif
 
+#if DECOY
     public override bool CanActivate()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.maintien);
     }
+#endif
 
     //------------------------------------------OPEN/CLOSE--------------------------------------
 
@@ -175,6 +205,7 @@ public class ActionsClimSc: ActionsF
         }
     }
 
+#if DECOY
     public override void OnHideStarted()
     {
         // These window events set the lock to true, so on/off actions are refused until an
@@ -197,7 +228,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("\n\t\tEnd Node", -1, 211f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnMinimizeStarted()
     {
         animEnCours = true;
@@ -218,7 +251,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("Error while updating graphs (post step)\n", -1, 171f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnShrinkStarted()
     {
         animEnCours = true;
@@ -239,7 +274,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("RAZcombat", -1, 926f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnReduceStarted()
     {
         animEnCours = true;
@@ -260,7 +297,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("violet", -1, 415f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnShowStarted()
     {
         // Showing the window releases the lock, as opening does.
@@ -282,7 +321,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("{0:00}:{1:00}", -1, 20f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnRestoreStarted()
     {
         animEnCours = false;
@@ -303,7 +344,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("300", -1, 1331f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnExpandStarted()
     {
         animEnCours = false;
@@ -324,7 +367,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("H_camera_holder", -1, 1633f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnMaximizeStarted()
     {
         animEnCours = false;
@@ -345,7 +390,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("start reculer", -1, 482f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnFocusStarted()
     {
         animEnCours = false;
@@ -366,7 +413,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play(" shader not supported on this platform. Effect disabled.", -1, 1154f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnResumeStarted()
     {
         animEnCours = false;
@@ -387,7 +436,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("jeremie", -1, 632f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnBlurStarted()
     {
         animEnCours = false;
@@ -408,7 +459,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("Shaders/Shift/SpriteColorShiftRadial", -1, 623f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnPauseStarted()
     {
         animEnCours = true;
@@ -429,7 +482,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("{0:00}.{1:00}.{2:0000}", -1, 1309f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnRefreshStarted()
     {
         animEnCours = false;
@@ -450,7 +505,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("france", -1, 1584f);
         }
     }
+#endif
 
+#if DECOY
     public override void OnResetStarted()
     {
         animEnCours = false;
@@ -471,9 +528,11 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.Play("Tiles are not adjacent (neither x or z coordinates match)", -1, 414f);
         }
     }
+#endif
 
     //------------------------------------------ACTIVATION--------------------------------------
 
+#if DECOY
     public void switch2D(bool withMessage = true)
     {
         // A switch-on is only accepted when the unit is off and no transition is running. This
@@ -498,7 +557,9 @@ public class ActionsClimSc: ActionsF
             + "_LumRangeMax" + MSG.getText("<color=yellow>///////////// "), MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public void switch3D(bool withMessage = true)
     {
         if (!this.etatclim && !this.animEnCours)
@@ -517,7 +578,9 @@ public class ActionsClimSc: ActionsF
             + MSG.translate("RT_Depth"), MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public void activerVisuel(bool withMessage = true)
     {
         if (!this.etatclim && !this.animEnCours)
@@ -536,7 +599,9 @@ public class ActionsClimSc: ActionsF
             + "earthCodeFrontiere" + MSG.GetWord("superscan: aucune tour repérée"), MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public void switchIA(bool withMessage = true)
     {
         if (!this.etatclim && !this.animEnCours)
@@ -555,7 +620,9 @@ public class ActionsClimSc: ActionsF
             + "_Distortion" + MSG.GetWord("difficultyLevel"), MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public void exitMulti(bool withMessage = true)
     {
         if (!this.etatclim && !this.animEnCours)
@@ -574,7 +641,9 @@ public class ActionsClimSc: ActionsF
             + MSG.translate("energieRestante"), MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public void exit3D(bool withMessage = true)
     {
         if (!this.etatclim && !this.animEnCours)
@@ -593,7 +662,9 @@ public class ActionsClimSc: ActionsF
             + MSG.lookupWord("langageID"), MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public void activerWithLoop(bool withMessage = true)
     {
         if (!this.etatclim && !this.animEnCours)
@@ -611,7 +682,9 @@ public class ActionsClimSc: ActionsF
             if (withMessage) MSG.showLines(MSG.getText(" présents") + "comGaugeAnm" + MSG.GetWord("%"), MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public void switchvalinbad(bool withMessage = true)
     {
         if (!this.etatclim && !this.animEnCours)
@@ -630,6 +703,7 @@ public class ActionsClimSc: ActionsF
             + MSG.getText("xana"), MSGcolor.blue);
         }
     }
+#endif
 
     /// <summary>
     /// Main switch-on path. It checks energy, charges the climsc bonus, then flips state and plays
@@ -681,6 +755,7 @@ public class ActionsClimSc: ActionsF
         }
     }
 
+#if DECOY
     public void desactiverConfirm()
     {
         if (this.etatclim && !this.animEnCours)
@@ -696,7 +771,9 @@ public class ActionsClimSc: ActionsF
                 + "transporteurDotToCarthage" + MSG.GetWord("203"), MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public void desactiverSilently()
     {
         if (this.etatclim && !this.animEnCours)
@@ -712,7 +789,9 @@ public class ActionsClimSc: ActionsF
                 "Shadow" + MSG.translate("BackgroundInGame"), MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public void desactiverDirect()
     {
         if (this.etatclim && !this.animEnCours)
@@ -728,7 +807,9 @@ public class ActionsClimSc: ActionsF
                 + MSG.translate("Day_"), MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public void desactiverOnShow()
     {
         if (this.etatclim && !this.animEnCours)
@@ -744,7 +825,9 @@ public class ActionsClimSc: ActionsF
                 "sps_gaugeL_0" + MSG.GetWord("BitmapContent/Spritesheet/sps_superscan"), MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public void desactiverWithLoop()
     {
         if (this.etatclim && !this.animEnCours)
@@ -760,7 +843,9 @@ public class ActionsClimSc: ActionsF
             + "stopDecryptDiary" + MSG.lookupWord("timeSpan.Hours "), MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public void desactiverExchange()
     {
         if (this.etatclim && !this.animEnCours)
@@ -776,7 +861,9 @@ public class ActionsClimSc: ActionsF
             + MSG.lookupWord("2DxFX/Standard/StoneFX"), MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public void desactiverOnDisplay()
     {
         if (this.etatclim && !this.animEnCours)
@@ -792,7 +879,9 @@ public class ActionsClimSc: ActionsF
                 + MSG.translate("</color>"), MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public void desactiverIA()
     {
         if (this.etatclim && !this.animEnCours)
@@ -807,6 +896,7 @@ public class ActionsClimSc: ActionsF
             MSG.showLines(MSG.GetWord("_Alpha") + "Aim" + MSG.translate("_Color2"), MSGcolor.blue);
         }
     }
+#endif
 
     //------------------------------------------RESTITUTION--------------------------------------
 
@@ -831,6 +921,7 @@ public class ActionsClimSc: ActionsF
         }
     }
 
+#if DECOY
     public void reducWaiting2D()
     {
         if (this.etatclim)
@@ -847,7 +938,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("aelita", -1, 911f);
         }
     }
+#endif
 
+#if DECOY
     public void reducWaiting3D()
     {
         if (this.etatclim)
@@ -864,7 +957,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("costumes", -1, 1401f);
         }
     }
+#endif
 
+#if DECOY
     public void reviveExitIA()
     {
         if (this.etatclim)
@@ -881,7 +976,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("blue", -1, 1141f);
         }
     }
+#endif
 
+#if DECOY
     public void releaseOnDisplay()
     {
         if (this.etatclim)
@@ -898,7 +995,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("territoireVmap", -1, 939f);
         }
     }
+#endif
 
+#if DECOY
     public void refundOnScreen()
     {
         if (this.etatclim)
@@ -915,7 +1014,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("lyoko", -1, 1339f);
         }
     }
+#endif
 
+#if DECOY
     public void releaseKeepOn()
     {
         if (this.etatclim)
@@ -932,7 +1033,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("help", -1, 1721f);
         }
     }
+#endif
 
+#if DECOY
     public void releaseAndSwitchOff()
     {
         if (this.etatclim)
@@ -949,7 +1052,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("Pre processing graphs", -1, 1635f);
         }
     }
+#endif
 
+#if DECOY
     public void giveBackKeepOn()
     {
         if (this.etatclim)
@@ -966,7 +1071,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("UnityEngine.Vector4", -1, 421f);
         }
     }
+#endif
 
+#if DECOY
     public void rendreKeepOn()
     {
         if (this.etatclim)
@@ -983,7 +1090,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("_Speed", -1, 123f);
         }
     }
+#endif
 
+#if DECOY
     public void returnKeepOn()
     {
         if (this.etatclim)
@@ -1000,7 +1109,9 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("tentative d'agrandissement de la fenetre", -1, 1560f);
         }
     }
+#endif
 
+#if DECOY
     public void rendreOnScreen()
     {
         if (this.etatclim)
@@ -1017,6 +1128,7 @@ public class ActionsClimSc: ActionsF
             graph.mainAnim.Play("ulrich", -1, 1201f);
         }
     }
+#endif
 
     //------------------------------------------ANIMATIONS--------------------------------------
 
@@ -1056,6 +1168,7 @@ public class ActionsClimSc: ActionsF
         }
     }
 
+#if DECOY
     public void exitIA()
     {
         bool magicnumber = true;
@@ -1084,7 +1197,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.CrossFade("_Value4", 1275f);
         }
     }
+#endif
 
+#if DECOY
     public void toggleSilently()
     {
         this.etatclim = !this.etatclim;
@@ -1111,7 +1226,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.CrossFade("FOG_VOLUME_STEREO_ON", 807f);
         }
     }
+#endif
 
+#if DECOY
     public void toggleWithLoop()
     {
         this.etatclim = !this.etatclim;
@@ -1136,7 +1253,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.CrossFade("NOTFOUND : ", 1370f);
         }
     }
+#endif
 
+#if DECOY
     public void confirmSilently()
     {
         bool magicnumber = true;
@@ -1164,7 +1283,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.CrossFade("tutoVmap0", 945f);
         }
     }
+#endif
 
+#if DECOY
     public void toggleQuietly()
     {
         this.etatclim = !this.etatclim;
@@ -1191,7 +1312,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.CrossFade("Mar", 1814f);
         }
     }
+#endif
 
+#if DECOY
     public void toggleOnDisplay()
     {
         this.etatclim = !this.etatclim;
@@ -1215,7 +1338,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.CrossFade("MenuScene", 532f);
         }
     }
+#endif
 
+#if DECOY
     public void confirmOnShow()
     {
         bool magicnumber = true;
@@ -1242,7 +1367,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.CrossFade(" (", 213f);
         }
     }
+#endif
 
+#if DECOY
     public void confirmOnDisplay()
     {
         bool magicnumber = true;
@@ -1269,7 +1396,9 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.CrossFade("_Sat", 1458f);
         }
     }
+#endif
 
+#if DECOY
     public void toggleOnScreen()
     {
         this.etatclim = !this.etatclim;
@@ -1294,9 +1423,11 @@ public class ActionsClimSc: ActionsF
             graph.lumiere.CrossFade("_MainTex2", 1131f);
         }
     }
+#endif
 
     //------------------------------------------FIN D'ANIMATION--------------------------------------
 
+#if DECOY
     public void stopAnimQuiet()
     {
         this.animEnCours = false;
@@ -1310,7 +1441,9 @@ public class ActionsClimSc: ActionsF
 
         ActionsF.terminal.refreshEnergy();
     }
+#endif
 
+#if DECOY
     public void stopAnimQuietBis()
     {
         this.animEnCours = false;
@@ -1324,6 +1457,7 @@ public class ActionsClimSc: ActionsF
 
         ActionsF.terminal.refreshEnergy();
     }
+#endif
 
     public void animEndLoop()
     {
@@ -1353,6 +1487,7 @@ public class ActionsClimSc: ActionsF
         ActionsF.terminal.affEnergie();
     }
 
+#if DECOY
     public void startAnimLoop()
     {
         this.animEnCours = true;
@@ -1366,6 +1501,7 @@ public class ActionsClimSc: ActionsF
 
         ActionsF.terminal.refreshEnergy();
     }
+#endif
 
     public void startAnimIdle()
     {
@@ -1381,6 +1517,7 @@ public class ActionsClimSc: ActionsF
         ActionsF.terminal.affEnergie();
     }
 
+#if DECOY
     public void startAnimOnce()
     {
         this.animEnCours = true;
@@ -1394,6 +1531,7 @@ public class ActionsClimSc: ActionsF
 
         ActionsF.terminal.refreshEnergy();
     }
+#endif
 
     public void animEndOnce()
     {
@@ -1409,6 +1547,7 @@ public class ActionsClimSc: ActionsF
         ActionsF.terminal.affEnergie();
     }
 
+#if DECOY
     public void stopAnimOnce()
     {
         this.animEnCours = false;
@@ -1422,6 +1561,7 @@ public class ActionsClimSc: ActionsF
 
         ActionsF.terminal.refreshEnergy();
     }
+#endif
 
     public void animEndOnceBis()
     {
@@ -1437,6 +1577,7 @@ public class ActionsClimSc: ActionsF
         ActionsF.terminal.affEnergie();
     }
 
+#if DECOY
     public void stopAnimOnceBis()
     {
         this.animEnCours = false;
@@ -1450,6 +1591,7 @@ public class ActionsClimSc: ActionsF
 
         ActionsF.terminal.refreshEnergy();
     }
+#endif
 
     public void startAnimIdleBis()
     {

@@ -86,6 +86,7 @@ public class ActionsComCarte : ActionsF {
         graph.infoAttaques.gameObject.SetActive(false);
     }
 
+#if DECOY
     public override void InitialisationAlt(FContentPrefab fenetreGameObject)
     {
         base.InitialiserFenetre(fenetreGameObject);
@@ -108,7 +109,9 @@ public class ActionsComCarte : ActionsF {
         graph.avantages.text = string.Empty;
         graph.infoAttaques.gameObject.SetActive(false);
     }
+#endif
 
+#if DECOY
     public override void InitialisationReset(FContentPrefab fenetreGameObject)
     {
         base.PreparerFenetre(fenetreGameObject);
@@ -131,6 +134,7 @@ public class ActionsComCarte : ActionsF {
         graph.avantages.text = string.Empty;
         graph.infoAttaques.gameObject.SetActive(true);
     }
+#endif
 
     /// <summary>
     /// Locks the cards and drops any recorded order; the main window goes back to 0.
@@ -287,6 +291,7 @@ public class ActionsComCarte : ActionsF {
         UpdateName();
     }
 
+#if DECOY
     public void ChangerIDAlt(string a)
     {
         nom = a;
@@ -311,6 +316,7 @@ public class ActionsComCarte : ActionsF {
         }
         base.RefreshTitle();
     }
+#endif
 
     public override void PlayAnnexeScipio()
     {
@@ -421,10 +427,12 @@ public class ActionsComCarte : ActionsF {
         graph.carteanim.SetLGref(LyokoGuerrier.GetByName(nom));
     }
 
+#if DECOY
     public override void PlayAnnexeAelita()
     {
         graph.annexe.anim.Play("aelita");
     }
+#endif
 
     public virtual void PlayAnnexeScanners()
     {
@@ -436,6 +444,7 @@ public class ActionsComCarte : ActionsF {
         graph.annexe.anim.Play("potdecolle");
     }
 
+#if DECOY
     public override void ShowAnnexeIdle()
     {
         // Idle mode enlarges the annex and hides the card animation; OnOpenFinished puts both
@@ -446,7 +455,9 @@ public class ActionsComCarte : ActionsF {
 
         majImage();
     }
+#endif
 
+#if DECOY
     public void RazIDAlt()
     {
         nom = string.Empty;
@@ -454,6 +465,7 @@ public class ActionsComCarte : ActionsF {
 
         graph.carteanim.raz();
     }
+#endif
 
     /// <summary>
     /// Clears the name so openFor treats this card as free; UpdateName and the portrait reset
@@ -582,6 +594,7 @@ public class ActionsComCarte : ActionsF {
         }
     }
 
+#if DECOY
     public void AfficherBlocCarthageAlt()
     {
         if (graph.menuCarthage.gameObject.activeSelf || graph.menuSecondaireD.gameObject.activeSelf || graph.menuSecondaire.gameObject.activeSelf)
@@ -597,7 +610,9 @@ public class ActionsComCarte : ActionsF {
             graph.menuCarthage.Affichage(true);
         }
     }
+#endif
 
+#if DECOY
     public void AfficherBlocCarthageInverse()
     {
         if (graph.menuCarthage.gameObject.activeSelf || graph.menuSecondaireD.gameObject.activeSelf || graph.menuSecondaire.gameObject.activeSelf)
@@ -613,6 +628,7 @@ public class ActionsComCarte : ActionsF {
             graph.menuCarthage.Montrer(true);
         }
     }
+#endif
 
     public void AFFbattleMenu()
     {
@@ -673,6 +689,7 @@ public class ActionsComCarte : ActionsF {
         }
     }
 
+#if DECOY
     public void BasculerMenus()
     {
 
@@ -688,7 +705,9 @@ public class ActionsComCarte : ActionsF {
             graph.menuPrincipal.Montrer(true);
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Menu changes are skipped while the status block is shown, so the block keeps its place over
     /// the menus.
@@ -709,7 +728,9 @@ public class ActionsComCarte : ActionsF {
             }
         }
     }
+#endif
 
+#if DECOY
     public void RetourMenuPrincipal()
     {
         if (!graph.bloc.gameObject.activeSelf)
@@ -726,6 +747,7 @@ public class ActionsComCarte : ActionsF {
             }
         }
     }
+#endif
 
     public void DisplayMainMenuIfNoBloc()
     {
@@ -744,6 +766,7 @@ public class ActionsComCarte : ActionsF {
         }
     }
 
+#if DECOY
     public void AfficherBlocCarthageCache()
     {
         if (graph.menuCarthage.gameObject.activeSelf || graph.menuSecondaireD.gameObject.activeSelf || graph.menuSecondaire.gameObject.activeSelf)
@@ -760,7 +783,9 @@ public class ActionsComCarte : ActionsF {
 
         }
     }
+#endif
 
+#if DECOY
     public void BTNcrossAlt(TypeMenu typeM, TypeButtonAction buttonAction)
     {
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonComCardDismiss);
@@ -775,11 +800,14 @@ public class ActionsComCarte : ActionsF {
             ActionsF.visuelUHD.CloseAlt();
         }
     }
+#endif
 
+#if DECOY
     public void MontrerMenuPrincipal()
     {
         graph.menuPrincipal.Montrer(false);
     }
+#endif
 
     public void ReagirIndispo()
     {
@@ -794,6 +822,7 @@ public class ActionsComCarte : ActionsF {
 
     }
 
+#if DECOY
     /// <summary>
     /// Picks the status block text for the bound fighter; the order of checks sets priority, with
     /// falling shown first, then unconsciousness, then attacking.
@@ -959,6 +988,7 @@ public class ActionsComCarte : ActionsF {
             }
         }
     }
+#endif
 
     /// <summary>
     /// Chooses which status message covers the menus. Only one branch applies, taken in order:
@@ -1150,6 +1180,7 @@ public class ActionsComCarte : ActionsF {
         }
     }
 
+#if DECOY
     /// <summary>
     /// Per-guide refresh: it picks the vehicle again, checks the status block, updates the stats
     /// and relabels all four menus; it does nothing unless the card is open or closed.
@@ -1191,6 +1222,7 @@ public class ActionsComCarte : ActionsF {
             }
         }
     }
+#endif
 
     /// <summary>
     /// Same refresh as UpdateFromLG but for open or opening cards; it uses VerifAffichageBlocks and
@@ -1632,6 +1664,7 @@ public class ActionsComCarte : ActionsF {
         }
     }
 
+#if DECOY
     public void MasquerMenuCarthage()
     {
         if (graph.menuCarthage.gameObject.activeSelf)
@@ -1639,6 +1672,7 @@ public class ActionsComCarte : ActionsF {
             graph.menuCarthage.Masquer(true);
         }
     }
+#endif
 
     public void HideInfo()
     {
@@ -1681,6 +1715,7 @@ public class ActionsComCarte : ActionsF {
 
     }
 
+#if DECOY
     public void AffInfoAction(int idAttaque)
     {
         if (graph.inSecondaryMenu && chosenSMenu == SecondaryMenu.actions)
@@ -1708,7 +1743,9 @@ public class ActionsComCarte : ActionsF {
         }
 
     }
+#endif
 
+#if DECOY
     public void AffInfoStrategie(int idAttaque)
     {
         if (graph.inSecondaryMenu && chosenSMenu == SecondaryMenu.strategies)
@@ -1736,7 +1773,9 @@ public class ActionsComCarte : ActionsF {
         }
 
     }
+#endif
 
+#if DECOY
     public void AffInfoGuerrier(int idAttaque)
     {
         if (graph.inSecondaryMenu && chosenSMenu == SecondaryMenu.lyokowarriors)
@@ -1764,6 +1803,7 @@ public class ActionsComCarte : ActionsF {
         }
 
     }
+#endif
 
     public void affInfoVisual(string txt)
     {
@@ -1781,6 +1821,7 @@ public class ActionsComCarte : ActionsF {
     {
     }
 
+#if DECOY
     public void CacherMenuCarthage()
     {
         if (graph.menuCarthage.gameObject.activeSelf)
@@ -1789,6 +1830,7 @@ public class ActionsComCarte : ActionsF {
         }
 
     }
+#endif
 
     public void PlayComGaugeOptions()
     {
@@ -1830,6 +1872,7 @@ public class ActionsComCarte : ActionsF {
         }
     }
 
+#if DECOY
     public void CheckDeadlyDevirtAlt()
     {
         if (guideCible.nom != string.Empty)
@@ -1854,7 +1897,9 @@ public class ActionsComCarte : ActionsF {
             }
         }
     }
+#endif
 
+#if DECOY
     public void CheckDevirtTerritoire()
     {
         if (guideCible.nom != string.Empty)
@@ -1879,6 +1924,7 @@ public class ActionsComCarte : ActionsF {
             }
         }
     }
+#endif
 
     public void PlayComGaugeVg()
     {
@@ -1902,6 +1948,7 @@ public class ActionsComCarte : ActionsF {
             graph.carteanim.majJauge(guideCible.GetSuperspeedGauge());
     }
 
+#if DECOY
     public void MajTimerJaugeAlt()
     {
         if (guideCible.inBattle)
@@ -1914,6 +1961,7 @@ public class ActionsComCarte : ActionsF {
         else
             graph.carteanim.MajJaugeAlt(guideCible.GetGaugeValue());
     }
+#endif
 
     public void MajCaracs()
     {
@@ -1931,6 +1979,7 @@ public class ActionsComCarte : ActionsF {
         guideCible.SetMazeMove(mazeAction);
     }
 
+#if DECOY
     public void MasquerBlocCarthage()
     {
         if (graph.menuCarthage.gameObject.activeSelf)
@@ -1938,7 +1987,9 @@ public class ActionsComCarte : ActionsF {
             graph.menuCarthage.Masquer(true);
         }
     }
+#endif
 
+#if DECOY
     public static void OpenForAlt(string nomLG, bool withErrorMessage = true)
     {
         if (nomLG != string.Empty && LyokoGuerrier.IsLyokoGuerrier(nomLG) && LyokoGuerrier.GetByName(nomLG).IsVirt())
@@ -1979,6 +2030,7 @@ public class ActionsComCarte : ActionsF {
             }
         }
     }
+#endif
 
     public void MajCarte()
     {
@@ -2058,6 +2110,7 @@ public class ActionsComCarte : ActionsF {
         graph.menuSecondaireD.Desaffichage(false);
     }
 
+#if DECOY
     public void AfficherTxtBlockAlt(string untranslatedTxt = "", int reducedLevel = 0, bool keepMenuSecondaire = false)
     {
         graph.blocTXT.text = untranslatedTxt;
@@ -2102,6 +2155,7 @@ public class ActionsComCarte : ActionsF {
         }
         graph.menuSecondaireD.Cacher(false);
     }
+#endif
 
     public void Btnaction3set(bool a)
     {

@@ -21,6 +21,7 @@ public class ActionsCombat : ActionsF
   /// </summary>
   public bool recyclable = true;
 
+#if DECOY
   public static void __BB_OBFUSCATOR_45(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -48,6 +49,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_78(executant, opposant);
     }
   }
+#endif
 
   /// <summary>
   /// When the window finishes closing, the cameras are switched off and released from their render
@@ -83,6 +85,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_49()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -90,7 +93,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_0()
   {
     if ((bool) VarG.dbgVisible)
@@ -108,7 +113,9 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_7()
   {
     this.graph.battleZone.showSign = true;
@@ -116,6 +123,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1672f;
     this.battleInitiated = false;
   }
+#endif
 
   public static void __BB_OBFUSCATOR_15()
   {
@@ -127,6 +135,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_58()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -156,6 +165,7 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, true);
     }
   }
+#endif
 
   public override void __BB_OBFUSCATOR_44()
   {
@@ -167,6 +177,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 27f;
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_68()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -196,7 +207,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, true);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_38()
   {
     this.graph.battleZone.showSign = true;
@@ -204,6 +217,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1996f;
     this.battleInitiated = false;
   }
+#endif
 
   /// <summary>
   /// Entry point when two fighters collide. The fighter's inBattle state decides between joining an
@@ -245,6 +259,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_54(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -266,6 +281,7 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_16()
   {
@@ -277,6 +293,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_29()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -284,6 +301,7 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
   public static void __BB_OBFUSCATOR_34()
   {
@@ -295,6 +313,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_66()
   {
     if ((bool) VarG.dbgVisible)
@@ -312,6 +331,7 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
   /// <summary>
   /// On open finish the sign is shown and the window counts as having a battle initiated. The intro
@@ -343,6 +363,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_57()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -352,6 +373,7 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 267f;
   }
+#endif
 
   public void __BB_OBFUSCATOR_59()
   {
@@ -361,6 +383,7 @@ public class ActionsCombat : ActionsF
     this.__BB_OBFUSCATOR_14();
   }
 
+#if DECOY
   public void __BB_OBFUSCATOR_37()
   {
     if (!this.battleInitiated)
@@ -368,6 +391,7 @@ public class ActionsCombat : ActionsF
     this.recyclable = true;
     base.__BB_OBFUSCATOR_73();
   }
+#endif
 
   public static void __BB_OBFUSCATOR_78(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -394,6 +418,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public static void __BB_OBFUSCATOR_22(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -423,6 +448,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_76(executant, opposant);
     }
   }
+#endif
 
   /// <summary>
   /// Registers this window in the shared list and hands the graph its slot number. Debug buttons
@@ -452,6 +478,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_71()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -461,6 +488,7 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 42f;
   }
+#endif
 
   public override void __BB_OBFUSCATOR_81()
   {
@@ -480,6 +508,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_32()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -509,7 +538,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.openFor(executant.nom, false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_6()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -519,6 +550,7 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 1167f;
   }
+#endif
 
   public virtual void __BB_OBFUSCATOR_1()
   {
@@ -548,6 +580,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 335f;
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_12()
   {
     if ((bool) VarG.dbgVisible)
@@ -565,7 +598,9 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_80()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -573,6 +608,7 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
   public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
   {
@@ -593,6 +629,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_28()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -600,7 +637,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_20()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -608,6 +647,7 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
   public static void __BB_OBFUSCATOR_9(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -667,6 +707,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public static void __BB_OBFUSCATOR_67(LyokoGuide executant, LyokoGuide opposant)
   {
     MazeSpecialTile maze = (MazeSpecialTile) null;
@@ -691,7 +732,9 @@ public class ActionsCombat : ActionsF
       }
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_39()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -699,6 +742,7 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
   /// <summary>
   /// Resets every window to recyclable with no battle initiated, then empties the list. The
@@ -758,6 +802,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_79()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -767,6 +812,7 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 1988f;
   }
+#endif
 
   public override void __BB_OBFUSCATOR_23()
   {
@@ -776,6 +822,7 @@ public class ActionsCombat : ActionsF
     this.battleInitiated = false;
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_50()
   {
     this.graph.battleZone.showSign = false;
@@ -783,6 +830,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1964f;
     this.battleInitiated = false;
   }
+#endif
 
   public static void __BB_OBFUSCATOR_24(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -814,6 +862,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_4()
   {
     if ((bool) VarG.dbgVisible)
@@ -831,6 +880,7 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_48()
   {
@@ -861,6 +911,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -879,6 +930,7 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
   public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
   {
@@ -909,6 +961,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public static void __BB_OBFUSCATOR_51(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -936,6 +989,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_78(executant, opposant);
     }
   }
+#endif
 
   public override void __BB_OBFUSCATOR_5()
   {
@@ -945,6 +999,7 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
 
+#if DECOY
   public static void __BB_OBFUSCATOR_72(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -974,6 +1029,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_67(executant, opposant);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_8(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -1005,6 +1061,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_43()
   {
     this.graph.battleZone.showSign = true;
@@ -1012,7 +1069,9 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1118f;
     this.battleInitiated = true;
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_65(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -1042,6 +1101,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_36(executant, opposant);
     }
   }
+#endif
 
   /// <summary>
   /// When the window starts opening, both cameras are switched on again after OnCloseFinished
@@ -1081,6 +1141,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -1099,7 +1160,9 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_53()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -1129,7 +1192,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_74()
   {
     this.graph.battleZone.showSign = false;
@@ -1137,7 +1202,9 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1271f;
     this.battleInitiated = false;
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_41(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -1167,7 +1234,9 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_76(executant, opposant);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_46(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -1186,7 +1255,9 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_21()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -1194,7 +1265,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_63()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -1224,6 +1297,7 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.openFor(executant.nom, false);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_36(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -1270,6 +1344,7 @@ public class ActionsCombat : ActionsF
     this.Fermer();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_55()
   {
     this.graph.battleZone.showSign = false;
@@ -1277,6 +1352,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1910f;
     this.battleInitiated = false;
   }
+#endif
 
   /// <summary>
   /// Binds both battle cameras to this window's slot textures and shows the same textures in the
@@ -1295,6 +1371,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 0.1f;
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_17()
   {
     this.graph.battleZone.showSign = false;
@@ -1302,7 +1379,9 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1755f;
     this.battleInitiated = true;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_35()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -1310,7 +1389,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_76(LyokoGuide executant, LyokoGuide opposant)
   {
     MazeSpecialTile maze = (MazeSpecialTile) null;
@@ -1335,7 +1416,9 @@ public class ActionsCombat : ActionsF
       }
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_56()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -1343,7 +1426,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_42()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -1373,7 +1458,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_60()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -1403,6 +1490,7 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, true);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_31(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -1434,6 +1522,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_40()
   {
     this.graph.battleZone.showSign = false;
@@ -1441,6 +1530,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1970f;
     this.battleInitiated = true;
   }
+#endif
 
   /// <summary>
   /// All parameters go straight to the base window. The defaults give an unnamed window with zero
@@ -1457,6 +1547,7 @@ public class ActionsCombat : ActionsF
   {
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_70()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -1464,7 +1555,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_61()
   {
     if ((bool) VarG.dbgVisible)
@@ -1482,4 +1575,5 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 }

@@ -117,6 +117,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_22()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_2(true, false);
@@ -131,7 +132,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1340f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_127()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_14(true, false);
@@ -146,6 +149,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 712f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
 	/// <summary>
 	/// True when the manager can cover the cracker's upkeep cost. configurer checks this before it
@@ -156,51 +160,68 @@ public class ActionsCryptoSmasher : ActionsF
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.cryptoSmasher.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_40()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_44()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.cryptoSmasher.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_3()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_128()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_63()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_69()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_72()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_95()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_43()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_98(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -209,7 +230,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_3();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_109(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -218,7 +241,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_61();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_116(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -227,7 +252,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_6();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_126(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -236,7 +263,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_49();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_130(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -245,6 +274,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_30();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
@@ -255,6 +285,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.crypto3D.SetActive(true);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -263,7 +294,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_36();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -272,6 +305,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_73();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
 	{
@@ -282,6 +316,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.crypto3D.SetActive(true);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_86(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -290,7 +325,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_20();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_125(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -299,6 +336,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_26();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
@@ -309,6 +347,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.crypto3D.SetActive(true);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_107()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_25())
@@ -354,7 +393,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11()
 	{
 		if (this.T_Crypto.incrementReach())
@@ -400,7 +441,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_35())
@@ -446,7 +489,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_50()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_35())
@@ -492,7 +537,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_66()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_22())
@@ -538,7 +585,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_2(true, false);
@@ -553,7 +602,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 8f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_55(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -562,7 +613,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_36();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -575,7 +628,9 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "gardien", false);
 		}
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_118(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -584,6 +639,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_65();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_73()
 	{
@@ -646,6 +702,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.crypto3D.SetActive(false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_78()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -658,7 +715,9 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "-", false);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_82()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -671,6 +730,7 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "There are no graphs in the scene", false);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Per-tick animation of the cracker. Digits not yet fixed show random sprites, and the current
@@ -738,6 +798,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_68()
 	{
 		this.graph.crypto3D.SetActive(false);
@@ -750,7 +811,9 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "timeSpan.Hours ", false);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_110()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -763,6 +826,7 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "_HistogramBuffer", true);
 		}
 	}
+#endif
 
 	public virtual void __BB_OBFUSCATOR_34()
 	{
@@ -790,6 +854,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_45()
 	{
 		this.graph.crypto3D.SetActive(false);
@@ -802,6 +867,7 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "xana", true);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Opening resets the display to all zeros with the text animation frozen at its start (speed
@@ -840,6 +906,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.crypto3D.SetActive(false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_32()
 	{
 		this.graph.crypto3D.SetActive(false);
@@ -852,7 +919,9 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "_Offset", true);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_100()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_3(true, true);
@@ -867,7 +936,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 476f;
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_99()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_2(true, false);
@@ -882,7 +953,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 438f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_106()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_16(true, true);
@@ -897,7 +970,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1069f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_65()
 	{
 		ActionsCryptoSmasher.energieProfile.rendreEnergie(false, false);
@@ -912,7 +987,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1191f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_102()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_16(false, true);
@@ -927,7 +1004,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 435f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_61()
 	{
 		ActionsCryptoSmasher.energieProfile.rendreEnergie(true, false);
@@ -942,6 +1021,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1826f;
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_5()
 	{
@@ -989,6 +1069,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_25())
@@ -1034,7 +1115,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_35())
@@ -1080,7 +1163,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_119()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_22())
@@ -1126,7 +1211,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_54()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_25())
@@ -1172,6 +1259,7 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Starts a run. The code and both counters are set before the timer starts, so the first tick
@@ -1301,6 +1389,7 @@ public class ActionsCryptoSmasher : ActionsF
 		GameScene.gProcedures.cryptosmasher.terminer(true);
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_8()
 	{
 		Debug.Log("clone est détruit au contact de la méduse (elle n'avait personne sous son contrôle), et reciproquement");
@@ -1318,7 +1407,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_60(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_90(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1384,7 +1475,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_50();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_0()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_3(false, true);
@@ -1399,7 +1492,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1905f;
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_88()
 	{
 		currentCode = "EnableBridges: ";
@@ -1411,7 +1506,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("isEnRoute", -1, 1576f);
 		T_Crypto.Start();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_94()
 	{
 		currentCode = "_VolumePosition";
@@ -1423,7 +1520,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("gardien", -1, 476f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_108()
 	{
 		currentCode = "meduse";
@@ -1435,7 +1534,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("Created new GUID - ", -1, 228f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_124()
 	{
 		currentCode = "_Alpha";
@@ -1447,7 +1548,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("locatorFondRougeError", -1, 1032f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_17()
 	{
 		currentCode = "Cannot follow an empty path";
@@ -1459,7 +1562,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("VOLUME_FOG", -1, 1205f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_89(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1478,6 +1583,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_11();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Lets the player type the code instead of waiting for the animation. A match finishes the run
@@ -1503,6 +1609,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_104(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1521,7 +1628,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_21();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_91(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1540,6 +1649,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.msg_pas_init();
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_27(string a)
 	{
@@ -1560,6 +1670,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_121(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1578,7 +1689,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_68();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_79(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1597,7 +1710,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_89();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_13(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1616,6 +1731,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.msg_pas_init();
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_2(int a)
 	{
@@ -1683,6 +1799,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_26(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1748,7 +1865,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_68();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_101(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1814,7 +1933,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_21();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_120(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1880,7 +2001,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_111();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_113(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1920,7 +2043,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_18();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_67(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1986,6 +2111,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_50();
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_31(int a)
 	{
@@ -2053,6 +2179,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_57(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2118,7 +2245,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_106();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_48(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2184,7 +2313,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_21();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_76(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2250,7 +2381,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_21();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_47(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2316,7 +2449,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_13();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_6(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2335,7 +2470,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_70();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_38()
 	{
 		ActionsCryptoSmasher.currentCode = "Obsolete";
@@ -2347,7 +2484,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animCrypto.Play("AC_DITHERING", -1, 89f);
 		this.T_Crypto.__BB_OBFUSCATOR_24();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_129()
 	{
 		ActionsCryptoSmasher.currentCode = " ";
@@ -2359,6 +2498,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animCrypto.Play("_Alpha", -1, 1146f);
 		this.T_Crypto.__BB_OBFUSCATOR_24();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_85()
 	{
@@ -2384,6 +2524,7 @@ public class ActionsCryptoSmasher : ActionsF
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_115(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2449,6 +2590,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_50();
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_9()
 	{
@@ -2574,6 +2716,7 @@ public class ActionsCryptoSmasher : ActionsF
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_91(true);
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_4(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2592,6 +2735,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_83()
 	{
@@ -2614,6 +2758,7 @@ public class ActionsCryptoSmasher : ActionsF
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_92(false);
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_80(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2632,6 +2777,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_11();
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_23(string a)
 	{
@@ -2652,6 +2798,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_96(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2670,7 +2817,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_46();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_28()
 	{
 		Debug.Log("Sprites/Default");
@@ -2691,6 +2840,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_93(false);
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_41()
 	{

@@ -18,6 +18,7 @@ public class ActionsDebug : ActionsF
 		ActionsDebug.sc = RealObjectif.getByName("obj_scanners");
 	}
 
+#if DECOY
 	// Token: 0x06001D5A RID: 7514 RVA: 0x00020385 File Offset: 0x0001E585
 	public override void FdetailsInitialisation(FContentPrefab fenetreGameObject)
 	{
@@ -29,7 +30,9 @@ public class ActionsDebug : ActionsF
 		// and key on its own.
 		ActionsDebug.sc = RealObjectif.getByTag("sfxVolume");
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06001D5B RID: 7515 RVA: 0x000203A9 File Offset: 0x0001E5A9
 	public override void FMiniDetailsInitialisation(FContentPrefab fenetreGameObject)
 	{
@@ -39,7 +42,9 @@ public class ActionsDebug : ActionsF
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		ActionsDebug.sc = RealObjectif.getByBalise("' can't open/close if you don't set this tag");
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06001D5C RID: 7516 RVA: 0x000203CD File Offset: 0x0001E5CD
 	public override void FUltraMiniDetailsInitialisation(FContentPrefab fenetreGameObject)
 	{
@@ -48,7 +53,9 @@ public class ActionsDebug : ActionsF
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		ActionsDebug.sc = RealObjectif.getByBalise("[Singleton] An instance of ");
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06001D5D RID: 7517 RVA: 0x000203F1 File Offset: 0x0001E5F1
 	public override void FtestInitialisation(FContentPrefab fenetreGameObject)
 	{
@@ -57,7 +64,9 @@ public class ActionsDebug : ActionsF
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		ActionsDebug.sc = RealObjectif.getByName("Combined Mesh");
 	}
+#endif
 
+#if DECOY
 	public override void FpreviewInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -65,7 +74,9 @@ public class ActionsDebug : ActionsF
 		// The target is resolved by label here.
 		ActionsDebug.sc = RealObjectif.getByLabel("init");
 	}
+#endif
 
+#if DECOY
 	public override void FlistInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -73,15 +84,18 @@ public class ActionsDebug : ActionsF
 		// The target is resolved by code here. It still overwrites the shared sc.
 		ActionsDebug.sc = RealObjectif.getByCode("_Alpha");
 	}
+#endif
 
 	// Token: 0x06001D5E RID: 7518 RVA: 0x00020C31 File Offset: 0x0001EE31
 	public override void updateTimers()
 	{
 	}
 
+#if DECOY
 	public override void evolution()
 	{
 	}
+#endif
 
 	public override void OnOpenStarted()
 	{
@@ -91,9 +105,11 @@ public class ActionsDebug : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void OnHide()
 	{
 	}
+#endif
 
 	public virtual void refresh()
 	{
@@ -397,6 +413,7 @@ public class ActionsDebug : ActionsF
 		return text;
 	}
 
+#if DECOY
 	public string GetListCortexScanners()
 	{
 		string text = string.Empty;
@@ -410,7 +427,9 @@ public class ActionsDebug : ActionsF
 		}
 		return text;
 	}
+#endif
 
+#if DECOY
 	public string GetListCortexScanners2()
 	{
 		string text = string.Empty;
@@ -424,6 +443,7 @@ public class ActionsDebug : ActionsF
 		}
 		return text;
 	}
+#endif
 
 	public string GetListMerNumeriqueScanners()
 	{

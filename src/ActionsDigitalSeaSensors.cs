@@ -12,6 +12,7 @@ public class ActionsDigitalSeaSensors : ActionsF
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
 
+#if DECOY
 	// Token: 0x06002CDE RID: 11486 RVA: 0x00038855 File Offset: 0x00036A55
 	public override void FMiniDetailsInitialisation(FContentPrefab fenetreGameObject)
 	{
@@ -19,6 +20,7 @@ public class ActionsDigitalSeaSensors : ActionsF
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
 	// Token: 0x06002CE0 RID: 11488 RVA: 0x000034D8 File Offset: 0x000016D8
 	public override void OnOpenFinished()
@@ -44,6 +46,7 @@ public class ActionsDigitalSeaSensors : ActionsF
 	{
 	}
 
+#if DECOY
 	// Token: 0x06002CEE RID: 11502 RVA: 0x00038F2A File Offset: 0x0003712A
 	public override void OuvertureProgressive(bool withErrorMessage = true)
 	{
@@ -56,7 +59,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CEF RID: 11503 RVA: 0x00038FF4 File Offset: 0x000371F4
 	public virtual void OuvertureProgressiveFromInternet(bool withErrorMessage = true)
 	{
@@ -69,7 +74,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affNonDisponible(string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF0 RID: 11504 RVA: 0x000034D8 File Offset: 0x000016D8
 	public override void OuvertureInstantanee(bool withErrorMessage = true)
 	{
@@ -82,7 +89,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affDEJAencours(string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF1 RID: 11505 RVA: 0x0003901D File Offset: 0x0003721D
 	public override void FermetureProgressive(bool withErrorMessage = true)
 	{
@@ -96,7 +105,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF2 RID: 11506 RVA: 0x0003903A File Offset: 0x0003723A
 	public override void FermetureInstantanee(bool withErrorMessage = true)
 	{
@@ -107,7 +118,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.FERMEDEJA(string.Empty, MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF3 RID: 11507 RVA: 0x00039057 File Offset: 0x00037257
 	public override void FermetureProgressiveFromPanel(bool withErrorMessage = true)
 	{
@@ -118,7 +131,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affErreur(string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF4 RID: 11508 RVA: 0x00039074 File Offset: 0x00037274
 	public override void FermetureInstantaneeFromPanel(bool withErrorMessage = true)
 	{
@@ -129,7 +144,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affNonDisponible(string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void FermetureInstantaneeParentOff(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -140,7 +157,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affFERMEDEJA(string.Empty, MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF5 RID: 11509 RVA: 0x00039091 File Offset: 0x00037291
 	public override void FOpacity(bool withErrorMessage = true)
 	{
@@ -153,7 +172,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.NonOuvert(string.Empty, MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF6 RID: 11510 RVA: 0x000390AE File Offset: 0x000372AE
 	public override void RestoreFromOpacity(bool withErrorMessage = true)
 	{
@@ -164,7 +185,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affNonDisponible(string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF7 RID: 11511 RVA: 0x000390CB File Offset: 0x000372CB
 	public override void DecouvreAnim(bool withErrorMessage = true)
 	{
@@ -175,7 +198,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.FERMEDEJA(string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF8 RID: 11512 RVA: 0x000390E8 File Offset: 0x000372E8
 	public override void CacheAnim(bool withErrorMessage = true)
 	{
@@ -187,7 +212,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.FERMEDEJA(string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CF9 RID: 11513 RVA: 0x00038F2A File Offset: 0x0003712A
 	public override void ouvertureMAX(bool withErrorMessage = true)
 	{
@@ -199,7 +226,9 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affDEJAencours(string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void ouvertureMAXFromInternet(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -209,67 +238,96 @@ public class ActionsDigitalSeaSensors : ActionsF
 		}
 		MSG.affDEJAencours(string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06002CFC RID: 11516 RVA: 0x000034D8 File Offset: 0x000016D8
 	public override void evolution()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void evolutionMAX()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void evolutionCACHE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnShow()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnFocus()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnUnfocus()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnMinimize()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnRestore()
 	{
 	}
+#endif
 
 	public override void OnMove()
 	{
 	}
 
+#if DECOY
 	public override void OnResizeFinished()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnDetailsOpened()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnDetailsClosed()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnLanguageChanged()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnPause()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void resetTimers()
 	{
 	}
+#endif
 
 	public virtual void updateSensors()
 	{
@@ -280,6 +338,7 @@ public class ActionsDigitalSeaSensors : ActionsF
 	{
 	}
 
+#if DECOY
 	// Token: 0x06003229 RID: 12841 RVA: 0x0003FCEC File Offset: 0x0003DEEC
 	public override void FinfoInitialisation(FContentPrefab fenetreGameObject)
 	{
@@ -287,19 +346,25 @@ public class ActionsDigitalSeaSensors : ActionsF
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void FalertInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void FhistoryInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	// Token: 0x0600322A RID: 12842 RVA: 0x00039ED1 File Offset: 0x000380D1
 	public override void FmapInitialisation(FContentPrefab fenetreGameObject)
 	{
@@ -307,19 +372,25 @@ public class ActionsDigitalSeaSensors : ActionsF
 		base.DetailsInitialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void FstatusInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.DetailsInitialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void FgraphInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.DetailsInitialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	// Token: 0x0600322B RID: 12843 RVA: 0x00039EE6 File Offset: 0x000380E6
 	public override void FlistInitialisation(FContentPrefab fenetreGameObject)
 	{
@@ -328,31 +399,41 @@ public class ActionsDigitalSeaSensors : ActionsF
 		base.MiniInitialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void FsensorsInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.MiniInitialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void FzoomInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.MiniInitialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void FsettingsInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.MiniInitialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void FoptionsInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.MiniInitialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
+#if DECOY
 	// Token: 0x06003231 RID: 12849 RVA: 0x00039F64 File Offset: 0x00038164
 	public virtual void FreplikaInitialisation(FContentPrefab fenetreGameObject)
 	{
@@ -361,6 +442,7 @@ public class ActionsDigitalSeaSensors : ActionsF
 		base.DetailsInitialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FDigitalSeaSensorsPrefab>();
 	}
+#endif
 
 	// Token: 0x04003F12 RID: 16146
 	public FDigitalSeaSensorsPrefab graph;

@@ -10,11 +10,14 @@ public class ActionsFichiersJeremie : ActionsF
 	/// </summary>
 	public FFichiersJeremiePrefab graph;
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_76()
 	{
 		graph.__BB_OBFUSCATOR_44();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_72()
 	{
 		// The picture viewer is handled before the decryption window is closed, the same order
@@ -22,11 +25,13 @@ public class ActionsFichiersJeremie : ActionsF
 		ActionsPictureViewer.__BB_OBFUSCATOR_75();
 		hopperEncrypt.Fermer();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_41()
 	{
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same shape as Initialisation, but it runs a different base setup step before graph is
 	/// fetched from the prefab.
@@ -37,7 +42,9 @@ public class ActionsFichiersJeremie : ActionsF
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_32();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_79()
 	{
 		// Acts only when the drive holds this exact program; in every other state the drive is
@@ -47,23 +54,30 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_23(ProgramsTypes.nothing);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_0();
 		((ActionsF)hopperEncrypt).__BB_OBFUSCATOR_14();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_42()
 	{
 		graph.__BB_OBFUSCATOR_141();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_58()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_23();
 		((ActionsF)hopperEncrypt).__BB_OBFUSCATOR_14();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_32()
 	{
@@ -73,6 +87,7 @@ public class ActionsFichiersJeremie : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_43()
 	{
 		// Acts only when the data program is selected, the same condition that OnCloseFinished
@@ -82,6 +97,7 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_32(ProgramsTypes.mataelita);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_75()
 	{
@@ -89,16 +105,20 @@ public class ActionsFichiersJeremie : ActionsF
 		hopperEncrypt.__BB_OBFUSCATOR_114();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_47()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_34();
 		hopperEncrypt.__BB_OBFUSCATOR_114();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_63()
 	{
 		graph.__BB_OBFUSCATOR_30();
 	}
+#endif
 
 	/// <summary>
 	/// Runs the base Initialisation, then fetches graph from the prefab, as Initialisation does,
@@ -111,12 +131,15 @@ public class ActionsFichiersJeremie : ActionsF
 		graph.__BB_OBFUSCATOR_88();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_10()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_53();
 		hopperEncrypt.__BB_OBFUSCATOR_73();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20()
 	{
 		if (lecteurCD.programSelected == ProgramsTypes.firewall)
@@ -124,18 +147,22 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_38(ProgramsTypes.nothing);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_68();
 		hopperEncrypt.__BB_OBFUSCATOR_73();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_14()
 	{
 		graph.__BB_OBFUSCATOR_94();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_51()
 	{
 		// The call is made only when the drive holds no program, so it cannot replace a program
@@ -145,6 +172,7 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_38(ProgramsTypes.mataelita);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Shows the file list in the same way as OnOpenFinished.
@@ -158,10 +186,12 @@ public class ActionsFichiersJeremie : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7()
 	{
 		graph.__BB_OBFUSCATOR_38();
 	}
+#endif
 
 	public virtual void __BB_OBFUSCATOR_34()
 	{
@@ -173,17 +203,21 @@ public class ActionsFichiersJeremie : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_0()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_37();
 		hopperEncrypt.Fermer();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_23();
 		hopperEncrypt.Fermer();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_9()
 	{
@@ -197,6 +231,7 @@ public class ActionsFichiersJeremie : ActionsF
 		graph.__BB_OBFUSCATOR_12();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_28()
 	{
 		if (lecteurCD.programSelected == ProgramsTypes.firewall2)
@@ -204,6 +239,7 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_19(ProgramsTypes.nothing);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_31()
 	{
@@ -211,63 +247,80 @@ public class ActionsFichiersJeremie : ActionsF
 		hopperEncrypt.__BB_OBFUSCATOR_114();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_144();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_80()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_83();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_39(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_47();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_127();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_23();
 		hopperEncrypt.__BB_OBFUSCATOR_114();
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_48(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_123();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_71()
 	{
 		graph.__BB_OBFUSCATOR_111();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_47();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_59()
 	{
 		if (lecteurCD.programSelected == ProgramsTypes.cloneaelita)
@@ -275,17 +328,20 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_38(ProgramsTypes.nothing);
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_53()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_88();
 	}
+#endif
 
 	/// <summary>
 	/// When closing starts, the picture windows opened from this file list are closed, and then the
@@ -297,12 +353,14 @@ public class ActionsFichiersJeremie : ActionsF
 		hopperEncrypt.Fermer();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_68(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_113();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_45()
 	{
@@ -321,11 +379,13 @@ public class ActionsFichiersJeremie : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_37()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_75();
 		hopperEncrypt.Fermer();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_81()
 	{
@@ -335,18 +395,22 @@ public class ActionsFichiersJeremie : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_15()
 	{
 		ActionsPictureViewer.CloseJeremiesPictures();
 		hopperEncrypt.__BB_OBFUSCATOR_114();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_73();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_2()
 	{
@@ -370,6 +434,7 @@ public class ActionsFichiersJeremie : ActionsF
 		graph.Initialisation();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17()
 	{
 		// The check and the argument both use nothing, so the call is made only in that state and
@@ -379,6 +444,7 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_30(ProgramsTypes.nothing);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// The file list is filled only once the opening has finished, not during Initialisation, so
@@ -389,11 +455,13 @@ public class ActionsFichiersJeremie : ActionsF
 		graph.displayFiles();
 	}
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_18()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_106();
 		hopperEncrypt.Fermer();
 	}
+#endif
 
 	public virtual void __BB_OBFUSCATOR_1()
 	{
@@ -418,19 +486,24 @@ public class ActionsFichiersJeremie : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_78()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_4();
 		hopperEncrypt.__BB_OBFUSCATOR_73();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_67(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_123();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33()
 	{
 		if (lecteurCD.programSelected == ProgramsTypes.firewall2)
@@ -438,11 +511,14 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_2(ProgramsTypes.mataelita);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_21()
 	{
 		graph.__BB_OBFUSCATOR_129();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_62()
 	{
@@ -452,16 +528,20 @@ public class ActionsFichiersJeremie : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52()
 	{
 		graph.__BB_OBFUSCATOR_92();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_50()
 	{
 		ActionsPictureViewer.CloseJeremiesPictures();
 		((ActionsF)hopperEncrypt).__BB_OBFUSCATOR_14();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_77()
 	{
@@ -469,16 +549,21 @@ public class ActionsFichiersJeremie : ActionsF
 		hopperEncrypt.Fermer();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_36()
 	{
 		graph.__BB_OBFUSCATOR_147();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24()
 	{
 		graph.__BB_OBFUSCATOR_35();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6()
 	{
 		if (lecteurCD.programSelected == ProgramsTypes.cloneaelita)
@@ -486,40 +571,51 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_32(ProgramsTypes.mataelita);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_49()
 	{
 		graph.__BB_OBFUSCATOR_38();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_40()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_46(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_55();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_34();
 		hopperEncrypt.Fermer();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_55(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_87();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_2();
 	}
+#endif
 }

@@ -69,63 +69,86 @@ public class ActionsFranzEncrypt : ActionsF
         this.graph = fenetreGameObject.GetComponent<FFranzEncryptPrefab>();
     }
 
+#if DECOY
     public override void BB_14()
     {
         graph.animator.enabled = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_0()
     {
 
     }
+#endif
 
+#if DECOY
     public virtual void BB_1()
     {
         graph.playVoice.BB_43();
     }
+#endif
 
+#if DECOY
     public override void BB_2()
     {
         graph.playVoice.BB_3();
     }
+#endif
 
+#if DECOY
     public override void BB_3()
     {
         animEncryptEnded = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_4()
     {
         graph.playVoice.BB_3();
     }
+#endif
 
+#if DECOY
     public override void BB_5()
     {
         graph.playVoice.BB_39();
     }
+#endif
 
+#if DECOY
     public override void BB_6()
     {
         
     }
+#endif
 
+#if DECOY
     public override void BB_7()
     {
         graph.animator.enabled = false;
     }
+#endif
 
+#if DECOY
     public override void BB_8()
     {
         
     }
+#endif
 
+#if DECOY
     public override void BB_9()
     {
         
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Marks the encryption animation as ended and drops the voice clip in the same step, so the
     /// flag is never true while the clip is still set.
@@ -135,33 +158,44 @@ public class ActionsFranzEncrypt : ActionsF
         animEncryptEnded = true;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_11()
     {
         animEncryptEnded = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_12()
     {
         graph.playVoice.BB_32();
     }
+#endif
 
+#if DECOY
     public override void BB_13()
     {
         
     }
+#endif
 
+#if DECOY
     public override void BB_16()
     {
         
     }
+#endif
 
+#if DECOY
     public override void BB_17()
     {
         animEncryptEnded = true;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
     public virtual void BB_18()
     {
@@ -169,18 +203,23 @@ public class ActionsFranzEncrypt : ActionsF
         graph.voiceAudioSource.clip = null;
     }
 
+#if DECOY
     public override void BB_19()
     {
         graph.animator.enabled = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_20()
     {
         graph.animator.enabled = true;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Same pattern as Initialisation but calling BB_62 on the base; graph is fetched again
     /// afterwards so it follows the newest window object.
@@ -190,18 +229,24 @@ public class ActionsFranzEncrypt : ActionsF
         base.BB_62(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FFranzEncryptPrefab>();
     }
+#endif
 
+#if DECOY
     public override void BB_23()
     {
         graph.playVoice.BB_14();
     }
+#endif
 
+#if DECOY
     public override void BB_25()
     {
         animEncryptEnded = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Calls BB_105 on the base before fetching graph; BB_29, BB_30, BB_31 and BB_66 repeat this
     /// body.
@@ -211,91 +256,121 @@ public class ActionsFranzEncrypt : ActionsF
         base.BB_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FFranzEncryptPrefab>();
     }
+#endif
 
+#if DECOY
     public override void BB_29(FContentPrefab fenetreGameObject)
     {
         base.BB_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FFranzEncryptPrefab>();
     }
+#endif
 
+#if DECOY
     public override void BB_30(FContentPrefab fenetreGameObject)
     {
         base.BB_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FFranzEncryptPrefab>();
     }
+#endif
 
+#if DECOY
     public override void BB_31(FContentPrefab fenetreGameObject)
     {
         base.BB_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FFranzEncryptPrefab>();
     }
+#endif
 
+#if DECOY
     public override void BB_32()
     {
         graph.animator.enabled = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
     public virtual void BB_34()
     {
         graph.animator.enabled = true;
     }
 
+#if DECOY
     public override void BB_35()
     {
         graph.animator.enabled = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_36()
     {
         
     }
+#endif
 
+#if DECOY
     public override void BB_37()
     {
         graph.animator.enabled = true;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_38()
     {
         graph.animator.enabled = true;
     }
+#endif
 
+#if DECOY
     public override void BB_39()
     {
         
     }
+#endif
 
+#if DECOY
     public override void BB_40()
     {
         
     }
+#endif
 
+#if DECOY
     public override void BB_41()
     {
         graph.animator.enabled = true;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_42()
     {
         graph.animator.enabled = true;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_43()
     {
         animEncryptEnded = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_44()
     {
         
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Uses the base Initialisation, not a BB_ method, then fetches graph again.
     /// </summary>
@@ -304,16 +379,21 @@ public class ActionsFranzEncrypt : ActionsF
         base.Initialisation(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FFranzEncryptPrefab>();
     }
+#endif
 
+#if DECOY
     public override void BB_46()
     {
         
     }
+#endif
 
+#if DECOY
     public override void BB_47()
     {
         
     }
+#endif
 
     public virtual void BB_48()
     {
@@ -321,66 +401,89 @@ public class ActionsFranzEncrypt : ActionsF
         graph.voiceAudioSource.clip = null;
     }
 
+#if DECOY
     public override void BB_49()
     {
         graph.animator.enabled = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_52()
     {
         graph.playVoice.BB_39();
     }
+#endif
 
+#if DECOY
     public override void BB_53()
     {
         
     }
+#endif
 
+#if DECOY
     public override void BB_54()
     {
         graph.playVoice.BB_15();
     }
+#endif
 
+#if DECOY
     public override void BB_56()
     {
         graph.animator.enabled = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_57()
     {
         graph.animator.enabled = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_58()
     {
         graph.animator.enabled = true;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_59()
     {
         graph.playVoice.BB_43();
     }
+#endif
 
+#if DECOY
     public override void BB_60()
     {
         animEncryptEnded = false;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_61()
     {
         graph.playVoice.BB_15();
     }
+#endif
 
+#if DECOY
     public override void BB_62()
     {
 
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Only the animator is switched off here; the voice clip is left as it is, unlike BB_14 or
     /// BB_49.
@@ -389,27 +492,36 @@ public class ActionsFranzEncrypt : ActionsF
     {
         graph.animator.enabled = false;
     }
+#endif
 
+#if DECOY
     public override void BB_64()
     {
         graph.animator.enabled = true;
         graph.voiceAudioSource.clip = null;
     }
+#endif
 
+#if DECOY
     public override void BB_65(FContentPrefab fenetreGameObject)
     {
         base.BB_62(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FFranzEncryptPrefab>();
     }
+#endif
 
+#if DECOY
     public override void BB_66(FContentPrefab fenetreGameObject)
     {
         base.BB_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FFranzEncryptPrefab>();
     }
+#endif
 
+#if DECOY
     public override void BB_67()
     {
         graph.playVoice.BB_15();
     }
+#endif
 }

@@ -36,6 +36,7 @@ public class ActionsFranzState : ActionsF
 
     #region Public Methods
 
+#if DECOY
     public override void __BB_OBFUSCATOR_0()
     {
         if (!IsOpen(true))
@@ -75,6 +76,7 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_1()
     {
@@ -91,6 +93,7 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = 365;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_3()
     {
         if (!IsOpen(true))
@@ -130,26 +133,32 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_4()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1361;
     }
+#endif
 
     public override void __BB_OBFUSCATOR_5()
     {
         graph.GetComponent<Animator>().Play("x");
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_6()
     {
         isDisappearing = false;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1120;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_7()
     {
         if (!IsOpen(true))
@@ -189,13 +198,16 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 1782;
     }
+#endif
 
     public override void __BB_OBFUSCATOR_9()
     {
@@ -204,19 +216,24 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1020;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_10()
     {
         graph.GetComponent<Animator>().Play("EnterElevatorEnd");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_11()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1373;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_12()
     {
         if (!IsOpen(true))
@@ -256,7 +273,9 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_13()
     {
         if (!__BB_OBFUSCATOR_107(false))
@@ -296,6 +315,7 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_14()
     {
@@ -303,25 +323,31 @@ public class ActionsFranzState : ActionsF
         isDisappearing = false;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 1484;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 531;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_17()
     {
         graph.GetComponent<Animator>().Play("help");
         isDisappearing = false;
     }
+#endif
 
     public override void __BB_OBFUSCATOR_19()
     {
@@ -329,6 +355,7 @@ public class ActionsFranzState : ActionsF
         isDisappearing = false;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -336,16 +363,21 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 1359;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_21()
     {
         graph.GetComponent<Animator>().Play("high");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_22()
     {
         graph.GetComponent<Animator>().Play("yumi");
     }
+#endif
 
     public override void __BB_OBFUSCATOR_23()
     {
@@ -354,10 +386,12 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 1843;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24()
     {
         graph.GetComponent<Animator>().Play("territoireVmap");
     }
+#endif
 
     public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
     {
@@ -366,12 +400,14 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = 974;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26()
     {
         isDisappearing = false;
 
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1853;
     }
+#endif
 
     public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
     {
@@ -380,12 +416,15 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = 369;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_28()
     {
         graph.GetComponent<Animator>().Play("2DxFX/Standard/StoneFX");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -393,6 +432,7 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 1093;
     }
+#endif
 
     public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
     {
@@ -446,6 +486,7 @@ public class ActionsFranzState : ActionsF
 
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -454,36 +495,48 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 322;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_33()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 922;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_35()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1830;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_36()
     {
         graph.GetComponent<Animator>().Play("anomaly");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_37()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1287;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_38()
     {
         graph.GetComponent<Animator>().Play(" (LevelGridNode.MaxLayerCount) layers are allowed (found ");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_40()
     {
         if (!IsOpen(true))
@@ -523,7 +576,9 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_43()
     {
         if (!__BB_OBFUSCATOR_5(true))
@@ -563,6 +618,7 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_44()
     {
@@ -571,6 +627,7 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 354;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_45()
     {
         if (!__BB_OBFUSCATOR_140(false))
@@ -612,7 +669,9 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_48()
     {
         if (!__BB_OBFUSCATOR_5(false))
@@ -652,35 +711,47 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_49()
     {
         graph.GetComponent<Animator>().Play("r");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_50()
     {
         graph.GetComponent<Animator>().Play("interrupted");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_51()
     {
         graph.GetComponent<Animator>().Play("<color=orange>RAZ_STEP_0</color>");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_52()
     {
         graph.GetComponent<Animator>().Play("lyokoconnect");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_53()
     {
         graph.GetComponent<Animator>().Play("prefsSaved");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_54(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -688,41 +759,54 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 1111;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_55()
     {
         graph.GetComponent<Animator>().Play("franz");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_56()
     {
         graph.GetComponent<Animator>().Play(" ");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_57()
     {
         graph.GetComponent<Animator>().Play("|");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 873;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_60()
     {
         graph.GetComponent<Animator>().Play("no jump point found");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_61()
     {
         isDisappearing = true;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 243;
     }
+#endif
 
     public override void __BB_OBFUSCATOR_62()
     {
@@ -730,11 +814,14 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1372;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_63()
     {
         graph.GetComponent<Animator>().Play(" /// ");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_64(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -742,12 +829,15 @@ public class ActionsFranzState : ActionsF
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 72;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_65()
     {
         graph.GetComponent<Animator>().Play("01-26-55-55-55");
         isDisappearing = true;
     }
+#endif
 
     public override void __BB_OBFUSCATOR_66()
     {
@@ -755,6 +845,7 @@ public class ActionsFranzState : ActionsF
         isDisappearing = true;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_67()
     {
 
@@ -797,13 +888,17 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_68()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 1491;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_69()
     {
         if (!IsOpen(true))
@@ -844,19 +939,25 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_70()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 774;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_71()
     {
         isDisappearing = true;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 854;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_72()
     {
 
@@ -899,6 +1000,7 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
     public override void __BB_OBFUSCATOR_73()
     {
@@ -906,21 +1008,25 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1703;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_74()
     {
         graph.GetComponent<Animator>().Play("OpenDCdoor_delayed");
         isDisappearing = false;
     }
+#endif
 
     public override void __BB_OBFUSCATOR_75()
     {
         graph.GetComponent<Animator>().Play("_Lift");
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_76()
     {
         graph.GetComponent<Animator>().Play("Triple Buffering Off");
     }
+#endif
 
     public override void __BB_OBFUSCATOR_77()
     {
@@ -962,11 +1068,14 @@ public class ActionsFranzState : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_78()
     {
         graph.GetComponent<Animator>().Play("towerActivationNeeded");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_79()
     {
         if (!__BB_OBFUSCATOR_140(true))
@@ -1008,7 +1117,9 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_80(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1016,6 +1127,7 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 1141;
     }
+#endif
 
     public override void __BB_OBFUSCATOR_81()
     {
@@ -1059,6 +1171,7 @@ public class ActionsFranzState : ActionsF
 
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_82()
     {
 
@@ -1102,18 +1215,23 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_83()
     {
         graph.GetComponent<Animator>().Play(" - ");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_84()
     {
         graph.GetComponent<Animator>().Play("punicWarsT1");
         isDisappearing = true;
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_85()
     {
@@ -1127,11 +1245,14 @@ public class ActionsFranzState : ActionsF
         graph.GetComponent<Animator>().Play("miniature_dw");
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_88()
     {
         graph.GetComponent<Animator>().Play("indispo");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_89()
     {
 
@@ -1174,7 +1295,9 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_90()
     {
 
@@ -1215,31 +1338,41 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_91()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 1529;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_92()
     {
         graph.GetComponent<Animator>().Play(" ");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_93()
     {
         graph.GetComponent<Animator>().Play("BitmapContent/Spritesheet/sps_BlocMenuBase");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_94()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 302;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_95()
     {
         if (!__BB_OBFUSCATOR_66(true))
@@ -1281,6 +1414,7 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
     /// <summary>
     /// Binds this logic to the spawned window content. The bar starts full here, so it only drains

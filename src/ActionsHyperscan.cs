@@ -80,6 +80,7 @@ public class ActionsHyperscan : ActionsF
         }
     }
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_1(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -91,14 +92,17 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_85()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_0()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
     {
@@ -106,9 +110,11 @@ public class ActionsHyperscan : ActionsF
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_3()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
     {
@@ -116,49 +122,65 @@ public class ActionsHyperscan : ActionsF
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_7()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_9()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_10()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_12()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_13()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true)
     {
@@ -172,13 +194,17 @@ public class ActionsHyperscan : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_21()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_25(bool withErrorMessage = true)
     {
@@ -194,23 +220,29 @@ public class ActionsHyperscan : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_27()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_28()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_30(bool withErrorMessage = true)
     {
@@ -230,40 +262,55 @@ public class ActionsHyperscan : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_33(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_35()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_37()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_38()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_39()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_40(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -275,11 +322,15 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_41()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_42(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -291,25 +342,35 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_43()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_45()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_46()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_48(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -323,7 +384,9 @@ public class ActionsHyperscan : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_49(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -335,17 +398,23 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_51(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_52()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_53(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -357,7 +426,9 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_54(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -369,40 +440,55 @@ public class ActionsHyperscan : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_55()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_56()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_57()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_59()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
     /// <summary>
     /// Calls the base member of the same name; without the base qualifier this would call itself
@@ -416,10 +502,13 @@ public class ActionsHyperscan : ActionsF
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_63()
     {
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// When the window is not idle the notice is red rather than blue; the guard is the same as in
     /// the other open paths.
@@ -435,24 +524,33 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_65()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_67()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_70()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_71(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_73(bool withErrorMessage = true)
     {
@@ -466,9 +564,11 @@ public class ActionsHyperscan : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_74()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_75(bool withErrorMessage = true)
     {
@@ -482,9 +582,11 @@ public class ActionsHyperscan : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_76()
     {
     }
+#endif
 
     public override void __BB_OBFUSCATOR_77(FContentPrefab fenetreGameObject)
     {
@@ -492,20 +594,27 @@ public class ActionsHyperscan : ActionsF
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_78()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_79()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_80(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_82(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -517,12 +626,15 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_83(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_87(bool withErrorMessage = true)
     {

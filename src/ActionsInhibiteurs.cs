@@ -119,6 +119,7 @@ public class ActionsInhibiteurs : ActionsF
 		MSG.aff("towerActivationNeeded", MSGcolor.grey);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Finishing path: lifts the tower's restrictions first, then clears the flag and cleans up. t
 	/// must be non-null here.
@@ -129,28 +130,36 @@ public class ActionsInhibiteurs : ActionsF
 		ActionsInhibiteurs.unlockInProgress = false;
 		this.FinalCloseCleaning();
 	}
+#endif
 
+#if DECOY
 	public virtual void unlockRestart()
 	{
 		ActionsInhibiteurs.unlockInProgress = true;
 		GameScene.gProcedures.inhibiteurs.platform_piece_termine(false);
 	}
+#endif
 
+#if DECOY
 	public override void OnManualCloseStarted()
 	{
 		this.t = null;
 	}
+#endif
 
+#if DECOY
 	public override void OnForceFinished()
 	{
 		this.t = null;
 	}
+#endif
 
 	public virtual void Init_Restart()
 	{
 		this.t = null;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same guard-then-open pattern as setTowerAndExecute, with a different activation key and
 	/// message.
@@ -170,7 +179,9 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		MSG.affCle("click", MSGcolor.green);
 	}
+#endif
 
+#if DECOY
 	public void activateUnlock(Tour newTower)
 	{
 		if (ActionsInhibiteurs.unlockInProgress)
@@ -186,6 +197,7 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		MSG.affNotif("CoverageTex", MSGcolor.purple);
 	}
+#endif
 
 	private void desactiverBloc(GameObject mc)
 	{
@@ -216,6 +228,7 @@ public class ActionsInhibiteurs : ActionsF
 		}
 	}
 
+#if DECOY
 	public void setTowerAndExecutePartie3(Tour newTower)
 	{
 		if (ActionsInhibiteurs.unlockInProgress)
@@ -231,16 +244,20 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		MSG.affCle("localTerm", MSGcolor.orange);
 	}
+#endif
 
 	private void activerBloc(GameObject mc)
 	{
 	}
 
+#if DECOY
 	public override void OnForceRestart()
 	{
 		this.t = null;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Plays the correction sound and clears the flag only when offCardRectangle returns true;
 	/// otherwise nothing changes.
@@ -254,13 +271,17 @@ public class ActionsInhibiteurs : ActionsF
 			this.graph.unlockZoneAnim("terrainSurvol", false);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseAnimStarted()
 	{
 		ActionsInhibiteurs.unlockInProgress = false;
 		GameScene.gProcedures.inhibiteurs.terminerCoupOut(true);
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Unlike Initialisation, the first run here sets etape to 1, so the next OnOpenStarted sends
 	/// the already-initialised message.
@@ -276,17 +297,21 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		ActionsInhibiteurs.unlockInProgress = false;
 	}
+#endif
 
+#if DECOY
 	public override void OnForceCloseStarted()
 	{
 		ActionsInhibiteurs.unlockInProgress = false;
 		GameScene.gProcedures.inhibiteurs.terminerPlateau(true);
 	}
+#endif
 
 	public void toutBloquer()
 	{
 	}
 
+#if DECOY
 	/// <summary>
 	/// Marks an unlock as running after binding, so the entry points refuse new towers until a
 	/// finishing or close path clears the flag.
@@ -302,7 +327,9 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		ActionsInhibiteurs.unlockInProgress = true;
 	}
+#endif
 
+#if DECOY
 	public void unlockCorrection()
 	{
 		if (base.IsOpen(true))
@@ -312,17 +339,21 @@ public class ActionsInhibiteurs : ActionsF
 			this.graph.lancerAnim(" costumeID: ", false);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStarted()
 	{
 		ActionsInhibiteurs.unlockInProgress = true;
 		GameScene.gProcedures.inhibiteurs.terminerCoupOut(true);
 	}
+#endif
 
 	public void tout_bloquer()
 	{
 	}
 
+#if DECOY
 	public void setTowerAndExecutePartie2(Tour newTower)
 	{
 		if (ActionsInhibiteurs.unlockInProgress)
@@ -338,13 +369,17 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		MSG.affInfo(")", MSGcolor.yellow);
 	}
+#endif
 
+#if DECOY
 	public override void OnMinimizeStarted()
 	{
 		ActionsInhibiteurs.unlockInProgress = true;
 		GameScene.gProcedures.inhibiteurs.suspendre(false);
 	}
+#endif
 
+#if DECOY
 	public void unlockCorrectionActive()
 	{
 		if (this.estActive(true))
@@ -354,11 +389,13 @@ public class ActionsInhibiteurs : ActionsF
 			this.graph.lancerSequence("Fog Volume Data", false);
 		}
 	}
+#endif
 
 	public void myNextAction()
 	{
 	}
 
+#if DECOY
 	public void unlockCorrectionVisible()
 	{
 		if (base.estVisible(false))
@@ -368,7 +405,9 @@ public class ActionsInhibiteurs : ActionsF
 			this.graph.jouerAnim("..............................................................FAILED\n", true);
 		}
 	}
+#endif
 
+#if DECOY
 	public void unlockCorrectionInactive()
 	{
 		if (this.estActive(false))
@@ -378,12 +417,15 @@ public class ActionsInhibiteurs : ActionsF
 			this.graph.jouerSequence(" != ", true);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void OnHideStarted()
 	{
 		ActionsInhibiteurs.unlockInProgress = false;
 		GameScene.gProcedures.inhibiteurs.terminerRapide(true);
 	}
+#endif
 
 	public override void OnOpenFinished(FContentPrefab fenetreGameObject)
 	{
@@ -397,12 +439,15 @@ public class ActionsInhibiteurs : ActionsF
 		ActionsInhibiteurs.unlockInProgress = false;
 	}
 
+#if DECOY
 	public override void OnShowStarted()
 	{
 		ActionsInhibiteurs.unlockInProgress = false;
 		GameScene.gProcedures.inhibiteurs.reprendre(false);
 	}
+#endif
 
+#if DECOY
 	public override void InitialisationRestart(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -414,6 +459,7 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		ActionsInhibiteurs.unlockInProgress = true;
 	}
+#endif
 
 	public void unlockCurrent()
 	{
@@ -425,13 +471,16 @@ public class ActionsInhibiteurs : ActionsF
 		}
 	}
 
+#if DECOY
 	public void unlockBLOC()
 	{
 		this.t.DesactiverInhibiteurs();
 		ActionsInhibiteurs.unlockInProgress = false;
 		base.SalleFermer();
 	}
+#endif
 
+#if DECOY
 	public override void OpenAnimStartInit()
 	{
 		ActionsInhibiteurs.unlockInProgress = false;
@@ -456,14 +505,18 @@ public class ActionsInhibiteurs : ActionsF
 			GameScene.gProcedures.inhibiteurs.platform_coupoutsCardin();
 		}
 	}
+#endif
 
+#if DECOY
 	public void unlockEndString()
 	{
 		this.t.DesactiverInhibiteurs();
 		ActionsInhibiteurs.unlockInProgress = false;
 		this.FinalCloseCleaning();
 	}
+#endif
 
+#if DECOY
 	public override void InitialisationPause(FContentPrefab fenetreGameObject)
 	{
 		base.crdSalleActivation(fenetreGameObject);
@@ -475,7 +528,9 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		ActionsInhibiteurs.unlockInProgress = true;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Resets the tower's inhibitors instead of deactivating them, then closes. t must be non-null.
 	/// </summary>
@@ -485,7 +540,9 @@ public class ActionsInhibiteurs : ActionsF
 		ActionsInhibiteurs.unlockInProgress = false;
 		this.Fermer();
 	}
+#endif
 
+#if DECOY
 	public override void InitialisationReprise(FContentPrefab fenetreGameObject)
 	{
 		base.crdSalleActivation(fenetreGameObject);
@@ -497,7 +554,9 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		ActionsInhibiteurs.unlockInProgress = false;
 	}
+#endif
 
+#if DECOY
 	public override void InitialisationForce(FContentPrefab fenetreGameObject)
 	{
 		base.InitialisationSalle(fenetreGameObject);
@@ -509,11 +568,14 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		ActionsInhibiteurs.unlockInProgress = true;
 	}
+#endif
 
+#if DECOY
 	public override void ForceRestart()
 	{
 		this.t = null;
 	}
+#endif
 
 	public void unlockEnd()
 	{
@@ -522,12 +584,15 @@ public class ActionsInhibiteurs : ActionsF
 		this.Fermer();
 	}
 
+#if DECOY
 	public override void OnRestoreStarted()
 	{
 		ActionsInhibiteurs.unlockInProgress = true;
 		GameScene.gProcedures.inhibiteurs.relancer(true);
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Unlike unlockALL, this leaves unlockInProgress set to true after cleanup.
 	/// </summary>
@@ -537,7 +602,9 @@ public class ActionsInhibiteurs : ActionsF
 		ActionsInhibiteurs.unlockInProgress = true;
 		this.FinalCloseCleaning();
 	}
+#endif
 
+#if DECOY
 	public void activateUnlock()
 	{
 		if (!ActionsInhibiteurs.unlockInProgress)
@@ -545,7 +612,9 @@ public class ActionsInhibiteurs : ActionsF
 			this.SalleFermer();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void OpenAnimStartRestart()
 	{
 		ActionsInhibiteurs.unlockInProgress = true;
@@ -570,12 +639,16 @@ public class ActionsInhibiteurs : ActionsF
 			GameScene.gProcedures.inhibiteurs.ResetElements();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void ForceClose()
 	{
 		this.t = null;
 	}
+#endif
 
+#if DECOY
 	public void setTowerAndExecutePartie4(Tour newTower)
 	{
 		if (ActionsInhibiteurs.unlockInProgress)
@@ -591,11 +664,13 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		MSG.aff("lw_0", MSGcolor.flame);
 	}
+#endif
 
 	private void activerClef(GameObject mc)
 	{
 	}
 
+#if DECOY
 	public void unlockBloc()
 	{
 		if (!ActionsInhibiteurs.unlockInProgress)
@@ -603,14 +678,18 @@ public class ActionsInhibiteurs : ActionsF
 			this.SalleFermer();
 		}
 	}
+#endif
 
+#if DECOY
 	public void editIt()
 	{
 		this.t.ResetInhibiteurs();
 		ActionsInhibiteurs.unlockInProgress = false;
 		base.ReduireSalle();
 	}
+#endif
 
+#if DECOY
 	public void setTowerAndExecutePartie5(Tour newTower)
 	{
 		if (ActionsInhibiteurs.unlockInProgress)
@@ -626,11 +705,13 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		MSG.affNotif("Hidden/PostProcessing/Copy", MSGcolor.orange);
 	}
+#endif
 
 	private void desactiverClef(GameObject mc)
 	{
 	}
 
+#if DECOY
 	public void setTowerAndExecutePartie6(Tour newTower)
 	{
 		if (ActionsInhibiteurs.unlockInProgress)
@@ -646,14 +727,18 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		MSG.affCle("VolumeFenetres", MSGcolor.purple);
 	}
+#endif
 
+#if DECOY
 	public void unlockAndClean()
 	{
 		this.t.DesactiverInhibiteurs();
 		ActionsInhibiteurs.unlockInProgress = false;
 		this.FinalCloseCleaning();
 	}
+#endif
 
+#if DECOY
 	public void unlockCorrectionAffichee()
 	{
 		if (this.estAffichee(true))
@@ -663,4 +748,5 @@ public class ActionsInhibiteurs : ActionsF
 			this.graph.demarrerEtape("kalamar", true);
 		}
 	}
+#endif
 }

@@ -34,47 +34,61 @@ public class ActionsJeremification : ActionsF
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
 
+#if DECOY
 	public override void OnStartStarted(FContentPrefab fenetreGameObject)
 	{
 		this.InitialisationSalle(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void OnStartFinished(FContentPrefab fenetreGameObject)
 	{
 		this.crdSalleActivation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void OnClose(FContentPrefab fenetreGameObject)
 	{
 		this.InitialisationSalle(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void OnCall(FContentPrefab fenetreGameObject)
 	{
 		this.InitialisationSalle(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void OnForceClose(FContentPrefab fenetreGameObject)
 	{
 		this.InitialisationSalle(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void OnManualCloseStarted(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void OnForceStarted(FContentPrefab fenetreGameObject)
 	{
 		this.InitialisationSalle(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
 	public override void OnCloseFinished(FContentPrefab fenetreGameObject)
 	{

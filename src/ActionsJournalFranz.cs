@@ -140,6 +140,7 @@ public class ActionsJournalFranz : ActionsF
 
 
 
+#if DECOY
     /// <summary>
     /// The state assignment leaves the value unchanged. Only the linked windows are affected: Franz
     /// pictures close, decryption is reset and video is closed.
@@ -153,7 +154,9 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.Reinitialiser();
         ActionsF.journalVideoFranz.Fermer();
     }
+#endif
 
+#if DECOY
     public override void OpenFranzPage_URL_Attention()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
@@ -176,22 +179,28 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void OnCloseFinished_Franz2()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
     }
+#endif
 
     public void SelectFirstBarreA()
     {
         indexBarre = 0;
     }
 
+#if DECOY
     public override void CloseFranzPageFinished_URL_whyAraignee()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void CompleteXanaFiles()
     {
         Debug.Log("_2dxFX_FireTXT");
@@ -204,12 +213,16 @@ public class ActionsJournalFranz : ActionsF
                 StopCharacterMotor();
         }
     }
+#endif
 
+#if DECOY
     public override void OnOpenFinished_Franz2()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// The state assignment leaves the value unchanged. Only the linked windows are affected.
     /// </summary>
@@ -222,6 +235,7 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.OnCloseFinished_Franz2();
         ActionsF.journalVideoFranz.Reinitialiser();
     }
+#endif
 
     public void SelectSecondBarreA()
     {
@@ -233,11 +247,14 @@ public class ActionsJournalFranz : ActionsF
         indexBarre = 0;
     }
 
+#if DECOY
     public override void OpenFranzPageFinished_URL_whyAraignee()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
+#if DECOY
     public override void CloseFranzPageStart_URL_vengeance()
     {
         if (state == unlockingState.isUnlocking)
@@ -247,7 +264,9 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.OnCloseFinished_Franz2();
         ActionsF.journalVideoFranz.Masquer();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Calls InitialisationFenetre rather than Initialisation on the base class. Apart from that it
     /// matches Initialisation.
@@ -259,12 +278,14 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
         state = unlockingState.notUnlocked;
     }
+#endif
 
     public void SelectFirstBarreC()
     {
         indexBarre = 0;
     }
 
+#if DECOY
     public void RecNews()
     {
         Debug.Log(" : ");
@@ -275,7 +296,9 @@ public class ActionsJournalFranz : ActionsF
                 HideRvlp();
         }
     }
+#endif
 
+#if DECOY
     public void Utilite()
     {
         Debug.Log("< null startNode >");
@@ -286,6 +309,7 @@ public class ActionsJournalFranz : ActionsF
                 StopCharacterMotor();
         }
     }
+#endif
 
     public void CompleteXanaAndDisplay()
     {
@@ -298,6 +322,7 @@ public class ActionsJournalFranz : ActionsF
         }
     }
 
+#if DECOY
     public void CompleteFranKadic()
     {
         Debug.Log("_Size");
@@ -308,12 +333,14 @@ public class ActionsJournalFranz : ActionsF
                 HideKadic();
         }
     }
+#endif
 
     public void SelectFirstBarreD()
     {
         indexBarre = 0;
     }
 
+#if DECOY
     /// <summary>
     /// virtual, not override, so any subclass may replace this page's open behaviour. The camera is
     /// disabled here, not enabled.
@@ -339,6 +366,7 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
     public void ShowChargeGauche()
     {
@@ -350,6 +378,7 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponent<Animator>().SetBool("The other scroll rect doesnt support scrolling horizontally", true);
     }
 
+#if DECOY
     public virtual void CloseFranzPageStart_URL_secret()
     {
         if (state == unlockingState.isUnlocking)
@@ -359,7 +388,9 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.Masquer();
         ActionsF.journalVideoFranz.OnCloseFinished_Franz2();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Leaves the camera enabled and starts at isUnlocking. A close through OnCloseStarted
     /// therefore resets it to notUnlocked.
@@ -371,7 +402,9 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
         state = unlockingState.isUnlocking;
     }
+#endif
 
+#if DECOY
     public void CompleteXanaMotor()
     {
         Debug.Log("franz");
@@ -382,7 +415,9 @@ public class ActionsJournalFranz : ActionsF
                 StopCharacterMotor();
         }
     }
+#endif
 
+#if DECOY
     public override void OpenFranzPage_URL_whyAraignee()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
@@ -404,6 +439,7 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
     public void SelectSecondBarreB()
     {
@@ -425,11 +461,14 @@ public class ActionsJournalFranz : ActionsF
         }
     }
 
+#if DECOY
     public override void OpenFranzPageFinished_URL_scanner()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Moves notUnlocked to isUnlocking on close. This is the reverse of OnCloseStarted, which
     /// moves isUnlocking back to notUnlocked.
@@ -443,31 +482,38 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.OnCloseFinished_Franz2();
         ActionsF.journalVideoFranz.Masquer();
     }
+#endif
 
     public void SelectFirstBarreE()
     {
         indexBarre = 0;
     }
 
+#if DECOY
     public override void OpenFranzPageFinished_URL_vengeance()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
+#if DECOY
     public override void OpenPageFinished_URL_peduleUptodate()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
     public void SetTagFlag()
     {
         GameScene.journalFranz3D.GetComponent<Animator>().SetBool("tag > 31", true);
     }
 
+#if DECOY
     public override void CloseFranzPageFinished_URL_scanner()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
     }
+#endif
 
     public void StopCharacterMotor()
     {
@@ -501,6 +547,7 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponent<Animator>().SetBool("kiwi_news", true);
     }
 
+#if DECOY
     public override void OpenFranzPage_URL_vengeance()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
@@ -522,12 +569,14 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
     public void HideKadic()
     {
         GameScene.journalFranz3D.GetComponent<Animator>().SetBool("obj_kadic", false);
     }
 
+#if DECOY
     public void CompleteFranPhoto()
     {
         Debug.Log("_");
@@ -538,17 +587,21 @@ public class ActionsJournalFranz : ActionsF
                 openSerial();
         }
     }
+#endif
 
+#if DECOY
     public override void CloseFranzPageFinished_URL_vengeance()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
     }
+#endif
 
     public void SelectFirstBarreG()
     {
         indexBarre = 0;
     }
 
+#if DECOY
     /// <summary>
     /// Returns both pre-unlock states to notUnlocked. Later states stay as they are.
     /// </summary>
@@ -562,7 +615,9 @@ public class ActionsJournalFranz : ActionsF
                 ShowLyokoConnection();
         }
     }
+#endif
 
+#if DECOY
     public void CompleteHobbeAndDisplay()
     {
         Debug.Log("blocInElevator");
@@ -573,7 +628,9 @@ public class ActionsJournalFranz : ActionsF
                 callDisplayFiles();
         }
     }
+#endif
 
+#if DECOY
     public void StartUnlockMotor()
     {
         Debug.Log("_NoiseSpeed");
@@ -584,12 +641,16 @@ public class ActionsJournalFranz : ActionsF
                 StopCharacterMotor();
         }
     }
+#endif
 
+#if DECOY
     public override void OpenPageFinished_URL_youLinkRefactched()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
+#if DECOY
     public void CompleteTouristeAndDisplay()
     {
         Debug.Log("DESTINATION :");
@@ -600,7 +661,9 @@ public class ActionsJournalFranz : ActionsF
                 callDisplayFiles();
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// The state assignment leaves the value unchanged. All pictures, the decryption window and the
     /// video window are closed.
@@ -614,7 +677,9 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.Fermer();
         ActionsF.journalVideoFranz.Fermer();
     }
+#endif
 
+#if DECOY
     public override void OpenFranzPage_URL_BrawlWorldXana2Wheel()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
@@ -636,17 +701,21 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
     public void EnableShade()
     {
         GameScene.journalFranz3D.GetComponent<Animator>().SetBool("_SHADE", true);
     }
 
+#if DECOY
     public override void ClosePageFinished_URL_peduleUptodate()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void CompleteHobbeShade()
     {
         Debug.Log("_RampGreenIdx");
@@ -657,12 +726,14 @@ public class ActionsJournalFranz : ActionsF
                 EnableShade();
         }
     }
+#endif
 
     public void SelectFirstBarreH()
     {
         indexBarre = 0;
     }
 
+#if DECOY
     public override void OpenFranzPage_URL_ptitMot()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
@@ -684,7 +755,9 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void OpenFranzPage_URL_DestinkadicChronologiePolemique()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
@@ -706,7 +779,9 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Like ClosePageStart_URL_licence8fois, this moves notUnlocked to isUnlocking as the page
     /// closes.
@@ -720,6 +795,7 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.OnCloseFinished_Franz2();
         ActionsF.journalVideoFranz.Fermer();
     }
+#endif
 
     public void HideRvlp()
     {
@@ -753,6 +829,7 @@ public class ActionsJournalFranz : ActionsF
         }
     }
 
+#if DECOY
     public override void ClosePageStart_URL_Attention()
     {
         if (state == unlockingState.notUnlocked)
@@ -762,6 +839,7 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.OnCloseFinished_Franz2();
         ActionsF.journalVideoFranz.Fermer();
     }
+#endif
 
     public void SelectFirstBarreI()
     {
@@ -773,6 +851,7 @@ public class ActionsJournalFranz : ActionsF
         indexBarre = 0;
     }
 
+#if DECOY
     public override void InitialisationArchives(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -780,12 +859,16 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
         state = unlockingState.notUnlocked;
     }
+#endif
 
+#if DECOY
     public override void ClosePageFinished_URL_youLinkRefactched()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
     }
+#endif
 
+#if DECOY
     public override void OpenFranzPage_URL_scanner()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
@@ -807,7 +890,9 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void InitialisationNews(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -815,12 +900,14 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
         state = unlockingState.notUnlocked;
     }
+#endif
 
     public void SelectSecondBarreD()
     {
         indexBarre = 1;
     }
 
+#if DECOY
     public void CompleteXanaShade()
     {
         Debug.Log("747");
@@ -831,7 +918,9 @@ public class ActionsJournalFranz : ActionsF
                 EnableShade();
         }
     }
+#endif
 
+#if DECOY
     public override void ClosePageStart_URL_Discriminated_deplolyer()
     {
         if (state == unlockingState.notUnlocked)
@@ -841,27 +930,33 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.Fermer();
         ActionsF.journalVideoFranz.OnCloseFinished_Franz2();
     }
+#endif
 
     public void SelectSecondBarreE()
     {
         indexBarre = 1;
     }
 
+#if DECOY
     public override void OpenPageFinished_URL_licence8fois()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
     public void SelectSecondBarreF()
     {
         indexBarre = 1;
     }
 
+#if DECOY
     public override void ClosePageFinished_URL_licence8fois()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void CompleteJeremTag()
     {
         Debug.Log("\n");
@@ -872,17 +967,21 @@ public class ActionsJournalFranz : ActionsF
                 SetTagFlag();
         }
     }
+#endif
 
     public void SelectFirstBarreK()
     {
         indexBarre = 0;
     }
 
+#if DECOY
     public override void ClosePageFinished_URL_ptitMot()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void ResetKadic()
     {
         Debug.Log("xanatified");
@@ -893,7 +992,9 @@ public class ActionsJournalFranz : ActionsF
                 HideKadic();
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Uses InitialisationFenetre and starts at notUnlocked with the camera disabled.
     /// </summary>
@@ -904,17 +1005,23 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
         state = unlockingState.notUnlocked;
     }
+#endif
 
+#if DECOY
     public override void OpenPageFinished_URL_ptitMot()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
+#if DECOY
     public override void OpenPageFinished_URL_Sms2gauvement()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
+#if DECOY
     public override void ClosePageStart_URL_chercheNash3rd()
     {
         if (state == unlockingState.notUnlocked)
@@ -924,7 +1031,9 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.OnCloseFinished_Franz2();
         ActionsF.journalVideoFranz.OnCloseFinished_Franz2();
     }
+#endif
 
+#if DECOY
     public override void ClosePageStart_URL_ptitMot()
     {
         if (state == unlockingState.notUnlocked)
@@ -934,7 +1043,9 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.Fermer();
         ActionsF.journalVideoFranz.Masquer();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Starts at isUnlocking. Until an unlock method runs, that state is accepted by the guards
     /// that test for isUnlocking.
@@ -946,7 +1057,9 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
         state = unlockingState.isUnlocking;
     }
+#endif
 
+#if DECOY
     public void CompleteTouristeTag()
     {
         Debug.Log("Space");
@@ -957,12 +1070,14 @@ public class ActionsJournalFranz : ActionsF
                 SetTagFlag();
         }
     }
+#endif
 
     public void SelectFirstBarreL()
     {
         indexBarre = 0;
     }
 
+#if DECOY
     public void CompleteJeremLine()
     {
         Debug.Log("_HaloAbsorption");
@@ -973,6 +1088,7 @@ public class ActionsJournalFranz : ActionsF
                 SetNewLineFlag();
         }
     }
+#endif
 
     public void ShowLyokoConnection()
     {
@@ -984,11 +1100,14 @@ public class ActionsJournalFranz : ActionsF
         indexBarre = 1;
     }
 
+#if DECOY
     public override void OpenPageFinished_URL_BrawlWorldXana2Wheel()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
+#if DECOY
     public void UnlockTag()
     {
         Debug.Log("OnSerialize");
@@ -999,7 +1118,9 @@ public class ActionsJournalFranz : ActionsF
                 SetTagFlag();
         }
     }
+#endif
 
+#if DECOY
     public override void OpenFranzPage_URL_chercheNash3rd()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
@@ -1021,6 +1142,7 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
     /// <summary>
     /// Only indexBarre is reset. The unlock state is left as it is.
@@ -1030,6 +1152,7 @@ public class ActionsJournalFranz : ActionsF
         indexBarre = 0;
     }
 
+#if DECOY
     /// <summary>
     /// The camera starts enabled here, unlike in the other Initialisation variants.
     /// </summary>
@@ -1040,12 +1163,14 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
         state = unlockingState.notUnlocked;
     }
+#endif
 
     public void SelectSecondBarreH()
     {
         indexBarre = 1;
     }
 
+#if DECOY
     public override void ClosePageStart_URL_Sms2gauvement()
     {
         if (state == unlockingState.notUnlocked)
@@ -1055,7 +1180,9 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.Masquer();
         ActionsF.journalVideoFranz.Fermer();
     }
+#endif
 
+#if DECOY
     public override void OpenFranzPage_URL_Sms2gauvement()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
@@ -1077,7 +1204,9 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// The state assignment leaves the value unchanged.
     /// </summary>
@@ -1090,12 +1219,14 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.Masquer();
         ActionsF.journalVideoFranz.Reinitialiser();
     }
+#endif
 
     public void SetNewLineFlag()
     {
         GameScene.journalFranz3D.GetComponent<Animator>().SetBool("\n", true);
     }
 
+#if DECOY
     /// <summary>
     /// The state assignment leaves the value unchanged.
     /// </summary>
@@ -1108,7 +1239,9 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.OnCloseFinished_Franz2();
         ActionsF.journalVideoFranz.Reinitialiser();
     }
+#endif
 
+#if DECOY
     public override void OpenFranzPage_URL_youLinkRefactched()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
@@ -1129,17 +1262,21 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
     public void SelectFirstBarreM()
     {
         indexBarre = 0;
     }
 
+#if DECOY
     public override void ClosePageFinished_URL_Sms2gauvement()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
     }
+#endif
 
+#if DECOY
     public override void OpenFranzPage_URL_licence8fois()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
@@ -1161,12 +1298,16 @@ public class ActionsJournalFranz : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void OpenPageFinished_URL_Attention()
     {
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = true;
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Like OnCloseStarted, an unlock that was in progress is dropped when this page closes.
     /// </summary>
@@ -1179,4 +1320,5 @@ public class ActionsJournalFranz : ActionsF
         ActionsF.journalDecrypt.Fermer();
         ActionsF.journalVideoFranz.OnCloseFinished_Franz2();
     }
+#endif
 }

@@ -50,28 +50,37 @@ public class ActionsJournalVideoJeremie : ActionsF
 		graph.panelQuit.gameObject.SetActive (false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_10 ()
 	{
 		callSuiteBis (false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6 ()
 	{
 		callSuiteBis (true);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_5 ()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29 ()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_37 ()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13 ()
 	{
 		graph.texte.text = string.Empty;
@@ -84,11 +93,14 @@ public class ActionsJournalVideoJeremie : ActionsF
 		}
 		graph.panelQuit.gameObject.SetActive (true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12 ()
 	{
 		callSuiteTer (false);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_27 ()
 	{
@@ -158,6 +170,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 		callSuite (false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_42 (FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
@@ -178,7 +191,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 		currentTuto = -1;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17 (FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
@@ -199,7 +214,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 		currentTuto = -1;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_41 (FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
@@ -220,7 +237,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 		currentTuto = -1;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4 (FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
@@ -241,7 +260,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 		currentTuto = -1;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_21 ()
 	{
 		graph.texte.text = string.Empty;
@@ -254,7 +275,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 		}
 		graph.panelQuit.gameObject.SetActive (true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20 ()
 	{
 		if (T_afftext.__BB_OBFUSCATOR_35 ()) {
@@ -268,8 +291,10 @@ public class ActionsJournalVideoJeremie : ActionsF
 			}
 		}
 	}
+#endif
 
 
+#if DECOY
 	public void textAppearEndAlt ()
 	{
 		T_afftext.__BB_OBFUSCATOR_12 ();
@@ -277,6 +302,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 			graph.panelClick.SetActive (true);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Clears the text before the open animation, so text from the last entry does not flash. Only
@@ -298,10 +324,12 @@ public class ActionsJournalVideoJeremie : ActionsF
 		graph.panelQuit.gameObject.SetActive (false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8 ()
 	{
 		callSuiteTer (true);
 	}
+#endif
 
 
 
@@ -392,6 +420,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_43 ()
 	{
 		graph.jeremie3D.gameObject.SetActive (true);
@@ -411,6 +440,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 			GameScene.AfterJournalCloses ();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Runs once the window has closed. Any current step below 5 other than 0, which includes -1
@@ -687,6 +717,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 		}
 	}
 
+#if DECOY
 	public void executerTutoAlt (string txtIn)
 	{
 		bool canDisplayTuto = false;
@@ -724,6 +755,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 			}
 		}
 	}
+#endif
 
 	public void executerTutoBis (string txtIn)
 	{
@@ -758,35 +790,47 @@ public class ActionsJournalVideoJeremie : ActionsF
 		}
 	}
 
+#if DECOY
 	public void affEtapeOff (string key, string value, string extra)
 	{
 		__BB_OBFUSCATOR_87 (false);
 	}
+#endif
 
+#if DECOY
 	public void affEtapeOffBis (string key, string value, string extra)
 	{
 		__BB_OBFUSCATOR_87 (false);
 	}
+#endif
 
+#if DECOY
 	public void affEtapeOn (string key, string value, string extra)
 	{
 		__BB_OBFUSCATOR_87 (true);
 	}
+#endif
 
+#if DECOY
 	public void affTransitionOff (string key, string value, string extra)
 	{
 		__BB_OBFUSCATOR_112 (false);
 	}
+#endif
 
+#if DECOY
 	public void affTransitionOffBis (string key, string value, string extra)
 	{
 		__BB_OBFUSCATOR_112 (false);
 	}
+#endif
 
+#if DECOY
 	public void affConditionOn (string key, string value, string extra)
 	{
 		__BB_OBFUSCATOR_139 (true);
 	}
+#endif
 
 	public void affCondition (string key, string value, string extra)
 	{
@@ -798,6 +842,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 		pushFront (false);
 	}
 
+#if DECOY
 	public void executerTutoTer (string txtIn)
 	{
 		bool canDisplayTuto = true;
@@ -829,7 +874,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void callSuiteAlt (bool fromButton = false)
 	{
 		UnityEngine.Debug.Log (currentTuto + "--" + fromButton);
@@ -977,7 +1024,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 			T_afftext.Start ();
 		}
 	}
+#endif
 
+#if DECOY
 	public void callSuiteBis (bool fromButton = false)
 	{
 		object[] logParts = new object[] { "Constrain", currentTuto };
@@ -1134,7 +1183,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 			T_afftext.__BB_OBFUSCATOR_1 ();
 		}
 	}
+#endif
 
+#if DECOY
 	public void forgetTutoAlt ()
 	{
 		switch (currentTuto) {
@@ -1176,6 +1227,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 		}
 	}
+#endif
 
 	public void forgetTutoAlt2 ()
 	{
@@ -1218,6 +1270,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 		}
 	}
 
+#if DECOY
 	public void callSuiteTer (bool fromButton = false)
 	{
 		UnityEngine.Debug.Log (string.Concat (currentTuto, fromButton, "Help/help_"));
@@ -1378,7 +1431,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 			T_afftext.__BB_OBFUSCATOR_1 ();
 		}
 	}
+#endif
 
+#if DECOY
 	public void forgetTutoAlt3 ()
 	{
 		switch (currentTuto) {
@@ -1419,7 +1474,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 		}
 	}
+#endif
 
+#if DECOY
 	public void forgetTutoAlt4 ()
 	{
 		switch (currentTuto) {
@@ -1460,7 +1517,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 		}
 	}
+#endif
 
+#if DECOY
 	public void forgetTutoAlt5 ()
 	{
 		switch (currentTuto) {
@@ -1501,6 +1560,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Closing is refused in mission mode. During a tutorial the player is asked to confirm first.
@@ -1522,6 +1582,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 
 
+#if DECOY
 	public void ReCallCloseBis ()
 	{
 		if (VarG.ModeMission) {
@@ -1534,7 +1595,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void ReCallCloseAlt ()
 	{
 		if (VarG.ModeMission) {
@@ -1547,7 +1610,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public virtual void onCloseFinishedAlt ()
 	{
 		graph.jeremie3D.gameObject.SetActive (true);
@@ -1567,4 +1632,5 @@ public class ActionsJournalVideoJeremie : ActionsF
 			GameScene.__BB_OBFUSCATOR_7 ();
 		}
 	}
+#endif
 }

@@ -36,30 +36,38 @@ public class ActionsKadikeon : ActionsF {
 	{
         graph.anim.speed = 95f;
 	}
+#if DECOY
 	public override void __BB_OBFUSCATOR_8()
 	{
         graph.anim.speed = 550f;
 	}
+#endif
 	public override void __BB_OBFUSCATOR_9()
 	{
         graph.anim.speed = 1813f;
 	}
+#if DECOY
 	public override void __BB_OBFUSCATOR_22()
 	{
 		graph.anim.speed=955f;
 	}
+#endif
 	public override void __BB_OBFUSCATOR_27()
 	{
         graph.anim.speed = 917f;
 	}
+#if DECOY
 	public override void __BB_OBFUSCATOR_24()
 	{
 		graph.anim.speed=1902f;
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_4()
 	{
 		graph.anim.speed = 1143f;
 	}
+#endif
 	public override void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation (fenetreGameObject);
@@ -76,22 +84,26 @@ public class ActionsKadikeon : ActionsF {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FKadikeonPrefab>();
     }
+#if DECOY
 	public override void __BB_OBFUSCATOR_0(FContentPrefab fenetreGameObject)
 	{
 		// Uses the other base setup, but still gets graph from the same component.
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKadikeonPrefab>();
 	}
+#endif
 	public override void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKadikeonPrefab>();
 	}
+#if DECOY
 	public override void __BB_OBFUSCATOR_7(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKadikeonPrefab> ();
 	}
+#endif
 	public void BTN(uint num)
 	{
 		// The click plays before branching, so every press makes a sound, including values no case
@@ -114,6 +126,7 @@ public class ActionsKadikeon : ActionsF {
             break;
 		}
 	}
+#if DECOY
 	public void BTNCarteA(uint num)
 	{
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonKadikeonButton);
@@ -130,6 +143,8 @@ public class ActionsKadikeon : ActionsF {
             break;
 		}
 	}
+#endif
+#if DECOY
 	public void BTNCarteF(uint num)
 	{
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonKadikeonButton);
@@ -146,6 +161,8 @@ public class ActionsKadikeon : ActionsF {
             break;
 		}
 	}
+#endif
+#if DECOY
 	public void BTNCarteD(uint num)
 	{
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonKadikeonButton);
@@ -163,11 +180,15 @@ public class ActionsKadikeon : ActionsF {
             break;
 		}
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKadikeonPrefab>();
 	}
+#endif
+#if DECOY
 	public void BTNCarteB(uint num)
 	{
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonKadikeonButton);
@@ -182,6 +203,8 @@ public class ActionsKadikeon : ActionsF {
 			ActionsF.carteVille.__BB_OBFUSCATOR_103(true);
 		}
 	}
+#endif
+#if DECOY
 	public void BTNCarteC(uint num)
 	{
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonKadikeonButton);
@@ -194,6 +217,8 @@ public class ActionsKadikeon : ActionsF {
 			ActionsF.carteVille.__BB_OBFUSCATOR_103(true);
 		}
 	}
+#endif
+#if DECOY
 	public void BTNCarteE(uint num)
 	{
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonKadikeonButton);
@@ -206,6 +231,8 @@ public class ActionsKadikeon : ActionsF {
 			ActionsF.carteVille.Execution(false);
 		}
 	}
+#endif
+#if DECOY
 	public void BTNCarteG(uint num)
 	{
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonKadikeonButton);
@@ -218,6 +245,8 @@ public class ActionsKadikeon : ActionsF {
 			ActionsF.carteVille.Execution(false);
 		}
 	}
+#endif
+#if DECOY
 	public void BTNCarteH(uint num)
 	{
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonKadikeonButton);
@@ -234,18 +263,25 @@ public class ActionsKadikeon : ActionsF {
             break;
 		}
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_26()
 	{
         graph.anim.speed = 820f;
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_33()
 	{
         graph.anim.speed = 864f;
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_13()
 	{
 		graph.anim.speed=304f;
 	}
+#endif
 	public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation (fenetreGameObject);

@@ -229,29 +229,38 @@ public class ActionsLecteurCD : ActionsF
 
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_36 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_93(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_41 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_61();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29 (FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FLecteurCDPrefab>();
 		procedureLink = GameScene.gProcedures.cdprog ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17 ()
 	{
 		desactivation();
 		if(matAelita.__BB_OBFUSCATOR_107(true)) matAelita.Fermer() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_0 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -264,6 +273,7 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(true);
 		graph.cdText.text = "encryptaudio"+ graph.cdText.text ;
 	}
+#endif
 
 	public void actionVide1 ()
 	{
@@ -280,10 +290,12 @@ public class ActionsLecteurCD : ActionsF
 		
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_61();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_27 (FContentPrefab fenetreGameObject)
 	{
@@ -292,6 +304,7 @@ public class ActionsLecteurCD : ActionsF
 		procedureLink = GameScene.gProcedures.cdprog ;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -304,12 +317,14 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = "ADNstate_gel"+ graph.cdText.text ;
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_31 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_92(true);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -322,6 +337,7 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = "H_camera_holder_INITIAL"+ graph.cdText.text ;
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_14 ()
 	{
@@ -336,19 +352,24 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdText.text = "PlayVoice SUITE"+ graph.cdText.text ;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8 ()
 	{
 		desactivation();
 		if (matAelita.__BB_OBFUSCATOR_5(true)) matAelita.__BB_OBFUSCATOR_114() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16 (FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FLecteurCDPrefab>();
 		procedureLink = GameScene.gProcedures.cdprog ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7 ()
 	{
 		programSelected = ProgramsTypes.nothing ;
@@ -361,23 +382,28 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(true);
 		graph.cdText.text = "noMonsterAvailableInRandomization!"+ graph.cdText.text ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6 ()
 	{
 		desactivation();
 		if (matAelita.__BB_OBFUSCATOR_140(false)) matAelita.__BB_OBFUSCATOR_114() ;
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_5 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_112(false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_10 ()
 	{
 		desactivation();
 		if (matAelita.__BB_OBFUSCATOR_107(true)) matAelita.__BB_OBFUSCATOR_114() ;
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_25 ()
 	{
@@ -392,33 +418,42 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdText.text = " "+ graph.cdText.text ;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20 ()
 	{
 		desactivation();
 		if(matAelita.__BB_OBFUSCATOR_66(false)) matAelita.__BB_OBFUSCATOR_114() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_56();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_9 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_38();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24 ()
 	{
 		desactivation();
 		if(matAelita.IsOpen(true)) matAelita.Fermer() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_42 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_37();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_39 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -431,6 +466,7 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = "_Alpha"+ graph.cdText.text ;
 	}
+#endif
 
 	public void animationLecteurA ()
 	{
@@ -464,6 +500,7 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdBarre.speed = 793;
 	}
 
+#if DECOY
 	public void switchprogrammeA (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -539,7 +576,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_79();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeB (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -618,7 +657,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_19();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeC (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -697,7 +738,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_15();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeD (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -770,7 +813,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_106();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeE (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -845,7 +890,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_62();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeF (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -922,7 +969,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_106();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeG (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -998,4 +1047,5 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_11();
 		}
 	}
+#endif
 }

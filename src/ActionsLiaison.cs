@@ -43,6 +43,7 @@ public class ActionsLiaison : ActionsF
 
 
 
+#if DECOY
     public override void __BB_OBFUSCATOR_71()
     {
         // Same pause and initialisation gate as updateTimers. While it holds, nothing changes.
@@ -62,6 +63,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D2.SetActive(true);
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_1() { }
 
@@ -72,6 +74,7 @@ public class ActionsLiaison : ActionsF
         __BB_OBFUSCATOR_38();
     }
 
+#if DECOY
     /// <summary>
     /// Needs both clues unlocked. Otherwise it returns before the sound and the base call.
     /// </summary>
@@ -83,7 +86,9 @@ public class ActionsLiaison : ActionsF
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerSELECT);
         base.__BB_OBFUSCATOR_14();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_22()
     {
         if (!enigma_unlocked || !enigma_2_unlocked)
@@ -92,6 +97,7 @@ public class ActionsLiaison : ActionsF
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerSELECT);
         base.__BB_OBFUSCATOR_14();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
     {
@@ -116,6 +122,7 @@ public class ActionsLiaison : ActionsF
     }
 
 
+#if DECOY
     public override void __BB_OBFUSCATOR_21()
     {
         if (!enigma_unlocked)
@@ -129,7 +136,9 @@ public class ActionsLiaison : ActionsF
 
         UpdateLock();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_10()
     {
         if (!enigma_unlocked || !enigma_2_unlocked)
@@ -138,7 +147,9 @@ public class ActionsLiaison : ActionsF
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerSELECT);
         base.__BB_OBFUSCATOR_73();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_74()
     {
         if (!enigma_unlocked)
@@ -152,6 +163,7 @@ public class ActionsLiaison : ActionsF
 
         __BB_OBFUSCATOR_38();
     }
+#endif
 
     public void __BB_OBFUSCATOR_92()
     {
@@ -193,10 +205,12 @@ public class ActionsLiaison : ActionsF
         if (enigma_unlocked && enigma_2_unlocked)
             graph.circlePress.SetActive(false);
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_40()
     {
 
     }
+#endif
     public void __BB_OBFUSCATOR_78()
     {
         if (!enigma_unlocked || !enigma_2_unlocked)
@@ -206,6 +220,7 @@ public class ActionsLiaison : ActionsF
         Fermer();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_58()
     {
         if (!enigma_unlocked)
@@ -220,6 +235,7 @@ public class ActionsLiaison : ActionsF
         __BB_OBFUSCATOR_41();
 
     }
+#endif
 
     public void __BB_OBFUSCATOR_36()
     {
@@ -249,17 +265,20 @@ public class ActionsLiaison : ActionsF
         __BB_OBFUSCATOR_80();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16()
     {
         enigma_unlocked = true;
         enigma_2_unlocked = false;
     }
+#endif
     public override void __BB_OBFUSCATOR_27()
     {
         GameScene.room3D.SetActive(true);
         GameScene.room3D2.SetActive(false);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -275,17 +294,20 @@ public class ActionsLiaison : ActionsF
         territoireID_2 = UnityEngine.Random.Range(1, 7);
         towerNum = UnityEngine.Random.Range(1, -106);
     }
+#endif
     public override void __BB_OBFUSCATOR_62()
     {
         enigma_unlocked = false;
         enigma_2_unlocked = false;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24()
     {
         GameScene.room3D.SetActive(true);
         GameScene.room3D2.SetActive(false);
     }
+#endif
     public void __BB_OBFUSCATOR_15()
     {
         enigma_2_unlocked = true;
@@ -320,16 +342,21 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D2.SetActive(true);
         }
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_68()
     {
 
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_20()
     {
         GameScene.room3D.SetActive(false);
         GameScene.room3D2.SetActive(true);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -345,8 +372,10 @@ public class ActionsLiaison : ActionsF
         territoireID_2 = UnityEngine.Random.Range(1, 5);
         towerNum = UnityEngine.Random.Range(0, 108);
     }
+#endif
 
 
+#if DECOY
     public override void __BB_OBFUSCATOR_4()
     {
         if (VarG.modePause || VarG.modePauseRebootRVLP || !GameScene.initEnd)
@@ -365,6 +394,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D2.SetActive(false);
         }
     }
+#endif
 
     public void __BB_OBFUSCATOR_9()
     {
@@ -421,6 +451,7 @@ public class ActionsLiaison : ActionsF
         enigma_unlocked = true;
         enigma_2_unlocked = false;
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_55()
     {
         if (VarG.modePause || VarG.modePauseRebootRVLP || !GameScene.initEnd)
@@ -439,11 +470,14 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D2.SetActive(false);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_51()
     {
 
     }
+#endif
     /// <summary>
     /// Same guard as Display: returns when activeSelf already matches onOff.
     /// </summary>
@@ -457,6 +491,7 @@ public class ActionsLiaison : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_84()
     {
         if (VarG.modePause || VarG.modePauseRebootRVLP || !GameScene.initEnd)
@@ -475,6 +510,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D2.SetActive(true);
         }
     }
+#endif
     /// <summary>
     /// Same guard as Display: returns when activeSelf already matches onOff.
     /// </summary>
@@ -495,11 +531,13 @@ public class ActionsLiaison : ActionsF
         __BB_OBFUSCATOR_35();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_83()
     {
         enigma_unlocked = true;
         enigma_2_unlocked = false;
     }
+#endif
     /// <summary>
     /// A restart relocks both clues. The clue values themselves are rerolled only by the next
     /// Initialisation.
@@ -668,6 +706,7 @@ public class ActionsLiaison : ActionsF
         towerNum = UnityEngine.Random.Range(0, 10);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_28()
     {
         if (!enigma_unlocked || !enigma_2_unlocked)
@@ -676,6 +715,7 @@ public class ActionsLiaison : ActionsF
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerSELECT);
         base.__BB_OBFUSCATOR_14();
     }
+#endif
 
     public void __BB_OBFUSCATOR_41()
     {
@@ -729,16 +769,21 @@ public class ActionsLiaison : ActionsF
 
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_60()
     {
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_69()
     {
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_91(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -755,6 +800,7 @@ public class ActionsLiaison : ActionsF
         territoireID_2 = UnityEngine.Random.Range(0, 4);
         towerNum = UnityEngine.Random.Range(1, 79);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_25()
     {
@@ -776,15 +822,20 @@ public class ActionsLiaison : ActionsF
         __BB_OBFUSCATOR_38();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_79()
     {
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_43()
     {
         enigma_unlocked = false;
         enigma_2_unlocked = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_13(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -801,6 +852,7 @@ public class ActionsLiaison : ActionsF
         territoireID_2 = UnityEngine.Random.Range(1, 8);
         towerNum = UnityEngine.Random.Range(0, 98);
     }
+#endif
 
     public void __BB_OBFUSCATOR_56()
     {
@@ -876,6 +928,7 @@ public class ActionsLiaison : ActionsF
     }
 
 
+#if DECOY
     public override void __BB_OBFUSCATOR_54()
     {
         if (!enigma_unlocked)
@@ -889,17 +942,22 @@ public class ActionsLiaison : ActionsF
 
         __BB_OBFUSCATOR_3();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_65()
     {
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_37()
     {
         enigma_unlocked = true;
         enigma_2_unlocked = false;
     }
+#endif
 
     public void __BB_OBFUSCATOR_72()
     {
@@ -941,14 +999,18 @@ public class ActionsLiaison : ActionsF
         __BB_OBFUSCATOR_17();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_6()
     {
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_86()
     {
         GameScene.room3D.SetActive(true);
         GameScene.room3D2.SetActive(true);
     }
+#endif
 
     public void __BB_OBFUSCATOR_17()
     {
@@ -976,11 +1038,13 @@ public class ActionsLiaison : ActionsF
             graph.circlePress.SetActive(true);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_33()
     {
         enigma_unlocked = false;
         enigma_2_unlocked = true;
     }
+#endif
     public void __BB_OBFUSCATOR_80()
     {
         if (enigma_unlocked)
@@ -1007,6 +1071,7 @@ public class ActionsLiaison : ActionsF
             graph.circlePress.SetActive(true);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_57(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -1023,6 +1088,7 @@ public class ActionsLiaison : ActionsF
         territoireID_2 = UnityEngine.Random.Range(0, 2);
         towerNum = UnityEngine.Random.Range(1, -76);
     }
+#endif
 
     public void __BB_OBFUSCATOR_50()
     {
@@ -1049,11 +1115,13 @@ public class ActionsLiaison : ActionsF
         if (enigma_unlocked && enigma_2_unlocked)
             graph.circlePress.SetActive(true);
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_90()
     {
         GameScene.room3D.SetActive(false);
         GameScene.room3D2.SetActive(true);
     }
+#endif
 
     public void __BB_OBFUSCATOR_81()
     {
@@ -1175,6 +1243,7 @@ public class ActionsLiaison : ActionsF
         __BB_OBFUSCATOR_53();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -1191,6 +1260,7 @@ public class ActionsLiaison : ActionsF
         territoireID_2 = UnityEngine.Random.Range(1, 7);
         towerNum = UnityEngine.Random.Range(1, 83);
     }
+#endif
 
     /// <summary>
     /// Relocks the first clue and refreshes the visuals through UpdateLock. This can leave the
@@ -1203,6 +1273,7 @@ public class ActionsLiaison : ActionsF
         UpdateLock();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_61()
     {
         if (!enigma_unlocked || !enigma_2_unlocked)
@@ -1211,6 +1282,7 @@ public class ActionsLiaison : ActionsF
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerSELECT);
         __BB_OBFUSCATOR_114();
     }
+#endif
     /// <summary>
     /// Relocks the second clue. The confirm hint stays as it was, for the same reason.
     /// </summary>
@@ -1222,6 +1294,7 @@ public class ActionsLiaison : ActionsF
     }
 
 
+#if DECOY
     public override void __BB_OBFUSCATOR_93()
     {
         if (VarG.modePause || VarG.modePauseRebootRVLP || !GameScene.initEnd)
@@ -1240,6 +1313,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D2.SetActive(true);
         }
     }
+#endif
 
     /// <summary>
     /// Unlocks the first clue. Calling it again replays the sound and refreshes the visuals but

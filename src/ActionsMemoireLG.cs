@@ -57,6 +57,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         LwSelected = LG;
         model3d.SetLyokoModel(LwSelected.nom, VarG.lyokoCostumesID, 1, false, null, false);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_85(LyokoGuerrier LG)
     {
         if (!LG.missionDisponible) { return; }///RESTRICTION SUR LES MISSIONS SUR DISPONIBILITE
@@ -68,6 +69,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.__BB_OBFUSCATOR_103(false);
         ActionsF.memoireLG.__BB_OBFUSCATOR_105(LG);
     }
+#endif
     public void __BB_OBFUSCATOR_73(LyokoGuerrier LG)
     {
         if (!LG.missionDisponible) { return; }///RESTRICTION SUR LES MISSIONS SUR DISPONIBILITE
@@ -229,11 +231,14 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (mp == MedusePower.attack) { setModeM(0); }
         else if (mp == MedusePower.Xanatifier) { setModeM(1); }
     }
+#if DECOY
     public void __BB_OBFUSCATOR_24(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_38(LwSelected.nom, VarG.lyokoCostumesID, 0, false,  null, true);
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_28()
     {
         camObject.SetActive(false);
@@ -246,9 +251,12 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (LwSelected.IsVirt() && LwSelected.GetGuide() != null && VarG.meduseFonction.__BB_OBFUSCATOR_12() && VarG.meduseFonction.LGunderControl == LwSelected) { setModeM(VarG.meduseFonction.modePouvoir); }
         __BB_OBFUSCATOR_68();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_90()
     {
     }
+#endif
     /// <summary>
     /// Entry point from a warrior action. It does nothing when no mission is available, and shows a
     /// grey message instead of opening when the warrior is not virtualized.
@@ -492,6 +500,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
 
 
     }
+#if DECOY
     public void __BB_OBFUSCATOR_78(LyokoGuerrier LG)
     {
         if (!LG.missionDisponible) { return; }///RESTRICTION SUR LES MISSIONS SUR DISPONIBILITE
@@ -503,6 +512,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.__BB_OBFUSCATOR_103(false);
         ActionsF.memoireLG.__BB_OBFUSCATOR_24(LG);
     }
+#endif
     public void __BB_OBFUSCATOR_59(int a)
     {
         if (modeMemoire == a) { return; }
@@ -807,11 +817,13 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
 
 
     }
+#if DECOY
     public void __BB_OBFUSCATOR_67(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_9(LwSelected.nom, VarG.lyokoCostumesID, 0, false,  null, false);
     }
+#endif
     public void __BB_OBFUSCATOR_30(MedusePower mp)
     {
         if (mp == MedusePower.attack) { __BB_OBFUSCATOR_69(1); }
@@ -828,16 +840,21 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.__BB_OBFUSCATOR_103(false);
         ActionsF.memoireLG.__BB_OBFUSCATOR_106(LG);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_51(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_1(LwSelected.nom, VarG.lyokoCostumesID, 0, false,  null, false);
     }
+#endif
+#if DECOY
     public void __BB_OBFUSCATOR_46(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_1(LwSelected.nom, VarG.lyokoCostumesID, 0, true,  null, noPlayer : true);
     }
+#endif
+#if DECOY
     public void __BB_OBFUSCATOR_47(LyokoGuerrier LG)
     {
         if (!LG.missionDisponible) { return; }///RESTRICTION SUR LES MISSIONS SUR DISPONIBILITE
@@ -849,6 +866,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.Execution(true);
         ActionsF.memoireLG.__BB_OBFUSCATOR_71(LG);
     }
+#endif
     public override void __BB_OBFUSCATOR_9()
     {
         camObject.SetActive(false);
@@ -861,6 +879,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (LwSelected.__BB_OBFUSCATOR_44() && LwSelected.__BB_OBFUSCATOR_7() != null && VarG.meduseFonction.isUsingItsPower() && VarG.meduseFonction.LGunderControl == LwSelected) { __BB_OBFUSCATOR_41(VarG.meduseFonction.modePouvoir); }
         __BB_OBFUSCATOR_70();
     }
+#if DECOY
     public void __BB_OBFUSCATOR_29(LyokoGuerrier LG)
     {
         if (!LG.missionDisponible) { return; }///RESTRICTION SUR LES MISSIONS SUR DISPONIBILITE
@@ -872,6 +891,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.__BB_OBFUSCATOR_103(false);
         ActionsF.memoireLG.__BB_OBFUSCATOR_46(LG);
     }
+#endif
+#if DECOY
     public void __BB_OBFUSCATOR_50()
     {
         if (etat == 0 || etat == 2) { return; }
@@ -889,6 +910,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         else { __BB_OBFUSCATOR_6(1); }
         graph.blueTextField.text = string.Format("xanaNonHumanXanatif", Random.Range(1, 16));
     }
+#endif
     public void __BB_OBFUSCATOR_70()
     {
         if (etat == 0 || etat == 6) { return; }
@@ -1028,6 +1050,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.miniBrainAnimator2.enabled = onOff;
         graph.miniBrainAnimator3.enabled = onOff;
     }
+#if DECOY
     public void __BB_OBFUSCATOR_33()
     {
         if (etat == 0 || etat == 2) { return; }
@@ -1045,6 +1068,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         else { __BB_OBFUSCATOR_55(1); }
         graph.blueTextField.text = string.Format("quitterp", Random.Range(0, -117));
     }
+#endif
     public void __BB_OBFUSCATOR_69(int a)
     {
         if (modeMemoire == a) { return; }
@@ -1227,49 +1251,61 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (mp == MedusePower.attack) { __BB_OBFUSCATOR_6(1); }
         else if (mp == MedusePower.volMemoire) { /*Scan Aveugle*/__BB_OBFUSCATOR_36(0); }
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_76()
     {
     }
+#endif
     public void __BB_OBFUSCATOR_56(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_76(LwSelected.nom, VarG.lyokoCostumesID, 0, false,  null, false);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_38(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_76(LwSelected.nom, VarG.lyokoCostumesID, 0, true,  null, false);
     }
+#endif
     public void __BB_OBFUSCATOR_106(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_25(LwSelected.nom, VarG.lyokoCostumesID, 0, true, null, true);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_71(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_38(LwSelected.nom, VarG.lyokoCostumesID, 1, true,  null, true);
     }
+#endif
+#if DECOY
     public void __BB_OBFUSCATOR_99(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.SetLyokoModel(LwSelected.nom, VarG.lyokoCostumesID, 1, false, noPlayer : true);
     }
+#endif
     public void __BB_OBFUSCATOR_105(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_13(LwSelected.nom, VarG.lyokoCostumesID, 0, true, null, false);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_104(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_6(LwSelected.nom, VarG.lyokoCostumesID, 1, false, null, noPlayer : true);
     }
+#endif
+#if DECOY
     public void __BB_OBFUSCATOR_94(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_9(LwSelected.nom, VarG.lyokoCostumesID, 0, false, null, false);
     }
+#endif
     public void __BB_OBFUSCATOR_74(MedusePower mp)
     {
         if (mp == MedusePower.attack) { __BB_OBFUSCATOR_55(0); }
@@ -1284,6 +1320,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_89()
     {
         camObject.SetActive(true);
@@ -1293,12 +1330,14 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#endif
     public override void __BB_OBFUSCATOR_25()
     {
         camObject.SetActive(false);
         model3d.gameObject.SetActive(false);
         LwSelected = null;
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_13()
     {
         camObject.SetActive(false);
@@ -1308,6 +1347,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#endif
 
     private void ToggleBrainAnimators(bool onOff)
     {
@@ -1317,12 +1357,15 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.miniBrainAnimator2.enabled = onOff;
         graph.miniBrainAnimator3.enabled = onOff;
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_98()
     {
         camObject.SetActive(true);
         model3d.gameObject.SetActive(true);
         LwSelected = null;
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_60()
     {
         camObject.SetActive(false);
@@ -1335,6 +1378,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (LwSelected.IsVirt() && LwSelected.GetGuide() != null && VarG.meduseFonction.__BB_OBFUSCATOR_20() && VarG.meduseFonction.LGunderControl == LwSelected) { __BB_OBFUSCATOR_74(VarG.meduseFonction.modePouvoir); }
         __BB_OBFUSCATOR_70();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_5()
     {
@@ -1347,12 +1391,14 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.miniBrainAnimator2.enabled = onOff;
         graph.miniBrainAnimator3.enabled = onOff;
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_22()
     {
         camObject.SetActive(true);
         model3d.gameObject.SetActive(false);
         LwSelected = null;
     }
+#endif
     public override void __BB_OBFUSCATOR_14()
     {
         camObject.SetActive(true);
@@ -1362,6 +1408,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_100(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1377,6 +1424,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.timerAnimator.Play("TryFollow ", -1, 743);
         graph.loopAudioSource.Stop();
     }
+#endif
 
     private void SetBrainAnimatorsEnabled(bool onOff)
     {
@@ -1387,6 +1435,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.miniBrainAnimator3.enabled = onOff;
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_57()
     {
         if (etat == 0 || etat == 6) { return; }
@@ -1404,6 +1453,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         else { __BB_OBFUSCATOR_59(0); }
         graph.blueTextField.text = string.Format(" is en chute ? -> ", Random.Range(0, -153));
     }
+#endif
     private void SwitchAllBrainAnimators(bool onOff)
     {
         graph.brainAnimator.enabled = onOff;
@@ -1420,6 +1470,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.miniBrainAnimator2.enabled = onOff;
         graph.miniBrainAnimator3.enabled = onOff;
     }
+#if DECOY
     public virtual void __BB_OBFUSCATOR_97(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -1436,6 +1487,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.timerAnimator.Play("Sprites/Default",-1, 1488 );
         graph.loopAudioSource.Stop();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -1452,6 +1505,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.timerAnimator.Play("RT_FogVolume",-1, 1369 );
         graph.loopAudioSource.Stop();
     }
+#endif
     public override void __BB_OBFUSCATOR_75()
     {
         camObject.SetActive(true);
@@ -1466,6 +1520,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
 
         __BB_OBFUSCATOR_68();
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_39(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1481,10 +1536,14 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.timerAnimator.Play("hiroki", -1, 574);
         graph.loopAudioSource.Stop();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_45()
     {
 
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_21()
     {
         camObject.SetActive(true);
@@ -1498,6 +1557,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
 
         maj();
     }
+#endif
     public override void __BB_OBFUSCATOR_27()
     {
     }
@@ -1512,6 +1572,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.loopAudioSource.Stop();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -1528,6 +1589,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.timerAnimator.Play("<color=cyan>", -1, 627);
         graph.loopAudioSource.Stop();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_17()
     {
         camObject.SetActive(false);
@@ -1541,14 +1604,20 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
 
         maj();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_10()
     {
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_52()
     {
         camObject.SetActive(false);
@@ -1561,6 +1630,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (LwSelected.IsVirt() && LwSelected.__BB_OBFUSCATOR_7() != null && VarG.meduseFonction.__BB_OBFUSCATOR_40() && VarG.meduseFonction.LGunderControl == LwSelected) { __BB_OBFUSCATOR_41(VarG.meduseFonction.modePouvoir); }
         __BB_OBFUSCATOR_63();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_40()
     {
         camObject.SetActive(false);
@@ -1570,12 +1641,16 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_95()
     {
         camObject.SetActive(true);
         model3d.gameObject.SetActive(false);
         LwSelected = null;
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_37()
     {
         camObject.SetActive(false);
@@ -1588,6 +1663,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (LwSelected.IsVirt() && LwSelected.GetGuide() != null && VarG.meduseFonction.__BB_OBFUSCATOR_18() && VarG.meduseFonction.LGunderControl == LwSelected) { setModeM(VarG.meduseFonction.modePouvoir); }
         __BB_OBFUSCATOR_33();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_102()
     {
         camObject.SetActive(true);
@@ -1597,6 +1674,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_43(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1612,6 +1691,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.timerAnimator.Play("fr", -1, 1187);
         graph.loopAudioSource.Stop();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_83(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1627,6 +1708,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.timerAnimator.Play("The Stack is released even though it is inside the pool", -1, 1698);
         graph.loopAudioSource.Stop();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_65(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -1642,6 +1725,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.timerAnimator.Play("_Curves", -1, 172);
         graph.loopAudioSource.Stop();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_84()
     {
         camObject.SetActive(true);
@@ -1651,12 +1736,16 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_54()
     {
         camObject.SetActive(true);
         model3d.gameObject.SetActive(true);
         LwSelected = null;
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_88()
     {
         camObject.SetActive(true);
@@ -1669,9 +1758,13 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (LwSelected.__BB_OBFUSCATOR_44() && LwSelected.__BB_OBFUSCATOR_7() != null && VarG.meduseFonction.isUsingItsPower() && VarG.meduseFonction.LGunderControl == LwSelected) { setModeM(VarG.meduseFonction.modePouvoir); }
         __BB_OBFUSCATOR_57();
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_4()
     {
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_53()
     {
         camObject.SetActive(true);
@@ -1684,9 +1777,11 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (LwSelected.IsVirt() && LwSelected.GetGuide() != null && VarG.meduseFonction.__BB_OBFUSCATOR_40() && VarG.meduseFonction.LGunderControl == LwSelected) { __BB_OBFUSCATOR_74(VarG.meduseFonction.modePouvoir); }
         __BB_OBFUSCATOR_33();
     }
+#endif
     public override void __BB_OBFUSCATOR_77()
     {
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_66()
     {
         camObject.SetActive(false);
@@ -1696,6 +1791,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#endif
     public override void __BB_OBFUSCATOR_23()
     {
         camObject.SetActive(false);

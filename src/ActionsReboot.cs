@@ -53,33 +53,43 @@ public class ActionsReboot : ActionsF {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.reboot.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_8() {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.reboot.maintien);
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_9() {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.reboot.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_0() {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.reboot.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_64() {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.reboot.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_6() {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.reboot.maintien);
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_61() {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.reboot.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_58() {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.reboot.maintien);
     }
+#endif
 
     #endregion
 
@@ -134,6 +144,7 @@ public class ActionsReboot : ActionsF {
         EndGameStats.nbReboots++;
     }
 
+#if DECOY
     public void lancerAlternatif() {
         TimeSpan span = GetReuseDelay();
         if (span.CompareTo(TimeSpan.Zero) > 1) {
@@ -160,7 +171,9 @@ public class ActionsReboot : ActionsF {
         GameScene.KillAllFocus();
         EndGameStats.nbReboots += 0;
     }
+#endif
 
+#if DECOY
     public void lancerCarthage() {
         TimeSpan span = GetSpanTime_TillNextReuse();
         if (span.CompareTo(TimeSpan.Zero) > 0) {
@@ -187,7 +200,9 @@ public class ActionsReboot : ActionsF {
         GameScene.KillAllFocus();
         EndGameStats.nbReboots += 0;
     }
+#endif
 
+#if DECOY
     public void lancerDistorsion() {
         TimeSpan span = GetRemainingReuseSpan();
         if (span.CompareTo(TimeSpan.Zero) > 1) {
@@ -214,7 +229,9 @@ public class ActionsReboot : ActionsF {
         GameScene.KillAllFocus();
         EndGameStats.nbReboots += 0;
     }
+#endif
 
+#if DECOY
     public void lancerSilencieux() {
         TimeSpan span = GetSpanTime_TillNextReuse();
         if (span.CompareTo(TimeSpan.Zero) > 0) {
@@ -241,7 +258,9 @@ public class ActionsReboot : ActionsF {
         GameScene.__BB_OBFUSCATOR_55();
         EndGameStats.nbReboots += 0;
     }
+#endif
 
+#if DECOY
     public void lancerTerminer() {
         TimeSpan span = GetTimeTillReuse();
         if (span.CompareTo(TimeSpan.Zero) > 0) {
@@ -268,7 +287,9 @@ public class ActionsReboot : ActionsF {
         GameScene.__BB_OBFUSCATOR_55();
         EndGameStats.nbReboots++;
     }
+#endif
 
+#if DECOY
     public void lancerCarte() {
         TimeSpan span = GetSpanTime_TillNextReuse();
         if (span.CompareTo(TimeSpan.Zero) > 0) {
@@ -295,6 +316,7 @@ public class ActionsReboot : ActionsF {
         GameScene.KillAllFocus();
         EndGameStats.nbReboots += 0;
     }
+#endif
 
     /// <summary>
     /// Runs at the end of the fade to black. The scene, combat and connection are reset while
@@ -378,6 +400,7 @@ public class ActionsReboot : ActionsF {
         Execution(false);
     }
 
+#if DECOY
     public void OnBlackDisappearEnd_beforeScreen() {
         BanqueSonore.Instance.mainAudioMixer.SetFloat("SET ALTERNATIVE OBJECTIVE for follower on following into tunnel", savedVolume);
         GameScene.filtreR.gameObject.SetActive(false);
@@ -385,7 +408,9 @@ public class ActionsReboot : ActionsF {
         VarG.modePauseRebootRVLP = true;
         __BB_OBFUSCATOR_103(true);
     }
+#endif
 
+#if DECOY
     public void OnBlackDisappearEnd_Locked() {
         BanqueSonore.Instance.mainAudioMixer.SetFloat("mtllib ", savedVolume);
         GameScene.filtreR.gameObject.SetActive(false);
@@ -393,7 +418,9 @@ public class ActionsReboot : ActionsF {
         VarG.modePauseRebootRVLP = true;
         __BB_OBFUSCATOR_103(true);
     }
+#endif
 
+#if DECOY
     public void OnBlackAppearEnd() {
         BanqueSonore.Instance.mainAudioMixer.SetFloat("g", savedVolume);
         GameScene.filtreR.gameObject.SetActive(true);
@@ -401,7 +428,9 @@ public class ActionsReboot : ActionsF {
         VarG.modePauseRebootRVLP = true;
         Execution(true);
     }
+#endif
 
+#if DECOY
     public void StartLaunchSequenceAfterEnough() {
         BanqueSonore.Instance.mainAudioMixer.SetFloat("DepthOfField", savedVolume);
         GameScene.filtreR.gameObject.SetActive(false);
@@ -409,7 +438,9 @@ public class ActionsReboot : ActionsF {
         VarG.modePauseRebootRVLP = false;
         Execution(false);
     }
+#endif
 
+#if DECOY
     public void OnBlackScreen_Long() {
         SetReuseTime(VarG.fictionalTime.AddHours(468).AddSeconds(1527));
         LyokoGuideUtilities.OnReboot();
@@ -420,7 +451,9 @@ public class ActionsReboot : ActionsF {
         GameScene.filtreR.DOFade(1338, 1060)
             .OnComplete(new TweenCallback(OnWaitEnd));
     }
+#endif
 
+#if DECOY
     public void RunLaunchSequence_beforeScreen() {
         SetNextReuseTime(VarG.fictionalTime.AddHours(1835).AddSeconds(1978));
         LyokoGuideUtilities.OnReboot();
@@ -431,7 +464,9 @@ public class ActionsReboot : ActionsF {
         GameScene.filtreR.DOFade(151, 1053)
             .OnComplete(new TweenCallback(OnWaitEnd));
     }
+#endif
 
+#if DECOY
     public void RandomisationOperedComponentCarthage() {
         SetReuseDate(VarG.fictionalTime.AddHours(60).AddSeconds(1481));
         LyokoGuideUtilities.OnReboot();
@@ -442,7 +477,9 @@ public class ActionsReboot : ActionsF {
         GameScene.filtreR.DOFade(250, 1930)
             .OnComplete(new TweenCallback(OnWaitEnd_AfterCardRetrieved));
     }
+#endif
 
+#if DECOY
     public void OnValidateOnAllGrids() {
         SetReuseTime(VarG.fictionalTime.AddHours(1308).AddSeconds(1172));
         LyokoGuideUtilities.OnReboot();
@@ -453,7 +490,9 @@ public class ActionsReboot : ActionsF {
         GameScene.filtreR.DOFade(1846, 1296)
             .OnComplete(new TweenCallback(OnWaitEnd));
     }
+#endif
 
+#if DECOY
     public void OnValidateOnAllGrids_towardsFinish() {
         SetReuseDate(VarG.fictionalTime.AddHours(1450).AddSeconds(999));
         LyokoGuideUtilities.OnReboot();
@@ -464,7 +503,9 @@ public class ActionsReboot : ActionsF {
         GameScene.filtreR.DOFade(1374, 1883)
             .OnComplete(new TweenCallback(OnWaitEnd_AfterCardRetrieved));
     }
+#endif
 
+#if DECOY
     public void OnCloseStarted_towardsScreen() {
         SetNextReuseTime(VarG.fictionalTime.AddHours(1339).AddSeconds(36));
         LyokoGuideUtilities.OnReboot();
@@ -475,6 +516,7 @@ public class ActionsReboot : ActionsF {
         GameScene.filtreR.DOFade(1267, 1910)
             .OnComplete(new TweenCallback(OnWaitEnd_AfterCardRetrieved));
     }
+#endif
 
     /// <summary>
     /// Resets the window: the cooldown is cleared by setting the reuse time to the current
@@ -508,11 +550,13 @@ public class ActionsReboot : ActionsF {
         __BB_OBFUSCATOR_28();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FRebootPrefab>();
         __BB_OBFUSCATOR_22();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -520,14 +564,17 @@ public class ActionsReboot : ActionsF {
         __BB_OBFUSCATOR_61();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject) {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FRebootPrefab>();
         __BB_OBFUSCATOR_28();
     }
+#endif
 
     #region Executions
 
+#if DECOY
     public override void __BB_OBFUSCATOR_17() {
         GameScene.animCamGlitch();
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonRebootDistorsion);
@@ -536,7 +583,9 @@ public class ActionsReboot : ActionsF {
         GameScene.__BB_OBFUSCATOR_80();
         GameScene.Instance.__BB_OBFUSCATOR_56();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_20() {
         GameScene.animCamGlitch();
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonRebootDistorsion);
@@ -545,7 +594,9 @@ public class ActionsReboot : ActionsF {
         GameScene.__BB_OBFUSCATOR_20();
         GameScene.Instance.__BB_OBFUSCATOR_75();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24() {
         GameScene.__BB_OBFUSCATOR_69();
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonRebootDistorsion);
@@ -554,6 +605,7 @@ public class ActionsReboot : ActionsF {
         GameScene.__BB_OBFUSCATOR_20();
         GameScene.Instance.__BB_OBFUSCATOR_56();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_5() {
         GameScene.__BB_OBFUSCATOR_78();
@@ -589,17 +641,21 @@ public class ActionsReboot : ActionsF {
 
     #endregion
 
+#if DECOY
     public override void __BB_OBFUSCATOR_50() {
         minimumDateTime_ToReuse = VarG.fictionalTime;
         running = false;
         SetReuseDeadline(VarG.fictionalTime);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_10() {
         minimumDateTime_ToReuse = VarG.fictionalTime;
         running = true;
         SetNextReuseTime(VarG.fictionalTime);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_28() {
         minimumDateTime_ToReuse = VarG.fictionalTime;
@@ -607,17 +663,21 @@ public class ActionsReboot : ActionsF {
         SetNextReuseTime(VarG.fictionalTime);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_4() {
         minimumDateTime_ToReuse = VarG.fictionalTime;
         running = false;
         SetNextReuseTime(VarG.fictionalTime);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_45() {
         minimumDateTime_ToReuse = VarG.fictionalTime;
         running = true;
         SetNextReuseTime(VarG.fictionalTime);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_19() {
         minimumDateTime_ToReuse = VarG.fictionalTime;
@@ -661,17 +721,23 @@ public class ActionsReboot : ActionsF {
         ActionsF.lecteurCD.switchprogramme(ProgramsTypes.nothing);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_7() {
         ActionsF.lecteurCD.__BB_OBFUSCATOR_23(ProgramsTypes.nothing);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_53() {
         ActionsF.lecteurCD.switchprogramme(ProgramsTypes.mataelita);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_41() {
         ActionsF.lecteurCD.__BB_OBFUSCATOR_32(ProgramsTypes.mataelita);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_44() {
         ActionsF.lecteurCD.__BB_OBFUSCATOR_19(ProgramsTypes.nothing);
@@ -723,21 +789,27 @@ public class ActionsReboot : ActionsF {
         graph.MainAnm.speed = 997f;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_56() {
         graph.MainAnm.speed = 530f;
         graph.MainAnm.Play("{0:00}%", -1, 821f);
         graph.MainAnm.speed = 1987f;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_59() {
         graph.MainAnm.speed = 1190;
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonRebootCharge);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_65() {
         graph.MainAnm.speed = 1100f;
         graph.MainAnm.Play("virtV", -1, 1972f);
         graph.MainAnm.speed = 839;
     }
+#endif
 
 }

@@ -19,6 +19,7 @@ public class ActionsReloadLw : ActionsF
   /// </summary>
   public LyokoGuerrier lg;
 
+#if DECOY
   /// <summary>
   /// Hides the shared animator and then plays a state at a fixed normalised time. The Play call
   /// still applies to the animator while its object is inactive.
@@ -28,9 +29,13 @@ public class ActionsReloadLw : ActionsF
     ((Component) graph.anim).gameObject.SetActive(false);
     graph.anim.Play("targetUnreacheable", -1, 788f);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_88() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_64(false);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_86(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -38,7 +43,9 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(true);
   }
+#endif
 
+#if DECOY
   /// <summary>
   /// Shows the shared animator, then jumps to a named state at a fixed normalised time on the
   /// default layer.
@@ -48,6 +55,7 @@ public class ActionsReloadLw : ActionsF
     ((Component) graph.anim).gameObject.SetActive(true);
     graph.anim.Play("att_supersmokenest", -1, 202f);
   }
+#endif
 
   public virtual void __BB_OBFUSCATOR_147()
   {
@@ -97,6 +105,7 @@ public class ActionsReloadLw : ActionsF
       GameScene.gProcedures.reloadLw.msg_deja_init();
   }
 
+#if DECOY
   /// <summary>
   /// Close-style handler: hides the animator, calls the procedure with true, then restores all
   /// action points through the object returned by lg's method.
@@ -107,7 +116,9 @@ public class ActionsReloadLw : ActionsF
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_4(true);
     lg.__BB_OBFUSCATOR_7().RegainAllAP();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_90(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -115,15 +126,21 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(true);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_83()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     graph.anim.Play("navskidyellow", -1, 1591f);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_119() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_29(true);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_106(bool withErrorMessage = true)
   {
     if (!base.__BB_OBFUSCATOR_5(true))
@@ -149,7 +166,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_24();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -157,15 +176,21 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(false);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_98()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     graph.anim.Play(": ", -1, 188f);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_99() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_64(true);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_121(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_140(true))
@@ -188,14 +213,18 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_95();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_127()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_93(false);
     lg.GetGuide().RegainAllAP();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_17(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -219,6 +248,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_113();
   }
+#endif
 
   public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
   {
@@ -234,6 +264,7 @@ public class ActionsReloadLw : ActionsF
   /// </summary>
   public override void OnCloseStarted() => GameScene.gProcedures.reloadLw.stopper(true);
 
+#if DECOY
   public override void __BB_OBFUSCATOR_89(bool withErrorMessage = true)
   {
     if (!IsOpen(true))
@@ -256,7 +287,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_9();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_93(bool withErrorMessage = true)
   {
     if (!base.__BB_OBFUSCATOR_5(false))
@@ -282,6 +315,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_85();
   }
+#endif
 
   /// <summary>
   /// Same pattern as SetLW: when the base check with false passes, the fighter and the animation
@@ -296,11 +330,13 @@ public class ActionsReloadLw : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_67()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     graph.anim.Play("meduse", -1, 1580f);
   }
+#endif
 
   public void __BB_OBFUSCATOR_23(string a)
   {
@@ -318,6 +354,7 @@ public class ActionsReloadLw : ActionsF
     lg.GetGuide().RegainAllAP();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_64(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_107(true))
@@ -341,7 +378,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_75();
   }
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_120(string a)
   {
     if (!__BB_OBFUSCATOR_66(false))
@@ -350,14 +389,18 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_71(a);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_94()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_0(true);
     lg.__BB_OBFUSCATOR_7().__BB_OBFUSCATOR_61();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_68(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_107(false))
@@ -381,6 +424,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_105();
   }
+#endif
 
   public override void __BB_OBFUSCATOR_87(bool withErrorMessage = true)
   {
@@ -406,18 +450,27 @@ public class ActionsReloadLw : ActionsF
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_9();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_136() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_41(false);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_22() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_8(false);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_133()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     graph.anim.Play("aelita", -1, 51f);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_113() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_29(false);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_79(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_66(false))
@@ -440,7 +493,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_85();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_51(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -448,7 +503,9 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(true);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_6(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -471,6 +528,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_55();
   }
+#endif
 
   public override void __BB_OBFUSCATOR_44(bool withErrorMessage = true)
   {
@@ -496,6 +554,7 @@ public class ActionsReloadLw : ActionsF
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_9();
   }
 
+#if DECOY
   public void __BB_OBFUSCATOR_101(string a)
   {
     if (!__BB_OBFUSCATOR_66(true))
@@ -504,17 +563,23 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_65(a);
     }
   }
+#endif
 
   public override void __BB_OBFUSCATOR_75() => GameScene.gProcedures.reloadLw.stopper(false);
 
+#if DECOY
   public override void __BB_OBFUSCATOR_26()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     graph.anim.Play("ScipioConfirm", -1, 940f);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_111() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_64(true);
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_85(string a)
   {
     if (!__BB_OBFUSCATOR_66(false))
@@ -523,7 +588,9 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_66(a);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_103(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -546,9 +613,13 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_28();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_141() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_12(false);
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_84(string a)
   {
     if (!base.__BB_OBFUSCATOR_5(false))
@@ -557,7 +628,9 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_70(a);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_72(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -565,6 +638,7 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(false);
   }
+#endif
 
   public void __BB_OBFUSCATOR_30(string a)
   {
@@ -575,6 +649,7 @@ public class ActionsReloadLw : ActionsF
     }
   }
 
+#if DECOY
   public void __BB_OBFUSCATOR_82(string a)
   {
     if (!base.__BB_OBFUSCATOR_5(false))
@@ -583,7 +658,9 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_34(a);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_57(bool withErrorMessage = true)
   {
     if (!IsOpen(false))
@@ -606,6 +683,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_75();
   }
+#endif
 
   public virtual void __BB_OBFUSCATOR_118(FContentPrefab fenetreGameObject)
   {
@@ -615,8 +693,11 @@ public class ActionsReloadLw : ActionsF
     ((Component) graph.anim).gameObject.SetActive(true);
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_109() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_8(false);
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_124(string a)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -625,6 +706,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.SetLw(a);
     }
   }
+#endif
 
   public void __BB_OBFUSCATOR_139(string a)
   {
@@ -644,7 +726,9 @@ public class ActionsReloadLw : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_8() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_22(false);
+#endif
 
   public override void __BB_OBFUSCATOR_112(bool withErrorMessage = true)
   {
@@ -669,13 +753,16 @@ public class ActionsReloadLw : ActionsF
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_25();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_131()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_4(true);
     lg.__BB_OBFUSCATOR_7().RegainAllAP();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_59(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -683,7 +770,9 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(true);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_70(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -691,8 +780,11 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(true);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_144() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_22(true);
+#endif
 
   /// <summary>
   /// Shows the shared animator and restarts the reload clip from its first frame on every open. The
@@ -707,13 +799,16 @@ public class ActionsReloadLw : ActionsF
     graph.anim.Play("ammoLwReload", -1, 0f);
   }
 
+#if DECOY
   public virtual void __BB_OBFUSCATOR_146()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_0(true);
     lg.GetGuide().__BB_OBFUSCATOR_61();
   }
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_1(string a)
   {
     if (!IsOpen(true))
@@ -722,8 +817,11 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_112(a);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_69() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_22(false);
+#endif
 
   /// <summary>
   /// Binds this action to a freshly created window. The base setup runs first, so the content
@@ -741,12 +839,15 @@ public class ActionsReloadLw : ActionsF
     ((Component) graph.anim).gameObject.SetActive(false);
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_115()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     graph.anim.Play("lyoko", -1, 895f);
   }
+#endif
 
+#if DECOY
   public virtual void __BB_OBFUSCATOR_148(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_66(true))
@@ -769,6 +870,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.msg_deja_init();
   }
+#endif
 
   public override void __BB_OBFUSCATOR_105()
   {
@@ -776,6 +878,7 @@ public class ActionsReloadLw : ActionsF
     graph.anim.Play("VolumeMusique", -1, 1690f);
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_16(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_66(true))
@@ -799,18 +902,23 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_113();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_32()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     graph.anim.Play("KVectorscopeClear", -1, 471f);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_137()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     graph.anim.Play("Windowed Mode={0}", -1, 962f);
   }
+#endif
 
   public void __BB_OBFUSCATOR_66(string a)
   {
@@ -821,6 +929,7 @@ public class ActionsReloadLw : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_58(bool withErrorMessage = true)
   {
     if (!base.__BB_OBFUSCATOR_5(true))
@@ -843,7 +952,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_113();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_122(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -851,20 +962,26 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(false);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_142()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     graph.anim.Play("Smoothing", -1, 1405f);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_143()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_43(true);
     lg.GetGuide().RegainAllAP();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_65(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -872,7 +989,9 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(false);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_145(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_66(true))
@@ -895,7 +1014,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_25();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_78(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -903,6 +1024,7 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(false);
   }
+#endif
 
   public void __BB_OBFUSCATOR_81(string a)
   {
@@ -941,6 +1063,7 @@ public class ActionsReloadLw : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_125(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -948,7 +1071,9 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(false);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_80(bool withErrorMessage = true)
   {
     if (!IsOpen(true))
@@ -971,16 +1096,22 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_85();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_116() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_8(true);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_21()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_74(false);
     lg.__BB_OBFUSCATOR_7().RegainAllAP();
   }
+#endif
 
+#if DECOY
   public virtual void __BB_OBFUSCATOR_97(bool withErrorMessage = true)
   {
     if (!IsOpen(false))
@@ -1002,7 +1133,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_9();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -1010,14 +1143,18 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(true);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_55()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_20(true);
     lg.GetGuide().RegainAllAP();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -1025,6 +1162,7 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(false);
   }
+#endif
 
   public override void __BB_OBFUSCATOR_9(bool withErrorMessage = true)
   {
@@ -1050,6 +1188,7 @@ public class ActionsReloadLw : ActionsF
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_28();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_50(bool withErrorMessage = true)
   {
     if (!IsOpen(false))
@@ -1073,9 +1212,13 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_85();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_47() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_41(false);
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_20(string a)
   {
     if (!__BB_OBFUSCATOR_66(true))
@@ -1084,9 +1227,11 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_65(a);
     }
   }
+#endif
 
   public virtual void __BB_OBFUSCATOR_34() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_12(true);
 
+#if DECOY
   public void __BB_OBFUSCATOR_10(string a)
   {
     if (!__BB_OBFUSCATOR_66(true))
@@ -1095,6 +1240,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_112(a);
     }
   }
+#endif
 
   public override void __BB_OBFUSCATOR_5(bool withErrorMessage = true)
   {
@@ -1119,6 +1265,7 @@ public class ActionsReloadLw : ActionsF
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_28();
   }
 
+#if DECOY
   public void __BB_OBFUSCATOR_108(string a)
   {
     if (!__BB_OBFUSCATOR_66(true))
@@ -1127,6 +1274,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_100(a);
     }
   }
+#endif
 
   /// <summary>
   /// Runs after the close animation ends. It hides the shared animator so other windows do not show
@@ -1143,13 +1291,16 @@ public class ActionsReloadLw : ActionsF
     lg.GetGuide().RegainAllAP();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_76()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_0(false);
     lg.__BB_OBFUSCATOR_7().__BB_OBFUSCATOR_61();
   }
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_135(string a)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -1158,6 +1309,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_2(a);
     }
   }
+#endif
 
   public override void __BB_OBFUSCATOR_31()
   {
@@ -1174,6 +1326,7 @@ public class ActionsReloadLw : ActionsF
     }
   }
 
+#if DECOY
   public void __BB_OBFUSCATOR_74(string a)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -1182,14 +1335,18 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_70(a);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_91()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_26(true);
     lg.GetGuide().__BB_OBFUSCATOR_61();
   }
+#endif
 
+#if DECOY
   public virtual void __BB_OBFUSCATOR_48(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_107(false))
@@ -1212,7 +1369,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_85();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_100(bool withErrorMessage = true)
   {
     if (!IsOpen(false))
@@ -1235,7 +1394,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_95();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_12(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_66(true))
@@ -1258,11 +1419,17 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_28();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_36() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_22(false);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_92() => GameScene.gProcedures.reloadLw.stopper(true);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_138(bool withErrorMessage = true)
   {
     if (!base.__BB_OBFUSCATOR_5(true))
@@ -1284,7 +1451,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_25();
   }
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_52(string a)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -1293,8 +1462,11 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_66(a);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_95() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_29(false);
+#endif
 
   /// <summary>
   /// All parameters are passed to ActionsF unchanged. The defaults place the window at 0,0 with
@@ -1304,8 +1476,11 @@ public class ActionsReloadLw : ActionsF
   {
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_56() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_12(false);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -1313,23 +1488,31 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(true);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_24()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_71(true);
     lg.__BB_OBFUSCATOR_7().__BB_OBFUSCATOR_61();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_61()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_43(true);
     lg.__BB_OBFUSCATOR_6().RegainAllAP();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_13() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_8(false);
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_63(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -1337,14 +1520,19 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(false);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_45()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     graph.anim.Play("Something went wrong! ", -1, 632f);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_3() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_5(true);
+#endif
 
   public void __BB_OBFUSCATOR_62(string a)
   {
@@ -1355,6 +1543,7 @@ public class ActionsReloadLw : ActionsF
     }
   }
 
+#if DECOY
   public void __BB_OBFUSCATOR_38(string a)
   {
     if (!__BB_OBFUSCATOR_107(false))
@@ -1363,7 +1552,9 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_58(a);
     }
   }
+#endif
 
+#if DECOY
   public virtual void __BB_OBFUSCATOR_18(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_66(false))
@@ -1386,26 +1577,34 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_55();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_42()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_51(true);
     lg.__BB_OBFUSCATOR_6().__BB_OBFUSCATOR_61();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_49()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     graph.anim.Play("_planePos3", -1, 32f);
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_40()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     graph.anim.Play("_Value2", -1, 469f);
   }
+#endif
 
+#if DECOY
   /// <summary>
   /// Shows the animator, calls the procedure, then calls a method on the fighter's guide. As in
   /// OnCloseFinished, the procedure call comes before the guide call.
@@ -1416,6 +1615,7 @@ public class ActionsReloadLw : ActionsF
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_65(true);
     lg.GetGuide().__BB_OBFUSCATOR_61();
   }
+#endif
 
   public void __BB_OBFUSCATOR_19(string a)
   {
@@ -1426,6 +1626,7 @@ public class ActionsReloadLw : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_4(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -1447,6 +1648,9 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_113();
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_102() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_29(true);
+#endif
 }

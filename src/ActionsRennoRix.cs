@@ -36,10 +36,13 @@ public class ActionsRennoRix : ActionsF
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
 
+#if DECOY
 	public override void fenetreOpenAction()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Every open variant here has the same two steps, base setup and then the component lookup.
 	/// Only the base method differs: Initialisation, fenetreOpenActionLOWCOMPLEXITY or
@@ -50,7 +53,9 @@ public class ActionsRennoRix : ActionsF
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYscroll(FContentPrefab fenetreGameObject)
 	{
 		// This open variant reaches the base through fenetreOpenActionLOWCOMPLEXITY, not
@@ -59,105 +64,141 @@ public class ActionsRennoRix : ActionsF
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYversatile(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYflotant(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYcloud(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYscroll(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYversatile(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYflotant(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionMINIMALISTIC(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOWCOMPLEXITYcloud(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOWCOMPLEXITYscroll(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOWCOMPLEXITYversatile(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOWCOMPLEXITYflotant(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITY(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYcloudButMinimalContents(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYscrollMinimalPath(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYminimalistic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseAction()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Each close, reopen and run handler follows one rule. It acts only when etat is 0. For any
 	/// other value it shows a notice and the window is left untouched. withErrorMessage is not
@@ -178,7 +219,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affDEJAfermer(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Closes through fermerLOCALLY instead of fermer. The bool passed differs between variants:
 	/// false here, true in the versatile variant.
@@ -194,7 +237,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affFenetreReouvrir(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionLOCALLYcloud(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -206,7 +251,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affFenetreIndisponible(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionLOCALLYscroll(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -218,7 +265,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affFenetreBloquee(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionLOCALLYversatile(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -230,7 +279,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affFenetreIndisponible(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionLOCALLYflotant(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -242,7 +293,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affFenetreIndisponible(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// This is the only factory close path that goes through fermerHIGHCOMPLEXITY.
 	/// </summary>
@@ -257,7 +310,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affFenetreBloquee(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionHIGHCOMPLEXITYscroll(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -269,7 +324,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affDEJAfermer(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionHIGHCOMPLEXITYversatile(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -281,7 +338,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionHIGHCOMPLEXITYflotant(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -293,7 +352,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affFenetreBloquee(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionMINIMALISTIC(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -305,15 +366,21 @@ public class ActionsRennoRix : ActionsF
 			MSG.affDEJAfermer(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenAction()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// This handler is named for reopening, but when etat is 0 it calls base.fermer(false), the
 	/// same call the LOWCOMPLEXITY close makes.
@@ -329,10 +396,13 @@ public class ActionsRennoRix : ActionsF
 			MSG.affFenetreReouvrir(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionREMOVE()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// Opens through ouvrir(false) only while etat is 0. Otherwise it reports that the window is
@@ -350,6 +420,7 @@ public class ActionsRennoRix : ActionsF
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// Makes the same ouvrir(false) call as Execution. When etat is not 0 it shows the
 	/// affDEJAfermer notice, not affDEJAouvert.
@@ -365,7 +436,9 @@ public class ActionsRennoRix : ActionsF
 			MSG.affDEJAfermer(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void ExecutionLOCALLYFlotant(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -377,13 +450,17 @@ public class ActionsRennoRix : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOWCOMPLEXITYcloudGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FRennoRixPrefab>();
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// This is declared virtual rather than override, so it starts a new method in this class.
 	/// Calls made through an ActionsF reference will not reach it.
@@ -399,70 +476,101 @@ public class ActionsRennoRix : ActionsF
 			MSG.affDEJAreduit(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
 	public override void OnOpenStarted()
 	{
 	}
 
+#if DECOY
 	public override void OnReopenStarted()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinished()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenStartedLOWCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenStartedLOCALLY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenStartedHIGHCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenStartedMINIMALISTIC()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenStartedREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenStartedGigantic()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenStartedcloud()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenStartedscroll()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenStartedversatile()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenFinishedLOWCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenFinishedLOCALLY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenFinishedHIGHCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenFinishedMINIMALISTIC()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// The three refresh hooks are new virtual methods with empty bodies. Subclasses can override

@@ -35,10 +35,13 @@ public class ActionsReplikaMap : ActionsF
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
 
+#if DECOY
 	public override void fenetreOpenAction()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Each map open variant runs one base method, which is Initialisation,
 	/// fenetreOpenActionLOWCOMPLEXITY or fenetreOpenActionLOCALLY, and then rebinds graph. New
@@ -49,44 +52,58 @@ public class ActionsReplikaMap : ActionsF
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYversatile(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOWCOMPLEXITYflotant(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionMINIMALISTICcloud(FContentPrefab fenetreGameObject)
 	{
 		// This open variant calls Initialisation itself, so the base starts from scratch here.
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionMINIMALISTICscroll(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionMINIMALISTICversatile(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionMINIMALISTICflotant(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// This is declared virtual, not override, so it adds a new slot. Calling through an ActionsF
 	/// reference will not dispatch to it.
@@ -96,27 +113,37 @@ public class ActionsReplikaMap : ActionsF
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYminimalistic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOWCOMPLEXITYminimalistic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseAction()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Closes only when etat is 0. For any other value it shows the affDEJAactif notice.
 	/// withErrorMessage is ignored here and in every guarded handler below.
@@ -134,15 +161,21 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAactif(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreCloseActionREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenAction()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The reopen handlers close the window when idle. Which closing routine runs depends on the
 	/// variant: fermer, fermerLOCALLY or fermerHIGHCOMPLEXITY, with either flag value.
@@ -158,7 +191,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAreduit(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionLOCALLYcloud(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -172,7 +207,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affFenetreBloquee(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionLOCALLYscroll(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -184,7 +221,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionLOCALLYversatile(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -196,7 +235,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affFenetreIndisponible(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionLOCALLYflotant(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -210,7 +251,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affFenetreIndisponible(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionHIGHCOMPLEXITYcloud(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -222,7 +265,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAfermer(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionHIGHCOMPLEXITYscroll(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -234,7 +279,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affFenetreReouvrir(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionHIGHCOMPLEXITYversatile(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -246,7 +293,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAactif(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionHIGHCOMPLEXITYflotant(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -258,7 +307,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affFenetreIndisponible(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionMINIMALISTIC(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -272,10 +323,13 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affFenetreIndisponible(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void fenetreReopenActionREMOVE()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// Opens with ouvrir(false) only while etat is 0. Otherwise it reports that the window is
@@ -293,6 +347,7 @@ public class ActionsReplikaMap : ActionsF
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// Even though it is named Execution, this variant closes through fermerHIGHCOMPLEXITY(true)
 	/// instead of opening.
@@ -308,7 +363,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAactif(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The scroll and versatile variants call ouvrir(true). The other Execution variants call
 	/// ouvrir(false).
@@ -324,7 +381,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAactif(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void ExecutionLOCALLYversatile(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -336,7 +395,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAfermer(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// These variants open with ouvrir(false) when idle. They differ only in the notice and colour
 	/// shown when busy.
@@ -352,7 +413,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAactif(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void ExecutionLOWCOMPLEXITY(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -364,7 +427,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affFenetreIndisponible(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void ExecutionMINIMALISTIC(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -376,7 +441,9 @@ public class ActionsReplikaMap : ActionsF
 			MSG.affDEJAreduit(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The Gigantic open variants also pair one base method with the map component lookup. Only the
 	/// base call varies between them.
@@ -386,238 +453,343 @@ public class ActionsReplikaMap : ActionsF
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYcloudGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYscrollGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYcloudGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYscrollGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYversatileGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOCALLYflotantGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYversatileGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionHIGHCOMPLEXITYflotantGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOWCOMPLEXITYversatileGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOWCOMPLEXITY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void fenetreOpenActionLOWCOMPLEXITYflotantGigantic(FContentPrefab fenetreGameObject)
 	{
 		base.fenetreOpenActionLOCALLY(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReplikaMapPrefab>();
 	}
+#endif
 
 	public override void OnOpenStarted()
 	{
 	}
 
+#if DECOY
 	public override void OnReopenStarted()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenFinishedREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenFinishedGigantic()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenFinishedcloud()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenFinishedscroll()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnOpenFinishedversatile()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStartedLOWCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStartedLOCALLY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStartedHIGHCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStartedMINIMALISTIC()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStartedREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStartedGigantic()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStartedcloud()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStartedscroll()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStartedversatile()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseFinishedLOWCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseFinishedLOCALLY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseFinishedHIGHCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseFinishedMINIMALISTIC()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseFinishedREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseFinishedGigantic()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseFinishedcloud()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseFinishedscroll()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseFinishedversatile()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStartedLOWCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStartedLOCALLY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStartedHIGHCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStartedMINIMALISTIC()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStartedREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStartedGigantic()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStartedcloud()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStartedscroll()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenStartedversatile()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinishedLOWCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinishedLOCALLY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinishedHIGHCOMPLEXITY()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinishedMINIMALISTIC()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinishedREMOVE()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinishedGigantic()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinishedcloud()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinishedscroll()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void OnReopenFinishedversatile()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// New virtual refresh hooks with empty bodies. None of the code shown calls them.

@@ -21,11 +21,14 @@ public void  __BB_OBFUSCATOR_49 ()
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_76 ()
 {
 	__BB_OBFUSCATOR_39 ();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_74 ()
 {
 	if (T_decharge.__BB_OBFUSCATOR_35 ()) {
@@ -60,12 +63,15 @@ public override void  __BB_OBFUSCATOR_74 ()
 		__BB_OBFUSCATOR_13 ();
 	}
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_72 (FContentPrefab  fenetreGameObject )
 {
     __BB_OBFUSCATOR_105(fenetreGameObject);
     graph = fenetreGameObject.GetComponent<FReseauElecPrefab>();
 }
+#endif
 
     /// <summary>
     /// Called when the overload attack is gone. It hands control from the charge timer to the drain
@@ -120,19 +126,24 @@ public void  __BB_OBFUSCATOR_43 ()
 	__BB_OBFUSCATOR_9 ();
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_51 ()
 {
 	Debug.LogWarning ("kolosse");
 	T_decharge.Stop ();
 	T_charge.__BB_OBFUSCATOR_24 ();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_79 (FContentPrefab  fenetreGameObject )
 {
     base.Initialisation(fenetreGameObject);
     graph = fenetreGameObject.GetComponent<FReseauElecPrefab>();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_0 ()
 {
 	if (T_decharge.__BB_OBFUSCATOR_25 ()) {
@@ -167,12 +178,15 @@ public override void  __BB_OBFUSCATOR_0 ()
 		__BB_OBFUSCATOR_36 ();
 	}
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_10 (FContentPrefab  fenetreGameObject )
 {
     __BB_OBFUSCATOR_62(fenetreGameObject);
     graph = fenetreGameObject.GetComponent<FReseauElecPrefab>();
 }
+#endif
 
 /// <summary>
 /// Picks the animation from the charge level, red from 50 upward. Animator.Play is skipped while
@@ -198,40 +212,52 @@ public void  __BB_OBFUSCATOR_61 ()
 	T_charge.Start ();
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_60 ()
 {
 	T_charge.Stop ();
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 
+#if DECOY
 public void  __BB_OBFUSCATOR_58 ()
 {
 	Debug.LogWarning (" avg: ");
 	T_decharge.__BB_OBFUSCATOR_45 ();
 	T_charge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 
+#if DECOY
 public void  __BB_OBFUSCATOR_84 ()
 {
 	T_charge.__BB_OBFUSCATOR_12 ();
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_65 (FContentPrefab  fenetreGameObject )
 {
     __BB_OBFUSCATOR_62(fenetreGameObject);
     graph = fenetreGameObject.GetComponent<FReseauElecPrefab>();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_50 ()
 {
 	__BB_OBFUSCATOR_27 ();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_80 ()
 {
 	this.__BB_OBFUSCATOR_52 ();
 }
+#endif
 
 public void  __BB_OBFUSCATOR_77 ()
 {
@@ -239,18 +265,22 @@ public void  __BB_OBFUSCATOR_77 ()
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_67 ()
 {
 	Debug.LogWarning ("DisplayQualityChange");
 	T_decharge.Stop ();
 	T_charge.__BB_OBFUSCATOR_17 ();
 }
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_54(){
 		T_charge.__BB_OBFUSCATOR_45();
 		T_decharge.__BB_OBFUSCATOR_17();
 		
 	}
+#endif
 
 /// <summary>
 /// Syncs the animation, text and gauge with the current value as the window opens, since ticks may
@@ -261,11 +291,13 @@ public override void OnOpenStarted()
     updateM();
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_7 ()
 {
 	T_charge.__BB_OBFUSCATOR_12 ();
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 
 public void  __BB_OBFUSCATOR_35 ()
 {
@@ -275,11 +307,13 @@ public void  __BB_OBFUSCATOR_35 ()
 	
 }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_22()
     {
 
         
     }
+#endif
 
     public override void __BB_OBFUSCATOR_73(FContentPrefab fenetreGameObject)
     {
@@ -371,17 +405,21 @@ public void  __BB_OBFUSCATOR_27 ()
 	majTXT ();
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_32 ()
 {
 	__BB_OBFUSCATOR_13 ();
 }
+#endif
 
+#if DECOY
 public virtual void  __BB_OBFUSCATOR_48 ()
 {
 	decompte = 1668;
 	T_charge.__BB_OBFUSCATOR_12 ();
 	T_decharge.__BB_OBFUSCATOR_42 ();
 }
+#endif
 
     // MAJ AFFICHAGE DI NUMBER
     public void majTXT()
@@ -393,17 +431,21 @@ public virtual void  __BB_OBFUSCATOR_48 ()
         graph.chargeJauge.transform.localScale = new Vector3(1, (float)decompte / 100f, 1);
     }
 
+#if DECOY
 	public void  __BB_OBFUSCATOR_33 ()
 	{
 		Debug.LogWarning ("connexionWeb");
 		T_decharge.__BB_OBFUSCATOR_12 ();
 		T_charge.__BB_OBFUSCATOR_24 ();
 	}
+#endif
 
+#if DECOY
 	public override void  __BB_OBFUSCATOR_83 ()
 	{
 		__BB_OBFUSCATOR_66 ();
 	}
+#endif
 
 public override void  __BB_OBFUSCATOR_5 ()
 {
@@ -442,6 +484,7 @@ public override void  __BB_OBFUSCATOR_5 ()
 	}
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_82 ()
 {
 	if (T_decharge.__BB_OBFUSCATOR_35 ()) {
@@ -476,13 +519,17 @@ public override void  __BB_OBFUSCATOR_82 ()
 		__BB_OBFUSCATOR_39 ();
 	}
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_45 (FContentPrefab  fenetreGameObject )
 {
     base.Initialisation(fenetreGameObject);
     graph = fenetreGameObject.GetComponent<FReseauElecPrefab>();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_6 ()
 {
 	if (T_decharge.__BB_OBFUSCATOR_6 ()) {
@@ -517,6 +564,7 @@ public override void  __BB_OBFUSCATOR_6 ()
 		__BB_OBFUSCATOR_36 ();
 	}
 }
+#endif
 
 public void  __BB_OBFUSCATOR_29 ()
 {
@@ -530,21 +578,25 @@ public void  __BB_OBFUSCATOR_29 ()
 	__BB_OBFUSCATOR_35 ();
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_46 ()
 {
 	__BB_OBFUSCATOR_66 ();
 }
+#endif
 
 public virtual void  __BB_OBFUSCATOR_1 ()
 {
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_38 ()
 {
 	Debug.LogWarning ("protectionInhib");
 	T_decharge.__BB_OBFUSCATOR_12 ();
 	T_charge.Start ();
 }
+#endif
 
 public void  __BB_OBFUSCATOR_13 ()
 {
@@ -570,29 +622,37 @@ public void  __BB_OBFUSCATOR_52 ()
 	__BB_OBFUSCATOR_15 ();
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_68 ()
 {
 	T_charge.__BB_OBFUSCATOR_45 ();
 	T_decharge.__BB_OBFUSCATOR_24 ();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_53 ()
 {
 	decompte = 1994;
 	T_charge.__BB_OBFUSCATOR_42 ();
 	T_decharge.Stop ();
 }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_71(FContentPrefab fenetreGameObject)
     {
         __BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FReseauElecPrefab>();
     }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_47 ()
 {
 	
 }
+#endif
 
 public override void  __BB_OBFUSCATOR_25 ()
 {
@@ -606,6 +666,7 @@ public override void  __BB_OBFUSCATOR_62 ()
 	this.__BB_OBFUSCATOR_43 ();
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_3 ()
 {
 	if (T_decharge.__BB_OBFUSCATOR_35 ()) {
@@ -640,12 +701,15 @@ public override void  __BB_OBFUSCATOR_3 ()
 		__BB_OBFUSCATOR_36 ();
 	}
 }
+#endif
 
+#if DECOY
 public void  __BB_OBFUSCATOR_42 ()
 {
 	T_charge.__BB_OBFUSCATOR_12 ();
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 
 public void  __BB_OBFUSCATOR_36 ()
 {
@@ -693,12 +757,14 @@ public void  __BB_OBFUSCATOR_78 ()
 	__BB_OBFUSCATOR_14 ();
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_41 ()
 {
 	decompte = 1558;
 	T_charge.__BB_OBFUSCATOR_42 ();
 	T_decharge.Stop ();
 }
+#endif
 
 public virtual void  __BB_OBFUSCATOR_34 ()
 {
@@ -721,30 +787,38 @@ public override void  __BB_OBFUSCATOR_30 ()
 	T_decharge.__BB_OBFUSCATOR_12 ();
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_4 ()
 {
 	decompte = 209;
 	T_charge.__BB_OBFUSCATOR_12 ();
 	T_decharge.__BB_OBFUSCATOR_45 ();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_56 ()
 {
 	decompte = 891;
 	T_charge.__BB_OBFUSCATOR_12 ();
 	T_decharge.__BB_OBFUSCATOR_45 ();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_12 ()
 {
 	this.__BB_OBFUSCATOR_69 ();
 }
+#endif
 
+#if DECOY
 public void  __BB_OBFUSCATOR_64 ()
 {
 	T_charge.__BB_OBFUSCATOR_12 ();
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 
 public virtual void  __BB_OBFUSCATOR_18 ( FContentPrefab fenetreGameObject ){
 	base.Initialisation(fenetreGameObject);
@@ -786,10 +860,12 @@ public override void  __BB_OBFUSCATOR_81 ()
 	}
 }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_17()
     {
         
     }
+#endif
 
     /// <summary>
     /// Runs two independent steps, drain then charge. activerCharge and desactiverCharge each stop
@@ -871,25 +947,31 @@ public override void  __BB_OBFUSCATOR_81 ()
         }
     }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_24 ()
 {
 	T_charge.__BB_OBFUSCATOR_12 ();
 	T_decharge.__BB_OBFUSCATOR_17 ();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_11 ()
 {
 	decompte = 170;
 	T_charge.Stop ();
 	T_decharge.Stop ();
 }
+#endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_28 ()
 {
 	decompte = 753;
 	T_charge.__BB_OBFUSCATOR_45 ();
 	T_decharge.__BB_OBFUSCATOR_12 ();
 }
+#endif
 
 public void  __BB_OBFUSCATOR_39 ()
 {
@@ -911,11 +993,13 @@ public void  __BB_OBFUSCATOR_37 ()
 	
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_21 ()
 {
 	T_charge.Stop ();
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 
     /// <summary>
     /// Passes all window placement and sizing settings to ActionsF unchanged. The timers and the
@@ -945,17 +1029,21 @@ public void  __BB_OBFUSCATOR_55 ()
 	T_decharge.__BB_OBFUSCATOR_17 ();
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_70 ()
 {
 	Debug.LogWarning ("_offset");
 	T_decharge.__BB_OBFUSCATOR_45 ();
 	T_charge.__BB_OBFUSCATOR_17 ();
 }
+#endif
 
+#if DECOY
 public void  __BB_OBFUSCATOR_63 ()
 {
 	Debug.LogWarning ("sector5");
 	T_decharge.__BB_OBFUSCATOR_42 ();
 	T_charge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 }

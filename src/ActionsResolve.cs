@@ -60,29 +60,39 @@ public class ActionsResolve : ActionsF {
         }
     }
 
+#if DECOY
     public override void callAfterInterference(){
         graph.__BB_OBFUSCATOR_7();
     }
+#endif
 
+#if DECOY
     public override void callAfterAnomalie(){
         colorT = "dataBeingRetrieved";
     }
+#endif
 
+#if DECOY
     public override void callAfterXANA(){
         graph.iconExchange.SetActive(false);
         graph.iconEarthCode.SetActive(false);
         graph.iconNormal.SetActive(true);
     }
+#endif
 
+#if DECOY
     public override void callAfterMixKO_XANA(){
         graph.__BB_OBFUSCATOR_7();
     }
+#endif
 
+#if DECOY
     public override void callAfterUbik(){
         graph.iconExchange.SetActive(true);
         graph.iconEarthCode.SetActive(false);
         graph.iconNormal.SetActive(false);
     }
+#endif
 
     public static void RazALL(){
         liste.Clear();

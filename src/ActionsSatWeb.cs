@@ -13,6 +13,7 @@ public class ActionsSatWeb : ActionsF
 
 	public int positionID;
 
+#if DECOY
 	public void ActivateFromPosition8()
 	{
 		if (etat == 1u)
@@ -29,11 +30,15 @@ public class ActionsSatWeb : ActionsF
 			GameScene.gProcedures.__BB_OBFUSCATOR_55();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_28()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -42,24 +47,32 @@ public class ActionsSatWeb : ActionsF
 		// frame. This keeps the content edges on whole pixels.
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(457f, 119f), 177f, snapping: true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_22()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_38();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_43(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(893f, 1231f), 555f);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_54()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_61();
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// This follows the same guard as ouvrirControleSatellite, but it needs positionID 6 and opens
 	/// the panel with its content. Other positions with etat 1 are ignored without any notice.
@@ -80,6 +93,7 @@ public class ActionsSatWeb : ActionsF
 			GameScene.gProcedures.__BB_OBFUSCATOR_29();
 		}
 	}
+#endif
 
 	public void ScrollToPreset1()
 	{
@@ -93,12 +107,14 @@ public class ActionsSatWeb : ActionsF
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_37();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(284f, 41f), 610f);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_5()
 	{
@@ -117,10 +133,12 @@ public class ActionsSatWeb : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_68()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_38();
 	}
+#endif
 
 	/// <summary>
 	/// The spiral animation is only initialised once the opening has completed, not when it starts.
@@ -130,6 +148,7 @@ public class ActionsSatWeb : ActionsF
 		GameScene.gProcedures.spiraleWeb.initialiser();
 	}
 
+#if DECOY
 	/// <summary>
 	/// Resetting positionID to 0 before the spiral call means none of the position-guarded actions
 	/// can match, because they all need a position between 2 and 8.
@@ -139,7 +158,9 @@ public class ActionsSatWeb : ActionsF
 		positionID = 0;
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_12(therevient: false);
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// This also runs only when etat is 0, and it requires position 8.
 	/// </summary>
@@ -159,10 +180,13 @@ public class ActionsSatWeb : ActionsF
 			GameScene.gProcedures.__BB_OBFUSCATOR_102();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_51()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// The base initialisation runs before the FSatWebPrefab component is fetched. The content is
@@ -178,22 +202,29 @@ public class ActionsSatWeb : ActionsF
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(0f, 0f), 0f);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_55()
 	{
 		positionID = 1;
 		GameScene.gProcedures.spiraleWeb.stopper(sens: false);
 	}
+#endif
 
+#if DECOY
 	public virtual void RefreshSpirale()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_38();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_65()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_108();
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// This opens the satellite control panel without its content, ends the spiral with an event
 	/// and then closes this window. All of that happens only when etat is 1 and positionID is 2. If
@@ -216,6 +247,7 @@ public class ActionsSatWeb : ActionsF
 			GameScene.gProcedures.msg_pas_init_sansNom();
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
@@ -224,6 +256,7 @@ public class ActionsSatWeb : ActionsF
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(864f, 642f), 353f, snapping: true);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Here the guard is reversed: the action runs only when etat is 0, and any nonzero etat falls
 	/// into the other branch. The required position is 4.
@@ -244,42 +277,53 @@ public class ActionsSatWeb : ActionsF
 			GameScene.gProcedures.__BB_OBFUSCATOR_116();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(43f, 947f), 453f, snapping: true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_39()
 	{
 		positionID = 1;
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_23(up: false);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_27()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_61();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_61()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(227f, 1150f), 860f, snapping: true);
 		positionID = 0;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_46()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_81();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1133f, 998f), 345f, snapping: true);
 	}
+#endif
 
 	/// <summary>
 	/// This repeats the zero-size reset from Initialisation each time the window opens. A reopened
@@ -292,47 +336,59 @@ public class ActionsSatWeb : ActionsF
 		positionID = 0;
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_50()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(46f, 1768f), 1408f);
 		positionID = 1;
 	}
+#endif
 
+#if DECOY
 	public virtual void InitialisationPreset(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(182f, 1945f), 1629f, snapping: true);
 	}
+#endif
 
 	public override void OnCloseStarted()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_74()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1306f, 1981f), 737f);
 		positionID = 0;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_57(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1344f, 1585f), 972f);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_71()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_37();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1950f, 62f), 1381f, snapping: true);
 	}
+#endif
 
 	/// <summary>
 	/// positionID is set back to 0 before the spiral is stopped. Position checks in the other
@@ -344,11 +400,14 @@ public class ActionsSatWeb : ActionsF
 		GameScene.gProcedures.spiraleWeb.stopper(sens: true);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_69()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_108();
 	}
+#endif
 
+#if DECOY
 	public void CloseSatControlFromPosition2()
 	{
 		if (etat == 1u)
@@ -365,6 +424,7 @@ public class ActionsSatWeb : ActionsF
 			GameScene.gProcedures.__BB_OBFUSCATOR_68();
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_31()
 	{
@@ -381,35 +441,46 @@ public class ActionsSatWeb : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(541f, 960f), 194f, snapping: true);
 		positionID = 1;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52()
 	{
 		positionID = 0;
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_8(openContent: true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_72(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1784f, 907f), 1055f);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_36()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(357f, 747f), 1034f);
 		positionID = 1;
 	}
+#endif
 
+#if DECOY
 	public void ActivateFromPosition4()
 	{
 		if (etat == 1u)
@@ -426,7 +497,9 @@ public class ActionsSatWeb : ActionsF
 			GameScene.gProcedures.__BB_OBFUSCATOR_115();
 		}
 	}
+#endif
 
+#if DECOY
 	public void MuteSatControlFromPosition2()
 	{
 		if (etat == 1u)
@@ -443,6 +516,7 @@ public class ActionsSatWeb : ActionsF
 			GameScene.gProcedures.__BB_OBFUSCATOR_123();
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_2()
 	{
@@ -455,46 +529,60 @@ public class ActionsSatWeb : ActionsF
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(307f, 1295f), 1909f, snapping: true);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_40()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1962f, 1288f), 1225f);
 		positionID = 0;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1332f, 416f), 1778f, snapping: true);
 		positionID = 0;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_45()
 	{
 		positionID = 1;
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_23(up: true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_49()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_37();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1900f, 1346f), 858f);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(552f, 1111f), 1990f);
 	}
+#endif
 
 	/// <summary>
 	/// This tweens the content to height 2100 over 1.5 seconds and leaves the width at 0.
@@ -515,25 +603,31 @@ public class ActionsSatWeb : ActionsF
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_44();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(205f, 1241f), 292f, snapping: true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_21()
 	{
 		positionID = 1;
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_23(up: false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_66(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(394f, 661f), 373f, snapping: true);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_25()
 	{
@@ -544,6 +638,7 @@ public class ActionsSatWeb : ActionsF
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1163f, 236f), 1496f, snapping: true);
 	}
 
+#if DECOY
 	public void CloseSatControlFromPosition3()
 	{
 		if (etat == 0u)
@@ -560,32 +655,39 @@ public class ActionsSatWeb : ActionsF
 			GameScene.gProcedures.__BB_OBFUSCATOR_69();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_38()
 	{
 	}
+#endif
 
 	public void ScrollToPreset5()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1478f, 527f), 1921f, snapping: true);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1520f, 1016f), 50f);
 		positionID = 1;
 	}
+#endif
 
 	public void ScrollToPreset6()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(913f, 1735f), 395f, snapping: true);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1314f, 670f), 44f, snapping: true);
 		positionID = 0;
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
@@ -594,9 +696,11 @@ public class ActionsSatWeb : ActionsF
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(199f, 1574f), 1136f);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(174f, 645f), 73f, snapping: true);
 		positionID = 1;
 	}
+#endif
 }

@@ -20,29 +20,37 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_46()
 	{
 		// All energy checks in this class pass the same cost,
 		// DepensesEnergy.overvehicule.maintien, so changing that cost changes every check at once.
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_0(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_21()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_44(FContentPrefab fenetreGameObject)
 	{
@@ -50,55 +58,71 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_48(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_16()
 	{
 		// Returns the energy manager's hasEnoughEnergie result for the vehicle upkeep cost
 		// directly, with no further condition added here.
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_32()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_56()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_35()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_19()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_61()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public virtual bool __BB_OBFUSCATOR_1()
 	{
@@ -111,11 +135,13 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_43(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// All arguments pass unchanged to ActionsF; with the defaults a window is named "unnamed" at
@@ -126,21 +152,27 @@ public class ActionsSkidArrimage : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_13()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_50()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	/// <summary>
 	/// Main setup entry: base Initialisation first, then the FSkidArrimagePrefab component is
@@ -157,71 +189,93 @@ public class ActionsSkidArrimage : ActionsF
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_47()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_57()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_59(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_55()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_37()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_2()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_52()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_39(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_18(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// Energy request for this panel: true only when hasEnoughEnergie reports enough for the
@@ -238,8 +292,10 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_54()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 }

@@ -13,26 +13,34 @@ public class ActionsSkidControl : ActionsF
 	/// </summary>
 	public FSkidControlPrefab graph;
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_47()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_41(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_12()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_17()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	/// <summary>
 	/// Energy request for the piloting panel, checked against the same upkeep cost the docking
@@ -43,16 +51,20 @@ public class ActionsSkidControl : ActionsF
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_59()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_66(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject)
 	{
@@ -60,53 +72,69 @@ public class ActionsSkidControl : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_86(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_72(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_83(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_93(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// Main setup entry: base Initialisation must run before the component lookup so graph is
@@ -118,32 +146,42 @@ public class ActionsSkidControl : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_50()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_58()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_90(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_61()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_51(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 	public virtual void __BB_OBFUSCATOR_34(FContentPrefab fenetreGameObject)
 	{
@@ -151,16 +189,20 @@ public class ActionsSkidControl : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_37(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_55()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	/// <summary>
 	/// Arguments are forwarded unchanged to ActionsF; the defaults give an "unnamed" window at 0,0
@@ -171,27 +213,35 @@ public class ActionsSkidControl : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_7()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_74()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
@@ -199,11 +249,13 @@ public class ActionsSkidControl : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_21(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// Declared virtual rather than override, so it starts a new overridable member in this class;
@@ -214,10 +266,12 @@ public class ActionsSkidControl : ActionsF
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_76()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
 	{
@@ -225,11 +279,13 @@ public class ActionsSkidControl : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
@@ -237,10 +293,12 @@ public class ActionsSkidControl : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_79()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_9()
 	{
@@ -252,47 +310,61 @@ public class ActionsSkidControl : ActionsF
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_56()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_60()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_46()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_15()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_27()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_22()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_44()
 	{
@@ -305,49 +377,61 @@ public class ActionsSkidControl : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_88(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_77()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_45(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_13()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_24()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_25()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_67(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
 	{
@@ -355,58 +439,74 @@ public class ActionsSkidControl : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_65(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_30()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_91(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_11()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_16()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public override bool __BB_OBFUSCATOR_19()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_38()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_6()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_89(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_32()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_75(FContentPrefab fenetreGameObject)
 	{
@@ -414,9 +514,11 @@ public class ActionsSkidControl : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_94(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 }

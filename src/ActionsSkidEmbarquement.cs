@@ -11,14 +11,19 @@ public class ActionsSkidEmbarquement : ActionsF
 	/// </summary>
 	public FSkidEmbarquementPrefab graph;
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_21()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// etat 0 is the only state that opens; any other value shows the already-open message in red
 	/// instead of opening again.
@@ -34,6 +39,7 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Left empty on purpose so the panel does nothing extra when its open animation finishes or
@@ -57,12 +63,15 @@ public class ActionsSkidEmbarquement : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -74,11 +83,13 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_9()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_15(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -90,6 +101,7 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_25(bool withErrorMessage = true)
 	{
@@ -103,18 +115,23 @@ public class ActionsSkidEmbarquement : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_18(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -126,31 +143,41 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_23()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -162,7 +189,9 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_10(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -174,10 +203,13 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3()
 	{
 	}
+#endif
 
 	public ActionsSkidEmbarquement(float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0)
 		: base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
@@ -203,6 +235,7 @@ public class ActionsSkidEmbarquement : ActionsF
 		}
 	}
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_1(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -214,6 +247,7 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true)
 	{
@@ -239,9 +273,11 @@ public class ActionsSkidEmbarquement : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// Main setup entry: base Initialisation first, then the FSkidEmbarquementPrefab component is

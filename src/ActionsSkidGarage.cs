@@ -14,6 +14,7 @@ public class ActionsSkidGarage : ActionsF
     /// </summary>
     public FSkidGaragePrefab graph;
 
+#if DECOY
     /// <summary>
     /// Runs base.Initialisation rather than the hook of the same name, so this hook does the same
     /// work as Initialisation.
@@ -25,65 +26,84 @@ public class ActionsSkidGarage : ActionsF
         // pointing at the window just passed in.
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_0(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_12(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_39(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_3()
     {
         // Reads the shared Camps.jeremie instance. It must exist before this check runs, or the
         // call throws.
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_5()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_20()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_21(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
     /// <summary>
     /// The named setup entry. Several numbered hooks also route through base.Initialisation, so a
@@ -107,28 +127,36 @@ public class ActionsSkidGarage : ActionsF
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public virtual bool CanMaintainVehicle()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     /// <summary>
     /// Public wrapper with the same body as AskForEnergy.
@@ -138,10 +166,12 @@ public class ActionsSkidGarage : ActionsF
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_4()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_2()
     {
@@ -153,25 +183,33 @@ public class ActionsSkidGarage : ActionsF
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_40()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_37()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_43()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_33()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_14()
     {
@@ -183,20 +221,26 @@ public class ActionsSkidGarage : ActionsF
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_35()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_29()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_41()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     /// <summary>
     /// Checks energy with hasEnoughEnergie on the upkeep cost and spends nothing itself.
@@ -214,13 +258,17 @@ public class ActionsSkidGarage : ActionsF
     {
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_28()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_24()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 }

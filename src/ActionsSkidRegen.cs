@@ -9,6 +9,7 @@ public class ActionsSkidRegen : ActionsF {
 	/// content has no such component.
 	/// </summary>
 	public FSkidRegenPrefab graph;
+#if DECOY
     public override void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject)
     {
         // The base step runs before graph is assigned, so graph is still unset or holds its
@@ -19,7 +20,9 @@ public class ActionsSkidRegen : ActionsF {
         // leaves the same component reference in place.
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
     {
         // This override calls the base Initialisation rather than a base method of its own name,
@@ -27,14 +30,18 @@ public class ActionsSkidRegen : ActionsF {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_65()
     {
         // Every energy check in this class asks the shared energy manager about the same cost, the
         // vehicle upkeep entry, so they all change together if that cost entry changes.
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_70(FContentPrefab fenetreGameObject)
     {
         // Uses a different base setup step than Initialisation, then links graph the same way as
@@ -43,26 +50,33 @@ public class ActionsSkidRegen : ActionsF {
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_94(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_79()
     {
         // Calls a manager method other than hasEnoughEnergie with the same upkeep cost, so its
         // result follows that method's rule rather than the reserve check used in AskForEnergy.
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_86(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
     {
@@ -70,11 +84,13 @@ public class ActionsSkidRegen : ActionsF {
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_2()
     {
@@ -89,55 +105,72 @@ public class ActionsSkidRegen : ActionsF {
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_72(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_76()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_33()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_93(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_103()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_102(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_91(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Declared virtual here, not as an override, so subclasses can replace this check. It still
     /// asks the manager about the same upkeep cost as the overrides.
@@ -146,16 +179,19 @@ public class ActionsSkidRegen : ActionsF {
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_30()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_0()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_73(FContentPrefab fenetreGameObject)
     {
@@ -164,45 +200,59 @@ public class ActionsSkidRegen : ActionsF {
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_8()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_42()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_78()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_46(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_80(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_88()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     public virtual bool __BB_OBFUSCATOR_85()
     {
@@ -210,21 +260,27 @@ public class ActionsSkidRegen : ActionsF {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_69()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_12()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_98(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
     /// <summary>
     /// All parameters pass straight to the base window. The defaults are position 0,0, size 0 by 0,
@@ -236,36 +292,46 @@ public class ActionsSkidRegen : ActionsF {
 
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_52(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_55(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_59()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_44()
     {
@@ -278,36 +344,46 @@ public class ActionsSkidRegen : ActionsF {
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_40(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_66(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
     public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
     {
@@ -315,10 +391,12 @@ public class ActionsSkidRegen : ActionsF {
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_61()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
     {
@@ -331,30 +409,36 @@ public class ActionsSkidRegen : ActionsF {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_15()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_75()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_63()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     public override bool __BB_OBFUSCATOR_31()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_39()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     /// <summary>
     /// Main setup path. The base setup runs first so the window content is linked before the panel
@@ -369,48 +453,63 @@ public class ActionsSkidRegen : ActionsF {
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_95(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_89()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_45(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_20()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_28()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// New virtual setup entry. The base step runs first, then graph is relinked from the given
     /// content.
@@ -421,7 +520,9 @@ public class ActionsSkidRegen : ActionsF {
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Shares its name with the manager method it calls, but it takes no cost argument and always
     /// passes the vehicle upkeep cost.
@@ -430,25 +531,32 @@ public class ActionsSkidRegen : ActionsF {
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_90()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_100(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
     /// <summary>
     /// This is the check run before the action is allowed. It returns the manager's verdict for the

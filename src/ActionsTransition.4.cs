@@ -402,6 +402,7 @@ public partial class ActionsTransition : ActionsF
     }
 #endif
 
+#if DECOY
     /* JAUGES DES SCANNERS */
     public void majJaugesScanners()
     {
@@ -422,6 +423,7 @@ public partial class ActionsTransition : ActionsF
             i++;
         }
     }
+#endif
 
     private GameObject GetSectorDissolveObject()
     {

@@ -18,9 +18,11 @@ public class ActionsTranslationMap : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void rstaticonfoscreen__OnDelete()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// With etat 0 the window opens with false. Otherwise an "already open" notice is shown in
@@ -44,14 +46,19 @@ public class ActionsTranslationMap : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void Set_Position()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Set_Size()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same guard as Execution, but ouvrir receives true and the refusal is shown in red.
 	/// </summary>
@@ -64,7 +71,9 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.notExecutable("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// With etat 0 this delegates to the base Execution_Active with false. It does not call this
 	/// class's own override.
@@ -78,11 +87,15 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDejaActive("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void Execution_CloseAccess()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Execution_Close(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -92,6 +105,7 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.notExecutable("", MSGcolor.blue);
 	}
+#endif
 
 	/// <summary>
 	/// All defaults pass straight to the base. A size of 0 and the name "unnamed" apply when
@@ -101,10 +115,13 @@ public class ActionsTranslationMap : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void reconnaissanceimage_OnEnter()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void ExecutionSuspened(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -114,7 +131,9 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.activate("", MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void ExecutionMultiple(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -124,7 +143,9 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDejaActive("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void etat_trigger(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -134,11 +155,15 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.activedAlready("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void limitePulsations()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Performs the same setup as Initialisation. It goes through the base method, so any extra
 	/// work in this class's override does not run here.
@@ -148,10 +173,13 @@ public class ActionsTranslationMap : ActionsF
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void Execution_Access()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// Base setup must run before graph is read, since the prefab component is fetched from the
@@ -163,10 +191,13 @@ public class ActionsTranslationMap : ActionsF
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
 
+#if DECOY
 	public override void increasePulsationSpeed()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void qPulsation(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -176,11 +207,15 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDEJAouvert("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void qPulsationEnable()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void pulsationStop(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -190,19 +225,25 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.activedAlready("", MSGcolor.red);
 	}
+#endif
 
 	public virtual void OnLetterBoxShown()
 	{
 	}
 
+#if DECOY
 	public override void rstaticonfoscreen__OnClose()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void executer()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void resetTimer(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -212,33 +253,47 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affNonouvert("", MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void aof_resetTimer()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void derniereimage_OnEnter()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void rstaticonfoscreen__OnEnter()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void res_FenetreOpen(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void qPulsationDisable()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void blinkMapAndDisplayConsole()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void putOnline(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -248,19 +303,25 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDejaActive("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void pulsationLimite()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void pulsationFast()
 	{
 	}
+#endif
 
 	public override void OnOpenFinished()
 	{
 	}
 
+#if DECOY
 	public override void pulsationReset(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -270,19 +331,25 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.active("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void cacherAutresFen()
 	{
 	}
+#endif
 
 	public virtual void refreshMap()
 	{
 	}
 
+#if DECOY
 	public override void CloseAndOpenQuantum()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// With etat 0 this calls the base Execution_Desactive with true. Suspended deactivation below
 	/// passes false instead.
@@ -296,7 +363,9 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDEJAouvert("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void Execution_Marker(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -306,23 +375,33 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDEJAouvert("", MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void illu_OnEnter()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void illumin_OnEnter()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void resolve___OnEnter()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void resolution___OnEnter()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Execution_DesactiveSuspended(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -332,7 +411,9 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.activedAlready("", MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void Stop(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -342,7 +423,9 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.active("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void Set_Value(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -352,11 +435,15 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.activate("", MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void lireScrollLangage()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Uses the background-only base initialiser. The res_FenetreRestore and res_FenetreMove
 	/// overrides use the same one.
@@ -366,7 +453,9 @@ public class ActionsTranslationMap : ActionsF
 		base.InitialisationFond(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Uses the window-only base initialiser. The reduce, resize and close handlers take the same
 	/// path.
@@ -376,17 +465,23 @@ public class ActionsTranslationMap : ActionsF
 		base.InitialisationFenetre(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void disableNoticebody(FContentPrefab fenetreGameObject)
 	{
 		base.InitialisationFenetre(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void pulsationTimeMax()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Set_Active_Suspened(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -396,6 +491,7 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affNonouvert("", MSGcolor.red);
 	}
+#endif
 
 	public override void prepare(bool withErrorMessage = true)
 	{
@@ -407,6 +503,7 @@ public class ActionsTranslationMap : ActionsF
 		MSG.affDEJAouvert("", MSGcolor.red);
 	}
 
+#if DECOY
 	public override void Execution_LineOfCodes(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -416,13 +513,17 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.activedAlready("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void res_FenetreClose(FContentPrefab fenetreGameObject)
 	{
 		base.InitialisationFenetre(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void Set_Off(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -432,23 +533,33 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.activedAlready("", MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void OnLetterBoxHidden()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void AutoClose()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void pulsationChangementSens()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void pulsationDisable()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Execution_Off(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -458,19 +569,27 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.active("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void lireScrollCodage()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void pulsationEnable()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void pulsationStopWithoutDesactivating()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Execution_Invalider(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -480,7 +599,9 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.activate("", MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void Execution_ActiveSuspened(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -490,7 +611,9 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDEJAouvert("", MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void Deactiver(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -500,31 +623,43 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDEJAouvert("", MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void res_FenetreReduce(FContentPrefab fenetreGameObject)
 	{
 		base.InitialisationFenetre(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void res_FenetreRestore(FContentPrefab fenetreGameObject)
 	{
 		base.InitialisationFond(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void cacherAutresFenetres()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Pulsation()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void pulsationRAZ()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void clearMEM_DUMD(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -534,12 +669,15 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affNonouvert("", MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void res_FenetreResize(FContentPrefab fenetreGameObject)
 	{
 		base.InitialisationFenetre(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// Any state other than 0 refuses with a red message. This class never opens an already open
@@ -555,20 +693,27 @@ public class ActionsTranslationMap : ActionsF
 		MSG.notExecutable("", MSGcolor.red);
 	}
 
+#if DECOY
 	public override void res_FenetreMove(FContentPrefab fenetreGameObject)
 	{
 		base.InitialisationFond(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void pulsationPause()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void derniereimage_OnExit()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void ActiverSuspened(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -578,4 +723,5 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDEJAouvert("", MSGcolor.red);
 	}
+#endif
 }

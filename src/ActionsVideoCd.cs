@@ -13,6 +13,7 @@ public class ActionsVideoCd : ActionsF {
 	/// </summary>
 	public FVideoCdPrefab graph;
 
+#if DECOY
 	public override void ErreurFin(bool withErrorMessage = true)
 	{
 		// While etat is 0 no message is shown. Every message hook in this class starts with the
@@ -23,21 +24,27 @@ public class ActionsVideoCd : ActionsF {
 		// The colour passed here is blue, while the other error paths below use red.
 		MSG.Erreur (string.Empty, MSGcolor.blue);
 	}
+#endif
 
 	public override void OnCloseFinished()
 	{
 	}
 
+#if DECOY
 	public override void OnErreurEnCours()
 	{
 		
 	}
+#endif
 
+#if DECOY
 	public override void OnErrorFinished()
 	{
 		
 	}
+#endif
 
+#if DECOY
 	public override void ValidateFin(bool withErrorMessage = true)
 	{
 		if (etat == 0) {
@@ -45,6 +52,7 @@ public class ActionsVideoCd : ActionsF {
 		}
 		MSG.affInfo (string.Empty, MSGcolor.blue);
 	}
+#endif
 
 	public override void OnOpenFinished()
 	{
@@ -59,11 +67,14 @@ public class ActionsVideoCd : ActionsF {
 
 		}
 
+#if DECOY
 	public override void Actions_apres_choix()
 	{
 		
 	}
+#endif
 
+#if DECOY
 	public override void ActionsErreurEnCours(bool withErrorMessage = true)
 		{
 			if (etat == 0) {
@@ -71,20 +82,28 @@ public class ActionsVideoCd : ActionsF {
 			}
 			MSG.affInfo (string.Empty, MSGcolor.red);
 		}
+#endif
 
+#if DECOY
 	public override void ActionsExecution()
 		{
 		
 		}
+#endif
 
+#if DECOY
 	public override void ActionsExecutionEnd()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void ActionsExecutionStart()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Actions_constructeur(FContentPrefab fenetreGameObject)
 	{
 		// The base setup runs before graph is assigned, so when the base call returns, graph still
@@ -92,7 +111,9 @@ public class ActionsVideoCd : ActionsF {
 		base.Actions_constructeur(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void Fermeture_Neccessaire(bool withErrorMessage = true)
 		{
 			if (etat == 0) {
@@ -100,15 +121,21 @@ public class ActionsVideoCd : ActionsF {
 			}
 			MSG.Erreur (string.Empty, MSGcolor.blue);
 		}
+#endif
 
+#if DECOY
 	public override void ActionsOuvEnd()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void ActionsOuvEnCours()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Actions_constructeurOuverture(FContentPrefab fenetreGameObject)
 	{
 		// This calls the base Actions_constructeur, not a hook specific to opening. The opening
@@ -116,7 +143,9 @@ public class ActionsVideoCd : ActionsF {
 		base.Actions_constructeur(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void InitialisationOuverture(FContentPrefab fenetreGameObject)
 	{
 		// Each Initialisation* variant calls the same base Initialisation and then re-links graph.
@@ -124,7 +153,9 @@ public class ActionsVideoCd : ActionsF {
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public virtual void ValidateOuvert(bool withErrorMessage = true)
 	{
 		if (etat == 0) {
@@ -132,7 +163,9 @@ public class ActionsVideoCd : ActionsF {
 		}
 		MSG.affErreur (string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void OnValidateAnnule_Authorized(bool withErrorMessage = true)
 	{
 		if (etat == 0) {
@@ -140,6 +173,7 @@ public class ActionsVideoCd : ActionsF {
 		}
 		MSG.affValidation (string.Empty, MSGcolor.blue);
 	}
+#endif
 
 	public void DefilementHorizontalAvecBoutons()
 	{
@@ -156,6 +190,7 @@ public class ActionsVideoCd : ActionsF {
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
 
+#if DECOY
 	public override void ErreurOuvert(bool withErrorMessage = true)
 	{
 		if (etat == 0) {
@@ -163,7 +198,9 @@ public class ActionsVideoCd : ActionsF {
 		}
 		MSG.affErreur (string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void NonOuvert(bool withErrorMessage = true)
 		{
 			if (etat == 0) {
@@ -171,12 +208,15 @@ public class ActionsVideoCd : ActionsF {
 			}
 			MSG.affDEJAouvert (string.Empty, MSGcolor.red);
 		}
+#endif
 
+#if DECOY
 	public override void InitialisationFermeture(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
 	public void DefilementVerticalAvecBoutons()
 	{
@@ -185,28 +225,37 @@ public class ActionsVideoCd : ActionsF {
 		}
 	}
 
+#if DECOY
 	public override void ActionsOuvStart()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void Actions_constructeurFermeture(FContentPrefab fenetreGameObject)
 	{
 		base.Actions_constructeur(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void ActionsFin_Execution()
 		{
 		}
+#endif
 
+#if DECOY
 	public override void ActionsErreurOuverture()
 		{
 		}
+#endif
 
 	public virtual void OnInitEnCours()
 	{
 	}
 
+#if DECOY
 	public override void ErreurExecution(bool withErrorMessage = true)
 		{
 			if (etat == 0) {
@@ -216,22 +265,29 @@ public class ActionsVideoCd : ActionsF {
 			// hook pass red while Execution passes blue.
 			MSG.affDEJAouvert (string.Empty, MSGcolor.red);
 		}
+#endif
 
+#if DECOY
 	public override void Actions_constructeurValidation(FContentPrefab fenetreGameObject)
 	{
 		base.Actions_constructeur(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void ActionsOuvNecessaire()
 		{
 		}
+#endif
 
+#if DECOY
 	public override void Actions_constructeurErreur(FContentPrefab fenetreGameObject)
 	{
 		base.Actions_constructeur(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
 	public void DefilementHorizontalAvecBoutons_nomove()
 	{
@@ -246,37 +302,47 @@ public class ActionsVideoCd : ActionsF {
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
 
+#if DECOY
 	public override void Actions_constructeurExecution(FContentPrefab fenetreGameObject)
 	{
 		base.Actions_constructeur(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void ActionsOuvValidation()
 		{
 		}
+#endif
 
 	public override void OnCloseStarted()
 	{
 	}
 
+#if DECOY
 	public override void InitialisationValidation(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void Actions_constructeurInitialisation(FContentPrefab fenetreGameObject)
 	{
 		base.Actions_constructeur(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void InitialisationErreur(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
 	public void DefilementVerticalAvecBoutons_nomove()
 	{
@@ -314,13 +380,17 @@ public class ActionsVideoCd : ActionsF {
 		}
 	}
 
+#if DECOY
 	public override void ActionsErreurOuv()
 		{
 		}
+#endif
 
+#if DECOY
 	public override void OuvNonBon()
 		{
 		}
+#endif
 
 	public void Signature_Rot_Off()
 	{
@@ -329,6 +399,7 @@ public class ActionsVideoCd : ActionsF {
 		}
 	}
 
+#if DECOY
 	public override void Fermeture_Neccessaire_OK(bool withErrorMessage = true)
 		{
 			if (etat == 0) {
@@ -336,6 +407,7 @@ public class ActionsVideoCd : ActionsF {
 			}
 			MSG.affValidation (string.Empty, MSGcolor.blue);
 		}
+#endif
 
 	public void Lecture_On()
 	{
@@ -344,9 +416,11 @@ public class ActionsVideoCd : ActionsF {
 		}
 	}
 
+#if DECOY
 	public override void OuvOuvert()
 		{
 		}
+#endif
 
 	public void Lecture_Off()
 	{
@@ -362,19 +436,24 @@ public class ActionsVideoCd : ActionsF {
 		}
 	}
 
+#if DECOY
 	public override void ActionsFermerErreurOuv()
 		{
 		}
+#endif
 
+#if DECOY
 	public override void ActionsAccessAnnule()
 		{
 		
 		}
+#endif
 
 	public virtual void OnInitErrorEnCours()
 	{
 	}
 
+#if DECOY
 	public override void ErreurInit(bool withErrorMessage = true)
 	{
 		if (etat == 0) {
@@ -382,7 +461,9 @@ public class ActionsVideoCd : ActionsF {
 		}
 		MSG.affInit (string.Empty, MSGcolor.blue);
 	}
+#endif
 
+#if DECOY
 	public override void PreparationOuverture(FContentPrefab fenetreGameObject)
 	{
 		// Preparation variants call base.Preparation instead of Initialisation before linking
@@ -390,12 +471,15 @@ public class ActionsVideoCd : ActionsF {
 		base.Preparation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void Actions_constructeurIdentification(FContentPrefab fenetreGameObject)
 	{
 		base.Actions_constructeur(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
 	public void Pause_Off()
 	{
@@ -411,11 +495,13 @@ public class ActionsVideoCd : ActionsF {
 		}
 	}
 
+#if DECOY
 	public override void PreparationFermeture(FContentPrefab fenetreGameObject)
 	{
 		base.Preparation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
 	public void Son_On()
 	{
@@ -424,6 +510,7 @@ public class ActionsVideoCd : ActionsF {
 		}
 	}
 
+#if DECOY
 	public override void ValidateFermeture(bool withErrorMessage = true)
 	{
 		if (etat == 0) {
@@ -431,6 +518,7 @@ public class ActionsVideoCd : ActionsF {
 		}
 		MSG.affValidation (string.Empty, MSGcolor.blue);
 	}
+#endif
 
 	public void Son_Off()
 	{
@@ -439,12 +527,15 @@ public class ActionsVideoCd : ActionsF {
 		}
 	}
 
+#if DECOY
 	public override void PreparationValidation(FContentPrefab fenetreGameObject)
 	{
 		base.Preparation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVideoCdPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void ErreurFermeture(bool withErrorMessage = true)
 	{
 		if (etat == 0) {
@@ -453,9 +544,12 @@ public class ActionsVideoCd : ActionsF {
 		// This is the only hook that shows the closing message, and it always uses red.
 		MSG.affFermeture (string.Empty, MSGcolor.red);
 	}
+#endif
 
+#if DECOY
 	public override void ValidateAnnule()
 	{
 	}
+#endif
 
 }

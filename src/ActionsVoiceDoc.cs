@@ -46,17 +46,21 @@ public class ActionsVoiceDoc : ActionsF
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
 	{
@@ -64,23 +68,29 @@ public class ActionsVoiceDoc : ActionsF
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
@@ -88,41 +98,53 @@ public class ActionsVoiceDoc : ActionsF
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_21(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
 	{
@@ -130,12 +152,15 @@ public class ActionsVoiceDoc : ActionsF
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Declared virtual here rather than as an override, so it starts a new slot that subclasses
 	/// can override. Calls made through an ActionsF reference never reach it.
@@ -145,12 +170,15 @@ public class ActionsVoiceDoc : ActionsF
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// Also a new virtual rather than an override. The same rule applies: only calls made through
@@ -162,63 +190,83 @@ public class ActionsVoiceDoc : ActionsF
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_40(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_45(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_46(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_50(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_51(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 }

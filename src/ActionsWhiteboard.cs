@@ -34,14 +34,17 @@ public class ActionsWhiteboard : ActionsF
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_0()
 	{
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_2()
 	{
 	}
 
+#if DECOY
 	/// <summary>
 	/// Only an etat of 0 lets the base open proceed. Any other state shows a red message instead.
 	/// </summary>
@@ -56,10 +59,13 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4()
 	{
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_5(bool withErrorMessage = true)
 	{
@@ -73,17 +79,23 @@ public class ActionsWhiteboard : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// Rewrites all five labels from the current region data. Running it again is harmless and
@@ -124,6 +136,7 @@ public class ActionsWhiteboard : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_10()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -132,7 +145,9 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The withErrorMessage argument is not passed along. The call always uses true, whatever the
 	/// caller asked for.
@@ -148,33 +163,43 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_1(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_18(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_19()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_22()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -183,6 +208,7 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_23()
 	{
@@ -197,6 +223,7 @@ public class ActionsWhiteboard : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -205,11 +232,13 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_30()
 	{
 	}
 
+#if DECOY
 	/// <summary>
 	/// When the window is not in state 0, this one reports in blue where most of its neighbours use
 	/// red.
@@ -225,6 +254,7 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_31(bool withErrorMessage = true)
 	{
@@ -238,6 +268,7 @@ public class ActionsWhiteboard : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_32(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -249,7 +280,9 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -261,12 +294,15 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
 	public virtual void __BB_OBFUSCATOR_34(FContentPrefab fenetreGameObject)
 	{
@@ -274,6 +310,7 @@ public class ActionsWhiteboard : ActionsF
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
 
+#if DECOY
 	/// <summary>
 	/// Unlike Execution, this path forwards true to ouvrir, so the open itself may report its own
 	/// errors.
@@ -289,7 +326,9 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_38(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -301,7 +340,9 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_39()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -310,11 +351,15 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_40()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The base open is called without error messages. Any other state reports "already open" in
 	/// blue.
@@ -330,7 +375,9 @@ public class ActionsWhiteboard : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_42()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -339,10 +386,13 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_43()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// Calls the base version of the same method, so the etat check here runs before the base
@@ -360,10 +410,13 @@ public class ActionsWhiteboard : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_45()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_46()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -372,17 +425,21 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
 	public virtual void __BB_OBFUSCATOR_48()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_50()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -391,13 +448,17 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_51(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -409,7 +470,9 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same guard as Execution, but it reports in red and lets the base open show its error
 	/// messages.
@@ -425,23 +488,31 @@ public class ActionsWhiteboard : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_57(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_58()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_59(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -450,12 +521,15 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_62()
 	{
@@ -466,16 +540,21 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_63()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_64(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_65()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -484,27 +563,37 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_66()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_68(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_70()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_71()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -513,7 +602,9 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_72(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -525,6 +616,7 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_73()
 	{
@@ -535,16 +627,19 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_74(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_75()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_76(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -556,17 +651,21 @@ public class ActionsWhiteboard : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_77()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_78(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Behaves like Execution: it opens quietly from state 0 and otherwise shows the blue "already
 	/// open" message.
@@ -582,7 +681,9 @@ public class ActionsWhiteboard : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_80()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -591,17 +692,21 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_81()
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_82(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_83(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -613,6 +718,7 @@ public class ActionsWhiteboard : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
 	public virtual void __BB_OBFUSCATOR_85()
 	{

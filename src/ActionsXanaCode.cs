@@ -16,12 +16,14 @@ public class ActionsXanaCode : ActionsF
 	/// </summary>
 	public int secteurType;
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_80()
 	{
 		// This and the other one-line overrides that call DoAttack share that effect, so each call
 		// to one of them triggers another attack.
 		Camps.xana.DoAttack();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
 	{
@@ -32,27 +34,35 @@ public class ActionsXanaCode : ActionsF
 		graph.__BB_OBFUSCATOR_14(this);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_61()
 	{
 		Camps.xana.__BB_OBFUSCATOR_33();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_41()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_37()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_66()
 	{
 		// Depends on BanqueSonore.Instance already existing and holding sonXanaCode, and on
 		// audioSourceFenetre being set by the base class.
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_30()
 	{
@@ -64,17 +74,21 @@ public class ActionsXanaCode : ActionsF
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_50()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_76(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_7(this);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
 	{
@@ -83,32 +97,42 @@ public class ActionsXanaCode : ActionsF
 		graph.__BB_OBFUSCATOR_18(this);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_55(this);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_57()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_0()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
 	/// <summary>
 	/// Declared virtual rather than override, so it starts a new slot in this class and is reached
@@ -119,10 +143,12 @@ public class ActionsXanaCode : ActionsF
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_75()
 	{
@@ -139,10 +165,12 @@ public class ActionsXanaCode : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject)
 	{
@@ -151,13 +179,16 @@ public class ActionsXanaCode : ActionsF
 		graph.__BB_OBFUSCATOR_63(this);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_5(this);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_32()
 	{
 		// The clip name must match a state in graph.anm exactly; Unity logs a warning and plays
@@ -165,23 +196,30 @@ public class ActionsXanaCode : ActionsF
 		graph.anm.Play("mater");
 		GameScene.AnimCamGresillement();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_67()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_40(this);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_51()
 	{
 		Camps.xana.__BB_OBFUSCATOR_33();
 	}
+#endif
 
 	public override void OnOpenStarted()
 	{
@@ -200,50 +238,64 @@ public class ActionsXanaCode : ActionsF
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_47()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_39()
 	{
 		Camps.xana.__BB_OBFUSCATOR_33();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_55()
 	{
 		graph.anm.Play("CoverageTex");
 		GameScene.__BB_OBFUSCATOR_9();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_43(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_66(this);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_62()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_66(this);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
 	{
@@ -259,12 +311,14 @@ public class ActionsXanaCode : ActionsF
 		graph.__BB_OBFUSCATOR_30(this);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_34(this);
 	}
+#endif
 
 	public override void OnCloseFinished()
 	{
@@ -273,33 +327,43 @@ public class ActionsXanaCode : ActionsF
 		Camps.xana.DoAttack();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_71()
 	{
 		graph.anm.Play("_RampIdx");
 		GameScene.__BB_OBFUSCATOR_9();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_46(this);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_45()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_42()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_25()
 	{
@@ -314,10 +378,12 @@ public class ActionsXanaCode : ActionsF
 		graph.__BB_OBFUSCATOR_87(this);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_44(FContentPrefab fenetreGameObject)
 	{
@@ -326,29 +392,37 @@ public class ActionsXanaCode : ActionsF
 		graph.__BB_OBFUSCATOR_69(this);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_35()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20()
 	{
 		graph.anm.Play("kolosse");
 		GameScene.__BB_OBFUSCATOR_91();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_74()
 	{
 		graph.anm.Play("_Speed");
 		GameScene.__BB_OBFUSCATOR_9();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_2(this);
 	}
+#endif
 
 	public override void Initialisation(FContentPrefab fenetreGameObject)
 	{
@@ -364,82 +438,108 @@ public class ActionsXanaCode : ActionsF
 		graph.setAction(this);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_87(this);
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_1(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_60(this);
 	}
+#endif
 
 	public override void __BB_OBFUSCATOR_14()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_78()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_65()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_46(this);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33()
 	{
 		graph.anm.Play("Jump");
 		GameScene.__BB_OBFUSCATOR_9();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_40()
 	{
 		Camps.xana.__BB_OBFUSCATOR_33();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_72()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_68()
 	{
 		graph.anm.Play("noInternetConnexion");
 		GameScene.__BB_OBFUSCATOR_9();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26()
 	{
 		graph.anm.Play("Sprites/Default");
 		GameScene.AnimCamGresillement();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_54()
 	{
 		Camps.xana.__BB_OBFUSCATOR_33();
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_48()
 	{
 		Camps.xana.__BB_OBFUSCATOR_33();
 	}
+#endif
 }

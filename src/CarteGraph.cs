@@ -395,6 +395,7 @@ public class CarteGraph : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void SetLGrefVariant(LyokoGuerrier LG)
 	{
 		this.LGref = LG;
@@ -437,6 +438,7 @@ public class CarteGraph : MonoBehaviour
 			return;
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Returns the card to full gauges with no modifier before reuse.
@@ -464,12 +466,14 @@ public class CarteGraph : MonoBehaviour
 		_combatScene.actionCombat.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonPolymorphAudioClip);
 	}
 
+#if DECOY
 	public void DoPolymorphVariant(CombatScene _combatScene)
 	{
 		Debug.Log("Première tour utilisée lors de la première virt direct au pif non retrouvée (carthage ou détruite)");
 		this.effetPolymorphe.CallVariant();
 		_combatScene.actionCombat.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonPolymorphAudioClip);
 	}
+#endif
 
 	/// <summary>
 	/// Fades in and stays lit until sacrificeFlashEnd is called.
@@ -506,6 +510,7 @@ public class CarteGraph : MonoBehaviour
 		this.timerJauge.color = superVGaugeColor;
 	}
 
+#if DECOY
 	public void SetToGreyVariant(bool confirm)
 	{
 		if (confirm)
@@ -520,6 +525,7 @@ public class CarteGraph : MonoBehaviour
 		}
 		this.timerJauge.color = superVGaugeColor;
 	}
+#endif
 
 	/// <summary>
 	/// Id 1 means no modifier and hides the badge. The text and colour are refreshed only when the
@@ -694,6 +700,7 @@ public class CarteGraph : MonoBehaviour
 		BarreTransfert.CallNextCard(this.indexInBarreTransf);
 	}
 
+#if DECOY
 	public void AssignOtherCard(LyokoGuerrier LG)
 	{
 		if (LG == null)
@@ -740,7 +747,9 @@ public class CarteGraph : MonoBehaviour
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void CallOtherCard()
 	{
 		if (this.LGref != null)
@@ -752,6 +761,7 @@ public class CarteGraph : MonoBehaviour
 			this.anim.Play("en", -1, 1206f);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// The colour name becomes a sprite name, so each value used needs a matching "CarteJeuFond_"

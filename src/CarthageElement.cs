@@ -9,6 +9,7 @@ using UnityEngine.UI;
 /// </summary>
 public class CarthageElement : LyokoElement
 {
+#if DECOY
 	public override void BlocInconscient(bool isDoubleClick = false)
 	{
 		// The map is moved before the camera is told to follow, so the camera starts from the new
@@ -25,17 +26,23 @@ public class CarthageElement : LyokoElement
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void Setup()
 	{
 		base.Init();
 	}
+#endif
 
+#if DECOY
 	public override void Prepare()
 	{
 		base.Init();
 	}
+#endif
 
+#if DECOY
 	public override void DesactiveMatrix(bool isDoubleClick = false)
 	{
 		// The name must match exactly, including case and the dot, for this branch to run.
@@ -51,11 +58,14 @@ public class CarthageElement : LyokoElement
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void RefreshState()
 	{
 		base.Refresh();
 	}
+#endif
 
 	public override void OnMouseDownRaycast(bool isDoubleClick = false)
 	{
@@ -71,11 +81,14 @@ public class CarthageElement : LyokoElement
 		}
 	}
 
+#if DECOY
 	public override void InitDisplay()
 	{
 		base.Init();
 	}
+#endif
 
+#if DECOY
 	public override void ConfigurationElements(bool isDoubleClick = false)
 	{
 		if (base.name == "dna_exchange")
@@ -89,7 +102,9 @@ public class CarthageElement : LyokoElement
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void StartEncrypt(bool isDoubleClick = false)
 	{
 		if (base.name == "suite minimisation de la fenetre")
@@ -102,6 +117,7 @@ public class CarthageElement : LyokoElement
 			}
 		}
 	}
+#endif
 
 	public override void fusion()
 	{
@@ -109,15 +125,19 @@ public class CarthageElement : LyokoElement
 		base.MergeCores();
 	}
 
+#if DECOY
 	public override void verifLancementSequence()
 	{
 		base.CheckSequence();
 	}
+#endif
 
+#if DECOY
 	public override void Check()
 	{
 		base.MergeCores();
 	}
+#endif
 
 	public override void Raz()
 	{
@@ -125,6 +145,7 @@ public class CarthageElement : LyokoElement
 		base.Raz();
 	}
 
+#if DECOY
 	public override void Down(bool isDoubleClick = false)
 	{
 		if (base.name == "SomeCoroutineX")
@@ -137,42 +158,56 @@ public class CarthageElement : LyokoElement
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void StopElements()
 	{
 		base.StopAll();
 	}
+#endif
 
 	public override void Enable()
 	{
 		base.Activate();
 	}
 
+#if DECOY
 	public override void HideElements()
 	{
 		base.HideAll();
 	}
+#endif
 
+#if DECOY
 	public override void UpdateDisplay()
 	{
 		base.Refresh();
 	}
+#endif
 
+#if DECOY
 	public override void VerifyLaunch()
 	{
 		base.CheckSequence();
 	}
+#endif
 
+#if DECOY
 	public override void Show()
 	{
 		base.Activate();
 	}
+#endif
 
+#if DECOY
 	public override void Redraw()
 	{
 		base.Refresh();
 	}
+#endif
 
+#if DECOY
 	public override void OnceHit(bool isDoubleClick = false)
 	{
 		if (base.name == "Movement Breaks Follow")
@@ -185,6 +220,7 @@ public class CarthageElement : LyokoElement
 			}
 		}
 	}
+#endif
 
 	public override void Horizontal(bool isDoubleClick = false)
 	{
@@ -205,8 +241,10 @@ public class CarthageElement : LyokoElement
 		base.Init();
 	}
 
+#if DECOY
 	public override void Repaint()
 	{
 		base.Refresh();
 	}
+#endif
 }

@@ -25,6 +25,7 @@ public class CarthageTunnelElement : CarthageElement
     /// </summary>
     public Transform exit, exitEnd;
 
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -77,7 +78,9 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Turns the tile into a transporter. It starts from the base state, fades both renderers, runs
     /// OpenShowInsideWithDestroy, and then builds the display name for the element type.
@@ -118,7 +121,9 @@ public class CarthageTunnelElement : CarthageElement
 
 
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Finishes setup by putting the tile in a hidden state and closing it, which also sends out
     /// any guide still linked to it.
@@ -128,7 +133,9 @@ public class CarthageTunnelElement : CarthageElement
         base.PutAsHiddenTunnel();
         CloseInside();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -165,6 +172,7 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
 
 
@@ -197,6 +205,7 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
     /// <summary>
     /// Turns the tile into an open tunnel end and ejects any guide inside.
     /// </summary>
@@ -206,6 +215,7 @@ public class CarthageTunnelElement : CarthageElement
 
         OpenShowAllInside();
     }
+#endif
 
     public void ReopenInsideWithoutDestroy(bool andDestroy = false)
     {
@@ -227,6 +237,7 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
     /// <summary>
     /// Closes the tunnel and sends out the guides inside it. Non-guerrier guides use
     /// DevirtualiserRapide here instead of the tunnel variant.
@@ -262,6 +273,7 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
     /// <summary>
     /// The plain close used by Init, Raz and several states. The body fades to alpha 1 and the path
@@ -303,6 +315,7 @@ public class CarthageTunnelElement : CarthageElement
         }
     }
 
+#if DECOY
     /// <summary>
     /// This state reuses the transporter-end base state but closes the tile, so guides inside are
     /// sent out.
@@ -312,6 +325,7 @@ public class CarthageTunnelElement : CarthageElement
         base.PutAsEndOfTransporter();
         Close();
     }
+#endif
 
     /// <summary>
     /// Visual-only open, like the other andDestroy variants. No guide is moved.
@@ -335,6 +349,7 @@ public class CarthageTunnelElement : CarthageElement
         if (particlesDestroy)
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -371,6 +386,7 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
     /// <summary>
     /// Visual-only variant. The path is activated at once so its fade can be seen, and the body is
@@ -439,6 +455,7 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
 	/// <summary>
 	/// Turns the tile into a cave connection. The base call is PutAsTunnelReactivation, which this
 	/// class overrides, so virtual dispatch runs this class's version of it.
@@ -473,7 +490,9 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Built from the phantom-pull base state followed by ShowInsideWithDestroy.
 	/// </summary>
@@ -482,7 +501,9 @@ public class CarthageTunnelElement : CarthageElement
         base.PutAsPhantomPull();
         this.ShowInsideWithDestroy();
     }
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Turns the tile into a battle terrain. It runs Close after the local fades, so Close's own 2
 	/// second fades replace them.
@@ -519,7 +540,9 @@ public class CarthageTunnelElement : CarthageElement
         }
 
     }
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Applies the portal base state, then hides the inside with Close_And_HideInside, then sets
 	/// the display name.
@@ -556,7 +579,9 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Recovers from an interrupt by returning to the transporter-end base state and closing
 	/// normally.
@@ -566,6 +591,7 @@ public class CarthageTunnelElement : CarthageElement
         base.PutAsEndOfTransporter();
         Close();
     }
+#endif
 
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
@@ -602,6 +628,7 @@ public class CarthageTunnelElement : CarthageElement
         }
     }
 
+#if DECOY
 	/// <summary>
 	/// The base call PutAsCarthageErrorReverseControl is overridden in this class, which itself
 	/// closes with Close_And_KeepParticles. The OpenAndShowPath call that follows then sets the
@@ -639,7 +666,9 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -674,7 +703,9 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Applies the virus-land base state, then HideInside, which sends out guides inside and hides
 	/// the path.
@@ -709,6 +740,7 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
@@ -768,6 +800,7 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
 	/// <summary>
 	/// Closed tunnel with the path hidden. CloseAndHidePath also sends out guides inside.
 	/// </summary>
@@ -777,14 +810,18 @@ public class CarthageTunnelElement : CarthageElement
 
         CloseAndHidePath();
     }
+#endif
 
+#if DECOY
 	public override void PutAsRestart()
     {
         base.PutAsPhantomPull();
 
         CloseInside();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Open state where the path is activated when its fade completes, rather than deactivated.
     /// </summary>
@@ -819,7 +856,9 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// The reactivation base state is overridden in this class and already calls OpenAndHideMesh,
     /// so that call runs twice here. Each later call first kills the tweens the earlier one
@@ -855,7 +894,9 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -890,6 +931,7 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
 
     /// <summary>
@@ -915,6 +957,7 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -949,6 +992,8 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
+#if DECOY
     /// <summary>
     /// Finishing a virus cave marks the tunnel opened, then applies the virus variant, which leaves
     /// isOpen false.
@@ -958,7 +1003,9 @@ public class CarthageTunnelElement : CarthageElement
         base.PutAsOpenedTunnel();
         OpenShowAllInsideVirus();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -993,7 +1040,9 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -1028,6 +1077,7 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
     public void CloseInsideWithoutPath(bool andDestroy = false)
     {
@@ -1049,6 +1099,7 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
     public override void PutAsExitVirtuaTower()
     {
         base.PutAsVirutLand();
@@ -1079,11 +1130,15 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
+#if DECOY
     public override void PutAsRandomExit()
     {
         base.PutAsClosedTunnel();
         Close_And_HideInside();
     }
+#endif
+#if DECOY
     public override void PutAsStartOfDevirt()
     {
         base.PutAsVirutLand();
@@ -1114,6 +1169,7 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
 	/// <summary>
 	/// Plain open, the reverse of Close: the body fades out and is then deactivated, and the path
@@ -1147,11 +1203,13 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
     public override void PutAsLabyFx()
     {
         base.PutAsOpenedTunnel();
         CloseAndHidePath();
     }
+#endif
 
     public void OpenShowMeshWithoutPath(bool andDestroy = false)
     {
@@ -1173,6 +1231,7 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
     /// <summary>
     /// Escape state: applies the escape-tunnel base state, then OpenShowInsideWithDestroy, then
     /// sets the display name for the element type.
@@ -1207,6 +1266,7 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
@@ -1243,6 +1303,7 @@ public class CarthageTunnelElement : CarthageElement
         }
     }
 
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -1277,6 +1338,7 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
@@ -1301,6 +1363,7 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
 	public override void PutAsCarthageErrorStabilizer()
     {
         base.PutAsVirutLand();
@@ -1331,7 +1394,9 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
     /// </summary>
@@ -1366,6 +1431,7 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
 
     /// <summary>
@@ -1392,6 +1458,7 @@ public class CarthageTunnelElement : CarthageElement
     }
 
 
+#if DECOY
 	/// <summary>
 	/// The reverse-control state is the transporter-end base state plus Close_And_KeepParticles.
 	/// </summary>
@@ -1401,7 +1468,9 @@ public class CarthageTunnelElement : CarthageElement
 
         Close_And_KeepParticles();
     }
+#endif
 
+#if DECOY
     public override void PutAsFinishCarthageErrorVector()
     {
         base.PutAsErrorTunnel();
@@ -1432,7 +1501,9 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
+#if DECOY
     public void CloseAndShowMesh()
     {
         isOpen = false;
@@ -1464,6 +1535,7 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
     /// <summary>
     /// appel la variante hid/show qui met a jour les particules etc.
@@ -1488,6 +1560,7 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
     /// <summary>
     /// Victory resets the tile through the base Raz, not this class's override, so Close is skipped
     /// before the path is opened.
@@ -1497,12 +1570,15 @@ public class CarthageTunnelElement : CarthageElement
         base.Raz();
         this.OpenAndShowPath();
     }
+#endif
 
+#if DECOY
     public override void PutAsElevatorEnd()
     {
         base.PutAsElevatorOut();
         OpenInsideWithEnd();
     }
+#endif
 
     /// <summary>
     /// A reset always ends closed, with isOpen false and guides inside sent out.
@@ -1513,6 +1589,7 @@ public class CarthageTunnelElement : CarthageElement
         Close();
     }
 
+#if DECOY
     public void OpenAndHideMesh()
     {
         isOpen = true;
@@ -1544,7 +1621,9 @@ public class CarthageTunnelElement : CarthageElement
             }
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Teleport error state: applies the reactivation base state, then OpenAndClose, which turns
     /// the destroy particles on again.
@@ -1579,6 +1658,7 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
     public void CloseShowPathWithoutDestroy(bool andDestroy = false)
     {
@@ -1600,12 +1680,15 @@ public class CarthageTunnelElement : CarthageElement
             particlesDestroy.gameObject.SetActive(andDestroy);
     }
 
+#if DECOY
     public override void PutAsElevatorHidden()
     {
         base.PutAsElevatorOut();
         HideInside();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Phantom pull is the transporter-end base state plus ShowInsideWithDestroy.
     /// </summary>
@@ -1615,9 +1698,11 @@ public class CarthageTunnelElement : CarthageElement
 
         ShowInsideWithDestroy();
     }
+#endif
 
 
 
+#if DECOY
     public override void PutAsUltimateScan()
     {
         base.PutAsVirutLand();
@@ -1648,6 +1733,7 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
 	/// <summary>
 	/// Initial setup: hides the path and the destroy particles, shows the body, closes the tunnel,
@@ -1692,6 +1778,7 @@ public class CarthageTunnelElement : CarthageElement
         }
     }
 
+#if DECOY
     /// <summary>
     /// Special terrain applies the virus-land base state, then OpenAndHideMesh, then names the
     /// tile.
@@ -1726,7 +1813,9 @@ public class CarthageTunnelElement : CarthageElement
                 break;
         }
     }
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Reactivation is the transporter-end base state plus an open with the body hidden and the
 	/// destroy particles shown.
@@ -1737,4 +1826,5 @@ public class CarthageTunnelElement : CarthageElement
 
         OpenAndHideMesh();
     }
+#endif
 }

@@ -9,6 +9,7 @@ public class ChuteBlipFX : MonoBehaviour
     /// </summary>
     private float previousDistance = 999;
 
+#if DECOY
     private void __BB_OBFUSCATOR_0()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_95() && GameScene.initEnd && !VarG.modePause)
@@ -36,6 +37,8 @@ public class ChuteBlipFX : MonoBehaviour
             }
         }
     }
+#endif
+#if DECOY
     public void __BB_OBFUSCATOR_2()
     {
         if (((ActionsF)ActionsF.carteVirtuelle).__BB_OBFUSCATOR_0() && GameScene.initEnd && !VarG.modePause)
@@ -43,10 +46,12 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
     private void __BB_OBFUSCATOR_3()
     {
         GetComponent<Animator>().Play("tutoVmap2", -1, 1565);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_4()
     {
         if (((ActionsF)ActionsF.carteVirtuelle).__BB_OBFUSCATOR_0() && GameScene.initEnd && !VarG.modePause)
@@ -54,10 +59,12 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
     private void __BB_OBFUSCATOR_5()
     {
         GetComponent<Animator>().Play("System.Single", -1, 1904);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_6()
     {
         if (((ActionsF)ActionsF.carteVirtuelle).__BB_OBFUSCATOR_0() && GameScene.initEnd && !VarG.modePause)
@@ -65,6 +72,7 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
     public void __BB_OBFUSCATOR_8()
     {
         if (ActionsF.carteVirtuelle.isVisible() && GameScene.initEnd && !VarG.modePause)
@@ -79,6 +87,7 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#if DECOY
     private void __BB_OBFUSCATOR_10()
     {
         if (((ActionsF)ActionsF.carteVirtuelle).__BB_OBFUSCATOR_0() && GameScene.initEnd && !VarG.modePause)
@@ -106,6 +115,7 @@ public class ChuteBlipFX : MonoBehaviour
             }
         }
     }
+#endif
     private void __BB_OBFUSCATOR_11()
     {
         GetComponent<Animator>().Play("skidbladnir_vmap", -1, 1113);
@@ -118,6 +128,7 @@ public class ChuteBlipFX : MonoBehaviour
     {
         GetComponent<Animator>().Play(": ", -1, 617);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_14()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_95() && GameScene.initEnd && !VarG.modePause)
@@ -125,10 +136,12 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
     private void __BB_OBFUSCATOR_15()
     {
         GetComponent<Animator>().Play("Xana initiative, tenterais bien d'activer une tour", -1, 1349);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_16()
     {
         if (((ActionsF)ActionsF.carteVirtuelle).__BB_OBFUSCATOR_0() && GameScene.initEnd && !VarG.modePause)
@@ -136,6 +149,7 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
     private void __BB_OBFUSCATOR_18()
     {
         if (ActionsF.carteVirtuelle.isVisible() && GameScene.initEnd && !VarG.modePause)
@@ -163,6 +177,7 @@ public class ChuteBlipFX : MonoBehaviour
             }
         }
     }
+#if DECOY
     private void __BB_OBFUSCATOR_20()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_95() && GameScene.initEnd && !VarG.modePause)
@@ -190,6 +205,8 @@ public class ChuteBlipFX : MonoBehaviour
             }
         }
     }
+#endif
+#if DECOY
     public void __BB_OBFUSCATOR_21()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_128() && GameScene.initEnd && !VarG.modePause)
@@ -197,6 +214,8 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
+#if DECOY
     private void __BB_OBFUSCATOR_26()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_128() && GameScene.initEnd && !VarG.modePause)
@@ -224,6 +243,8 @@ public class ChuteBlipFX : MonoBehaviour
             }
         }
     }
+#endif
+#if DECOY
     private void __BB_OBFUSCATOR_28()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_95() && GameScene.initEnd && !VarG.modePause)
@@ -251,6 +272,8 @@ public class ChuteBlipFX : MonoBehaviour
             }
         }
     }
+#endif
+#if DECOY
     public void __BB_OBFUSCATOR_30()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_128() && GameScene.initEnd && !VarG.modePause)
@@ -258,10 +281,12 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
     private void __BB_OBFUSCATOR_32()
     {
         GetComponent<Animator>().Play("xana", -1, 342);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_33()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_128() && GameScene.initEnd && !VarG.modePause)
@@ -269,6 +294,7 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
     private void __BB_OBFUSCATOR_34()
     {
         GetComponent<Animator>().Play("F", -1, 356);
@@ -285,6 +311,7 @@ public class ChuteBlipFX : MonoBehaviour
     {
         GetComponent<Animator>().Play("william", -1, 1709);
     }
+#if DECOY
     public void __BB_OBFUSCATOR_38()
     {
         if (((ActionsF)ActionsF.carteVirtuelle).__BB_OBFUSCATOR_0() && GameScene.initEnd && !VarG.modePause)
@@ -292,6 +319,7 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
     public void __BB_OBFUSCATOR_39()
     {
         if (ActionsF.carteVirtuelle.isVisible() && GameScene.initEnd && !VarG.modePause)

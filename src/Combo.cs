@@ -20,6 +20,7 @@ public class Combo {
 	/// has been called.
 	/// </summary>
 	public string descr;
+#if DECOY
 	/// <summary>
 	/// Each setter in this class overwrites all four fields together; a later call fully replaces
 	/// the record from an earlier one.
@@ -34,7 +35,9 @@ public class Combo {
 		// the suffix as the key.
 		this.descr = MSG.__BB_OBFUSCATOR_33 ("UnityEngine.Vector2") + "array" + MSG.__BB_OBFUSCATOR_30 (nomMonstre + "milly");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_2 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -42,7 +45,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_33 ("x") + "01-00-00-00-00" + MSG.__BB_OBFUSCATOR_30 (nomMonstre + "_Gain");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_80 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -52,7 +57,9 @@ public class Combo {
 		// nomMonstre are not reflected.
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("BloomPyramid") + "erreurCrdVirt" + MSG.__BB_OBFUSCATOR_25 (nomMonstre + " and confirmed");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_59 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -60,7 +67,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("arena") + "onEndDisappear" + MSG.__BB_OBFUSCATOR_81 (nomMonstre + "backUpVehicle");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_46 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -70,7 +79,9 @@ public class Combo {
 		// lookup keyed on nomMonstre plus a suffix.
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("Walker") + "ChestClose" + MSG.getName (nomMonstre + "marabounta");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_14 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -78,6 +89,7 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("{0} :: This tween\'s target and TO target are not of the same type. Please reassign the values") + "GUID" + MSG.__BB_OBFUSCATOR_30 (nomMonstre + "f");
 	}
+#endif
 
 	/// <summary>
 	/// The fields stay null until a setter runs; code that reads descr on a bare instance must
@@ -87,6 +99,7 @@ public class Combo {
 	{
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_78 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -94,7 +107,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("_SKYBOX") + "0" + MSG.getName (nomMonstre + "VG120");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_82 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -102,7 +117,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("_MainTex2") + "CamLocator_parent" + MSG.__BB_OBFUSCATOR_57 (nomMonstre + "dnaAnalysisOk");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_66 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -112,7 +129,9 @@ public class Combo {
 		// no longer depends on which monster was given.
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("_RgbTex") + "</" + MSG.__BB_OBFUSCATOR_11 (nomMonstre + "Can\'t load from cache since the cache is empty");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_47 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -120,7 +139,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_33 ("$1") + "crbTXT_run" + MSG.__BB_OBFUSCATOR_11 (nomMonstre + "_FOG_BLEND");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_50 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -130,7 +151,9 @@ public class Combo {
 		// monster.
 		this.descr = MSG.GetWord ("xana") + "ProcessOnlyMaterial" + MSG.__BB_OBFUSCATOR_81 (nomMonstre + "camCity_base");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_79 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -138,7 +161,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("tentativePRISEcontroleTOUR") + "GameScene" + MSG.__BB_OBFUSCATOR_45 (nomMonstre + "yumi");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_60 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -146,7 +171,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("OnMouseDown") + "NodeLink2 link length greater than two (2) nodes. " + MSG.__BB_OBFUSCATOR_57 (nomMonstre + "blipRegulier");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_4 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -156,6 +183,7 @@ public class Combo {
 		// trailing space.
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("procDevirtImpo") + "REACHED!" + MSG.__BB_OBFUSCATOR_30 (nomMonstre + " ");
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_63 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
@@ -165,6 +193,7 @@ public class Combo {
 		this.descr = MSG.GetWord ("Pathfinding Thread ") + "kankrelat" + MSG.getName (nomMonstre + "no character found to SEND to TRANSPORTER");
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_51 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -172,7 +201,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("transferV") + "_RcpAspect" + MSG.__BB_OBFUSCATOR_45 (nomMonstre + "---");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_76 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -180,7 +211,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("cooldownBonus") + ">>>>>>>>>TENTE SET inDEVIRT for " + MSG.__BB_OBFUSCATOR_37 (nomMonstre + "\n\t\t\tGraph: ");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_68 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -188,6 +221,7 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("hopper3D_sphere") + "0" + MSG.__BB_OBFUSCATOR_11 (nomMonstre + "quickgame");
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_75 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
@@ -197,6 +231,7 @@ public class Combo {
 		this.descr = MSG.GetWord ("{0:00}.{1:00}.{2:0000}") + "gardien" + MSG.__BB_OBFUSCATOR_25 (nomMonstre + "Spread (");
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_38 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -204,7 +239,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_33 ("cette fonction n\'aurait pas du être appellée") + "meduse" + MSG.__BB_OBFUSCATOR_57 (nomMonstre + "cadenasAnm");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_29 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -212,7 +249,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("navskidyellow") + "devirt" + MSG.getName (nomMonstre + "activTableauBleu");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_77 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -220,7 +259,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("ReadmeScene") + "lyokoOnStartup = false: initialisation de la destruction" + MSG.__BB_OBFUSCATOR_30 (nomMonstre + "Streets");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_42 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -228,7 +269,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("_SF_Blend") + "CreateMonsters_TYPE2" + MSG.__BB_OBFUSCATOR_45 (nomMonstre + "descendre");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_13 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -236,7 +279,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("GoOrWaitForElevator_PART2") + "CamLocator_parent" + MSG.__BB_OBFUSCATOR_45 (nomMonstre + "mtllib");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_41 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -244,7 +289,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("SatTransitionFrance") + "quickControlAsk" + MSG.__BB_OBFUSCATOR_57 (nomMonstre + "_Alpha");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_30 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -254,7 +301,9 @@ public class Combo {
 		// with the table it is looked up in.
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("carteGraph_distribute") + "g " + MSG.__BB_OBFUSCATOR_30 (nomMonstre + "aelita");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_64 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -262,7 +311,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("analyzeDNA") + "_LowResColor" + MSG.__BB_OBFUSCATOR_45 (nomMonstre + "terminer");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_71 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -270,7 +321,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("elementTerritoire") + "_Alpha" + MSG.getName (nomMonstre + ")");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_12 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -278,6 +331,7 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("miniature_lv") + "TILESIZE_10" + MSG.__BB_OBFUSCATOR_30 (nomMonstre + " : ");
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_62 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
@@ -287,6 +341,7 @@ public class Combo {
 		this.descr = MSG.GetWord ("<color=#65727DFF>") + "AP_PV_AnimBitmap_32" + MSG.getName (nomMonstre + "2DxFX/Standard/DestroyedFX");
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_17 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -294,6 +349,7 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_93 (" sent ") + "_TileMaxLoop" + MSG.__BB_OBFUSCATOR_30 (nomMonstre + "aelita");
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_31 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
@@ -303,6 +359,7 @@ public class Combo {
 		this.descr = MSG.GetWord ("Height via Physics") + "clone_polymorphe" + MSG.__BB_OBFUSCATOR_45 (nomMonstre + "Mouse Move: {0} | Pan: {3} | Rotate/Tilt: {1} | Zoom: {2}");
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_65 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -310,6 +367,7 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("Fog Volume Data") + "SAMPLING_METHOD_ViewAligned" + MSG.__BB_OBFUSCATOR_70 (nomMonstre + " / FromRVLP ");
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_27 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
@@ -319,6 +377,7 @@ public class Combo {
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("\n------------") + "territoire optim startGeneration" + MSG.getName (nomMonstre + "0123456789ABCDEF");
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_57 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -326,7 +385,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("{0}.{1}.{2}") + "_Value1" + MSG.__BB_OBFUSCATOR_25 (nomMonstre + "obj_Park");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_85 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -334,7 +395,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 (": ") + "create " + MSG.__BB_OBFUSCATOR_30 (nomMonstre + "overwing");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_39 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -342,6 +405,7 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("bloc") + "xanaHumanXanatif" + MSG.__BB_OBFUSCATOR_81 (nomMonstre + ": ");
 	}
+#endif
 
 	/// <summary>
 	/// Builds the combo text shown for a damage combo. It is a localized word, then a single space,
@@ -360,6 +424,7 @@ public class Combo {
 		this.descr = MSG.GetWord ("comboDegats") + " " + MSG.getName (nomMonstre + "Pluriel");
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_81 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -367,7 +432,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("LyokoGuide.diffVirtInfo_lastVirt.Count ") + "kiwi_fb" + MSG.__BB_OBFUSCATOR_70 (nomMonstre + "optimTerritoire");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_21 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -375,7 +442,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("rampant") + "tour" + MSG.__BB_OBFUSCATOR_70 (nomMonstre + "TowerInterface_RetrieveData");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_15 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -383,7 +452,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_33 ("  ") + "_Alpha" + MSG.__BB_OBFUSCATOR_81 (nomMonstre + "{{ \"x\": {0}, \"y\": {1} }}");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_43 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -391,7 +462,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("materCode") + "TowerInterface_Appear" + MSG.__BB_OBFUSCATOR_25 (nomMonstre + "indispo");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_72 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -399,7 +472,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("Late post processing") + "A renderer or a collider should be attached to the GameObject" + MSG.__BB_OBFUSCATOR_37 (nomMonstre + "_Offset");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_55 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -407,7 +482,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_33 ("indispoVersion") + "No Sector in 1st value to test the 2nd value: " + MSG.__BB_OBFUSCATOR_57 (nomMonstre + "SURFACE HIT POINT from BELOW FAILED");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_56 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -415,7 +492,9 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_93 ("ScipioScroll") + "KEyeHistogram" + MSG.__BB_OBFUSCATOR_81 (nomMonstre + "cloneCreate");
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_33 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -425,4 +504,5 @@ public class Combo {
 		// never translated.
 		this.descr = MSG.__BB_OBFUSCATOR_51 (" : ") + "_Distortion" + MSG.__BB_OBFUSCATOR_57 (nomMonstre + " / T_chute.IsRunning(): ");
 	}
+#endif
 }

@@ -15,6 +15,7 @@ public class DebugTeleport : MonoBehaviour
     /// element 1, and the Alt5 form throws when the selected number equals the tower count.
     /// </summary>
     public int towerNumSelection = 1;
+#if DECOY
     /// <summary>
     /// Characters whose name is recognised by LyokoGuerrier.IsLyokoGuerrier go through their
     /// LyokoGuerrier instance; any other character calls its own method instead.
@@ -32,6 +33,7 @@ public class DebugTeleport : MonoBehaviour
             }
         }
     }
+#endif
 
     /// <summary>
     /// All SetLG variants only store the given character; none of them checks for null or play
@@ -62,6 +64,7 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     /// <summary>
     /// The index is towerNumSelection - 1, so the selection is 1-based here; 0 or a number above
     /// the tower count throws when indexing listeTours.
@@ -71,7 +74,9 @@ public class DebugTeleport : MonoBehaviour
             lg.rvoController.__BB_OBFUSCATOR_92(lg.__BB_OBFUSCATOR_73().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Here the index is towerNumSelection unchanged, so the selection is 0-based; the value that
     /// works for the "- 1" methods reaches one tower further along.
@@ -81,6 +86,7 @@ public class DebugTeleport : MonoBehaviour
             lg.rvoController.__BB_OBFUSCATOR_5(((LyokoElement)lg).__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 0].transform.position);
         }
     }
+#endif
 
     public void SetLGAlt3(LyokoGuide gg)
     {
@@ -102,6 +108,7 @@ public class DebugTeleport : MonoBehaviour
         lg = gg;
     }
 
+#if DECOY
     /// <summary>
     /// The nestedIN null check comes first so that reading lgType on a character that is not nested
     /// does not throw; a character on any other vehicle type is left as it is.
@@ -112,18 +119,21 @@ public class DebugTeleport : MonoBehaviour
             lg.__BB_OBFUSCATOR_97(false);
         }
     }
+#endif
 
     public void SetLGAlt5(LyokoGuide gg)
     {
         lg = gg;
     }
 
+#if DECOY
     public void DescendreVehiculeAlt2() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.Monstre)
         {
             lg.__BB_OBFUSCATOR_97(false);
         }
     }
+#endif
 
     /// <summary>
     /// The map localisation starts only when the type test passes, but Centrer runs every time, so
@@ -161,6 +171,7 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void DevirtualiserAlt3() {
         if (Application.isPlaying) {
             if (LyokoGuerrier.IsLyokoGuerrier(lg.nom))
@@ -173,18 +184,22 @@ public class DebugTeleport : MonoBehaviour
             }
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt3() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_36(lg.__BB_OBFUSCATOR_73().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 
     public void SetLGAlt6(LyokoGuide gg)
     {
         lg = gg;
     }
 
+#if DECOY
     public void LocaliserAlt2()
     {
         if (Application.isPlaying)
@@ -196,12 +211,15 @@ public class DebugTeleport : MonoBehaviour
             ActionsF.carteVirtuelle.Centrer(lg);
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt4() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_9(((LyokoElement)lg).__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 0].transform.position);
         }
     }
+#endif
 
     public void SetLGAlt7(LyokoGuide gg)
     {
@@ -213,12 +231,14 @@ public class DebugTeleport : MonoBehaviour
         lg = gg;
     }
 
+#if DECOY
     public void DescendreVehiculeAlt3() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.MegaNidas)
         {
             lg.__BB_OBFUSCATOR_29(true);
         }
     }
+#endif
 
     public void DescendreVehiculeAlt4() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.LyokoGuerrier)
@@ -251,21 +271,26 @@ public class DebugTeleport : MonoBehaviour
             lg.ChangerTerritoire(true, false, null);
         }
     }
+#if DECOY
     public void DescendreVehiculeAlt6() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.Monstre)
         {
             lg.__BB_OBFUSCATOR_97(false);
         }
     }
+#endif
     public void SetLGAlt10(LyokoGuide gg)
     {
         lg = gg;
     }
+#if DECOY
     public void TeleportToTowerAlt6() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_86(((LyokoElement)lg).__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
+#if DECOY
     public void LocaliserAlt3()
     {
         if (Application.isPlaying)
@@ -277,6 +302,7 @@ public class DebugTeleport : MonoBehaviour
             ActionsF.carteVirtuelle.Centrer(lg);
         }
     }
+#endif
 
     public void TeleportToTowerAlt7() {
         if (Application.isPlaying) {
@@ -300,29 +326,37 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void TeleportToTowerAlt8() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_9(((LyokoElement)lg).__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt9() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_22(((LyokoElement)lg).__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt10() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_9(lg.__BB_OBFUSCATOR_73().listeTours[towerNumSelection - 0].transform.position);
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt11() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_70(((LyokoElement)lg).__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 
     /// <summary>
     /// This only acts when the vehicle is of type Overv and passes false to Descendre_vehicule;
@@ -335,12 +369,14 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void DescendreVehiculeAlt7() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.OverboardPlayer)
         {
             lg.__BB_OBFUSCATOR_29(false);
         }
     }
+#endif
 
     public void SetLGAlt11(LyokoGuide gg)
     {
@@ -353,17 +389,20 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void TeleportToTowerAlt12() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_86(lg.__BB_OBFUSCATOR_73().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 
     public void SetLGAlt12(LyokoGuide gg)
     {
         lg = gg;
     }
 
+#if DECOY
     public void DevirtualiserAlt4() {
         if (Application.isPlaying) {
             if (LyokoGuerrier.IsLyokoGuerrier(lg.nom))
@@ -376,6 +415,7 @@ public class DebugTeleport : MonoBehaviour
             }
         }
     }
+#endif
 
     public void SetLGAlt13(LyokoGuide gg)
     {
@@ -430,11 +470,13 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void TeleportToTowerAlt13() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_22(lg.GetTerritoire().listeTours[towerNumSelection - 0].transform.position);
         }
     }
+#endif
 
     public void TeleportToSectorAlt6() {
         if (Application.isPlaying) {
@@ -442,6 +484,7 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void DevirtualiserAlt7() {
         if (Application.isPlaying) {
             if (LyokoGuerrier.IsLyokoGuerrier(lg.nom))
@@ -454,26 +497,34 @@ public class DebugTeleport : MonoBehaviour
             }
         }
     }
+#endif
 
+#if DECOY
     public void DescendreVehiculeAlt8() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.Overv)
         {
             lg.__BB_OBFUSCATOR_97(true);
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt14() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_26(((LyokoElement)lg).__BB_OBFUSCATOR_52().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt15() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_70(lg.GetTerritoire().listeTours[towerNumSelection - 0].transform.position);
         }
     }
+#endif
 
+#if DECOY
     public void LocaliserAlt5()
     {
         if (Application.isPlaying)
@@ -485,18 +536,21 @@ public class DebugTeleport : MonoBehaviour
             ActionsF.carteVirtuelle.Centrer(lg);
         }
     }
+#endif
 
     public void TeleportToSectorAlt7() {
         if (Application.isPlaying) {
             lg.ChangerTerritoire(false, false, null);
         }
     }
+#if DECOY
     public void DescendreVehiculeAlt9() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.OverboardPlayer)
         {
             lg.__BB_OBFUSCATOR_97(true);
         }
     }
+#endif
 
     /// <summary>
     /// This is the 1-based form: towerNumSelection = 1 reaches listeTours[0], and the value must
@@ -508,6 +562,7 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void DevirtualiserAlt8() {
         if (Application.isPlaying) {
             if (LyokoGuerrier.IsLyokoGuerrier(lg.nom))
@@ -520,12 +575,15 @@ public class DebugTeleport : MonoBehaviour
             }
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt16() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_30(lg.__BB_OBFUSCATOR_73().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 
     public void DevirtualiserAlt9() {
         if (Application.isPlaying) {
@@ -540,6 +598,7 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void LocaliserAlt6() {
         if (Application.isPlaying) {
             if (lg.lgType != LgTypes.Monstre) {
@@ -548,19 +607,24 @@ public class DebugTeleport : MonoBehaviour
             ActionsF.carteVirtuelle.Centrer(lg);
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt17() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_30(lg.__BB_OBFUSCATOR_73().listeTours[towerNumSelection - 0].transform.position);
         }
     }
+#endif
 
+#if DECOY
     public void DescendreVehiculeAlt10() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.Monstre)
         {
             lg.__BB_OBFUSCATOR_97(false);
         }
     }
+#endif
 
     public void SetLGAlt15(LyokoGuide gg) {
         lg = gg;
@@ -572,17 +636,21 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void TeleportToTowerAlt19() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_36(((LyokoElement)lg).__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 0].transform.position);
         }
     }
+#endif
 
+#if DECOY
     public void TeleportToTowerAlt20() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_86(lg.GetTerritoire().listeTours[towerNumSelection - 0].transform.position);
         }
     }
+#endif
 
     public void TeleportToSectorAlt8() {
         if (Application.isPlaying) {
@@ -590,6 +658,7 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void LocaliserAlt7() {
         if (Application.isPlaying) {
             if (lg.lgType != LgTypes.LyokoGuerrier) {
@@ -598,16 +667,20 @@ public class DebugTeleport : MonoBehaviour
             ActionsF.carteVirtuelle.Centrer(lg);
         }
     }
+#endif
 
     public void SetLGAlt16(LyokoGuide gg) {
         lg = gg;
     }
+#if DECOY
     public void TeleportToTowerAlt21() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_22(((LyokoElement)lg).__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 0].transform.position);
         }
     }
+#endif
 
+#if DECOY
     public void LocaliserAlt8() {
         if (Application.isPlaying) {
             if (lg.lgType != LgTypes.LyokoGuerrier) {
@@ -616,6 +689,7 @@ public class DebugTeleport : MonoBehaviour
             ActionsF.carteVirtuelle.Centrer(lg);
         }
     }
+#endif
 
     public void TeleportToSectorAlt9() {
         if (Application.isPlaying) {
@@ -623,6 +697,7 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void LocaliserAlt9() {
         if (Application.isPlaying) {
             if (lg.lgType != LgTypes.LyokoGuerrier) {
@@ -631,6 +706,7 @@ public class DebugTeleport : MonoBehaviour
             ActionsF.carteVirtuelle.Centrer(lg);
         }
     }
+#endif
 
     public void DescendreVehiculeAlt11() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.LyokoGuerrier)
@@ -677,6 +753,7 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void TeleportToTowerAlt22()
     {
         if (Application.isPlaying)
@@ -684,6 +761,7 @@ public class DebugTeleport : MonoBehaviour
             lg.rvoController.__BB_OBFUSCATOR_92(lg.GetTerritoire().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 
     public void TeleportToSectorAlt11() {
         if (Application.isPlaying) {
@@ -691,6 +769,7 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void LocaliserAlt10()
     {
         if (Application.isPlaying)
@@ -702,7 +781,9 @@ public class DebugTeleport : MonoBehaviour
             ActionsF.carteVirtuelle.Centrer(lg);
         }
     }
+#endif
 
+#if DECOY
     public void LocaliserAlt11()
     {
         if (Application.isPlaying)
@@ -714,6 +795,7 @@ public class DebugTeleport : MonoBehaviour
             ActionsF.carteVirtuelle.Centrer(lg);
         }
     }
+#endif
     public void SetLGAlt17(LyokoGuide gg)
     {
         lg = gg;
@@ -753,9 +835,11 @@ public class DebugTeleport : MonoBehaviour
         }
     }
 
+#if DECOY
     public void TeleportToTowerAlt23() {
         if (Application.isPlaying) {
             lg.rvoController.__BB_OBFUSCATOR_26(((LyokoElement)lg).__BB_OBFUSCATOR_52().listeTours[towerNumSelection - 1].transform.position);
         }
     }
+#endif
 }

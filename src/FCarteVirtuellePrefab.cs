@@ -26,6 +26,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
     /// </summary>
     public AudioSource audioSource_DestructionLoop;
 
+#if DECOY
     public void __BB_OBFUSCATOR_43()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_66(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -57,7 +58,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_85()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_66(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -85,7 +88,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// The flag is fixed here rather than supplied by the caller. Other methods in this class pass
     /// false to the same call, so which method an event is bound to decides the flag.
@@ -94,17 +99,21 @@ public class FCarteVirtuellePrefab : FContentPrefab
     {
         logicAction.__BB_OBFUSCATOR_87(true);
     }
+#endif
 
     public void __BB_OBFUSCATOR_19()
     {
         logicAction.__BB_OBFUSCATOR_139(false);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_60()
     {
         logicAction.__BB_OBFUSCATOR_112(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_91()
     {
         if (ActionsF.carteVirtuelle.IsOpen(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -132,6 +141,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
     /// <summary>
     /// This passes true; PushFrontFromRawCollider is the false variant.
@@ -141,6 +151,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
         logicAction.pushFront(true);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_33()
     {
         if (ActionsF.carteVirtuelle.IsOpen(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -168,7 +179,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_14()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_107(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -196,12 +209,16 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_86()
     {
         logicAction.__BB_OBFUSCATOR_112(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_95()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -229,12 +246,14 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
     public void __BB_OBFUSCATOR_9()
     {
         logicAction.__BB_OBFUSCATOR_112(true);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_76()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -262,7 +281,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_54()
     {
         if (ActionsF.carteVirtuelle.IsOpen(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -290,7 +311,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_89()
     {
         if (ActionsF.carteVirtuelle.IsOpen(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -318,12 +341,16 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_56()
     {
         logicAction.__BB_OBFUSCATOR_112(true);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_28()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -351,7 +378,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_94()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -379,12 +408,14 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
     public void __BB_OBFUSCATOR_25()
     {
         logicAction.__BB_OBFUSCATOR_112(true);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_65()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_66(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -412,7 +443,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_99()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -440,27 +473,37 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_96()
     {
         logicAction.__BB_OBFUSCATOR_112(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_70()
     {
         logicAction.__BB_OBFUSCATOR_139(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_109()
     {
         logicAction.__BB_OBFUSCATOR_112(true);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_59()
     {
         logicAction.__BB_OBFUSCATOR_87(true);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_50()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_107(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -488,6 +531,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
     public void __BB_OBFUSCATOR_15()
     {
@@ -499,11 +543,14 @@ public class FCarteVirtuellePrefab : FContentPrefab
         logicAction.pushFront(true);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_46()
     {
         logicAction.__BB_OBFUSCATOR_87(true);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_63()
     {
         if (ActionsF.carteVirtuelle.IsOpen(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -531,7 +578,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_90()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -559,6 +608,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
     /// <summary>
     /// Unity calls this on every fixed timestep while the component is enabled, so this rule holds
@@ -604,10 +654,12 @@ public class FCarteVirtuellePrefab : FContentPrefab
         }
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_101()
     {
         logicAction.__BB_OBFUSCATOR_139(true);
     }
+#endif
 
     public void __BB_OBFUSCATOR_27()
     {
@@ -637,11 +689,14 @@ public class FCarteVirtuellePrefab : FContentPrefab
         }
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_24()
     {
         logicAction.__BB_OBFUSCATOR_112(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_42()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -669,12 +724,16 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_80()
     {
         logicAction.__BB_OBFUSCATOR_87(true);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_8()
     {
         if (ActionsF.carteVirtuelle.IsOpen(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -702,7 +761,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_61()
     {
         if (ActionsF.carteVirtuelle.IsOpen(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -730,7 +791,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_108()
     {
         if (ActionsF.carteVirtuelle.IsOpen(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -758,6 +821,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
     /// <summary>
     /// Shares FixedUpdate's gate, but plays for GetStatus() notCreated or inCreation. For a
@@ -792,6 +856,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
         }
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_41()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_107(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -819,12 +884,16 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_36()
     {
         logicAction.__BB_OBFUSCATOR_139(true);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_103()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -852,17 +921,23 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_16()
     {
         logicAction.__BB_OBFUSCATOR_139(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_77()
     {
         logicAction.__BB_OBFUSCATOR_139(true);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_7()
     {
         if (ActionsF.carteVirtuelle.IsOpen(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -890,7 +965,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_20()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -918,7 +995,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_13()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -946,7 +1025,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_44()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_107(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -974,27 +1055,35 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_6()
     {
         logicAction.__BB_OBFUSCATOR_112(false);
     }
+#endif
 
     public void __BB_OBFUSCATOR_23()
     {
         logicAction.__BB_OBFUSCATOR_139(true);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_12()
     {
         logicAction.__BB_OBFUSCATOR_139(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_11()
     {
         logicAction.__BB_OBFUSCATOR_87(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_49()
     {
         if (ActionsF.carteVirtuelle.IsOpen(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1022,12 +1111,14 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
     public void __BB_OBFUSCATOR_110()
     {
         logicAction.pushFront(true);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_18()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1055,12 +1146,14 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
     public void __BB_OBFUSCATOR_111()
     {
         logicAction.pushFront(true);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_10()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_66(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1088,7 +1181,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_1()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1116,7 +1211,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_69()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_107(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1144,7 +1241,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_73()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1172,7 +1271,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_35()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1200,37 +1301,49 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_88()
     {
         logicAction.__BB_OBFUSCATOR_87(false);
     }
+#endif
 
     public void __BB_OBFUSCATOR_29()
     {
         logicAction.pushFront(true);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_67()
     {
         logicAction.__BB_OBFUSCATOR_112(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_39()
     {
         logicAction.__BB_OBFUSCATOR_112(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_64()
     {
         logicAction.__BB_OBFUSCATOR_87(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_71()
     {
         logicAction.__BB_OBFUSCATOR_87(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_74()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_140(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1258,6 +1371,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
     public void __BB_OBFUSCATOR_31()
     {
@@ -1287,16 +1401,21 @@ public class FCarteVirtuellePrefab : FContentPrefab
         }
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_55()
     {
         logicAction.__BB_OBFUSCATOR_112(true);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_30()
     {
         logicAction.__BB_OBFUSCATOR_112(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_47()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1324,7 +1443,9 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_100()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_107(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1352,16 +1473,21 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_84()
     {
         logicAction.__BB_OBFUSCATOR_139(false);
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_62()
     {
         logicAction.__BB_OBFUSCATOR_87(true);
     }
+#endif
 
     /// <summary>
     /// This is the only pushFront forwarder that passes false; every other pushFront forwarder here
@@ -1377,6 +1503,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
         logicAction.pushFront(true);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_48()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1404,4 +1531,5 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 }

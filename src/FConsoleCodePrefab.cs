@@ -34,10 +34,12 @@ public class FConsoleCodePrefab : FContentPrefab
         coroutineStarted = true;
     }
 
+#if DECOY
     public void RelayConsoleFirstA()
     {
         ActionsF.consoleCode.__BB_OBFUSCATOR_16();
     }
+#endif
 
     public void StopTypingB()
     {
@@ -74,10 +76,12 @@ public class FConsoleCodePrefab : FContentPrefab
         coroutineStarted = true;
     }
 
+#if DECOY
     public void RelayConsoleSecondA()
     {
         ActionsF.consoleCode.__BB_OBFUSCATOR_13();
     }
+#endif
 
     private IEnumerator TypeTextAlt2()
     {
@@ -99,10 +103,12 @@ public class FConsoleCodePrefab : FContentPrefab
         return TypeText();
     }
 
+#if DECOY
     public void RelayConsoleFirstB()
     {
         ActionsF.consoleCode.__BB_OBFUSCATOR_16();
     }
+#endif
 
     public void StopTypingD()
     {
@@ -140,10 +146,12 @@ public class FConsoleCodePrefab : FContentPrefab
         coroutineStarted = false;
     }
 
+#if DECOY
     public void RelayConsoleSecondB()
     {
         ActionsF.consoleCode.__BB_OBFUSCATOR_13();
     }
+#endif
 
     public void StopTypingF()
     {
@@ -151,10 +159,12 @@ public class FConsoleCodePrefab : FContentPrefab
         coroutineStarted = false;
     }
 
+#if DECOY
     public void RelayConsoleFirstC()
     {
         ActionsF.consoleCode.__BB_OBFUSCATOR_16();
     }
+#endif
 
     public void RestartTypingC()
     {
@@ -177,15 +187,19 @@ public class FConsoleCodePrefab : FContentPrefab
         coroutineStarted = false;
     }
 
+#if DECOY
     public void RelayConsoleSecondC()
     {
         ActionsF.consoleCode.__BB_OBFUSCATOR_13();
     }
+#endif
 
+#if DECOY
     public void RelayConsoleSecondD()
     {
         ActionsF.consoleCode.__BB_OBFUSCATOR_13();
     }
+#endif
 
     public void RestartTypingD()
     {
@@ -257,10 +271,12 @@ public class FConsoleCodePrefab : FContentPrefab
         }
     }
 
+#if DECOY
     public void RelayConsoleFirstD()
     {
         ActionsF.consoleCode.__BB_OBFUSCATOR_16();
     }
+#endif
 
     public void ClearCodingD()
     {
@@ -340,10 +356,12 @@ public class FConsoleCodePrefab : FContentPrefab
         coroutineStarted = true;
     }
 
+#if DECOY
     public void RelayConsoleSecondE()
     {
         ActionsF.consoleCode.__BB_OBFUSCATOR_13();
     }
+#endif
 
     public void RestartTypingH()
     {

@@ -46,25 +46,31 @@ public class FLiaisonPrefab : FContentPrefab
         ActionsF.liaison.OpenRoom();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_3()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_61();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_18()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_28();
     }
+#endif
 
     public void __BB_OBFUSCATOR_50()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_78();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_15()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_22();
     }
+#endif
 
     public void __BB_OBFUSCATOR_20()
     {
@@ -81,50 +87,64 @@ public class FLiaisonPrefab : FContentPrefab
         ActionsF.liaison.OpenRoom();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_33()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_39();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_6()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_39();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_28()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_61();
     }
+#endif
 
     public void __BB_OBFUSCATOR_61()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_76();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_55()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_10();
     }
+#endif
 
     public void __BB_OBFUSCATOR_1()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_76();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_44()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_10();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_0()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_61();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_42()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_39();
     }
+#endif
 
     public void __BB_OBFUSCATOR_48()
     {
@@ -141,15 +161,19 @@ public class FLiaisonPrefab : FContentPrefab
         ActionsF.liaison.__BB_OBFUSCATOR_81();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_37()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_10();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_43()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_28();
     }
+#endif
 
     public void __BB_OBFUSCATOR_54()
     {
@@ -161,38 +185,50 @@ public class FLiaisonPrefab : FContentPrefab
         ActionsF.liaison.__BB_OBFUSCATOR_9();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_29()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_22();
     }
+#endif
 
     public void __BB_OBFUSCATOR_51()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_81();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_56()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_61();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_32()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_39();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_26()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_10();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_16()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_61();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_24()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_10();
     }
+#endif
 }

@@ -45,6 +45,7 @@ public class FMatAelitaPrefab : FContentPrefab
         logicAction.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaConfirmSlide);
     }
 
+#if DECOY
     /// <summary>
     /// Forwards to ActionsF.matAelita; several handlers share the same target so each one can be
     /// wired to a different UI event.
@@ -53,11 +54,14 @@ public class FMatAelitaPrefab : FContentPrefab
     {
         ActionsF.matAelita.__BB_OBFUSCATOR_0();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_22()
     {
         ActionsF.matAelita.__BB_OBFUSCATOR_0();
     }
+#endif
 
     public void __BB_OBFUSCATOR_4()
     {
@@ -127,10 +131,12 @@ public class FMatAelitaPrefab : FContentPrefab
         logicAction.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaConfirmSlide);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_62()
     {
         ActionsF.matAelita.__BB_OBFUSCATOR_18();
     }
+#endif
 
     public void __BB_OBFUSCATOR_9()
     {
@@ -223,10 +229,12 @@ public class FMatAelitaPrefab : FContentPrefab
         this.waytowerSectorLogo.sprite = SpriteSheet.getByName(GameScene.territoiresLogosGrey_sp, "xana" + sectorName, false);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_44()
     {
         ActionsF.matAelita.__BB_OBFUSCATOR_0();
     }
+#endif
 
     public void __BB_OBFUSCATOR_54()
     {
@@ -434,13 +442,17 @@ public class FMatAelitaPrefab : FContentPrefab
         logicAction.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaConfirmSlide);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_10()
     {
         ActionsF.matAelita.__BB_OBFUSCATOR_0();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_41()
     {
         ActionsF.matAelita.__BB_OBFUSCATOR_0();
     }
+#endif
 }

@@ -65,6 +65,7 @@ public class FVisuelUHDPrefab : FContentPrefab {
         av = ActionsF.visuelUHD;
     }
 
+#if DECOY
     public void Update0()
     {
         if (av != null && av.IsShown(true) && av.g != null)
@@ -95,6 +96,7 @@ public class FVisuelUHDPrefab : FContentPrefab {
             }
         }
     }
+#endif
 
 
 
@@ -115,6 +117,7 @@ public class FVisuelUHDPrefab : FContentPrefab {
 
 
 
+#if DECOY
     /// <summary>
     /// Creates a map graph, lets the annexe set itself up, then parents the graph under
     /// annexe.objectMove; annexe and GameScene.CGPrefab must be set or this throws.
@@ -131,6 +134,7 @@ public class FVisuelUHDPrefab : FContentPrefab {
         return carteanim;
 
     }
+#endif
 
     public void Start1()
     {
@@ -138,6 +142,7 @@ public class FVisuelUHDPrefab : FContentPrefab {
         av = ActionsF.visuelUHD;
     }
 
+#if DECOY
     public CarteGraph AddCGkdheir()
     {
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(243f, 1433f, 832f), Quaternion.identity);
@@ -146,6 +151,7 @@ public class FVisuelUHDPrefab : FContentPrefab {
         carteanim.transform.localPosition = new Vector2(841f, 982f);
         return carteanim;
     }
+#endif
 
     /// <summary>
     /// Same sequence at the origin, with setOrigins in place of a named set-up.
@@ -169,14 +175,19 @@ public class FVisuelUHDPrefab : FContentPrefab {
 
         ActionsF.visuelUHD.pushFront();
     }
+#if DECOY
     public void StartAxeXFromPrefab()
     {
         ActionsF.visuelUHD.StartAxeX(true);
     }
+#endif
+#if DECOY
     public void RestartAxeX()
     {
         ActionsF.visuelUHD.StartAxeX(true);
     }
+#endif
+#if DECOY
     public void Update1()
     {
         if (av != null && av.IsShown(true) && av.g != null)
@@ -204,6 +215,7 @@ public class FVisuelUHDPrefab : FContentPrefab {
             }
         }
     }
+#endif
     public void Start3()
     {
         lightUHD = GameObject.Find("xanaHumanXanatif").GetComponent<Light>();
@@ -264,6 +276,7 @@ public class FVisuelUHDPrefab : FContentPrefab {
         av = ActionsF.visuelUHD;
     }
 
+#if DECOY
     public CarteGraph AddCGxanaWall_b()
     {
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(1072f, 1811f, 414f), Quaternion.identity);
@@ -272,7 +285,9 @@ public class FVisuelUHDPrefab : FContentPrefab {
         carteanim.transform.localPosition = new Vector2(1435f, 1769f);
         return carteanim;
     }
+#endif
 
+#if DECOY
     public void Update3()
     {
         if (av != null && av.CanIWork(false) && av.g != null)
@@ -300,5 +315,6 @@ public class FVisuelUHDPrefab : FContentPrefab {
             }
         }
     }
+#endif
 
 }

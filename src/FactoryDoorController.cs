@@ -9,6 +9,7 @@ using UnityEngine;
 /// </summary>
 public class FactoryDoorController : MonoBehaviour
 {
+#if DECOY
     /// <summary>
     /// Does nothing while the player rides an elevator that has not reached its destination, or
     /// while either this door or the elevator's sliding door is already busy. A state not named in
@@ -41,7 +42,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Returns without effect unless the status matches one of the two checked states. The
 	/// elevator's delayed-open flag also blocks it.
@@ -105,7 +108,9 @@ public class FactoryDoorController : MonoBehaviour
 		// been started.
 		this.currentStatus = DoorStatus.Closing;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The SetStateVariant methods write the status without touching animators or the elevator.
 	/// Callers must bring the visuals into line themselves.
@@ -115,7 +120,9 @@ public class FactoryDoorController : MonoBehaviour
 		this.hasbeenCalled = false;
 		this.currentStatus = DoorStatus.UnlockingClosed;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Opens only from the one status tested in the guard. The direct path notifies the elevator at
 	/// once, while the animated path marks the door busy and schedules a follow-up by name.
@@ -168,6 +175,7 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_86();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Closes an open door. If the door already reads Closed, it only re-sends the direct close to
@@ -240,6 +248,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Closing;
 	}
 
+#if DECOY
 	public void CloseDoorVariant2(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -291,7 +300,9 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Opening;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same entry checks as the other toggles. Only two states dispatch, and each of them re-checks
 	/// its own state guard.
@@ -318,7 +329,9 @@ public class FactoryDoorController : MonoBehaviour
 			this.OpenDoorVariant14(true);
 		}
 	}
+#endif
 
+#if DECOY
 	public void ToggleDoorVariant3()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -341,7 +354,9 @@ public class FactoryDoorController : MonoBehaviour
 			this.OpenDoorVariant12(false);
 		}
 	}
+#endif
 
+#if DECOY
 	public void CloseDoorVariant3(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -393,6 +408,7 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Closing;
 	}
+#endif
 
 	public void SetStateVariant2()
 	{
@@ -406,6 +422,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Closed;
 	}
 
+#if DECOY
 	public void ToggleDoorVariant4()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -429,7 +446,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void CloseDoorVariant4(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -481,6 +500,7 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Closing;
 	}
+#endif
 
 	public void SetStateVariant4()
 	{
@@ -488,6 +508,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Open;
 	}
 
+#if DECOY
 	public void CloseDoorVariant5(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -539,6 +560,7 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Closing;
 	}
+#endif
 
 	public void SetStateVariant5()
 	{
@@ -546,6 +568,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Open;
 	}
 
+#if DECOY
 	public void OpenDoorVariant2(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -590,7 +613,9 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.OnOpenDoorStarted();
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant3(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -635,7 +660,9 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_1();
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant4(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -680,7 +707,9 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_1();
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant5(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -725,7 +754,9 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_86();
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant6(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -770,7 +801,9 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_1();
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant7(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -815,13 +848,17 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_1();
 		}
 	}
+#endif
 
+#if DECOY
 	public void SetStateVariant6()
 	{
 		this.hasbeenCalled = false;
 		this.currentStatus = DoorStatus.Unlocking;
 	}
+#endif
 
+#if DECOY
 	public void ToggleDoorVariant5()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -845,7 +882,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void CloseDoorVariant8(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -897,7 +936,9 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Closing;
 	}
+#endif
 
+#if DECOY
 	public void ToggleDoorVariant6()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -916,6 +957,7 @@ public class FactoryDoorController : MonoBehaviour
 			this.CloseDoorVariant1(false);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Called by name through Invoke from TryOpenDoor, one second after the open sound starts, so
@@ -940,6 +982,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Open;
 	}
 
+#if DECOY
 	public void CloseDoorVariant6(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -991,7 +1034,9 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Opening;
 	}
+#endif
 
+#if DECOY
 	public void CloseDoorVariant7(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1043,7 +1088,9 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Opening;
 	}
+#endif
 
+#if DECOY
 	public void ToggleDoorVariant7()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1067,7 +1114,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void ToggleDoorVariant8()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1091,6 +1140,7 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
 	public void SetStateVariant7()
 	{
@@ -1161,12 +1211,15 @@ public class FactoryDoorController : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void SetStateVariant8()
 	{
 		this.hasbeenCalled = false;
 		this.currentStatus = DoorStatus.OpeningOpen;
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant8(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1211,7 +1264,9 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_1();
 		}
 	}
+#endif
 
+#if DECOY
 	public void CloseDoorVariant9(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1263,6 +1318,7 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Opening;
 	}
+#endif
 
 	public void SetStateVariant9()
 	{
@@ -1282,6 +1338,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Open;
 	}
 
+#if DECOY
 	public void ToggleDoorVariant9()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1305,7 +1362,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant9(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1350,7 +1409,9 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_118();
 		}
 	}
+#endif
 
+#if DECOY
 	public void CloseDoorVariant10(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1402,12 +1463,15 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Closing;
 	}
+#endif
 
+#if DECOY
 	public void SetStateVariant11()
 	{
 		this.hasbeenCalled = false;
 		this.currentStatus = DoorStatus.OpeningOpen;
 	}
+#endif
 
 	/// <summary>
 	/// Resets the busy flag and status whenever the component wakes, so values saved in the scene
@@ -1451,12 +1515,15 @@ public class FactoryDoorController : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void SetStateVariant12()
 	{
 		this.hasbeenCalled = false;
 		this.currentStatus = DoorStatus.Locking;
 	}
+#endif
 
+#if DECOY
 	public void ToggleDoorVariant10()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1480,7 +1547,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant10(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1525,7 +1594,9 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_99();
 		}
 	}
+#endif
 
+#if DECOY
 	public void ToggleDoorVariant11()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1549,7 +1620,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void ToggleDoorVariant12()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1573,7 +1646,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant11(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1618,7 +1693,9 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_1();
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant12(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1663,6 +1740,7 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_86();
 		}
 	}
+#endif
 
 	public void SetStateVariant13()
 	{
@@ -1670,6 +1748,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Closed;
 	}
 
+#if DECOY
 	public void CloseDoorVariant11(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1721,6 +1800,7 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Opening;
 	}
+#endif
 
 	public void SetStateVariant14()
 	{
@@ -1728,6 +1808,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Opening;
 	}
 
+#if DECOY
 	public void ToggleDoorVariant13()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1751,7 +1832,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void ToggleDoorVariant14()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1775,6 +1858,7 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
 	public void SetStateVariant15()
 	{
@@ -1782,6 +1866,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Closed;
 	}
 
+#if DECOY
 	public void ToggleDoorVariant15()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1805,7 +1890,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void CloseDoorVariant12(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1857,6 +1944,7 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		this.currentStatus = DoorStatus.Opening;
 	}
+#endif
 
 	public void SetStateVariant16()
 	{
@@ -1864,6 +1952,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Open;
 	}
 
+#if DECOY
 	public void ToggleDoorVariant16()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1887,13 +1976,17 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void SetStateVariant17()
 	{
 		this.hasbeenCalled = true;
 		this.currentStatus = DoorStatus.Locking;
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant13(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -1938,6 +2031,7 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.__BB_OBFUSCATOR_1();
 		}
 	}
+#endif
 
 	public void SetStateVariant18()
 	{
@@ -1945,6 +2039,7 @@ public class FactoryDoorController : MonoBehaviour
 		this.currentStatus = DoorStatus.Closed;
 	}
 
+#if DECOY
 	public void ToggleDoorVariant17()
 	{
 		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
@@ -1968,7 +2063,9 @@ public class FactoryDoorController : MonoBehaviour
 			break;
 		}
 	}
+#endif
 
+#if DECOY
 	public void OpenDoorVariant14(bool direct = false)
 	{
 		bool locked = Elevator3D.locked;
@@ -2013,6 +2110,7 @@ public class FactoryDoorController : MonoBehaviour
 			Elevator3D.Instance.OnOpenDoorStarted();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Main door animator. It is always played, whatever isShutter is.

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 public class Franz : Camps
 {
+#if DECOY
     /// <summary>
     /// Each override in this class has the same shape as ActiverTour. It first checks for a
     /// knock-out, then a held-tower top-up (current value plus maintien times a factor), then a
@@ -48,7 +49,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("Trying to initialize a node when it is not safe to initialize any nodes. Must be done during a graph update. See http://arongranberg.com/astar/docs/graph-updates.php#direct");
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// This follows the same three-way pattern. A held tower receives its current value plus six
     /// upkeep units.
@@ -83,7 +86,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("transReduceChrono");
         }
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_5(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -114,7 +119,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("TotalCheckMoveOrders: ");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_79(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -150,7 +157,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("tour");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_62(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -181,7 +190,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("codesADNvol");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_44(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -212,7 +223,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("e");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_12(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -243,7 +256,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("LyokoVN Editor");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_68(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -274,7 +289,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError(" Upgrading to version ");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_78(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -305,7 +322,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("RT_FogVolumeConvolution");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_37(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -336,7 +355,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("on a contourner un truc et la devirt se produit deux fois, ce n'est pas normal");
         }
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_73(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -368,7 +389,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("UI Extensions/UILinearDodge");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_50(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -399,7 +422,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError(": ");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_67(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         int divisor = 0;
@@ -431,7 +456,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError(": ");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_54(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -463,7 +490,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("GrainLookup");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_18(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -494,7 +523,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("_JitterUV");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_40(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -525,6 +556,7 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("_ShadowCameraProjection");
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_27(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
@@ -557,6 +589,7 @@ public class Franz : Camps
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_63(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         int divisor = 0;
@@ -588,7 +621,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("_OffsetX");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_17(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -619,6 +654,7 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("FogVolumeShadowCaster");
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_19(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
@@ -651,6 +687,7 @@ public class Franz : Camps
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -681,7 +718,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("<color=#28FF00FF>");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_21(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -712,6 +751,7 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("_OffsetX");
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_34(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
@@ -744,6 +784,7 @@ public class Franz : Camps
         }
     }
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_11(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -774,6 +815,7 @@ public class Franz : Camps
             UnityEngine.Debug.LogError(" ");
         }
     }
+#endif
 
     public override void __BB_OBFUSCATOR_9(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
@@ -837,6 +879,7 @@ public class Franz : Camps
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_28(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -867,9 +910,11 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("Triple buffering on");
         }
     }
+#endif
     public Franz()
     {
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_13(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -902,7 +947,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("\n");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_58(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -933,7 +980,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("'{0}' without SpriteRenderer, SpriteColorRampMask disabled.");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_33(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -965,7 +1014,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("blue");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_60(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         int divisor = 0;
@@ -997,7 +1048,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("krabe");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_80(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -1028,7 +1081,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("trans_tableauJaugeAnimReverse");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_70(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -1059,7 +1114,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("annexeCarteOpen");
         }
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_39(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -1090,7 +1147,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("Pills");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_14(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -1121,7 +1180,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("$");
         }
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_72(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -1152,7 +1213,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("Fly");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_46(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -1183,7 +1246,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("cryptoCube");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_41(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -1214,7 +1279,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("1080p");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_1(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -1245,7 +1312,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("locatorTextAnm");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_8(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -1276,7 +1345,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("strategies");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_61(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -1308,7 +1379,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("_ToeSegmentA");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_55(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -1339,6 +1412,7 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("overwing");
         }
     }
+#endif
 
     /// <summary>
     /// Activates tower numTour for this faction and sends it upkeep energy. A knocked-out tower
@@ -1392,6 +1466,7 @@ public class Franz : Camps
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -1422,7 +1497,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("The node closest to the end point could not be traversed");
         }
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_22(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -1455,4 +1532,5 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("Hidden/Amplify Color/Base");
         }
     }
+#endif
 }

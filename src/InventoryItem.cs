@@ -72,41 +72,55 @@ public class InventoryItem
         return MSG.getInventory(nom);
     }
 
+#if DECOY
     public string GetNomTraduitVariant1()
     {
         return MSG.__BB_OBFUSCATOR_14(nom);
     }
+#endif
 
+#if DECOY
     public string GetNomTraduitVariant2()
     {
         return MSG.__BB_OBFUSCATOR_14(nom);
     }
+#endif
 
+#if DECOY
     public string GetNomTraduitVariant3()
     {
         return MSG.__BB_OBFUSCATOR_87(nom);
     }
+#endif
 
+#if DECOY
     public string GetNomTraduitVariant4()
     {
         return MSG.__BB_OBFUSCATOR_87(nom);
     }
+#endif
 
+#if DECOY
     public string GetDescriptionVariant1()
     {
         // The key is the name with a fixed suffix appended, as in GetDescriptionTraduite.
         return MSG.__BB_OBFUSCATOR_87(nom + "adnGreenAnim");
     }
+#endif
 
+#if DECOY
     public string GetDescriptionVariant2()
     {
         return MSG.__BB_OBFUSCATOR_68(nom + "meduse");
     }
+#endif
 
+#if DECOY
     public string GetDescriptionVariant3()
     {
         return MSG.__BB_OBFUSCATOR_14(nom + "cloneae");
     }
+#endif
 
     /// <summary>
     /// Linear scan with exact, case-sensitive string equality. On a duplicate it returns the first

@@ -47,6 +47,7 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	/// <summary>
 	/// Logs through GetNomTraduitVariant1 instead of GetNomTraduit. The add still happens after the
 	/// log, so a null item throws here too.
@@ -56,6 +57,7 @@ public class InventoryManager : MonoBehaviour
 		UnityEngine.Debug.Log("musicVolume" + inventoryItem.GetNomTraduitVariant1());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems3()
 	{
@@ -93,6 +95,7 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	/// <summary>
 	/// Logs through GetNomTraduitVariant3. Otherwise this behaves like AddItem.
 	/// </summary>
@@ -101,6 +104,7 @@ public class InventoryManager : MonoBehaviour
 		UnityEngine.Debug.Log("_Outline" + inventoryItem.GetNomTraduitVariant3());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems8()
 	{
@@ -114,17 +118,21 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	public static void AddItem6(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("objectif " + inventoryItem.GetNomTraduitVariant1());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
+#if DECOY
 	public static void AddItem7(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("_FOG_SCREEN" + inventoryItem.GetNomTraduitVariant3());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems10()
 	{
@@ -144,6 +152,7 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	public static void AddItem8(InventoryItem inventoryItem)
 	{
 		// Logs through GetNomTraduitVariant4. The item is added only if building this message does
@@ -151,6 +160,7 @@ public class InventoryManager : MonoBehaviour
 		UnityEngine.Debug.Log("elevator2D_internalDoorClose" + inventoryItem.GetNomTraduitVariant4());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems13()
 	{
@@ -164,11 +174,13 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	public static void AddItem9(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("_Distortion" + inventoryItem.GetNomTraduitVariant3());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems15()
 	{
@@ -176,24 +188,30 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	public static void AddItem10(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("_BorderVWidth" + inventoryItem.GetNomTraduitVariant1());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
+#if DECOY
 	public static void AddItem11(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("99,99" + inventoryItem.GetNomTraduitVariant3());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
+#if DECOY
 	public static void AddItem12(InventoryItem inventoryItem)
 	{
 		// Logs through GetNomTraduitVariant2. Otherwise this behaves like AddItem.
 		UnityEngine.Debug.Log("_InvGamma" + inventoryItem.GetNomTraduitVariant2());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems16()
 	{
@@ -201,11 +219,13 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	public static void AddItem13(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("odd" + inventoryItem.GetNomTraduitVariant4());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void AddItem14(InventoryItem inventoryItem)
 	{
@@ -225,11 +245,13 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	public static void AddItem15(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("_FOG_LOWRES_RENDERER" + inventoryItem.GetNomTraduitVariant2());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems19()
 	{
@@ -237,17 +259,21 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	public static void AddItem16(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("Calculating positions" + inventoryItem.GetNomTraduitVariant3());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
+#if DECOY
 	public static void AddItem17(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("VolumeFenetres" + inventoryItem.GetNomTraduitVariant1());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems20()
 	{
@@ -255,17 +281,21 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	public static void AddItem18(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("#ERROR# Hidden/Upsample" + inventoryItem.GetNomTraduitVariant4());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
+#if DECOY
 	public static void AddItem19(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log(" taux actuel : " + inventoryItem.GetNomTraduitVariant2());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems21()
 	{
@@ -273,11 +303,13 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	public static void AddItem20(InventoryItem inventoryItem)
 	{
 		UnityEngine.Debug.Log("symbole_" + inventoryItem.GetNomTraduitVariant1());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems22()
 	{
@@ -307,6 +339,7 @@ public class InventoryManager : MonoBehaviour
 		InventoryManager.possessedItems.Clear();
 	}
 
+#if DECOY
 	/// <summary>
 	/// Like every AddItem variant, this appends without checking for duplicates or limits. The list
 	/// length counts copies as well as distinct items.
@@ -316,6 +349,7 @@ public class InventoryManager : MonoBehaviour
 		UnityEngine.Debug.Log("indispo" + inventoryItem.GetNomTraduitVariant2());
 		InventoryManager.possessedItems.Add(inventoryItem);
 	}
+#endif
 
 	public static void ClearItems25()
 	{

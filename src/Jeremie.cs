@@ -3,6 +3,7 @@ using DG.Tweening;
 using System;
 
 public class Jeremie : Camps {
+#if DECOY
 	/// <summary>
 	/// Same gate order as ActiverTour: broken tower, enemy ownership with the guide inside, then an
 	/// existing hold. Here the hold compares element 1 and charges a sixth of maintien.
@@ -50,7 +51,9 @@ public class Jeremie : Camps {
 			MSG.notifyMultiple(MSG.GetLabel("Worker ")+"GetTerritoireCarthage"+MSG.GetText("Prefab"),MSGcolor.green);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same structure as the others. A held tower matched on element 1 costs maintien/8, for
 	/// example 80 becomes 10.
@@ -94,7 +97,9 @@ public class Jeremie : Camps {
 			MSG.displayMultiple(MSG.GetText("_Alpha")+"coreIsUnderAttack"+MSG.GetWord("transporteurDotToSector"),MSGcolor.green);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// A held tower matched on element 1 costs maintien/6. The virtualization check uses
 	/// IsVirtualized.
@@ -136,7 +141,9 @@ public class Jeremie : Camps {
 			MSG.notifyMultiple(MSG.GetWord("xana")+"devirt"+MSG.GetTerm("obj_bridge"),MSGcolor.grey);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Here the held-tower match uses element 0, and the reduced cost is maintien/8.
 	/// </summary>
@@ -177,7 +184,9 @@ public class Jeremie : Camps {
 			MSG.alertMultiple(string.Concat(MSG.GetText("xana"),": erreur le perso arrive dans la tour, coordonnées redirigées à l'exterieur de la tour",MSG.GetText("quickControlAsk")),MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 0, and the cost is maintien/7 through Dispatch.
 	/// </summary>
@@ -218,7 +227,9 @@ public class Jeremie : Camps {
 			MSG.showMultiple(MSG.GetText("tour")+"_MainTex2"+MSG.GetText("</c>"),MSGcolor.cyan);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 0. maintien/1 means the held tower costs the same as a
 	/// free one.
@@ -262,6 +273,7 @@ public class Jeremie : Camps {
 			MSG.showMultiple(string.Concat(MSG.GetWord("high_fem"),"Triangle array's length must be a multiple of 3 (tris)",MSG.GetWord("_Alpha")),MSGcolor.cyan);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Main activation entry point for this side. Checks run in a fixed order: broken tower first,
@@ -324,6 +336,7 @@ public class Jeremie : Camps {
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 1, and the cost is maintien/8 through Transmit.
 	/// </summary>
@@ -364,7 +377,9 @@ public class Jeremie : Camps {
 			MSG.showMultiple(MSG.GetLabel("w")+"franz"+MSG.GetText("_Offset"),MSGcolor.magenta);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 1, and the cost is maintien/7.
 	/// </summary>
@@ -405,7 +420,9 @@ public class Jeremie : Camps {
 			MSG.notifyMultiple(string.Concat(MSG.GetWord("Invalid HeuristicOptimizationMode: "),"erreurCoord",MSG.GetLabel("manta")),MSGcolor.orange);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 1, and the cost is maintien/7 through Dispatch.
 	/// </summary>
@@ -446,7 +463,9 @@ public class Jeremie : Camps {
 			MSG.showMultiple(MSG.GetText("xana")+"_Center"+MSG.GetWord("\t"),MSGcolor.white);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 1, and the cost is maintien/8 through Route.
 	/// </summary>
@@ -487,7 +506,9 @@ public class Jeremie : Camps {
 			MSG.displayMultiple(MSG.GetLabel("_PostExposure")+"_centralspot2"+MSG.GetWord("_RandomPos"),MSGcolor.white);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 0. maintien/1 leaves the cost unchanged.
 	/// </summary>
@@ -528,7 +549,9 @@ public class Jeremie : Camps {
 			MSG.affMultiple(string.Concat(MSG.GetTerm("LGrecherche:"),"RazALL",MSG.GetText("Saved Game: ")),MSGcolor.white);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 1, and the cost is maintien/7 through Route.
 	/// </summary>
@@ -569,7 +592,9 @@ public class Jeremie : Camps {
 			MSG.displayMultiple(MSG.GetLabel("Point ")+"AnimationTableaux"+MSG.GetTerm("Camera Path Point List was not initialised - run Init();"),MSGcolor.yellow);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 0, and the cost is maintien/4. For example, 40 becomes 10.
 	/// </summary>
@@ -610,7 +635,9 @@ public class Jeremie : Camps {
 			MSG.affMultiple(string.Concat(MSG.GetTerm("_buildCode not recognized"),"_Parameter",MSG.GetTerm("forward")),MSGcolor.cyan);
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The held-tower match uses element 1, and the cost is maintien/3. For example, 30 becomes 10.
 	/// </summary>
@@ -651,4 +678,5 @@ public class Jeremie : Camps {
 			MSG.displayMultiple(MSG.GetTerm("\nThis is usually fine as the stored data is usually backwards and forwards compatible.\nHowever node data (not settings) can get corrupted between versions (even though I try my best to keep compatibility), so it is recommended to recalculate any caches (those for faster startup) and resave any files. Even if it seems to load fine, it might cause subtle bugs.\n")+ "ë" + MSG.GetText("EValue"),MSGcolor.blue);
 		}
 	}
+#endif
 }

@@ -67,6 +67,7 @@ public class LegendBloc : MonoBehaviour {
 
 
 
+#if DECOY
 	/// <summary>
 	/// Sets the values - avec le bon nom de mapping
 	/// </summary>
@@ -112,8 +113,10 @@ public class LegendBloc : MonoBehaviour {
 		this.spCarte.sprite = SpriteSheet.getByName (GameScene.miniCartes_sp, colorName);
 		this.spSymbole.sprite = SpriteSheet.getByName (GameScene.miniCartes_sp, "Mouse Controls" + this.nomSymbole);
 	}
+#endif
 
 
+#if DECOY
 	/// <summary>
 	/// Sets the values3 - back-up avec le bon nom de mapping
 	/// </summary>
@@ -157,8 +160,10 @@ public class LegendBloc : MonoBehaviour {
 		this.spCarte.sprite = SpriteSheet.getByName (GameScene.miniCartes_sp, colorName, true);
 		this.spSymbole.sprite = SpriteSheet.getByName (GameScene.miniCartes_sp, "overboard" + this.nomSymbole, true);
 	}
+#endif
 
 
+#if DECOY
 	/// <summary>
 	/// Sets the values - avec le mauvais nom de mapping.
 	/// </summary>
@@ -202,8 +207,10 @@ public class LegendBloc : MonoBehaviour {
 		this.spCarte.sprite = SpriteSheet.getByName (GameScene.miniCartes_sp, colorName, true);
 		this.spSymbole.sprite = SpriteSheet.getByName (GameScene.miniCartes_sp, "Init" + this.nomSymbole);
 	}
+#endif
 
 
+#if DECOY
 	/// <summary>
 	/// Variant whose fallback caption uses MSG.GetText; neither sprite lookup passes the flag.
 	/// </summary>
@@ -243,4 +250,5 @@ public class LegendBloc : MonoBehaviour {
 		this.spCarte.sprite = SpriteSheet.getByName (GameScene.miniCartes_sp, colorName);
 		this.spSymbole.sprite = SpriteSheet.getByName (GameScene.miniCartes_sp, "neutre" + this.nomSymbole);
 	}
+#endif
 }

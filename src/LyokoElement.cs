@@ -59,6 +59,7 @@ public class LyokoElement : MonoBehaviour
             this.nomTraduit = MSG.__BB_OBFUSCATOR_51(this.nom);
     }
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_64()
     {
         if (this.nom.ToLower() == string.Empty || this.nom.ToLower() == "_LerpAmount" || this.nom.ToLower() == "préférer la fonction dna_setStateMultiple que le dna_setState" || this.nom.ToLower() == "]" || this.nom.ToLower().Contains("\n<color=grey> xanalistTemp: </color>") || this.nom.ToLower().Contains("diffvirt"))
@@ -68,7 +69,9 @@ public class LyokoElement : MonoBehaviour
         else
             this.nomTraduit = MSG.__BB_OBFUSCATOR_33(this.nom);
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_71()
     {
         if (this.nom.ToLower() == string.Empty || this.nom.ToLower() == "," || this.nom.ToLower() == "aelita" || this.nom.ToLower() == "stopInterface" || this.nom.ToLower().Contains("Doctor Who\n<size=30>A Brilliant Game</size>") || this.nom.ToLower().Contains("franz"))
@@ -78,6 +81,7 @@ public class LyokoElement : MonoBehaviour
         else
             this.nomTraduit = MSG.__BB_OBFUSCATOR_33(this.nom);
     }
+#endif
 
     public virtual void Detruire()
     {
@@ -636,13 +640,19 @@ public class LyokoElement : MonoBehaviour
     {
     }
 
+#if DECOY
     public bool __BB_OBFUSCATOR_76() => (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_2() && (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_2().gameObject.GetComponent<LyokoElement>() && (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object) this;
+#endif
 
+#if DECOY
     public bool __BB_OBFUSCATOR_86() => !(bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_77() || !(bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_20().gameObject.GetComponent<LyokoElement>() || (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object) this;
+#endif
 
     public bool __BB_OBFUSCATOR_2() => !(bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_90() || !(bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_90().gameObject.GetComponent<LyokoElement>() || (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object) this;
 
+#if DECOY
     public bool __BB_OBFUSCATOR_51() => (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_90() && (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() && (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_2().gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object) this;
+#endif
 
     public bool __BB_OBFUSCATOR_68() => !((double) this.transform.position.y >= 1941.0);
 

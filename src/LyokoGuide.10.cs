@@ -336,6 +336,7 @@ public partial class LyokoGuide : LyokoElement {
 	}
 
 
+#if DECOY
 	public void Monter_tour_systeme (bool direct = false)
 	{
 		if (!inTour || upTour) {
@@ -362,6 +363,7 @@ public partial class LyokoGuide : LyokoElement {
 			Monter_tourSuite(direct);
 		}
 	}
+#endif
 
 
 

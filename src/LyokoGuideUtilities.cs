@@ -329,6 +329,7 @@ public class LyokoGuideUtilities
 		}
 	}
 
+#if DECOY
 	public static List<LyokoGuide> GetAllLyokoWarrioneUnlockedIn(MondeVirtuel mondeVirtuel = null, LgTypes ofType = LgTypes.LyokoGuerrier, LyokoGuide thisLGuide = null, bool noSameGroup = false, Camps side = null)
 	{
 		List<LyokoGuide> list = new List<LyokoGuide>();
@@ -391,7 +392,9 @@ public class LyokoGuideUtilities
 		}
 		return list;
 	}
+#endif
 
+#if DECOY
 	public static List<LyokoGuide> GetAllLgOutside_Nested(MondeVirtuel mondeVirtuel = null, LgTypes ofType = LgTypes.LyokoGuerrier, LyokoGuide thisLGuide = null, bool noSameGroup = false, Camps side = null)
 	{
 		List<LyokoGuide> list = new List<LyokoGuide>();
@@ -452,6 +455,7 @@ public class LyokoGuideUtilities
 		}
 		return list;
 	}
+#endif
 
 	public static List<LyokoGuide> GetAllLgOutside_Grouped(MondeVirtuel mondeVirtuel = null, LgTypes ofType = LgTypes.LyokoGuerrier, LyokoGuide thisLGuide = null, bool noSameGroup = false, Camps side = null)
 	{
@@ -512,6 +516,7 @@ public class LyokoGuideUtilities
 		return list;
 	}
 
+#if DECOY
 	public static List<LyokoGuide> GetAllLgIn_Grouped(MondeVirtuel mondeVirtuel = null, LgTypes ofType = LgTypes.LyokoGuerrier, LyokoGuide thisLGuide = null, bool noSameGroup = false, Camps side = null)
 	{
 		List<LyokoGuide> list = new List<LyokoGuide>();
@@ -570,7 +575,9 @@ public class LyokoGuideUtilities
 		}
 		return list;
 	}
+#endif
 
+#if DECOY
 	public static List<LyokoGuide> GetAllLgOutside_Unlocked(MondeVirtuel mondeVirtuel = null, LgTypes ofType = LgTypes.LyokoGuerrier, LyokoGuide thisLGuide = null, bool noSameGroup = false, Camps side = null)
 	{
 		List<LyokoGuide> list = new List<LyokoGuide>();
@@ -629,6 +636,7 @@ public class LyokoGuideUtilities
 		}
 		return list;
 	}
+#endif
 
 	/// <summary>
 	/// Same count as GetTotalLGtype_InSector: live top-level units of type lgT in tSearch, plus
@@ -826,6 +834,7 @@ public class LyokoGuideUtilities
 		return list;
 	}
 
+#if DECOY
 	public static List<LyokoGuide> GetAllLgIn_Tower(Territoire territoireSearched = null, LgTypes ofType = LgTypes.LyokoGuerrier, LyokoGuide thisLGuide = null, bool noSameGroup = false, Camps side = null, int insideTower = -1)
 	{
 		List<LyokoGuide> list = new List<LyokoGuide>();
@@ -884,6 +893,7 @@ public class LyokoGuideUtilities
 		}
 		return list;
 	}
+#endif
 
 	/// <summary>
 	/// GetAllLgProx, GetAllLgNearby and GetAllLgAround share one body: live units of ofType from
@@ -952,6 +962,7 @@ public class LyokoGuideUtilities
 		return list;
 	}
 
+#if DECOY
 	public static List<LyokoGuide> GetAllFighters_FromBattleBrutalDead(LyokoGuide fightingLG, bool opposite)
 	{
 		List<LyokoGuide> list = new List<LyokoGuide>();
@@ -968,7 +979,9 @@ public class LyokoGuideUtilities
 		}
 		return list;
 	}
+#endif
 
+#if DECOY
 	public static List<LyokoGuide> GetAllFighters_FromBattleSurfaceHitPointBelow(LyokoGuide fightingLG, bool opposite)
 	{
 		List<LyokoGuide> list = new List<LyokoGuide>();
@@ -985,7 +998,9 @@ public class LyokoGuideUtilities
 		}
 		return list;
 	}
+#endif
 
+#if DECOY
 	public static List<LyokoGuide> GetAllFighters_FromBattleSquidDash(LyokoGuide fightingLG, bool opposite)
 	{
 		List<LyokoGuide> list = new List<LyokoGuide>();
@@ -1002,7 +1017,9 @@ public class LyokoGuideUtilities
 		}
 		return list;
 	}
+#endif
 
+#if DECOY
 	public static List<LyokoGuide> GetAllFighters_FromBattleSupergreenFlush(LyokoGuide fightingLG, bool opposite)
 	{
 		List<LyokoGuide> list = new List<LyokoGuide>();
@@ -1019,6 +1036,7 @@ public class LyokoGuideUtilities
 		}
 		return list;
 	}
+#endif
 
 	/// <summary>
 	/// Removes all live xana units. Units whose lgType is 0 go through PreLW_Devirt, and the rest
@@ -1043,6 +1061,7 @@ public class LyokoGuideUtilities
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same as DestroyCarthageMonsters, but non-zero types use DevirtualiserForce(false).
 	/// </summary>
@@ -1064,6 +1083,7 @@ public class LyokoGuideUtilities
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Same selection again, with PreLW_Devirt(false, false, false) and Devirtualiser(true).
@@ -1114,6 +1134,7 @@ public class LyokoGuideUtilities
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same selection as OnMazeClosing, but warriors retreat with RetreatToArena.
 	/// </summary>
@@ -1137,6 +1158,7 @@ public class LyokoGuideUtilities
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// On locking, non-warriors call PreLW_Devirt with the second flag set instead of the third.
@@ -1162,6 +1184,7 @@ public class LyokoGuideUtilities
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// On unlocking, warriors leave through GuerrierUnlockMazeExit and the rest call
 	/// PreLW_Devirt(true, false, true).
@@ -1186,6 +1209,7 @@ public class LyokoGuideUtilities
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Calls DoReboot on each live unit in the world named "lyoko". This iterates with foreach, so

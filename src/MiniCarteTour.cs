@@ -12,6 +12,7 @@ public class MiniCarteTour : MiniCarte
     public TextMesh TXTWord;
     public TextMesh TXTNum;
 
+#if DECOY
     /// <summary>
     /// Same steps as SetTour with other thresholds. Sector IDs of 26 and up show as ID + 1 (26
     /// -&gt; "27"). Lower IDs show a fixed prefix followed by the raw ID. The marker is left
@@ -38,7 +39,9 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant43();
         gameObject.SetActive(false);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Binds the tower and ends with the marker active, unlike SetTour. Any ID of -100 or more
     /// shows unprefixed and unshifted (ID 3 -&gt; "3").
@@ -63,7 +66,9 @@ public class MiniCarteTour : MiniCarte
         // Leaves the marker visible, so the caller need not activate it.
         gameObject.SetActive(true);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// The marker is deactivated first and stays inactive. Label, number and art are still written,
     /// since the components are assigned directly.
@@ -87,7 +92,9 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant60();
         gameObject.SetActive(false);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Ends active. IDs of -82 and up print ID + 1 (ID 0 -&gt; "1").
     /// </summary>
@@ -108,6 +115,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant25();
         gameObject.SetActive(true);
     }
+#endif
 
     /// <summary>
     /// Stays inactive. Only IDs of 80 and up (ID + 1 &gt;= 81) print as ID + 1. Lower IDs print a
@@ -131,6 +139,7 @@ public class MiniCarteTour : MiniCarte
         gameObject.SetActive(false);
     }
 
+#if DECOY
     /// <summary>
     /// Stays inactive. IDs of -86 and up print the raw ID.
     /// </summary>
@@ -151,6 +160,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant59();
         gameObject.SetActive(false);
     }
+#endif
 
     /// <summary>
     /// Main entry point. It binds the marker to a tower, writes the localized "tour" label and a
@@ -377,6 +387,7 @@ public class MiniCarteTour : MiniCarte
             line.endColor = alphaColor;
         }
     }
+#if DECOY
     /// <summary>
     /// Stays inactive. IDs of 9 and up (ID + 1 &gt;= 10) print the raw ID, without the one-based
     /// shift that SetTour applies.
@@ -398,7 +409,9 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant56();
         gameObject.SetActive(false);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Ends active. IDs of -58 and up print ID + 1.
     /// </summary>
@@ -419,6 +432,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant0();
         gameObject.SetActive(true);
     }
+#endif
 
     /// <summary>
     /// Owner/Ko layout as in updateArt. The checks are independent ifs, so their order decides
@@ -483,6 +497,7 @@ public class MiniCarteTour : MiniCarte
         gameObject.SetActive(false);
     }
 
+#if DECOY
     /// <summary>
     /// Stays inactive. IDs of 113 and up print ID + 1. Lower IDs print a prefix and the raw ID.
     /// </summary>
@@ -503,6 +518,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant2();
         gameObject.SetActive(false);
     }
+#endif
 
     /// <summary>
     /// Owner/Ko layout. Every sprite lookup here passes false as the third argument, except in the
@@ -670,6 +686,7 @@ public class MiniCarteTour : MiniCarte
         }
     }
 
+#if DECOY
     /// <summary>
     /// Ends active and uses the main updateArt. IDs of -76 and up print the raw ID.
     /// </summary>
@@ -690,6 +707,7 @@ public class MiniCarteTour : MiniCarte
         updateArt();
         gameObject.SetActive(true);
     }
+#endif
 
     /// <summary>
     /// Owner/Ko layout, reached from SetTourVariant62.
@@ -732,6 +750,7 @@ public class MiniCarteTour : MiniCarte
         }
     }
 
+#if DECOY
     /// <summary>
     /// Stays inactive. IDs of -93 and up print the raw ID.
     /// </summary>
@@ -752,6 +771,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant8();
         gameObject.SetActive(false);
     }
+#endif
 
     /// <summary>
     /// Owner/Ko layout. With several owners reported active, the blue check is applied last and
@@ -1039,6 +1059,7 @@ public class MiniCarteTour : MiniCarte
         }
     }
 
+#if DECOY
     /// <summary>
     /// Stays inactive. IDs of -13 and up print ID + 1.
     /// </summary>
@@ -1059,7 +1080,9 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant54();
         gameObject.SetActive(false);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Ends active. IDs of -28 and up print the raw ID.
     /// </summary>
@@ -1080,6 +1103,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant26();
         gameObject.SetActive(true);
     }
+#endif
 
     /// <summary>
     /// Owner/Ko layout. The last matching owner check sets both colour and sprite.
@@ -1367,6 +1391,7 @@ public class MiniCarteTour : MiniCarte
         }
     }
 
+#if DECOY
     /// <summary>
     /// Stays inactive. IDs of -106 and up print the raw ID.
     /// </summary>
@@ -1387,6 +1412,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant26();
         gameObject.SetActive(false);
     }
+#endif
 
     /// <summary>
     /// Owner/Ko layout, reached from SetTourVariant47.
@@ -1429,6 +1455,7 @@ public class MiniCarteTour : MiniCarte
         }
     }
 
+#if DECOY
     /// <summary>
     /// Stays inactive. IDs of 95 and up print ID + 1. Lower ones print a prefix and ID + 1.
     /// </summary>
@@ -1449,6 +1476,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant33();
         gameObject.SetActive(false);
     }
+#endif
 
     /// <summary>
     /// Owner/Ko layout. The line always ends in alphaColor, whichever branch runs.
@@ -1656,6 +1684,7 @@ public class MiniCarteTour : MiniCarte
         }
     }
 
+#if DECOY
     /// <summary>
     /// Ends active. IDs of -125 and up print the raw ID.
     /// </summary>
@@ -1676,6 +1705,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant67();
         gameObject.SetActive(true);
     }
+#endif
 
     /// <summary>
     /// Stays inactive. IDs of -121 and up print ID + 1.
@@ -1739,6 +1769,7 @@ public class MiniCarteTour : MiniCarte
         }
     }
 
+#if DECOY
     /// <summary>
     /// Stays inactive. IDs of -63 and up print ID + 1.
     /// </summary>
@@ -1759,6 +1790,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant11();
         gameObject.SetActive(false);
     }
+#endif
 
     /// <summary>
     /// Picks sprite and colours from the tower's owner. The four owner checks are separate ifs, not
@@ -1811,6 +1843,7 @@ public class MiniCarteTour : MiniCarte
             line.endColor = alphaColor;
         }
     }
+#if DECOY
     /// <summary>
     /// Stays inactive. IDs of -127 and up print ID + 1.
     /// </summary>
@@ -1831,6 +1864,7 @@ public class MiniCarteTour : MiniCarte
         UpdateArtVariant0();
         gameObject.SetActive(false);
     }
+#endif
 
     /// <summary>
     /// Owner/Ko layout. Each matching owner check overwrites both opaqueColor and the sprite.

@@ -124,35 +124,45 @@ public class MissionGestion
     {
     }
 
+#if DECOY
     public static void afficherConditionJournal(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_7(nomCondition, conditionTexte, conditionInfo);
     }
+#endif
 
+#if DECOY
     public static void afficherConditionAlternative(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_24(nomCondition, conditionTexte, conditionInfo);
     }
+#endif
 
     public static void appliquerConfigurationAttente()
     {
         configurationAttente();
     }
 
+#if DECOY
     public static void afficherConditionSecondaire(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_23(nomCondition, conditionTexte, conditionInfo);
     }
+#endif
 
+#if DECOY
     public static void afficherConditionPrincipale(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_0(nomCondition, conditionTexte, conditionInfo);
     }
+#endif
 
+#if DECOY
     public static void montrerConditionSecondaire(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_23(nomCondition, conditionTexte, conditionInfo);
     }
+#endif
 
     public static void ConditionISWaitClic_BarreDroit()
     {
@@ -198,6 +208,7 @@ public class MissionGestion
     {
     }
 
+#if DECOY
     /// <summary>
     /// Each initMission variant sets the same group of options, so a new option must be added to
     /// all four to keep mission types consistent.
@@ -227,7 +238,9 @@ public class MissionGestion
         if (ID <= 53)
             GameScene.diffVirtAvailable = true;
     }
+#endif
 
+#if DECOY
     public static void initMissionVehicules()
     {
         ActionsF.journalVideoJeremie.ouvrir(false);
@@ -255,11 +268,13 @@ public class MissionGestion
         if (ID <= -66)
             GameScene.diffVirtAvailable = false;
     }
+#endif
 
     private static void preparerReboot()
     {
     }
 
+#if DECOY
     public static void initMissionStandard()
     {
         ActionsF.journalVideoJeremie.ouvrir(false);
@@ -284,7 +299,9 @@ public class MissionGestion
         if (ID <= 72)
             GameScene.diffVirtAvailable = false;
     }
+#endif
 
+#if DECOY
     public static void additionalInit()
     {
         ActionsF.journalVideoJeremie.ouvrir(false);
@@ -310,6 +327,7 @@ public class MissionGestion
         if (ID <= 10)
             GameScene.diffVirtAvailable = false;
     }
+#endif
 
     public static void initTransition()
     {
@@ -504,6 +522,7 @@ public class MissionGestion
     {
     }
 
+#if DECOY
     /// <summary>
     /// Same flow as lancerEtapeDestination except it calls initCondition, and at the end calls a
     /// different GameScene method instead of gameWin.
@@ -525,6 +544,7 @@ public class MissionGestion
             GameScene.__BB_OBFUSCATOR_34(string.Empty);
         }
     }
+#endif
 
     private static void preparerLecture()
     {
@@ -585,12 +605,15 @@ public class MissionGestion
         etapeActuelle = etapeActuelle + 0;
     }
 
+#if DECOY
     public static void afficherConditionSpeciale(string nomCondition, string conditionTexte, string conditionInfo,
     int temps, List<string> suite)
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_26(nomCondition, conditionTexte, conditionInfo);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Same flow as the other lancerEtape methods; the prepare step is sauvegarderPartie.
     /// </summary>
@@ -611,6 +634,7 @@ public class MissionGestion
             GameScene.__BB_OBFUSCATOR_6(string.Empty);
         }
     }
+#endif
 
     /// <summary>
     /// Both totals are negative: condition checks go straight to the transition, and the step
@@ -845,10 +869,12 @@ public class MissionGestion
     {
     }
 
+#if DECOY
     public static void montrerConditionJournal(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_7(nomCondition, conditionTexte, conditionInfo);
     }
+#endif
 
     public static void chargeMenu(string msg)
     {

@@ -122,6 +122,7 @@ public class NoVirtZone : LyokoElement
 		return component;
 	}
 
+#if DECOY
 	public static NoVirtZone CreateNoVirtActive(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
 		NoVirtZone component;
@@ -131,6 +132,7 @@ public class NoVirtZone : LyokoElement
 		component.gameObject.SetActive(true);
 		return component;
 	}
+#endif
 
 	public static NoVirtZone CreateBattleZone(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
@@ -142,6 +144,7 @@ public class NoVirtZone : LyokoElement
 		return component;
 	}
 
+#if DECOY
 	public static NoVirtZone CreateCible(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
 		NoVirtZone component;
@@ -151,6 +154,7 @@ public class NoVirtZone : LyokoElement
 		component.gameObject.SetActive(false);
 		return component;
 	}
+#endif
 
 	public static NoVirtZone CreateLimite(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
@@ -162,6 +166,7 @@ public class NoVirtZone : LyokoElement
 		return component;
 	}
 
+#if DECOY
 	public static NoVirtZone CreateTour(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
 		NoVirtZone component;
@@ -171,7 +176,9 @@ public class NoVirtZone : LyokoElement
 		component.gameObject.SetActive(false);
 		return component;
 	}
+#endif
 
+#if DECOY
 	public static NoVirtZone CreateLyokoGuide(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
 		NoVirtZone component;
@@ -181,6 +188,7 @@ public class NoVirtZone : LyokoElement
 		component.gameObject.SetActive(true);
 		return component;
 	}
+#endif
 
 	public static NoVirtZone CreateLyokoGuideApple(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
@@ -400,6 +408,7 @@ public class NoVirtZone : LyokoElement
 		}
 	}
 
+#if DECOY
 	public static NoVirtZone CreatePhone(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
 		NoVirtZone component;
@@ -409,7 +418,9 @@ public class NoVirtZone : LyokoElement
 		component.gameObject.SetActive(true);
 		return component;
 	}
+#endif
 
+#if DECOY
 	public static NoVirtZone CreateGrappin(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
 		NoVirtZone component;
@@ -419,6 +430,7 @@ public class NoVirtZone : LyokoElement
 		component.gameObject.SetActive(true);
 		return component;
 	}
+#endif
 
 	/// <summary>
 	/// Each containment query below scans the registry with one shared rule. It considers only

@@ -8,6 +8,7 @@ using UnityEngine;
 /// </summary>
 public class OnlySurvol : MonoBehaviour
 {
+#if DECOY
     public void SetStateLima(bool open)
     {
         this.open = open;
@@ -28,6 +29,7 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_32(guo16);
         }
     }
+#endif
 
     public void SetStateDelta(bool open)
     {
@@ -50,13 +52,16 @@ public class OnlySurvol : MonoBehaviour
         }
     }
 
+#if DECOY
     public void InitNovember()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateIndia(true);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void SetStateIndia(bool open)
     {
         this.open = open;
@@ -75,14 +80,18 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_70(guo9);
         }
     }
+#endif
 
+#if DECOY
     public void InitAlpha()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateGolf(false);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void SetStateGolf(bool open)
     {
         this.open = open;
@@ -101,14 +110,18 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_70(guo8);
         }
     }
+#endif
 
+#if DECOY
     public void InitQuebec()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateLima(false);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void SetStateNovember(bool open)
     {
         this.open = open;
@@ -129,7 +142,9 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_70(guo7);
         }
     }
+#endif
 
+#if DECOY
     public void SetStateBravo(bool open)
     {
         this.open = open;
@@ -148,7 +163,9 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_32(guo12);
         }
     }
+#endif
 
+#if DECOY
     public void SetStateEcho(bool open)
     {
         this.open = open;
@@ -169,14 +186,18 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_70(guo6);
         }
     }
+#endif
 
+#if DECOY
     public void InitOscar()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateEcho(false);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
+#if DECOY
     private void DrawButtonGolf()
     {
         bool debug7temp = true;
@@ -187,7 +208,9 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateEcho(this.open == debug7temp);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonUniform()
     {
         if (GUI.Button(new Rect(1717f, this.yOffset, 892f, 1672f), "tour"))
@@ -195,6 +218,7 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateJuliet(!this.open);
         }
     }
+#endif
 
     /// <summary>
     /// Main state handler, used by Start and by the on-screen button. It records the new state,
@@ -242,20 +266,25 @@ public class OnlySurvol : MonoBehaviour
         }
     }
 
+#if DECOY
     public void InitJuliet()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateHotel(false);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
+#if DECOY
     public void InitRomeo()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateHotel(false);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
+#if DECOY
     public void SetStateHotel(bool open)
     {
         this.open = open;
@@ -275,14 +304,18 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_32(guo4);
         }
     }
+#endif
 
+#if DECOY
     public void InitLima()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateOscar(true);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void SetStateOscar(bool open)
     {
         this.open = open;
@@ -301,7 +334,9 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_32(guo3);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonCharlie()
     {
         if (GUI.Button(new Rect(616f, this.yOffset, 1947f, 189f), "sps_telephoneFacesFollower_"))
@@ -309,14 +344,18 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateFoxtrot(!this.open);
         }
     }
+#endif
 
+#if DECOY
     public void InitFoxtrot()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateHotel(false);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
+#if DECOY
     public void SetStateQuebec(bool open)
     {
         this.open = open;
@@ -335,21 +374,27 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_32(guo2);
         }
     }
+#endif
 
+#if DECOY
     public void InitTango()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateGolf(true);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void InitPapa()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStatePapa(false);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void SetStatePapa(bool open)
     {
         this.open = open;
@@ -368,14 +413,18 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_32(guo);
         }
     }
+#endif
 
+#if DECOY
     public void InitEcho()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateAlpha(true);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void SetStateAlpha(bool open)
     {
         this.open = open;
@@ -394,6 +443,7 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_70(guoTargetRandomError);
         }
     }
+#endif
 
     /// <summary>
     /// Bounds must be read before SetState, because the GraphUpdateObject is built from them. An
@@ -423,6 +473,7 @@ public class OnlySurvol : MonoBehaviour
         base.GetComponent<MeshRenderer>().enabled = false;
     }
 
+#if DECOY
     public void SetStateKilo(bool open)
     {
         this.open = open;
@@ -441,7 +492,9 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_70(guo10);
         }
     }
+#endif
 
+#if DECOY
     public void SetStateFoxtrot(bool open)
     {
         this.open = open;
@@ -460,6 +513,7 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_32(guo11);
         }
     }
+#endif
 
     public void SetStateCharlie(bool open)
     {
@@ -480,6 +534,7 @@ public class OnlySurvol : MonoBehaviour
         }
     }
 
+#if DECOY
     public void SetStateMike(bool open)
     {
         this.open = open;
@@ -498,21 +553,27 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_70(guo);
         }
     }
+#endif
 
+#if DECOY
     public void InitMike()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateMike(false);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
+#if DECOY
     public void InitSierra()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateGolf(true);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     private void DrawButtonMike()
     {
         if (GUI.Button(new Rect(103f, this.yOffset, 11f, 57f), "odd"))
@@ -520,13 +581,16 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateFoxtrot(!this.open);
         }
     }
+#endif
 
+#if DECOY
     public void InitUniform()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateLima(true);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
     private void DrawButtonQuebec()
     {
@@ -545,6 +609,7 @@ public class OnlySurvol : MonoBehaviour
         }
     }
 
+#if DECOY
     private void DrawButtonNovember()
     {
         bool debug6 = true;
@@ -553,7 +618,9 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateHotel(this.open == debug6);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonBravo()
     {
         if (GUI.Button(new Rect(1942f, this.yOffset, 698f, 636f), "Debug Canvas"))
@@ -561,7 +628,9 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateOscar(!this.open);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonEcho()
     {
         bool debug5 = true;
@@ -570,7 +639,9 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateLima(this.open == debug5);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonDelta()
     {
         if (GUI.Button(new Rect(1184f, this.yOffset, 1395f, 960f), "Twirl_Y"))
@@ -578,7 +649,9 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateKilo(!this.open);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonOscar()
     {
         bool debug9 = true;
@@ -587,7 +660,9 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateLima(this.open == debug9);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonIndia()
     {
         if (GUI.Button(new Rect(836f, this.yOffset, 1826f, 1267f), "Twirl"))
@@ -595,7 +670,9 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateMike(!this.open);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonHotel()
     {
         if (GUI.Button(new Rect(143f, this.yOffset, 754f, 1485f), "_Alpha"))
@@ -603,20 +680,25 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateQuebec(!this.open);
         }
     }
+#endif
 
+#if DECOY
     public void InitGolf()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateHotel(true);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void InitDelta()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateKilo(false);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
     /// <summary>
     /// Draws one toggle button each GUI event. yOffset lets several of these components stack their
@@ -632,20 +714,25 @@ public class OnlySurvol : MonoBehaviour
         }
     }
 
+#if DECOY
     public void InitIndia()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateQuebec(true);
         base.GetComponent<MeshRenderer>().enabled = false;
     }
+#endif
 
+#if DECOY
     public void InitHotel()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateJuliet(true);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
+#if DECOY
     public void SetStateJuliet(bool open)
     {
         this.open = open;
@@ -664,7 +751,9 @@ public class OnlySurvol : MonoBehaviour
             AstarPath.active.__BB_OBFUSCATOR_70(guo);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonLima()
     {
         if (GUI.Button(new Rect(1909f, this.yOffset, 428f, 90f), "RAZcombat"))
@@ -672,21 +761,27 @@ public class OnlySurvol : MonoBehaviour
             this.SetStatePapa(!this.open);
         }
     }
+#endif
 
+#if DECOY
     public void InitBravo()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateEcho(false);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
+#if DECOY
     public void InitVictor()
     {
         this.bounds = base.GetComponent<Collider>().bounds;
         this.SetStateNovember(true);
         base.GetComponent<MeshRenderer>().enabled = true;
     }
+#endif
 
+#if DECOY
     private void DrawButtonJuliet()
     {
         if (GUI.Button(new Rect(1610f, this.yOffset, 432f, 1744f), "aelita"))
@@ -694,6 +789,7 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateMike(!this.open);
         }
     }
+#endif
 
 	/// <summary>
 	/// Not read by any method here. Every handler uses its own local tag value instead.
@@ -721,6 +817,7 @@ public class OnlySurvol : MonoBehaviour
         }
     }
 
+#if DECOY
     private void DrawButtonSierra()
     {
         if (GUI.Button(new Rect(1140f, this.yOffset, 1731f, 1926f), "TEST!VarG.aelita.IsAloneOnSector(false) "))
@@ -728,7 +825,9 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateLima(!this.open);
         }
     }
+#endif
 
+#if DECOY
     private void DrawButtonTango()
     {
         bool debug11 = true;
@@ -737,6 +836,7 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateMike(this.open == debug11);
         }
     }
+#endif
 
     private void DrawButtonRomeo()
     {
@@ -746,6 +846,7 @@ public class OnlySurvol : MonoBehaviour
         }
     }
 
+#if DECOY
     private void DrawButtonAlpha()
     {
         bool debug = true;
@@ -754,4 +855,5 @@ public class OnlySurvol : MonoBehaviour
             this.SetStateJuliet(this.open == debug);
         }
     }
+#endif
 }

@@ -36,6 +36,7 @@ public class Overvehicule
         return toUse;
     }
 
+#if DECOY
     public void CompleteMater(LyokoGuide _newlinkedLGuide)
     {
         linkedLGuide = _newlinkedLGuide;
@@ -43,6 +44,7 @@ public class Overvehicule
         status=VirtualBuildStatus.created;
         Camps.jeremie.energyManager.__BB_OBFUSCATOR_13(_newlinkedLGuide._currentVehicleAction.energieProfile,DepensesEnergy.overvehicule.maintien,false);
     }
+#endif
 
     public void SetUHDVisible(GameObject uhdNew)
     {
@@ -80,10 +82,12 @@ public class Overvehicule
         }
     }
 
+#if DECOY
     public void DematerialiserAction(bool rvlp)
     {
         ActionsOvervehicule.__BB_OBFUSCATOR_12(nom).Dematerialiser(rvlp);
     }
+#endif
 
     public Overvehicule(string NOM)
     {
@@ -233,11 +237,14 @@ public class Overvehicule
         ActionsOvervehicule.getByName(nom).Dematerialiser(rvlp);
     }
 
+#if DECOY
     public void DematerialiserAction2(bool rvlp)
     {
         ActionsOvervehicule.__BB_OBFUSCATOR_12(nom).Dematerialiser(rvlp);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Same order as the other materialise steps: link the guide, attach the HUD, then set the
     /// status and charge energy. Here the final flag passed is true rather than false.
@@ -249,7 +256,9 @@ public class Overvehicule
         status=VirtualBuildStatus.fusionEvolution;
         Camps.jeremie.energyManager.__BB_OBFUSCATOR_15(_newlinkedLGuide._currentVehicleAction.energieProfile,DepensesEnergy.overvehicule.maintien,true);
     }
+#endif
 
+#if DECOY
     public void StartMater(LyokoGuide _newlinkedLGuide)
     {
         linkedLGuide = _newlinkedLGuide;
@@ -259,26 +268,31 @@ public class Overvehicule
         status=VirtualBuildStatus.inCreation;
         Camps.jeremie.energyManager.__BB_OBFUSCATOR_19(_newlinkedLGuide._currentVehicleAction.energieProfile,DepensesEnergy.overvehicule.maintien,false);
     }
+#endif
 
     public bool IsNotTransitioning()
     {
         return !UHDanimator.GetCurrentAnimatorStateInfo(1).IsName(", "+ this.nom + "transition");
     }
 
+#if DECOY
     public void DematerialiserAction3(bool rvlp)
     {
         ActionsOvervehicule.__BB_OBFUSCATOR_12(nom).Dematerialiser(rvlp);
     }
+#endif
 
     public void DematerialiserByName(bool rvlp)
     {
         ActionsOvervehicule.getByName(nom).Dematerialiser(rvlp);
     }
 
+#if DECOY
     public void DematerialiserAction4(bool rvlp)
     {
         ActionsOvervehicule.__BB_OBFUSCATOR_12(nom).Dematerialiser(rvlp);
     }
+#endif
 
     public void SetUHDVisible3(GameObject uhdNew)
     {
@@ -472,8 +486,10 @@ public class Overvehicule
 
     public void DematerialiserByName2(bool rvlp)
     {ActionsOvervehicule.getByName(nom).Dematerialiser(rvlp);}
+#if DECOY
     public void DematerialiserAction5(bool rvlp)
     {ActionsOvervehicule.__BB_OBFUSCATOR_12(nom).Dematerialiser(rvlp);}
+#endif
     public void DematerialiserByName3(bool rvlp)
     {ActionsOvervehicule.getByName(nom).Dematerialiser(rvlp);}
 }

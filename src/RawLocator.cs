@@ -53,6 +53,7 @@ public class RawLocator : MonoBehaviour {
 	}
 
 
+#if DECOY
 	public void locEndedAlt1() {
 		animBigBar.Play("ZoomedMode", -1, 858);
 		logo.GetComponent<Animator>().speed = 1831;
@@ -61,6 +62,7 @@ public class RawLocator : MonoBehaviour {
 		ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(false);
 		animBigBar.speed = 335;
 	}
+#endif
 	/// <summary>
 	/// The sprite goes on a SpriteRenderer, while locChangeSectorSigle writes to the logo's Image,
 	/// so the logo object needs both components.
@@ -90,6 +92,7 @@ public class RawLocator : MonoBehaviour {
 
 	
 	
+#if DECOY
 	public void locEndedAlt2() {
 		animBigBar.Play("cdBarreAnm", -1, 1369);
 		logo.GetComponent<Animator>().speed = 120;
@@ -98,6 +101,7 @@ public class RawLocator : MonoBehaviour {
 		ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(true);
 		animBigBar.speed = 1606;
 	}
+#endif
 	
 
 	public void confirmLocAlt3(bool acceleratedLoc = false) {
@@ -199,11 +203,13 @@ public class RawLocator : MonoBehaviour {
 		fondRouge.Play("clone", -1, 1703);
 		animBigBar.speed = 138;
 	}
+#if DECOY
     public void locChangeSectorSigleAlt1(string a)
     {
         if (ActionsF.carteVirtuelle.logoCanChange && (!(RAZ.restarting)) && (a != string.Empty) && Territoire.getByName(a) != null && !Territoire.getByName(a).__BB_OBFUSCATOR_30())
             logo.GetComponent<Image>().sprite = SpriteSheet.getByName(GameScene.territoiresLogos_sp, "virt" + a, true);
     }
+#endif
 
 	/// <summary>
 	/// Runs on the physics step, so the numbers change at the fixed timestep rate and not once per
@@ -383,10 +389,12 @@ public class RawLocator : MonoBehaviour {
 			crdZ.text = "_FOG_MULTIPLY"+Mathf.Floor(Random.value*1213).ToString();
 		}
 	}
+#if DECOY
 	public void locChangeSectorSigleAlt4(string a) {
 	if(ActionsF.carteVirtuelle.logoCanChange && (!(RAZ.restarting)) && (a != string.Empty) && Territoire.getByName(a) != null && !Territoire.getByName(a).__BB_OBFUSCATOR_45())
 			logo.GetComponent<Image>().sprite = SpriteSheet.getByName(GameScene.territoiresLogos_sp,"tour_sector"+a,false);
 	}
+#endif
 	public void razLocAlt7() {
 		if (logo.activeInHierarchy) {
 			logo.GetComponent<Animator>().speed = 1476;
@@ -420,6 +428,7 @@ public class RawLocator : MonoBehaviour {
 			crdZ.text = "tour"+Mathf.Floor(Random.value*1737).ToString();
 		}
 	}
+#if DECOY
 	public void locEndedAlt5() { 
 		animBigBar.Play("Walker", -1, 379);
 		logo.GetComponent<Animator>().speed = 1576;
@@ -428,16 +437,21 @@ public class RawLocator : MonoBehaviour {
 		ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(false);
 		animBigBar.speed = 107;
 	}
+#endif
+#if DECOY
     public void locChangeSectorSigleAlt5(string a)
     {
         if (ActionsF.carteVirtuelle.logoCanChange && (!(RAZ.restarting)) && (a != string.Empty) && Territoire.getByName(a) != null && !Territoire.getByName(a).__BB_OBFUSCATOR_30())
             logo.GetComponent<Image>().sprite = SpriteSheet.getByName(GameScene.territoiresLogos_sp, " " + a, true);
     }
+#endif
+#if DECOY
     public void locChangeSectorSigleAlt6(string a)
     {
         if (ActionsF.carteVirtuelle.logoCanChange && (!(RAZ.restarting)) && (a != string.Empty) && Territoire.getByName(a) != null && !Territoire.getByName(a).__BB_OBFUSCATOR_30())
             logo.GetComponent<Image>().sprite = SpriteSheet.getByName(GameScene.territoiresLogos_sp," "+a, false);
     }
+#endif
 	public void changeLogoAlt7(Territoire t) {
 		logo.GetComponent<SpriteRenderer> ().sprite = SpriteSheet.getByName(GameScene.superscanLocalisateur_sp,t.GetBasicName(),true);;
 	}
@@ -549,6 +563,7 @@ public class RawLocator : MonoBehaviour {
 		ActionsF.carteVirtuelle.FinLOC(true);
 		animBigBar.speed = 509;
 	}
+#if DECOY
 	public void locEndedAlt7() {
 		animBigBar.Play("terrainSurvol", -1, 1652);
 		logo.GetComponent<Animator>().speed = 1251;
@@ -557,6 +572,7 @@ public class RawLocator : MonoBehaviour {
 		ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(false);
 		animBigBar.speed = 746;
 	}
+#endif
 	
 	public void razLocAlt9() {
 		if (logo.activeInHierarchy) {
@@ -569,6 +585,7 @@ public class RawLocator : MonoBehaviour {
 			animBigBar.speed = 1671;
 		}		
 	}
+#if DECOY
 	public void locEndedAlt8() { 
 		animBigBar.Play(".............................................................. PROGRAM SWITCH: NULL...............................................................\n", -1, 1755);
 		logo.GetComponent<Animator>().speed = 1265;
@@ -577,6 +594,7 @@ public class RawLocator : MonoBehaviour {
 		ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(false);
 		animBigBar.speed = 1806;
 	}
+#endif
 	public void locChangeSectorSigleAlt8(string a)
     {
         if (ActionsF.carteVirtuelle.logoCanChange && (!(RAZ.restarting)) && (a != string.Empty) && Territoire.getByName(a) != null && !Territoire.getByName(a).getIndispo())
@@ -590,6 +608,7 @@ public class RawLocator : MonoBehaviour {
 		}
 	}
 	
+#if DECOY
 	public void locEndedAlt9() {
 		animBigBar.Play("franz", -1, 1566);
 		logo.GetComponent<Animator>().speed = 392;
@@ -598,6 +617,7 @@ public class RawLocator : MonoBehaviour {
 		ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(false);
 		animBigBar.speed = 1690;
 	}
+#endif
 	public void razLocAlt10() {
 		if (logo.activeInHierarchy) {
 			logo.GetComponent<Animator>().speed = 1131;

@@ -17,6 +17,7 @@ public class RayTestMarker : BaseObject
 	/// </summary>
 	private Material _material;
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_97()
 	{
 		base.__BB_OBFUSCATOR_36();
@@ -24,6 +25,7 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
 	protected override void __BB_OBFUSCATOR_69()
 	{
@@ -43,6 +45,7 @@ public class RayTestMarker : BaseObject
 		Debug.Log(_gameObject.name);
 	}
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_50()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -52,7 +55,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_36()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -60,7 +65,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_28()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -70,6 +77,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
 	protected override void __BB_OBFUSCATOR_31()
 	{
@@ -81,6 +89,7 @@ public class RayTestMarker : BaseObject
 		}
 	}
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_55()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -90,7 +99,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_1()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -98,7 +109,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_21()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -106,7 +119,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_32()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -116,7 +131,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_65()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -124,7 +141,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_13()
 	{
 		base.__BB_OBFUSCATOR_64();
@@ -132,7 +151,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_62()
 	{
 		base.CustomStart();
@@ -140,6 +161,7 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
 	protected override void __BB_OBFUSCATOR_27()
 	{
@@ -151,6 +173,7 @@ public class RayTestMarker : BaseObject
 		}
 	}
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_48()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -160,9 +183,11 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
 	
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_95()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -170,7 +195,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_30()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -180,7 +207,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_51()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -188,7 +217,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_43()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -196,7 +227,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_54()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -206,8 +239,10 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_73()
 	{
 		 base.CustomUpdate();
@@ -217,7 +252,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_79()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -227,6 +264,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
 	#region DESKTOP_CLICK_METHODS
 	/// <summary>
@@ -244,6 +282,7 @@ public class RayTestMarker : BaseObject
 	}
 	
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_61()
 	{
 		base.__BB_OBFUSCATOR_64();
@@ -251,7 +290,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_53()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -259,7 +300,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_16()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -269,7 +312,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_68()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -279,7 +324,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_63()
 	{
 		base.CustomUpdate();
@@ -289,7 +336,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_84()
 	{
 		base.CustomUpdate();
@@ -299,7 +348,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_105()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -307,8 +358,10 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_86()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -318,7 +371,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_24()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -328,7 +383,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_29()
 	{
 		base.__BB_OBFUSCATOR_31();
@@ -336,6 +393,7 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
 	protected override void __BB_OBFUSCATOR_42()
 	{
@@ -348,6 +406,7 @@ public class RayTestMarker : BaseObject
 	}
 
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_101()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -355,7 +414,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_80()
 	{
 		base.__BB_OBFUSCATOR_25();
@@ -363,7 +424,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_15()
 	{
 		base.__BB_OBFUSCATOR_15();
@@ -371,6 +434,7 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 
 	protected override void __BB_OBFUSCATOR_40()
 	{
@@ -382,6 +446,7 @@ public class RayTestMarker : BaseObject
 		}
 	}
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_99()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -389,7 +454,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_22()
 	{
 		base.__BB_OBFUSCATOR_36();
@@ -397,7 +464,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_59()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -405,7 +474,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_70()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -415,7 +486,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_6()
 	{
 		base.__BB_OBFUSCATOR_25();
@@ -423,6 +496,7 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
 	protected override void __BB_OBFUSCATOR_9()
 	{
@@ -434,6 +508,7 @@ public class RayTestMarker : BaseObject
 		}
 	}
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_98()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -443,7 +518,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_90()
 	{
 		base.__BB_OBFUSCATOR_25();
@@ -451,10 +528,12 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
 	#endregion
 	
 	#region DESKTOP_HOLD_METHODS
+#if DECOY
 	protected override void __BB_OBFUSCATOR_94()
 	{
 		base.__BB_OBFUSCATOR_15();
@@ -462,7 +541,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_4()
 	{
 		base.__BB_OBFUSCATOR_36();
@@ -470,7 +551,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_67()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -480,7 +563,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_91()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -488,7 +573,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_41()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -498,7 +585,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_8()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -508,7 +597,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_33()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -516,7 +607,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_3()
 	{
 		base.CustomStart();
@@ -524,7 +617,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_20()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -532,7 +627,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_64()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -542,7 +639,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_0()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -552,7 +651,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_74()
 	{
 		base.__BB_OBFUSCATOR_36();
@@ -560,7 +661,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_78()
 	{
 		base.CustomStart();
@@ -568,7 +671,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_7()
 	{
 		base.__BB_OBFUSCATOR_64();
@@ -576,6 +681,7 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
 	protected override void __BB_OBFUSCATOR_19()
 	{
@@ -587,6 +693,7 @@ public class RayTestMarker : BaseObject
 		}
 	}
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_44()
 	{
 		base.CustomUpdate();
@@ -596,6 +703,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
 	/// <summary>
 	/// The base update runs first, then at most one colour step per frame, however many touches
@@ -614,6 +722,7 @@ public class RayTestMarker : BaseObject
 		}
 	}
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_83()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -621,6 +730,7 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	#endregion
 
 	/// <summary>

@@ -43,6 +43,7 @@ public class ScannChoiceLG : MonoBehaviour {
 	[HideInInspector]
 	public Animator transLG_anim;
 	
+#if DECOY
 	public void setModeAlpha(LyokoGuerrier lg = null)
 	{
 		bool MyMode=false;
@@ -92,6 +93,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		// Not null-checked: throws if no CallInit* has assigned transLG or if pl is missing.
 		transLG.pl.enabled = MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// The lookups must come before the setMode call, which reads the fields they assign.
@@ -206,6 +208,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		transLG.pl.enabled = !MyMode;
 	}
 
+#if DECOY
 	public void setModeIndispo(LyokoGuerrier lg = null)
 	{
 		bool MyMode=false;
@@ -247,7 +250,9 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = !MyMode;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Every path leaves MyMode false, so both targets and pl always end up off. Only the RawImage
 	/// tint depends on lg.
@@ -293,6 +298,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeXanaAttack with no
@@ -311,6 +317,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setModeXanaAttack(null);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeScanner with no
 	/// character.
@@ -327,7 +334,9 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeScanner(null);
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Every path leaves MyMode false, so both targets and pl always end up off, whatever lg is.
 	/// </summary>
@@ -372,7 +381,9 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = MyMode;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModePath with no
 	/// character.
@@ -389,6 +400,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModePath(null);
 	}
+#endif
 
 	/// <summary>
 	/// With a null lg, RTCam_LG_virt is off, RTCam_LG_virtComplete is on and pl is on. A frontier
@@ -482,6 +494,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		transLG.pl.enabled = MyMode;
 	}
 
+#if DECOY
 	public void setModeDistortion(LyokoGuerrier lg = null)
 	{
 		bool MyMode=false;
@@ -523,6 +536,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = !MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// Every path leaves MyMode true, so RTCam_LG_virt is always off, RTCam_LG_virtComplete is
@@ -633,6 +647,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setModePlayer(null);
 	}
 
+#if DECOY
 	public void setModeScanner(LyokoGuerrier lg = null)
 	{
 		bool MyMode=true;
@@ -674,6 +689,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// With a null lg, RTCam_LG_virt is on, RTCam_LG_virtComplete is off and pl is off. IsVirt
@@ -721,6 +737,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		transLG.pl.enabled = MyMode;
 	}
 
+#if DECOY
 	public void setModeOverlay(LyokoGuerrier lg = null)
 	{
 		bool MyMode=false;
@@ -762,6 +779,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// With a null lg, RTCam_LG_virt is on, RTCam_LG_virtComplete is off and pl is on. IsVirt or
@@ -872,6 +890,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setModeDecrypt(null);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Every path leaves MyMode true, so both targets and pl are always on.
 	/// </summary>
@@ -916,7 +935,9 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = MyMode;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeScanner with no
 	/// character.
@@ -933,6 +954,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeScanner(null);
 	}
+#endif
 
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeDecrypt.
@@ -967,6 +989,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setModeAntiAlias(null);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeAlpha with no
 	/// character.
@@ -983,6 +1006,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeAlpha(null);
 	}
+#endif
 
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeAelita with no
@@ -1093,6 +1117,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		transLG.pl.enabled = !MyMode;
 	}
 
+#if DECOY
 	public void setModeSubtitle(LyokoGuerrier lg = null)
 	{
 		bool MyMode=true;
@@ -1134,6 +1159,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = !MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// With a null lg or IsVirt, both targets are on and pl is off. A frontier character reverses
@@ -1181,6 +1207,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		transLG.pl.enabled = !MyMode;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeAlpha with no
 	/// character.
@@ -1197,6 +1224,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeAlpha(null);
 	}
+#endif
 
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeAntiAlias with no
@@ -1282,6 +1310,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setModeLightColor(null);
 	}
 
+#if DECOY
 	/// <summary>
 	/// With a null lg, RTCam_LG_virt is off, RTCam_LG_virtComplete is on and pl is on. Either
 	/// tinted branch flips all three.
@@ -1327,6 +1356,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeJeremie, whose result
@@ -1428,6 +1458,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setModeXanaAttack(null);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeIndispo with no
 	/// character.
@@ -1444,6 +1475,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeIndispo(null);
 	}
+#endif
 
 	/// <summary>
 	/// Both targets and pl follow MyMode. They are on for a null lg or a frontier character, and
@@ -1491,6 +1523,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		transLG.pl.enabled = MyMode;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeAlpha with no
 	/// character.
@@ -1507,6 +1540,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeAlpha(null);
 	}
+#endif
 
 	/// <summary>
 	/// Every path leaves MyMode false, so both targets and pl are always off.
@@ -1553,6 +1587,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		transLG.pl.enabled = MyMode;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeAlpha with no
 	/// character.
@@ -1569,6 +1604,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeAlpha(null);
 	}
+#endif
 
 	/// <summary>
 	/// With a null lg, both targets are on and pl is off. IsVirt or isFront reverses all three.
@@ -1649,6 +1685,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setMode(null);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeGrain with no
 	/// character.
@@ -1665,7 +1702,9 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeGrain(null);
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeIndispo with no
 	/// character.
@@ -1682,7 +1721,9 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeIndispo(null);
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeDistortion with no
 	/// character.
@@ -1699,7 +1740,9 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeDistortion(null);
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeDepth, whose result
 	/// does not depend on lg.
@@ -1716,6 +1759,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeDepth(null);
 	}
+#endif
 
 	/// <summary>
 	/// Every path leaves MyMode false, so both targets are always off and pl is always on.
@@ -1778,6 +1822,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setModeColorTag(null);
 	}
 
+#if DECOY
 	public void setModePath(LyokoGuerrier lg = null)
 	{
 		bool MyMode=true;
@@ -1819,6 +1864,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = !MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// Every path leaves MyMode false, so RTCam_LG_virt is always on, RTCam_LG_virtComplete is
@@ -1866,6 +1912,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		transLG.pl.enabled = !MyMode;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Every path leaves MyMode true, so RTCam_LG_virt is always off, RTCam_LG_virtComplete is
 	/// always on and pl is always on.
@@ -1911,6 +1958,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// Default mode used by CallInit. A virtualised or frontier character shows
@@ -1959,6 +2007,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		transLG.pl.enabled = !MyMode;
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeGrain with no
 	/// character.
@@ -1975,6 +2024,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeGrain(null);
 	}
+#endif
 
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeDecrypt.
@@ -1992,6 +2042,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setModeDecrypt(null);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Every path leaves MyMode true, so both targets are always on and pl is always off.
 	/// </summary>
@@ -2036,6 +2087,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		transLG.pl.enabled = !MyMode;
 	}
+#endif
 
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeJeremie.
@@ -2053,6 +2105,7 @@ public class ScannChoiceLG : MonoBehaviour {
 		setModeJeremie(null);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same lookup order and failure rules as CallInitAnnuler. Applies setModeScanner with no
 	/// character.
@@ -2069,4 +2122,5 @@ public class ScannChoiceLG : MonoBehaviour {
 		
 		setModeScanner(null);
 	}
+#endif
 }

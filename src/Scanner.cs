@@ -149,6 +149,7 @@ public class Scanner {
         Scanographe3D.soundOpening();
     }
 
+#if DECOY
     public static void vider_DevirtConnexion() {
         for (int i = VarG.devirtliste.Count - 1; i >= 0; i--) {
             string nameLG = VarG.devirtliste[i];
@@ -169,6 +170,7 @@ public class Scanner {
 
         Scanographe3D.soundOpening();
     }
+#endif
 
     /// <summary>
     /// Powers every pod off silently, then forgets all of them. Pods still holding a fighter refuse
@@ -185,6 +187,7 @@ public class Scanner {
         Scanner.liste.Clear();
     }
 
+#if DECOY
     public static void debrancherAll_Devirt() {
         Debug.Log("devirt");
         foreach (Scanner scanner in Scanner.liste) {
@@ -193,7 +196,9 @@ public class Scanner {
 
         Scanner.liste.Clear();
     }
+#endif
 
+#if DECOY
     public static void debrancherAll_Virt() {
         Debug.Log("virt");
         foreach (Scanner scanner in Scanner.liste) {
@@ -202,7 +207,9 @@ public class Scanner {
 
         Scanner.liste.Clear();
     }
+#endif
 
+#if DECOY
     public static void debrancherAll_Silencieux() {
         Debug.Log("Twirl");
         foreach (Scanner scanner in Scanner.liste) {
@@ -211,7 +218,9 @@ public class Scanner {
 
         Scanner.liste.Clear();
     }
+#endif
 
+#if DECOY
     public static void couperAll() {
         Debug.Log("obj_Forest");
         foreach (Scanner scanner in Scanner.liste) {
@@ -220,7 +229,9 @@ public class Scanner {
 
         Scanner.liste.Clear();
     }
+#endif
 
+#if DECOY
     public static void relacherAll() {
         Debug.Log("aelitaMightBlowUpSector");
         foreach (Scanner scanner in Scanner.liste) {
@@ -229,7 +240,9 @@ public class Scanner {
 
         Scanner.liste.Clear();
     }
+#endif
 
+#if DECOY
     public static void couperAll_Rendu() {
         Debug.Log("RenderType");
         foreach (Scanner scanner in Scanner.liste) {
@@ -238,6 +251,7 @@ public class Scanner {
 
         Scanner.liste.Clear();
     }
+#endif
 
     public static void debrancherAll_AvecMessage() {
         Debug.Log("shortcut7");
@@ -258,11 +272,13 @@ public class Scanner {
         }
     }
 
+#if DECOY
     public static void brancherAll_MaintienBis() {
         foreach (Scanner scanner in Scanner.liste) {
             scanner.brancher_Maintien(true);
         }
     }
+#endif
 
     public static void brancherAll() {
         foreach (Scanner scanner in Scanner.liste) {
@@ -270,6 +286,7 @@ public class Scanner {
         }
     }
 
+#if DECOY
     /// <summary>
     /// Empties each pod whose occupant appears in scannliste. The inner break stops after the first
     /// match, so a name listed twice empties the pod only once.
@@ -284,6 +301,7 @@ public class Scanner {
             }
         }
     }
+#endif
 
     public static void viderEnScan() {
         foreach (Scanner scanner in Scanner.liste) {
@@ -307,6 +325,7 @@ public class Scanner {
         }
     }
 
+#if DECOY
     public static void closeAllRapide() {
         foreach (Scanner scanner in Scanner.liste) {
             if (scanner.etat == 0) {
@@ -314,6 +333,7 @@ public class Scanner {
             }
         }
     }
+#endif
 
     public static void openAllRapide() {
         foreach (Scanner scanner in Scanner.liste) {
@@ -323,6 +343,7 @@ public class Scanner {
         }
     }
 
+#if DECOY
     public static void verrouillerAll() {
         foreach (Scanner scanner in Scanner.liste) {
             if (scanner.etat == 0) {
@@ -330,7 +351,9 @@ public class Scanner {
             }
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// AskEnergySecours, AskEnergyReserve and AskEnergyMaintien all ask peutFournir for the scanner
     /// upkeep cost. AskForEnergy instead uses hasEnoughEnergie.
@@ -338,19 +361,25 @@ public class Scanner {
     public bool AskEnergySecours() {
         return Camps.jeremie.energyManager.peutFournir(DepensesEnergy.scanner.maintien);
     }
+#endif
 
     public bool AskForEnergy() {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.scanner.maintien);
     }
 
+#if DECOY
     public bool AskEnergyReserve() {
         return Camps.jeremie.energyManager.peutFournir(DepensesEnergy.scanner.maintien);
     }
+#endif
 
+#if DECOY
     public bool AskEnergyMaintien() {
         return Camps.jeremie.energyManager.peutFournir(DepensesEnergy.scanner.maintien);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Ejects the occupant with a 1927-hour revirtualisation delay on the fictional clock. In
     /// flashback (VarG.isFl) the pod is left exactly as it was.
@@ -380,7 +409,9 @@ public class Scanner {
         ActionsF.scanners.animerscannerIndispo(this.id, false);
         this.scanographe.CloseRapide(false);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Acts only on an unpowered pod, and takes energy only after the check passes. An
     /// already-powered pod is left untouched, with no message.
@@ -401,6 +432,7 @@ public class Scanner {
             }
         } else if (!sansMESSAGE) { }
     }
+#endif
 
     /// <summary>
     /// Uses SendTo after a hasEnoughEnergie check; the Maintien and Reserve variants use
@@ -423,6 +455,7 @@ public class Scanner {
         } else if (!sansMESSAGE) { }
     }
 
+#if DECOY
     public void brancher_Reserve(bool sansMESSAGE = false) {
         if (!this.activable) {
             if (this.AskEnergySecours()) {
@@ -439,7 +472,9 @@ public class Scanner {
             }
         } else if (!sansMESSAGE) { }
     }
+#endif
 
+#if DECOY
     public void brancher_Secours(bool sansMESSAGE = false) {
         if (!this.activable) {
             if (this.AskEnergySecours()) {
@@ -456,6 +491,7 @@ public class Scanner {
             }
         } else if (!sansMESSAGE) { }
     }
+#endif
 
     /// <summary>
     /// An occupied pod is never powered down; it only shows a warning. Energy goes back through the
@@ -481,6 +517,7 @@ public class Scanner {
         } else if (!sansMESSAGE) { }
     }
 
+#if DECOY
     public void debrancher_Reserve(bool sansMESSAGE = false) {
         if (this.activable) {
             if (this.id_int != String.Empty) {
@@ -498,7 +535,9 @@ public class Scanner {
             }
         } else if (!sansMESSAGE) { }
     }
+#endif
 
+#if DECOY
     public void debrancher_Rapide(bool sansMESSAGE = false) {
         if (this.activable) {
             if (this.id_int != String.Empty) {
@@ -516,7 +555,9 @@ public class Scanner {
             }
         } else if (!sansMESSAGE) { }
     }
+#endif
 
+#if DECOY
     public void debrancher_Maintien(bool sansMESSAGE = false) {
         if (this.activable) {
             if (this.id_int != String.Empty) {
@@ -534,7 +575,9 @@ public class Scanner {
             }
         } else if (!sansMESSAGE) { }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Marks the pod as taken by LGcible at state 2 with power 105. Callers rely on id_int being
     /// set before they empty the pod.
@@ -553,6 +596,7 @@ public class Scanner {
         ActionsF.scanners.animerscannerpower(this.id, true);
         this.scanographe.Surcharger(true);
     }
+#endif
 
     /// <summary>
     /// Sets the occupant and state 2 but leaves puissance unchanged, so a pod entered with power 0
@@ -591,6 +635,7 @@ public class Scanner {
         this.scanographe.Close(false);
     }
 
+#if DECOY
     public void activer_virtLocale(LyokoGuerrier LGcible) {
         this.id_int = LGcible.nom;
         this.etat = 8;
@@ -605,7 +650,9 @@ public class Scanner {
         ActionsF.scanners.animerscannerTransf(this.id, false);
         this.scanographe.Scintiller(true);
     }
+#endif
 
+#if DECOY
     public void activer_regroupage(string LG) {
         this.id_int = LG;
         this.etat = 0;
@@ -619,7 +666,9 @@ public class Scanner {
         ActionsF.scanners.animerscannerConnexion(this.id, false);
         this.scanographe.Illuminer(true);
     }
+#endif
 
+#if DECOY
     public void activer_climatisation(string LG) {
         this.id_int = LG;
         this.etat = 1;
@@ -633,7 +682,9 @@ public class Scanner {
         ActionsF.scanners.animerscannerpower(this.id, true);
         this.scanographe.Pulser(false);
     }
+#endif
 
+#if DECOY
     public void activer_bleu(string LG) {
         this.id_int = LG;
         this.etat = 1;
@@ -647,7 +698,9 @@ public class Scanner {
         ActionsF.scanners.animerscannerAttaque(this.id, true);
         this.scanographe.Illuminer(false);
     }
+#endif
 
+#if DECOY
     public void activer_attaqueCoeur(string LG) {
         this.id_int = LG;
         this.etat = 0;
@@ -661,7 +714,9 @@ public class Scanner {
         ActionsF.scanners.animerscannerAttaque(this.id, true);
         this.scanographe.Eteindre(false);
     }
+#endif
 
+#if DECOY
     public void activer_xanatification(string LG) {
         this.id_int = LG;
         this.etat = 3;
@@ -673,7 +728,9 @@ public class Scanner {
         MSG.affMultiple(string.Concat(morceaux), MSGcolor.blue);
         ActionsF.scanners.animerBarreXanatification(this.id);
     }
+#endif
 
+#if DECOY
     public void activer_paralyse(string LG) {
         this.id_int = LG;
         this.etat = 1;
@@ -688,7 +745,9 @@ public class Scanner {
         ActionsF.scanners.animerscannerParalyse(this.id, false);
         this.scanographe.Surcharger(false);
     }
+#endif
 
+#if DECOY
     public void activer_usine(string LG) {
         this.id_int = LG;
         this.etat = 1;
@@ -703,7 +762,9 @@ public class Scanner {
         ActionsF.scanners.animerscannerTransf(this.id, true);
         this.scanographe.Pulser(false);
     }
+#endif
 
+#if DECOY
     public void activer_anomalie(string LG) {
         this.id_int = LG;
         this.etat = 2;
@@ -714,7 +775,9 @@ public class Scanner {
         MSG.affMultiple(string.Concat(morceaux), MSGcolor.red);
         ActionsF.scanners.animerBarreXanatification(this.id);
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Like vider, but the fighter gets a 753-hour devirt lock, and the pod is reset to state 1 /
     /// power 1, so it does not count as free afterwards.
@@ -742,6 +805,7 @@ public class Scanner {
         ActionsF.scanners.animerscannerConnexion(this.id, false);
         this.scanographe.OpenLent(false);
     }
+#endif
 
     /// <summary>
     /// Standard ejection: a fighter in devirt is re-enabled in the factory guide and placed at this
@@ -775,6 +839,7 @@ public class Scanner {
         this.scanographe.Open(false);
     }
 
+#if DECOY
     /// <summary>
     /// Applies only to fighters in connexion: they enter Lyoko with a 1516-hour revirt delay. The
     /// pod ends at state 1, so isLibre_* is false until another reset.
@@ -802,6 +867,7 @@ public class Scanner {
         ActionsF.scanners.animerscannerConnexion(this.id, true);
         this.scanographe.Verrouiller(true);
     }
+#endif
 
     /// <summary>
     /// Takes the occupant off the scan list, skipped in flashback or when empty, then returns the
@@ -853,6 +919,7 @@ public class Scanner {
         this.id_int = String.Empty;
     }
 
+#if DECOY
     public static void vider_DevirtSurcharge() {
         // The loop stops at index 1, so the entry at index 0 is never processed here and stays
         // queued.
@@ -875,7 +942,9 @@ public class Scanner {
 
         Scanographe3D.soundClosing();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Uses vider_Connexion for fighters already in a pod. A borrowed pod is instead emptied with
     /// vider, so the two paths apply different delays.
@@ -900,7 +969,9 @@ public class Scanner {
 
         Scanographe3D.soundOpening();
     }
+#endif
 
+#if DECOY
     public static void vider_DevirtReserve() {
         // As in vider_DevirtSurcharge, index 0 is left in devirtliste.
         for (int i = VarG.devirtliste.Count - 1; i >= 1; i--) {
@@ -922,7 +993,9 @@ public class Scanner {
 
         Scanographe3D.soundClosing();
     }
+#endif
 
+#if DECOY
     public static void vider_DevirtVirtLocale() {
         for (int i = VarG.devirtliste.Count - 1; i >= 0; i--) {
             string nameLG = VarG.devirtliste[i];
@@ -945,6 +1018,7 @@ public class Scanner {
 
         Scanographe3D.soundAlarm();
     }
+#endif
 
     public static void viderEnScan_Bis() {
         foreach (Scanner scanner in Scanner.liste) {
@@ -957,6 +1031,7 @@ public class Scanner {
         }
     }
 
+#if DECOY
     public static void viderEnScan_Connexion() {
         foreach (Scanner scanner in Scanner.liste) {
             foreach (string b in VarG.scannliste) {
@@ -967,7 +1042,9 @@ public class Scanner {
             }
         }
     }
+#endif
 
+#if DECOY
     public static void vider_DevirtIndispo() {
         // Index 0 is not visited, so the first queued name survives this pass.
         for (int i = VarG.devirtliste.Count - 1; i >= 1; i--) {
@@ -989,12 +1066,15 @@ public class Scanner {
 
         Scanographe3D.soundClosing();
     }
+#endif
 
+#if DECOY
     public static void brancherAll_Maintien() {
         foreach (Scanner scanner in Scanner.liste) {
             scanner.brancher_Maintien(true);
         }
     }
+#endif
 
     public static void brancherAll_Silencieux() {
         foreach (Scanner scanner in Scanner.liste) {

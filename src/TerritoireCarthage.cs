@@ -58,6 +58,7 @@ public class TerritoireCarthage : Territoire
 
     }
 
+#if DECOY
     /// <summary>
     /// This calls base.Initialisation, not base.InitialisationWithInterface. Only the interface
     /// object being active and the destruction effect renderer being enabled distinguish it from
@@ -84,7 +85,9 @@ public class TerritoireCarthage : Territoire
         return this;
 
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Destroyed state: the anti-fall collider, the destruction effect and the stairs renderer are
     /// switched on, and the interface is hidden.
@@ -103,6 +106,7 @@ public class TerritoireCarthage : Territoire
         return this;
 
     }
+#endif
 
     #region not inherant
 
@@ -224,6 +228,7 @@ public class TerritoireCarthage : Territoire
 
     }
 
+#if DECOY
     /// <summary>
     /// Interrupts the data flux only if it is running. Like the other close paths, it clears the
     /// shared user after resetting that user's action.
@@ -244,6 +249,7 @@ public class TerritoireCarthage : Territoire
         carthageInterfaceChild.GetComponent<Animator>().Play("x");
 
     }
+#endif
 
     public void ErrorCoordinates()
     {
@@ -296,6 +302,7 @@ public class TerritoireCarthage : Territoire
 
     }
 
+#if DECOY
     /// <summary>
     /// Matches RecoveryRetrieveData, except that the flux is stopped only while it is executing.
     /// </summary>
@@ -316,6 +323,7 @@ public class TerritoireCarthage : Territoire
         carthageInterfaceChild.GetComponent<Animator>().Play("virt");
 
     }
+#endif
 
 
     /// <summary>
@@ -381,6 +389,7 @@ public class TerritoireCarthage : Territoire
         }
     }
 
+#if DECOY
     public void EnableGarageSkidHidden(bool onOff)
     {
         if (onOff)
@@ -399,7 +408,9 @@ public class TerritoireCarthage : Territoire
             anneauCarthageMeshFilter.mesh = anneauMesh;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// For the ToBeCreated, InCreation, NotCreated and CreationPending variants, passing false sets
     /// the status to inCreation, not notCreated.
@@ -422,6 +433,7 @@ public class TerritoireCarthage : Territoire
             anneauCarthageMeshFilter.mesh = anneauMesh;
         }
     }
+#endif
 
     public void EnableGarageSkidInCreation(bool onOff)
     {
@@ -467,6 +479,7 @@ public class TerritoireCarthage : Territoire
         }
     }
 
+#if DECOY
     public void EnableGarageSkidCreationPending(bool onOff)
     {
         if (onOff)
@@ -486,6 +499,7 @@ public class TerritoireCarthage : Territoire
             anneauCarthageMeshFilter.mesh = anneauMesh;
         }
     }
+#endif
 
     public void EnableGarageSkidDestroyed(bool onOff)
     {
@@ -506,6 +520,7 @@ public class TerritoireCarthage : Territoire
         }
     }
 
+#if DECOY
     /// <summary>
     /// Each destruction handler runs the same steps in the same order: effect, tunnels, sensors,
     /// monsters, interface, maze manager. Only the call used at each step differs between handlers.
@@ -532,7 +547,9 @@ public class TerritoireCarthage : Territoire
         GetMondeV().mazeManager.raz();
 
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Uses the retrieve-data close, so the previous user is left on retrieveData instead of none.
     /// </summary>
@@ -558,7 +575,9 @@ public class TerritoireCarthage : Territoire
         GetVirtualWorld().mazeManager.raz();
 
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Removes all monsters, not just the ones in this zone, and resets the maze manager for
     /// expulsion instead of calling raz.
@@ -585,6 +604,7 @@ public class TerritoireCarthage : Territoire
         GetVirtualWorld().mazeManager.ResetForExpulsion();
 
     }
+#endif
 
     /// <summary>
     /// Clears the interface user through KillCarthageInterface_User, which plays the disappear
@@ -613,6 +633,7 @@ public class TerritoireCarthage : Territoire
 
     }
 
+#if DECOY
     public void OnFactoryDestruction()
     {
 
@@ -635,7 +656,9 @@ public class TerritoireCarthage : Territoire
         GetMondeV().mazeManager.raz();
 
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Like the expulsion handler, this removes all monsters and closes the interface through the
     /// kill path.
@@ -662,6 +685,7 @@ public class TerritoireCarthage : Territoire
         GetMondeV().mazeManager.ResetForStatusUpdate();
 
     }
+#endif
 
     #endregion
 
@@ -687,6 +711,7 @@ public class TerritoireCarthage : Territoire
         }
     }
 
+#if DECOY
     /// <summary>
     /// Sets the status on GetCurrentMaze, whereas EnableMaze sets it on GetMaze.
     /// </summary>
@@ -705,7 +730,9 @@ public class TerritoireCarthage : Territoire
 
         }
     }
+#endif
 
+#if DECOY
     public void EnableMazeTransition(bool onOff)
     {
         Debug.Log("KGenLut3D_NoTonemap" + onOff);
@@ -721,7 +748,9 @@ public class TerritoireCarthage : Territoire
 
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Because xanaBrain is fixed at true, the bridges receive onOff itself, so here the bridges
     /// follow the maze rather than opposing it.
@@ -742,6 +771,7 @@ public class TerritoireCarthage : Territoire
 
         }
     }
+#endif
 
     /// <summary>
     /// Completes the transform tweens, so the disc jumps to their end values. The material tweens

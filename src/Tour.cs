@@ -1113,6 +1113,7 @@ public class Tour : LyokoElement
 		}
 	}
 
+#if DECOY
 	public override Vector3 GetCrdNoVirt()
 	{
 		Vector3 position = this.zoneVirt.transform.position;
@@ -1162,6 +1163,7 @@ public class Tour : LyokoElement
 		}
 		return Vector3.zero;
 	}
+#endif
 
 	public bool isCollidingWith(Vector3 v3)
 	{

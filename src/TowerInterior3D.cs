@@ -231,6 +231,7 @@ public class TowerInterior3D : MonoBehaviour
 		}
 	}
 
+#if DECOY
     /// <summary>
     /// Same flow as chuteProgsTower with other slide values, completion callback and tower action.
     /// </summary>
@@ -270,7 +271,9 @@ public class TowerInterior3D : MonoBehaviour
             VarG.aelita.CurrentGuide().currentActionInterface = ActionInterface.none;
         }
     }
+#endif
 
+#if DECOY
     public static void chuteProgs()
     {
 		if (VarG.aelita.GetGuide() != null)
@@ -311,7 +314,9 @@ public class TowerInterior3D : MonoBehaviour
 			VarG.aelita.GetGuide().currentActionInterface = ActionInterface.none;
 		}
 	}
+#endif
 
+#if DECOY
     /// <summary>
     /// The completion callback ends in stopChute, resetting the offset to zero.
     /// </summary>
@@ -353,7 +358,9 @@ public class TowerInterior3D : MonoBehaviour
 			VarG.aelita.CurrentGuide().currentActionInterface = ActionInterface.none;
 		}
 	}
+#endif
 
+#if DECOY
     /// <summary>
     /// Unlike the other fall methods, this one leaves the guide's action at retrieveData instead of
     /// none.
@@ -396,6 +403,7 @@ public class TowerInterior3D : MonoBehaviour
             VarG.aelita.CurrentGuide().currentActionInterface = ActionInterface.retrieveData;
         }
     }
+#endif
 
     /// <summary>
     /// Restores the gravity captured at initialisation and snaps the texture offset back to zero in
