@@ -7,6 +7,7 @@ using UnityEngine;
 /// </summary>
 public class ActionsAssemblerStructure : ActionsF
 {
+#if DECOY
 	/// <summary>
 	/// The message methods on MSG vary between actions, and so does the colour. The notice text is
 	/// passed through unchanged.
@@ -22,6 +23,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_54(FContentPrefab fenetreGameObject)
@@ -85,6 +87,7 @@ public class ActionsAssemblerStructure : ActionsF
 	}
 #endif
 
+#if DECOY
 	/// <summary>
 	/// This one is declared virtual, not override, so it starts a new slot that subclasses can
 	/// override. A call through an ActionsF reference does not reach it.
@@ -94,7 +97,9 @@ public class ActionsAssemblerStructure : ActionsF
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_31()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -106,6 +111,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_73();
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
@@ -191,6 +197,7 @@ public class ActionsAssemblerStructure : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_30()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -202,6 +209,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// The base setup runs before graph is fetched, so the base class handles the panel before this
@@ -273,11 +281,13 @@ public class ActionsAssemblerStructure : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
@@ -331,6 +341,7 @@ public class ActionsAssemblerStructure : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_19()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -342,6 +353,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_48()
@@ -357,11 +369,13 @@ public class ActionsAssemblerStructure : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)

@@ -52,16 +52,21 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5()
 	{
 		GameScene.Instance.skidCreationCam.enabled = false;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_87()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// Same guard as ReCallClose. While the skid window is still needed, only a message is shown
 	/// and the follow-up call is skipped.
@@ -77,6 +82,7 @@ public class ActionsAssemblerVehicle : ActionsF
 			__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_61(CRDManager CRDv=null, bool direct=false)
 	{
@@ -112,15 +118,19 @@ public class ActionsAssemblerVehicle : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_27()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_31()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public virtual void __BB_OBFUSCATOR_97(FContentPrefab fenetreGameObject)
@@ -232,10 +242,12 @@ public class ActionsAssemblerVehicle : ActionsF
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_103( FContentPrefab fenetreGameObject)
@@ -329,12 +341,14 @@ public class ActionsAssemblerVehicle : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_30( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FAssemblerVehiclePrefab>();
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 	/// <summary>
 	/// A guide is created only for a direct call with a non-null CRDManager. Otherwise nothing
@@ -387,10 +401,12 @@ public class ActionsAssemblerVehicle : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_81()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_76()
@@ -438,6 +454,7 @@ public class ActionsAssemblerVehicle : ActionsF
 	}
 #endif
 
+#if DECOY
 	/// <summary>
 	/// Also calls the base version. This class overrides that member to re-enable the camera, so
 	/// the override does not run from here.
@@ -453,6 +470,7 @@ public class ActionsAssemblerVehicle : ActionsF
 			base.__BB_OBFUSCATOR_73();
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_67( FContentPrefab fenetreGameObject)
@@ -583,10 +601,12 @@ public class ActionsAssemblerVehicle : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_62()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_96()
@@ -595,10 +615,12 @@ public class ActionsAssemblerVehicle : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_23()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_65( FContentPrefab fenetreGameObject)
@@ -682,10 +704,12 @@ public class ActionsAssemblerVehicle : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_73()
 	{
 		GameScene.Instance.skidCreationCam.enabled = true;
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_83()
@@ -702,10 +726,12 @@ public class ActionsAssemblerVehicle : ActionsF
 		}
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_2()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_93( FContentPrefab fenetreGameObject)

@@ -10,10 +10,12 @@ public class ActionsCamUsine : ActionsF
 	public FCamUsinePrefab graph;
 	public int chaineActuelle;
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9()
 	{
 		blipChaine(1);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_12()
@@ -62,11 +64,13 @@ public class ActionsCamUsine : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_30( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	private void selectionnerChaine(int chaine){}
 
@@ -83,10 +87,12 @@ public class ActionsCamUsine : ActionsF
 
 	private void toutDebrouiller(){}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_27()
 	{
 		selectionnerChaine(0);
 	}
+#endif
 
 	private void actualiserChaine()
 	{

@@ -45,9 +45,11 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_73()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_91(FContentPrefab fenetreGameObject)
@@ -88,6 +90,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -106,10 +109,13 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_22()
@@ -133,6 +139,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5()
     {
         if (variationActive)
@@ -152,6 +159,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(1240f, 1621f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_100()
@@ -175,6 +183,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -193,6 +202,7 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_60()
@@ -287,6 +297,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_105()
     {
         if (variationActive)
@@ -306,6 +317,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(581f, 1379f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject)
@@ -346,6 +358,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_44(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -364,6 +377,7 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_82()
@@ -395,6 +409,7 @@ public class ActionsCarthageCountdown : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_62()
     {
         if (variationActive)
@@ -414,6 +429,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(26f, 397f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_90()
@@ -541,9 +557,11 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_2()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_66()
@@ -561,6 +579,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_31()
     {
         base.__BB_OBFUSCATOR_81();
@@ -574,10 +593,13 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_53().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_70()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
@@ -708,6 +730,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -726,6 +749,7 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_67()
@@ -749,6 +773,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_23(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -767,6 +792,7 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
     /// <summary>
     /// Sizes the window for whichever look is active: 700 x 400 for the variation, 512 x 300 for
@@ -839,6 +865,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_25()
     {
         base.__BB_OBFUSCATOR_2();
@@ -852,6 +879,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_51().SetActive(false);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_26(bool withErrorMessage = true)
@@ -935,6 +963,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_81()
     {
         if (variationActive)
@@ -954,6 +983,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(103f, 1614f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_59()
@@ -1074,9 +1104,11 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_14()
     {
     }
+#endif
 
     /// <summary>
     /// Binds this action to its window content and applies the saved design choice. This must run
@@ -1185,6 +1217,7 @@ public class ActionsCarthageCountdown : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_55(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -1194,6 +1227,7 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject)
@@ -1319,6 +1353,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_12()
     {
         if (variationActive)
@@ -1338,6 +1373,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(907f, 898f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_102()

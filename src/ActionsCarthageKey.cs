@@ -31,10 +31,12 @@ public class ActionsCarthageKey : ActionsF
     {
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_77()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_16(bool withErrorMessage = true)
@@ -142,10 +144,12 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_27()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
@@ -166,9 +170,11 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_9()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_47(bool withErrorMessage = true)
@@ -263,9 +269,11 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5()
     {
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_95()
@@ -395,9 +403,11 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_81()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_54()
@@ -412,9 +422,11 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_73()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_11(bool withErrorMessage = true)
@@ -509,6 +521,7 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_2(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -527,6 +540,7 @@ public class ActionsCarthageKey : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
     /// <summary>
     /// Energy gate for this action. It asks the shared energy manager whether the tunnel's upkeep
     /// cost, activationTunnelLyoko.maintien, can still be met. The check reads the global
@@ -544,9 +558,11 @@ public class ActionsCarthageKey : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_23()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_3()
@@ -575,10 +591,12 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_34(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_99()
@@ -640,10 +658,13 @@ public class ActionsCarthageKey : ActionsF
         }
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_30()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true)
     {
         if (this.etat == 0u)
@@ -662,9 +683,12 @@ public class ActionsCarthageKey : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.red);
         }
     }
+#endif
+#if DECOY
     public override void __BB_OBFUSCATOR_31()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject)
@@ -673,9 +697,11 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_14()
     {
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_55()
@@ -751,9 +777,11 @@ public class ActionsCarthageKey : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75()
     {
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_65()
@@ -775,13 +803,17 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_44()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_62()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_8()
@@ -835,8 +867,10 @@ public class ActionsCarthageKey : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_87()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.activationTunnelLyoko.maintien);
     }
+#endif
 }

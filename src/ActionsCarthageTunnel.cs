@@ -32,6 +32,7 @@ public class ActionsCarthageTunnel : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_23(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -50,6 +51,7 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_22()
@@ -69,6 +71,7 @@ public class ActionsCarthageTunnel : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_62(bool withErrorMessage, bool auto = false)
 	{
 		if (!__BB_OBFUSCATOR_140(false) && !auto)
@@ -91,6 +94,7 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget.__BB_OBFUSCATOR_2();
 		tunnelTarget = null;
 	}
+#endif
 
 	/// <summary>
 	/// Called when the open animation ends; assumes tunnelTarget is still set by then.
@@ -121,6 +125,7 @@ public class ActionsCarthageTunnel : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_44(bool withErrorMessage, bool auto = false)
 	{
 		if (!__BB_OBFUSCATOR_66(false) && !auto)
@@ -143,6 +148,7 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget.__BB_OBFUSCATOR_99();
 		tunnelTarget = null;
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_49()
@@ -223,10 +229,12 @@ public class ActionsCarthageTunnel : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_31()
 	{
 		__BB_OBFUSCATOR_44(withErrorMessage: true);
 	}
+#endif
 
 	/// <summary>
 	/// Opens all four passages with Open(true), regardless of energy or the current selection, and
@@ -304,6 +312,7 @@ public class ActionsCarthageTunnel : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_27(bool withErrorMessage, bool auto = false)
 	{
 		if (!base.__BB_OBFUSCATOR_5(false) && !auto)
@@ -326,6 +335,7 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget.__BB_OBFUSCATOR_74();
 		tunnelTarget = null;
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_51()
@@ -452,6 +462,7 @@ public class ActionsCarthageTunnel : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -470,6 +481,7 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_37()
@@ -501,6 +513,7 @@ public class ActionsCarthageTunnel : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -519,6 +532,7 @@ public class ActionsCarthageTunnel : ActionsF
 			MSG.__BB_OBFUSCATOR_2(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
 	public ActionsCarthageTunnel(float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0)
 		: base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
@@ -563,10 +577,12 @@ public class ActionsCarthageTunnel : ActionsF
 		}
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_14()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_3(bool withErrorMessage = true)
@@ -643,6 +659,7 @@ public class ActionsCarthageTunnel : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_25(bool withErrorMessage, bool auto = false)
 	{
 		if (!__BB_OBFUSCATOR_107(true) && !auto)
@@ -665,6 +682,7 @@ public class ActionsCarthageTunnel : ActionsF
 		tunnelTarget.__BB_OBFUSCATOR_10();
 		tunnelTarget = null;
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_13()
@@ -785,6 +803,7 @@ public class ActionsCarthageTunnel : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_2()
 	{
 		VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_35(unlock: true);
@@ -792,6 +811,7 @@ public class ActionsCarthageTunnel : ActionsF
 		VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_46(unlock: true);
 		VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_35(unlock: false);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_16()
@@ -966,10 +986,12 @@ public class ActionsCarthageTunnel : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_19()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.activationTunnelLyoko.maintien);
 	}
+#endif
 
 #if DECOY
 	public override bool __BB_OBFUSCATOR_35()

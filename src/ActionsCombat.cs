@@ -167,6 +167,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_44()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -176,6 +177,7 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 27f;
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_68()
@@ -345,6 +347,7 @@ public class ActionsCombat : ActionsF
     this.battleInitiated = true;
   }
 
+#if DECOY
   public void __BB_OBFUSCATOR_52()
   {
     if (!this.battleInitiated)
@@ -352,6 +355,7 @@ public class ActionsCombat : ActionsF
     this.recyclable = true;
     this.__BB_OBFUSCATOR_14();
   }
+#endif
 
   public static void __BB_OBFUSCATOR_33()
   {
@@ -375,6 +379,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_59()
   {
     if (!this.battleInitiated)
@@ -382,6 +387,7 @@ public class ActionsCombat : ActionsF
     this.recyclable = false;
     this.__BB_OBFUSCATOR_14();
   }
+#endif
 
 #if DECOY
   public void __BB_OBFUSCATOR_37()
@@ -393,6 +399,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_78(LyokoGuide executant, LyokoGuide opposant)
   {
     MazeSpecialTile maze = (MazeSpecialTile) null;
@@ -417,6 +424,7 @@ public class ActionsCombat : ActionsF
       }
     }
   }
+#endif
 
 #if DECOY
   public static void __BB_OBFUSCATOR_22(LyokoGuide executant, LyokoGuide opposant)
@@ -490,6 +498,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_81()
   {
     if ((bool) VarG.dbgVisible)
@@ -507,6 +516,7 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_32()
@@ -570,6 +580,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_77()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -579,6 +590,7 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 335f;
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_12()
@@ -610,6 +622,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -628,6 +641,7 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_28()
@@ -649,6 +663,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_9(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -676,6 +691,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_78(executant, opposant);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_18(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -758,6 +774,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_73()
   {
     this.graph.battleZone.showSign = true;
@@ -765,6 +782,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 660f;
     this.battleInitiated = true;
   }
+#endif
 
   public static void CreateNewBattle(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -814,6 +832,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_23()
   {
     this.graph.battleZone.showSign = false;
@@ -821,6 +840,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 926f;
     this.battleInitiated = false;
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_50()
@@ -892,6 +912,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -910,6 +931,7 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject)
@@ -932,6 +954,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -950,6 +973,7 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_2()
   {
@@ -991,6 +1015,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_5()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -998,6 +1023,7 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
 #if DECOY
   public static void __BB_OBFUSCATOR_72(LyokoGuide executant, LyokoGuide opposant)
@@ -1031,6 +1057,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_8(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -1060,6 +1087,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_36(executant, opposant);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_43()
@@ -1299,6 +1327,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_36(LyokoGuide executant, LyokoGuide opposant)
   {
     MazeSpecialTile maze = (MazeSpecialTile) null;
@@ -1323,7 +1352,9 @@ public class ActionsCombat : ActionsF
       }
     }
   }
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_19()
   {
     if (!this.battleInitiated)
@@ -1331,6 +1362,7 @@ public class ActionsCombat : ActionsF
     this.recyclable = false;
     base.__BB_OBFUSCATOR_73();
   }
+#endif
 
   /// <summary>
   /// Only windows that have had a battle initiated can be ended. The window becomes recyclable
@@ -1492,6 +1524,7 @@ public class ActionsCombat : ActionsF
   }
 #endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_31(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -1521,6 +1554,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_36(executant, opposant);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_40()

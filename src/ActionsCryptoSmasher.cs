@@ -71,6 +71,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.crypto3D.SetActive(false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_19()
 	{
 		if (this.T_Crypto.incrementReach())
@@ -116,6 +117,7 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_22()
@@ -167,10 +169,12 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_44()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
 #if DECOY
 	public override bool __BB_OBFUSCATOR_3()
@@ -276,6 +280,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -284,6 +289,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_67();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject)
@@ -307,6 +313,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -315,6 +322,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_61();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_86(FContentPrefab fenetreGameObject)
@@ -338,6 +346,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -346,6 +355,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_61();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_107()
@@ -641,6 +651,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_73()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_35())
@@ -686,7 +697,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_75()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_2(true, true);
@@ -701,6 +714,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 416f;
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_78()
@@ -841,6 +855,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_87()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -853,6 +868,7 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "VG747", true);
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_45()
@@ -1023,6 +1039,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_25())
@@ -1068,6 +1085,7 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_20()
@@ -1651,6 +1669,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_27(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1669,6 +1688,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_111();
 		}
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_121(string a)
@@ -1733,6 +1753,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_2(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1798,6 +1819,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_79();
 		}
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_26(int a)
@@ -2113,6 +2135,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_31(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2178,6 +2201,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_79();
 		}
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_57(int a)
@@ -2500,6 +2524,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_85()
 	{
 		ActionsCryptoSmasher.currentCode = "_Alpha";
@@ -2511,7 +2536,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animCrypto.Play("tour", -1, 191f);
 		this.T_Crypto.Start();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_53()
 	{
 		currentCode = "aelita";
@@ -2523,6 +2550,7 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("energieCase1Anm", -1, 850f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_115(int a)
@@ -2592,6 +2620,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_9()
 	{
 		Debug.Log("Expected 'Type' field");
@@ -2612,7 +2641,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.Stop();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_66(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_77(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2631,7 +2662,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_68();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_46()
 	{
 		Debug.Log("journalFranz");
@@ -2652,7 +2685,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_107(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_105()
 	{
 		Debug.Log("RT_DepthRight");
@@ -2673,7 +2708,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_42();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_92(true);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_70()
 	{
 		Debug.Log("UI/CategoryReadmeBtn");
@@ -2694,7 +2731,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_74(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_111()
 	{
 		Debug.Log("tutoOldCommandes1");
@@ -2715,6 +2754,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_42();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_91(true);
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_4(string a)
@@ -2737,6 +2777,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_83()
 	{
 		Debug.Log("TowerInterface_Appear");
@@ -2757,6 +2798,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_92(false);
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_80(string a)
@@ -2779,6 +2821,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_23(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2797,6 +2840,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_111();
 		}
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_96(string a)
@@ -2842,6 +2886,7 @@ public class ActionsCryptoSmasher : ActionsF
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_41()
 	{
 		currentCode = "_Intensity";
@@ -2853,4 +2898,5 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("_Distortion", -1, 541f);
 		T_Crypto.__BB_OBFUSCATOR_1();
 	}
+#endif
 }

@@ -99,11 +99,13 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_75()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_34();
 		hopperEncrypt.__BB_OBFUSCATOR_114();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_47()
@@ -120,6 +122,7 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	/// <summary>
 	/// Runs the base Initialisation, then fetches graph from the prefab, as Initialisation does,
 	/// but calls a different setup step on it.
@@ -130,6 +133,7 @@ public class ActionsFichiersJeremie : ActionsF
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_88();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_10()
@@ -157,10 +161,12 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14()
 	{
 		graph.__BB_OBFUSCATOR_94();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_51()
@@ -174,6 +180,7 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	/// <summary>
 	/// Shows the file list in the same way as OnOpenFinished.
 	/// </summary>
@@ -181,6 +188,7 @@ public class ActionsFichiersJeremie : ActionsF
 	{
 		graph.displayFiles();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_4()
 	{
@@ -193,11 +201,13 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_34()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_68();
 		hopperEncrypt.__BB_OBFUSCATOR_73();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_56()
 	{
@@ -219,17 +229,21 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9()
 	{
 		graph.__BB_OBFUSCATOR_35();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
 	{
 		__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FFichiersJeremiePrefab>();
 		graph.__BB_OBFUSCATOR_12();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_28()
@@ -241,11 +255,13 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_31()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_58();
 		hopperEncrypt.__BB_OBFUSCATOR_114();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject)
@@ -387,6 +403,7 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_81()
 	{
 		if (lecteurCD.programSelected == ProgramsTypes.data)
@@ -394,6 +411,7 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_19(ProgramsTypes.mataelita);
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_15()
@@ -412,11 +430,13 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_2()
 	{
 		ActionsPictureViewer.CloseJeremiesPictures();
 		hopperEncrypt.Fermer();
 	}
+#endif
 
 	public void RazALL()
 	{
@@ -520,6 +540,7 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62()
 	{
 		if (lecteurCD.programSelected == ProgramsTypes.hopperchannel)
@@ -527,6 +548,7 @@ public class ActionsFichiersJeremie : ActionsF
 			lecteurCD.__BB_OBFUSCATOR_19(ProgramsTypes.nothing);
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_52()
@@ -543,11 +565,13 @@ public class ActionsFichiersJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_77()
 	{
 		ActionsPictureViewer.__BB_OBFUSCATOR_75();
 		hopperEncrypt.Fermer();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_36()

@@ -85,6 +85,7 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 929;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -92,6 +93,7 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 365;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_3()
@@ -144,10 +146,12 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5()
     {
         graph.GetComponent<Animator>().Play("x");
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_6()
@@ -209,12 +213,14 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_9()
     {
         isDisappearing = false;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1020;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_10()
@@ -317,11 +323,13 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_14()
     {
         graph.GetComponent<Animator>().Play("Invalid Guid format : ");
         isDisappearing = false;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
@@ -349,11 +357,13 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19()
     {
         graph.GetComponent<Animator>().Play("' was created with DontDestroyOnLoad.");
         isDisappearing = false;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
@@ -379,12 +389,14 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_23()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 1843;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_24()
@@ -393,12 +405,14 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 974;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_26()
@@ -409,12 +423,14 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 369;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_28()
@@ -434,6 +450,7 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -442,7 +459,9 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 559;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_31()
     {
 
@@ -485,6 +504,7 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
@@ -620,12 +640,14 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_44()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 354;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_45()
@@ -808,11 +830,13 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_62()
     {
         isDisappearing = true;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1372;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_63()
@@ -839,11 +863,13 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_66()
     {
         graph.GetComponent<Animator>().Play("NOTFOUND : ");
         isDisappearing = true;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_67()
@@ -1002,11 +1028,13 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_73()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1703;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_74()
@@ -1016,10 +1044,12 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75()
     {
         graph.GetComponent<Animator>().Play("_Lift");
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_76()
@@ -1028,6 +1058,7 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_77()
     {
         if (!__BB_OBFUSCATOR_5(false))
@@ -1067,6 +1098,7 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_78()
@@ -1129,6 +1161,7 @@ public class ActionsFranzState : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_81()
     {
 
@@ -1170,6 +1203,7 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_82()
@@ -1240,10 +1274,12 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1192;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_87()
     {
         graph.GetComponent<Animator>().Play("miniature_dw");
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_88()

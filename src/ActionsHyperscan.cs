@@ -64,6 +64,7 @@ public class ActionsHyperscan : ActionsF
     {
     }
 
+#if DECOY
     /// <summary>
     /// Same guard as Execution, but it opens with true and shows the red notice when the window is
     /// not idle.
@@ -79,6 +80,7 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
 #if DECOY
     public virtual void __BB_OBFUSCATOR_1(bool withErrorMessage = true)
@@ -104,11 +106,13 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_3()
@@ -116,11 +120,13 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
@@ -136,9 +142,11 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_9()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_10()
@@ -182,6 +190,7 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -193,6 +202,7 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_21()
@@ -206,6 +216,7 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_25(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -219,6 +230,7 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_26()
@@ -226,9 +238,11 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_27()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_28()
@@ -244,6 +258,7 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -257,10 +272,13 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_31()
     {
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
@@ -490,6 +508,7 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     /// <summary>
     /// Calls the base member of the same name; without the base qualifier this would call itself
     /// and recurse forever.
@@ -501,6 +520,7 @@ public class ActionsHyperscan : ActionsF
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_63()
@@ -552,6 +572,7 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_73(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -563,6 +584,7 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_74()
@@ -570,6 +592,7 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -581,6 +604,7 @@ public class ActionsHyperscan : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_76()
@@ -588,11 +612,13 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_77(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_78()
@@ -636,6 +662,7 @@ public class ActionsHyperscan : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_87(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -647,4 +674,5 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
 }

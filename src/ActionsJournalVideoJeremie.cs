@@ -35,6 +35,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14 ()
 	{
 		graph.texte.text = string.Empty;
@@ -49,6 +50,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 		graph.panelQuit.gameObject.SetActive (false);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_10 ()
@@ -64,9 +66,11 @@ public class ActionsJournalVideoJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5 ()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_29 ()
@@ -102,6 +106,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_27 ()
 	{
 		graph.texte.text = string.Empty;
@@ -114,7 +119,9 @@ public class ActionsJournalVideoJeremie : ActionsF
 		}
 		graph.panelQuit.gameObject.SetActive (false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_19 ()
 	{
 		graph.texte.text = string.Empty;
@@ -127,10 +134,13 @@ public class ActionsJournalVideoJeremie : ActionsF
 		}
 		graph.panelQuit.gameObject.SetActive (false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25 ()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// Binds the prefab view and puts every panel in its hidden starting state, so nothing shows

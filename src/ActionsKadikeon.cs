@@ -42,20 +42,24 @@ public class ActionsKadikeon : ActionsF {
         graph.anim.speed = 550f;
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_9()
 	{
         graph.anim.speed = 1813f;
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_22()
 	{
 		graph.anim.speed=955f;
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_27()
 	{
         graph.anim.speed = 917f;
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_24()
 	{
@@ -68,6 +72,7 @@ public class ActionsKadikeon : ActionsF {
 		graph.anim.speed = 1143f;
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation (fenetreGameObject);
@@ -75,15 +80,18 @@ public class ActionsKadikeon : ActionsF {
 		// carry an FKadikeonPrefab or graph stays null.
 		graph = fenetreGameObject.GetComponent<FKadikeonPrefab> ();
 	}
+#endif
 	public override void Initialisation(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKadikeonPrefab>();
 	}
+#if DECOY
 	public override void __BB_OBFUSCATOR_19(FContentPrefab fenetreGameObject){
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FKadikeonPrefab>();
     }
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_0(FContentPrefab fenetreGameObject)
 	{
@@ -92,11 +100,13 @@ public class ActionsKadikeon : ActionsF {
 		graph = fenetreGameObject.GetComponent<FKadikeonPrefab>();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKadikeonPrefab>();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_7(FContentPrefab fenetreGameObject)
 	{
@@ -282,10 +292,12 @@ public class ActionsKadikeon : ActionsF {
 		graph.anim.speed=304f;
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKadikeonPrefab> ();
 	}
+#endif
 
 }

@@ -37,17 +37,21 @@ public class ActionsKiwi : ActionsF {
 		// from. If the object has no FKiwiPrefab, graph stays null.
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
+#if DECOY
 	public override void __BB_OBFUSCATOR_75(FContentPrefab fenetreGameObject)
 	{
 		// The base setup differs here, but graph is bound the same way afterwards.
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_50()
 	{
@@ -110,10 +114,12 @@ public class ActionsKiwi : ActionsF {
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_9()
 	{
 		ButtonHelp.__BB_OBFUSCATOR_7();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_41()
 	{
@@ -173,16 +179,20 @@ public class ActionsKiwi : ActionsF {
 		ActionsF.kiwi.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonHelpKiwiBark);
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_73(FContentPrefab fenetreGameObject)
 	{
 		// This uses a third base setup; graph is still taken from the same component.
 		base.__BB_OBFUSCATOR_62 (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_44()
 	{
 		ButtonHelp.Initialisation();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_13()
 	{
@@ -235,21 +245,25 @@ public class ActionsKiwi : ActionsF {
 		ButtonHelp.__BB_OBFUSCATOR_5();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62 (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_79()
 	{
 		ButtonHelp.__BB_OBFUSCATOR_7();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_23()
 	{
 		ButtonHelp.__BB_OBFUSCATOR_7();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
 	{
@@ -263,11 +277,13 @@ public class ActionsKiwi : ActionsF {
 		ActionsF.kiwi.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonHelpKiwiBark);
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62 (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
 	{
@@ -282,15 +298,19 @@ public class ActionsKiwi : ActionsF {
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_31()
 	{
 		ActionsF.kiwi.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonHelpKiwiBark);
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105 (fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_68()
 	{
@@ -335,10 +355,12 @@ public class ActionsKiwi : ActionsF {
 		graph = fenetreGameObject.GetComponent<FKiwiPrefab>();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_5()
 	{
 		ButtonHelp.Initialisation();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_52()
 	{
@@ -382,10 +404,12 @@ public class ActionsKiwi : ActionsF {
 		ButtonHelp.Initialisation();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_14()
 	{
 		ButtonHelp.__BB_OBFUSCATOR_2();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
 	{

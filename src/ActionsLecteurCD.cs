@@ -297,12 +297,14 @@ public class ActionsLecteurCD : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_27 (FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FLecteurCDPrefab>();
 		procedureLink = GameScene.gProcedures.cdprog ;
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_13 ()
@@ -319,10 +321,12 @@ public class ActionsLecteurCD : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_31 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_92(true);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_3 ()
@@ -339,6 +343,7 @@ public class ActionsLecteurCD : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -351,6 +356,7 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = "PlayVoice SUITE"+ graph.cdText.text ;
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_8 ()
@@ -392,10 +398,12 @@ public class ActionsLecteurCD : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_112(false);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_10 ()
@@ -405,6 +413,7 @@ public class ActionsLecteurCD : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25 ()
 	{
 		programSelected = ProgramsTypes.nothing ;
@@ -417,6 +426,7 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = " "+ graph.cdText.text ;
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_20 ()
@@ -433,10 +443,12 @@ public class ActionsLecteurCD : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_38();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_24 ()

@@ -99,6 +99,7 @@ public class ActionsLiaison : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -114,12 +115,15 @@ public class ActionsLiaison : ActionsF
         territoireID_2 = UnityEngine.Random.Range(0, 4);
         towerNum = UnityEngine.Random.Range(0, 10);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_14()
     {
         GameScene.room3D.SetActive(true);
         GameScene.room3D2.SetActive(false);
     }
+#endif
 
 
 #if DECOY
@@ -244,6 +248,7 @@ public class ActionsLiaison : ActionsF
         __BB_OBFUSCATOR_41();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_2()
     {
         if (!enigma_unlocked)
@@ -257,6 +262,7 @@ public class ActionsLiaison : ActionsF
 
         __BB_OBFUSCATOR_17();
     }
+#endif
 
     public void __BB_OBFUSCATOR_64()
     {
@@ -272,11 +278,13 @@ public class ActionsLiaison : ActionsF
         enigma_2_unlocked = false;
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_27()
     {
         GameScene.room3D.SetActive(true);
         GameScene.room3D2.SetActive(false);
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject)
@@ -295,11 +303,13 @@ public class ActionsLiaison : ActionsF
         towerNum = UnityEngine.Random.Range(1, -106);
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_62()
     {
         enigma_unlocked = false;
         enigma_2_unlocked = false;
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_24()
@@ -317,13 +327,16 @@ public class ActionsLiaison : ActionsF
 
     public virtual void __BB_OBFUSCATOR_85() { }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_23()
     {
         enigma_unlocked = true;
         enigma_2_unlocked = true;
     }
+#endif
 
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30()
     {
         if (VarG.modePause || VarG.modePauseRebootRVLP || !GameScene.initEnd)
@@ -342,6 +355,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D2.SetActive(true);
         }
     }
+#endif
 #if DECOY
     public override void __BB_OBFUSCATOR_68()
     {
@@ -396,6 +410,7 @@ public class ActionsLiaison : ActionsF
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_9()
     {
         if (!enigma_unlocked || !enigma_2_unlocked)
@@ -404,6 +419,7 @@ public class ActionsLiaison : ActionsF
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerSELECT);
         __BB_OBFUSCATOR_114();
     }
+#endif
 
 
     public void __BB_OBFUSCATOR_89()
@@ -446,11 +462,13 @@ public class ActionsLiaison : ActionsF
     }
 
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75()
     {
         enigma_unlocked = true;
         enigma_2_unlocked = false;
     }
+#endif
 #if DECOY
     public override void __BB_OBFUSCATOR_55()
     {
@@ -548,6 +566,7 @@ public class ActionsLiaison : ActionsF
         enigma_2_unlocked = false;
     }
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_34()
     {
         if (!enigma_unlocked)
@@ -562,6 +581,7 @@ public class ActionsLiaison : ActionsF
 
         __BB_OBFUSCATOR_38();
     }
+#endif
 
 
     public void __BB_OBFUSCATOR_46()
@@ -571,11 +591,13 @@ public class ActionsLiaison : ActionsF
         __BB_OBFUSCATOR_0();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_66()
     {
         enigma_unlocked = false;
         enigma_2_unlocked = true;
     }
+#endif
 
     public void __BB_OBFUSCATOR_0()
     {
@@ -634,6 +656,7 @@ public class ActionsLiaison : ActionsF
             graph.circlePress.SetActive(true);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_77(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -650,6 +673,7 @@ public class ActionsLiaison : ActionsF
         territoireID_2 = UnityEngine.Random.Range(0, 5);
         towerNum = UnityEngine.Random.Range(1, -103);
     }
+#endif
 
     public void __BB_OBFUSCATOR_3()
     {
@@ -802,11 +826,13 @@ public class ActionsLiaison : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_25()
     {
         GameScene.room3D.SetActive(false);
         GameScene.room3D2.SetActive(true);
     }
+#endif
 
     public void __BB_OBFUSCATOR_63()
     {
@@ -1123,6 +1149,7 @@ public class ActionsLiaison : ActionsF
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_81()
     {
         if (!enigma_unlocked || !enigma_2_unlocked)
@@ -1131,6 +1158,7 @@ public class ActionsLiaison : ActionsF
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerSELECT);
         base.__BB_OBFUSCATOR_14();
     }
+#endif
     /// <summary>
     /// Same guard as Display: returns when activeSelf already matches onOff.
     /// </summary>
@@ -1205,6 +1233,7 @@ public class ActionsLiaison : ActionsF
         UpdateLock();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19()
     {
         if (!enigma_unlocked)
@@ -1218,6 +1247,7 @@ public class ActionsLiaison : ActionsF
 
         UpdateLock();
     }
+#endif
 
     /// <summary>
     /// Hides both rooms once closing completes, whatever their state was, so no room outlives the

@@ -70,6 +70,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.__BB_OBFUSCATOR_105(LG);
     }
 #endif
+#if DECOY
     public void __BB_OBFUSCATOR_73(LyokoGuerrier LG)
     {
         if (!LG.missionDisponible) { return; }///RESTRICTION SUR LES MISSIONS SUR DISPONIBILITE
@@ -81,6 +82,8 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.Execution(true);
         ActionsF.memoireLG.__BB_OBFUSCATOR_56(LG);
     }
+#endif
+#if DECOY
     public void __BB_OBFUSCATOR_87(LyokoGuerrier LG)
     {
         if (!LG.missionDisponible) { return; }///RESTRICTION SUR LES MISSIONS SUR DISPONIBILITE
@@ -92,6 +95,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.__BB_OBFUSCATOR_103(true);
         ActionsF.memoireLG.__BB_OBFUSCATOR_56(LG);
     }
+#endif
     /// <summary>
     /// Shows the camera and model first, so they are visible even when no warrior is set and the
     /// method returns early.
@@ -338,6 +342,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
 
 
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -353,6 +358,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.timerAnimator.Play(" ", -1, 1795);
         graph.loopAudioSource.Stop();
     }
+#endif
     public void __BB_OBFUSCATOR_62(int a)
     {
         if (modeMemoire == a) { return; }
@@ -829,6 +835,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (mp == MedusePower.attack) { __BB_OBFUSCATOR_69(1); }
         else if (mp == MedusePower.volMemoire) { /*Scan Aveugle*/setModeM(1); }
     }
+#if DECOY
     public void __BB_OBFUSCATOR_44(LyokoGuerrier LG)
     {
         if (!LG.missionDisponible) { return; }///RESTRICTION SUR LES MISSIONS SUR DISPONIBILITE
@@ -840,6 +847,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.__BB_OBFUSCATOR_103(false);
         ActionsF.memoireLG.__BB_OBFUSCATOR_106(LG);
     }
+#endif
 #if DECOY
     public void __BB_OBFUSCATOR_51(LyokoGuerrier LG)
     {
@@ -867,6 +875,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         ActionsF.memoireLG.__BB_OBFUSCATOR_71(LG);
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_9()
     {
         camObject.SetActive(false);
@@ -879,6 +888,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (LwSelected.__BB_OBFUSCATOR_44() && LwSelected.__BB_OBFUSCATOR_7() != null && VarG.meduseFonction.isUsingItsPower() && VarG.meduseFonction.LGunderControl == LwSelected) { __BB_OBFUSCATOR_41(VarG.meduseFonction.modePouvoir); }
         __BB_OBFUSCATOR_70();
     }
+#endif
 #if DECOY
     public void __BB_OBFUSCATOR_29(LyokoGuerrier LG)
     {
@@ -1256,11 +1266,13 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
     {
     }
 #endif
+#if DECOY
     public void __BB_OBFUSCATOR_56(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_76(LwSelected.nom, VarG.lyokoCostumesID, 0, false,  null, false);
     }
+#endif
 #if DECOY
     public void __BB_OBFUSCATOR_38(LyokoGuerrier LG)
     {
@@ -1268,11 +1280,13 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         model3d.__BB_OBFUSCATOR_76(LwSelected.nom, VarG.lyokoCostumesID, 0, true,  null, false);
     }
 #endif
+#if DECOY
     public void __BB_OBFUSCATOR_106(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_25(LwSelected.nom, VarG.lyokoCostumesID, 0, true, null, true);
     }
+#endif
 #if DECOY
     public void __BB_OBFUSCATOR_71(LyokoGuerrier LG)
     {
@@ -1287,11 +1301,13 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         model3d.SetLyokoModel(LwSelected.nom, VarG.lyokoCostumesID, 1, false, noPlayer : true);
     }
 #endif
+#if DECOY
     public void __BB_OBFUSCATOR_105(LyokoGuerrier LG)
     {
         LwSelected = LG;
         model3d.__BB_OBFUSCATOR_13(LwSelected.nom, VarG.lyokoCostumesID, 0, true, null, false);
     }
+#endif
 #if DECOY
     public void __BB_OBFUSCATOR_104(LyokoGuerrier LG)
     {
@@ -1311,6 +1327,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         if (mp == MedusePower.attack) { __BB_OBFUSCATOR_55(0); }
         else if (mp == MedusePower.volMemoire) { __BB_OBFUSCATOR_36(1); }
     }
+#if DECOY
     public override void __BB_OBFUSCATOR_2()
     {
         camObject.SetActive(false);
@@ -1320,6 +1337,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#endif
 #if DECOY
     public override void __BB_OBFUSCATOR_89()
     {
@@ -1331,12 +1349,14 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.loopAudioSource.Stop();
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_25()
     {
         camObject.SetActive(false);
         model3d.gameObject.SetActive(false);
         LwSelected = null;
     }
+#endif
 #if DECOY
     public override void __BB_OBFUSCATOR_13()
     {
@@ -1380,9 +1400,11 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5()
     {
     }
+#endif
     private void ToggleBrainAnimatorsEnabled(bool onOff)
     {
         graph.brainAnimator.enabled = onOff;
@@ -1399,6 +1421,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         LwSelected = null;
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_14()
     {
         camObject.SetActive(true);
@@ -1408,6 +1431,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#endif
 #if DECOY
     public override void __BB_OBFUSCATOR_100(FContentPrefab fenetreGameObject)
     {
@@ -1506,6 +1530,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.loopAudioSource.Stop();
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_75()
     {
         camObject.SetActive(true);
@@ -1520,6 +1545,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
 
         __BB_OBFUSCATOR_68();
     }
+#endif
 #if DECOY
     public override void __BB_OBFUSCATOR_39(FContentPrefab fenetreGameObject)
     {
@@ -1558,10 +1584,13 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         maj();
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_27()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_31()
     {
         camObject.SetActive(false);
@@ -1571,6 +1600,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         modeMemoire = -1;
         graph.loopAudioSource.Stop();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
@@ -1778,9 +1808,11 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         __BB_OBFUSCATOR_33();
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_77()
     {
     }
+#endif
 #if DECOY
     public override void __BB_OBFUSCATOR_66()
     {
@@ -1792,10 +1824,12 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         graph.loopAudioSource.Stop();
     }
 #endif
+#if DECOY
     public override void __BB_OBFUSCATOR_23()
     {
         camObject.SetActive(false);
         model3d.gameObject.SetActive(true);
         LwSelected = null;
     }
+#endif
 }

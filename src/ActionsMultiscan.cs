@@ -70,8 +70,10 @@ public class ActionsMultiscan : ActionsF {
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_14() {
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_40(FContentPrefab fenetreGameObject) {
@@ -83,8 +85,10 @@ public class ActionsMultiscan : ActionsF {
   public override void OnOpenStarted() {
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_25() {
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_21() {
@@ -108,10 +112,12 @@ public class ActionsMultiscan : ActionsF {
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_19(FContentPrefab fenetreGameObject) {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
     this.graph = fenetreGameObject.GetComponent<FMultiscanPrefab>();
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject) {
@@ -175,8 +181,10 @@ public class ActionsMultiscan : ActionsF {
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_9() {
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_22() {

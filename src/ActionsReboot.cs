@@ -59,9 +59,11 @@ public class ActionsReboot : ActionsF {
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_9() {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.reboot.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_0() {
@@ -81,9 +83,11 @@ public class ActionsReboot : ActionsF {
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_61() {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.reboot.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_58() {
@@ -544,11 +548,13 @@ public class ActionsReboot : ActionsF {
         RazFrom_Rvlp();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject) {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FRebootPrefab>();
         __BB_OBFUSCATOR_28();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject) {
@@ -558,11 +564,13 @@ public class ActionsReboot : ActionsF {
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject) {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FRebootPrefab>();
         __BB_OBFUSCATOR_61();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject) {
@@ -607,6 +615,7 @@ public class ActionsReboot : ActionsF {
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5() {
         GameScene.__BB_OBFUSCATOR_78();
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonRebootDistorsion);
@@ -615,7 +624,9 @@ public class ActionsReboot : ActionsF {
         GameScene.UpdateFocus();
         GameScene.Instance.__BB_OBFUSCATOR_75();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_31() {
         GameScene.__BB_OBFUSCATOR_78();
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonRebootDistorsion);
@@ -624,6 +635,7 @@ public class ActionsReboot : ActionsF {
         GameScene.__BB_OBFUSCATOR_80();
         GameScene.Instance.__BB_OBFUSCATOR_56();
     }
+#endif
 
     /// <summary>
     /// Runs when the window finishes closing. It plays the camera glitch and distortion sound,
@@ -657,11 +669,13 @@ public class ActionsReboot : ActionsF {
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_28() {
         minimumDateTime_ToReuse = VarG.fictionalTime;
         running = true;
         SetNextReuseTime(VarG.fictionalTime);
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_4() {
@@ -679,11 +693,13 @@ public class ActionsReboot : ActionsF {
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19() {
         minimumDateTime_ToReuse = VarG.fictionalTime;
         running = true;
         SetReuseTime(VarG.fictionalTime);
     }
+#endif
 
     #region Durees
 
@@ -739,9 +755,11 @@ public class ActionsReboot : ActionsF {
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_44() {
         ActionsF.lecteurCD.__BB_OBFUSCATOR_19(ProgramsTypes.nothing);
     }
+#endif
 
     #region FENETRE open/close
 

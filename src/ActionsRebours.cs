@@ -73,26 +73,34 @@ public class ActionsRebours : ActionsF{
 		graph = fenetreGameObject.GetComponent<FReboursPrefab>();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReboursPrefab>();
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReboursPrefab>();
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReboursPrefab>();
 	}
+#endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReboursPrefab>();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject)
 	{
@@ -123,11 +131,13 @@ public class ActionsRebours : ActionsF{
 		graph = fenetreGameObject.GetComponent<FReboursPrefab>();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReboursPrefab>();
 	}
+#endif
 #if DECOY
 	public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
 	{
@@ -156,9 +166,11 @@ public class ActionsRebours : ActionsF{
 		graph = fenetreGameObject.GetComponent<FReboursPrefab>();
 	}
 #endif
+#if DECOY
 	public override void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FReboursPrefab>();
 	}
+#endif
 }

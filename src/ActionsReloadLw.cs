@@ -250,6 +250,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -257,6 +258,7 @@ public class ActionsReloadLw : ActionsF
     graph.anim = GameScene.flecheLaserAnm;
     ((Component) graph.anim).gameObject.SetActive(true);
   }
+#endif
 
   /// <summary>
   /// A close asks the procedure to stop at once, before the close animation ends. Finishing and
@@ -317,6 +319,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   /// <summary>
   /// Same pattern as SetLW: when the base check with false passes, the fighter and the animation
   /// script are both set from one name.
@@ -329,6 +332,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_112(a);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_67()
@@ -338,6 +342,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_23(string a)
   {
     if (!__BB_OBFUSCATOR_107(true))
@@ -346,13 +351,16 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_104(a);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_114()
   {
     ((Component) graph.anim).gameObject.SetActive(false);
     GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_4(true);
     lg.GetGuide().RegainAllAP();
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_64(bool withErrorMessage = true)
@@ -426,6 +434,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_87(bool withErrorMessage = true)
   {
     if (!base.__BB_OBFUSCATOR_5(false))
@@ -449,6 +458,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_9();
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_136() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_41(false);
@@ -530,6 +540,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_44(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_66(true))
@@ -553,6 +564,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_9();
   }
+#endif
 
 #if DECOY
   public void __BB_OBFUSCATOR_101(string a)
@@ -565,7 +577,9 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_75() => GameScene.gProcedures.reloadLw.stopper(false);
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_26()
@@ -640,6 +654,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_30(string a)
   {
     if (!__BB_OBFUSCATOR_66(false))
@@ -648,6 +663,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_112(a);
     }
   }
+#endif
 
 #if DECOY
   public void __BB_OBFUSCATOR_82(string a)
@@ -708,6 +724,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_139(string a)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -716,7 +733,9 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_71(a);
     }
   }
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_25(string a)
   {
     if (!base.__BB_OBFUSCATOR_5(true))
@@ -725,11 +744,13 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_100(a);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_8() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_22(false);
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_112(bool withErrorMessage = true)
   {
     if (!__BB_OBFUSCATOR_66(false))
@@ -752,6 +773,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_25();
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_131()
@@ -872,11 +894,13 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_105()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     graph.anim.Play("VolumeMusique", -1, 1690f);
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_16(bool withErrorMessage = true)
@@ -920,6 +944,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_66(string a)
   {
     if (!__BB_OBFUSCATOR_140(false))
@@ -928,6 +953,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_70(a);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_58(bool withErrorMessage = true)
@@ -1026,6 +1052,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_81(string a)
   {
     if (!base.__BB_OBFUSCATOR_5(true))
@@ -1034,6 +1061,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_65(a);
     }
   }
+#endif
 
   /// <summary>
   /// Chooses the fighter for the next reload and points the animation script at the same name, so
@@ -1054,6 +1082,7 @@ public class ActionsReloadLw : ActionsF
     }
   }
 
+#if DECOY
   public void __BB_OBFUSCATOR_14(string a)
   {
     if (!__BB_OBFUSCATOR_107(true))
@@ -1062,6 +1091,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_100(a);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_125(FContentPrefab fenetreGameObject)
@@ -1164,6 +1194,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_9(bool withErrorMessage = true)
   {
     if (!IsOpen(true))
@@ -1187,6 +1218,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_28();
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_50(bool withErrorMessage = true)
@@ -1229,7 +1261,9 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public virtual void __BB_OBFUSCATOR_34() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_12(true);
+#endif
 
 #if DECOY
   public void __BB_OBFUSCATOR_10(string a)
@@ -1242,6 +1276,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_5(bool withErrorMessage = true)
   {
     if (!base.__BB_OBFUSCATOR_5(true))
@@ -1264,6 +1299,7 @@ public class ActionsReloadLw : ActionsF
     else
       GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_28();
   }
+#endif
 
 #if DECOY
   public void __BB_OBFUSCATOR_108(string a)
@@ -1311,11 +1347,13 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_31()
   {
     ((Component) graph.anim).gameObject.SetActive(true);
     graph.anim.Play(" : ", -1, 425f);
   }
+#endif
 
   public void __BB_OBFUSCATOR_117(string a)
   {
@@ -1534,6 +1572,7 @@ public class ActionsReloadLw : ActionsF
   public override void __BB_OBFUSCATOR_3() => GameScene.gProcedures.reloadLw.__BB_OBFUSCATOR_5(true);
 #endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_62(string a)
   {
     if (!base.__BB_OBFUSCATOR_5(false))
@@ -1542,6 +1581,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_65(a);
     }
   }
+#endif
 
 #if DECOY
   public void __BB_OBFUSCATOR_38(string a)
@@ -1617,6 +1657,7 @@ public class ActionsReloadLw : ActionsF
   }
 #endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_19(string a)
   {
     if (!__BB_OBFUSCATOR_107(true))
@@ -1625,6 +1666,7 @@ public class ActionsReloadLw : ActionsF
       ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_66(a);
     }
   }
+#endif
 
 #if DECOY
   public override void __BB_OBFUSCATOR_4(bool withErrorMessage = true)

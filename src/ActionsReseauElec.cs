@@ -15,11 +15,13 @@ public class ActionsReseauElec: ActionsF
     /// </summary>
     public float decompte;
 
+#if DECOY
 public void  __BB_OBFUSCATOR_49 ()
 {
 	T_charge.__BB_OBFUSCATOR_42 ();
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 
 #if DECOY
 public override void  __BB_OBFUSCATOR_76 ()
@@ -259,11 +261,13 @@ public override void  __BB_OBFUSCATOR_80 ()
 }
 #endif
 
+#if DECOY
 public void  __BB_OBFUSCATOR_77 ()
 {
 	T_charge.__BB_OBFUSCATOR_12 ();
 	T_decharge.__BB_OBFUSCATOR_1 ();
 }
+#endif
 
 #if DECOY
 public void  __BB_OBFUSCATOR_67 ()
@@ -315,11 +319,13 @@ public void  __BB_OBFUSCATOR_35 ()
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_73(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FReseauElecPrefab>();
     }
+#endif
 
     public override void OnCloseFinished()
     {
@@ -358,6 +364,7 @@ public void  __BB_OBFUSCATOR_59 ()
 	majTXT ();
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_19 ()
 {
 	if (T_decharge.incrementReach ()) {
@@ -392,6 +399,7 @@ public override void  __BB_OBFUSCATOR_19 ()
 		updateM ();
 	}
 }
+#endif
 
 public void  __BB_OBFUSCATOR_27 ()
 {
@@ -447,6 +455,7 @@ public virtual void  __BB_OBFUSCATOR_48 ()
 	}
 #endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_5 ()
 {
 	// _timer decharge
@@ -483,6 +492,7 @@ public override void  __BB_OBFUSCATOR_5 ()
 		__BB_OBFUSCATOR_36 ();
 	}
 }
+#endif
 
 #if DECOY
 public override void  __BB_OBFUSCATOR_82 ()
@@ -654,17 +664,21 @@ public override void  __BB_OBFUSCATOR_47 ()
 }
 #endif
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_25 ()
 {
 	__BB_OBFUSCATOR_27 ();
 }
+#endif
 
     
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_62 ()
 {
 	this.__BB_OBFUSCATOR_43 ();
 }
+#endif
 
 #if DECOY
 public override void  __BB_OBFUSCATOR_3 ()
@@ -723,12 +737,14 @@ public void  __BB_OBFUSCATOR_36 ()
 	__BB_OBFUSCATOR_37 ();
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_44 ()
 {
 	Debug.LogWarning ("red");
 	T_decharge.__BB_OBFUSCATOR_45 ();
 	T_charge.__BB_OBFUSCATOR_17 ();
 }
+#endif
 
 public void  __BB_OBFUSCATOR_9 ()
 {
@@ -738,12 +754,14 @@ public void  __BB_OBFUSCATOR_9 ()
 	
 }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_2 ()
 {
 	Debug.LogWarning ("</size>");
 	T_decharge.__BB_OBFUSCATOR_42 ();
 	T_charge.Start ();
 }
+#endif
 
 public void  __BB_OBFUSCATOR_78 ()
 {
@@ -780,12 +798,14 @@ public override void  Initialisation ( FContentPrefab fenetreGameObject ){
 	graph = fenetreGameObject.GetComponent<FReseauElecPrefab>();
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_30 ()
 {
 	decompte = 1114;
 	T_charge.__BB_OBFUSCATOR_45 ();
 	T_decharge.__BB_OBFUSCATOR_12 ();
 }
+#endif
 
 #if DECOY
 public override void  __BB_OBFUSCATOR_4 ()
@@ -825,6 +845,7 @@ public virtual void  __BB_OBFUSCATOR_18 ( FContentPrefab fenetreGameObject ){
 	graph = fenetreGameObject.GetComponent<FReseauElecPrefab>();
 }
 
+#if DECOY
 public override void  __BB_OBFUSCATOR_81 ()
 {
 	if (T_decharge.incrementReach ()) {
@@ -859,6 +880,7 @@ public override void  __BB_OBFUSCATOR_81 ()
 		this.__BB_OBFUSCATOR_69 ();
 	}
 }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_17()
@@ -1023,11 +1045,13 @@ public void  __BB_OBFUSCATOR_21 ()
         T_charge.Start();
     }
 
+#if DECOY
 public void  __BB_OBFUSCATOR_55 ()
 {
 	T_charge.Stop ();
 	T_decharge.__BB_OBFUSCATOR_17 ();
 }
+#endif
 
 #if DECOY
 public void  __BB_OBFUSCATOR_70 ()

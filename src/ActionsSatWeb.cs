@@ -102,10 +102,12 @@ public class ActionsSatWeb : ActionsF
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(580f, 618f), 248f);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_44()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_37();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject)
@@ -116,22 +118,28 @@ public class ActionsSatWeb : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(862f, 1607f), 1565f, snapping: true);
 		positionID = 1;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_73(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(708f, 1350f), 1175f, snapping: true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_30()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_68()
@@ -249,12 +257,14 @@ public class ActionsSatWeb : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(864f, 642f), 353f, snapping: true);
 	}
+#endif
 
 #if DECOY
 	/// <summary>
@@ -296,10 +306,12 @@ public class ActionsSatWeb : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_27()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_61();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_61()
@@ -426,11 +438,13 @@ public class ActionsSatWeb : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_31()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(77f, 485f), 1291f);
 		positionID = 0;
 	}
+#endif
 
 	/// <summary>
 	/// All arguments go straight to the ActionsF base constructor. With no arguments the window has
@@ -518,11 +532,13 @@ public class ActionsSatWeb : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_2()
 	{
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(377f, 1884f), 679f);
 		positionID = 1;
 	}
+#endif
 
 	public void ScrollToPreset2()
 	{
@@ -598,10 +614,12 @@ public class ActionsSatWeb : ActionsF
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(1936f, 796f), 714f, snapping: true);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9()
 	{
 		GameScene.gProcedures.spiraleWeb.__BB_OBFUSCATOR_44();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
@@ -629,9 +647,11 @@ public class ActionsSatWeb : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25()
 	{
 	}
+#endif
 
 	public void ScrollToPreset4()
 	{
@@ -689,12 +709,14 @@ public class ActionsSatWeb : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
 		DG.Tweening.ShortcutExtensions46.DOSizeDelta(graph.contentToScroll, new Vector2(199f, 1574f), 1136f);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_26()

@@ -12,6 +12,7 @@ public class ActionsSkidArrimage : ActionsF
 	/// </summary>
 	public FSkidArrimagePrefab graph;
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
 	{
 		// Base setup comes before the lookup in every overload here; keep that order if a step is
@@ -19,6 +20,7 @@ public class ActionsSkidArrimage : ActionsF
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
 #if DECOY
 	public override bool __BB_OBFUSCATOR_46()
@@ -52,11 +54,13 @@ public class ActionsSkidArrimage : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_44(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
 #if DECOY
 	public virtual void __BB_OBFUSCATOR_48(FContentPrefab fenetreGameObject)
@@ -112,10 +116,12 @@ public class ActionsSkidArrimage : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_19()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override bool __BB_OBFUSCATOR_61()
@@ -129,11 +135,13 @@ public class ActionsSkidArrimage : ActionsF
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_43(FContentPrefab fenetreGameObject)
@@ -184,10 +192,12 @@ public class ActionsSkidArrimage : ActionsF
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_27()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
@@ -233,10 +243,12 @@ public class ActionsSkidArrimage : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_2()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override bool __BB_OBFUSCATOR_52()
@@ -286,11 +298,13 @@ public class ActionsSkidArrimage : ActionsF
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidArrimagePrefab>();
 	}
+#endif
 
 #if DECOY
 	public override bool __BB_OBFUSCATOR_54()

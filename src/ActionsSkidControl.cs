@@ -66,11 +66,13 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
@@ -243,11 +245,13 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_21(FContentPrefab fenetreGameObject)
@@ -273,11 +277,13 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
@@ -287,11 +293,13 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override bool __BB_OBFUSCATOR_79()
@@ -300,15 +308,19 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_9()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_2()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override bool __BB_OBFUSCATOR_56()
@@ -338,10 +350,12 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_27()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
@@ -366,16 +380,20 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_44()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_87(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_88(FContentPrefab fenetreGameObject)
@@ -385,10 +403,12 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_77()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_45(FContentPrefab fenetreGameObject)
@@ -412,10 +432,12 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_25()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_67(FContentPrefab fenetreGameObject)
@@ -433,11 +455,13 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_65(FContentPrefab fenetreGameObject)
@@ -447,10 +471,12 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_30()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_91(FContentPrefab fenetreGameObject)
@@ -474,10 +500,12 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_19()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
 	}
+#endif
 
 #if DECOY
 	public override bool __BB_OBFUSCATOR_38()
@@ -508,11 +536,13 @@ public class ActionsSkidControl : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_75(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidControlPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_94(FContentPrefab fenetreGameObject)

@@ -53,15 +53,19 @@ public class ActionsSkidEmbarquement : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_30()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
@@ -85,9 +89,11 @@ public class ActionsSkidEmbarquement : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_15(bool withErrorMessage = true)
@@ -103,6 +109,7 @@ public class ActionsSkidEmbarquement : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -114,6 +121,7 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
@@ -167,9 +175,11 @@ public class ActionsSkidEmbarquement : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_23()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_11()
@@ -249,6 +259,7 @@ public class ActionsSkidEmbarquement : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -260,7 +271,9 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -272,6 +285,7 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_6()

@@ -69,10 +69,12 @@ public class ActionsSkidGarage : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_5()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_20()
@@ -115,17 +117,21 @@ public class ActionsSkidGarage : ActionsF
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidGaragePrefab>();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
@@ -173,15 +179,19 @@ public class ActionsSkidGarage : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_2()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_25()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_40()
@@ -211,15 +221,19 @@ public class ActionsSkidGarage : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_14()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_9()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_35()

@@ -82,17 +82,21 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_87(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidNavPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidNavPrefab>();
     }
+#endif
 
 #if DECOY
     public virtual void RefreshGraph(FContentPrefab fenetreGameObject)
@@ -130,11 +134,13 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidNavPrefab>();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject)
@@ -193,10 +199,12 @@ public class ActionsSkidNav : ActionsF
         this.graph = fenetreGameObject.GetComponent<FSkidNavPrefab>();
     }
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_27()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
@@ -271,10 +279,12 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_25()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_72()
@@ -297,10 +307,12 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_77()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_66()
@@ -309,10 +321,12 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_44()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_3()
@@ -371,10 +385,12 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_23()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
@@ -384,10 +400,12 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_31()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_96()
@@ -441,10 +459,12 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_2()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
@@ -462,16 +482,20 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_14()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidNavPrefab>();
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_69()
@@ -509,21 +533,27 @@ public class ActionsSkidNav : ActionsF
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_105()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         this.graph = fenetreGameObject.GetComponent<FSkidNavPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_30()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
     /// <summary>
     /// Only checks hasEnoughEnergie on the upkeep cost and spends nothing. It returns the same

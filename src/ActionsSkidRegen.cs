@@ -78,11 +78,13 @@ public class ActionsSkidRegen : ActionsF {
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
@@ -92,18 +94,22 @@ public class ActionsSkidRegen : ActionsF {
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_2()
     {
         // Calls a third manager method with the same upkeep cost. Callers should not assume it
         // matches the AskForEnergy result.
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_72(FContentPrefab fenetreGameObject)
@@ -181,10 +187,12 @@ public class ActionsSkidRegen : ActionsF {
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_30()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_0()
@@ -193,12 +201,14 @@ public class ActionsSkidRegen : ActionsF {
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_73(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_8()
@@ -333,16 +343,20 @@ public class ActionsSkidRegen : ActionsF {
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_44()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_40(FContentPrefab fenetreGameObject)
@@ -385,11 +399,13 @@ public class ActionsSkidRegen : ActionsF {
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_61()
@@ -398,16 +414,20 @@ public class ActionsSkidRegen : ActionsF {
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FSkidRegenPrefab>();
     }
+#endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_27()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_15()
@@ -416,10 +436,12 @@ public class ActionsSkidRegen : ActionsF {
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_75()
     {
         return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_63()
@@ -428,10 +450,12 @@ public class ActionsSkidRegen : ActionsF {
     }
 #endif
 
+#if DECOY
     public override bool __BB_OBFUSCATOR_31()
     {
         return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.overvehicule.maintien);
     }
+#endif
 
 #if DECOY
     public override bool __BB_OBFUSCATOR_39()

@@ -36,6 +36,7 @@ public class ActionsVoiceDoc : ActionsF
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
 
+#if DECOY
 	/// <summary>
 	/// Same two steps as Initialisation, but it chains to a different base setup. Only the lookup
 	/// of graph is shared by every override in this class.
@@ -45,6 +46,7 @@ public class ActionsVoiceDoc : ActionsF
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
@@ -62,11 +64,13 @@ public class ActionsVoiceDoc : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_7(FContentPrefab fenetreGameObject)
@@ -92,11 +96,13 @@ public class ActionsVoiceDoc : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
@@ -146,11 +152,13 @@ public class ActionsVoiceDoc : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
@@ -180,6 +188,7 @@ public class ActionsVoiceDoc : ActionsF
 	}
 #endif
 
+#if DECOY
 	/// <summary>
 	/// Also a new virtual rather than an override. The same rule applies: only calls made through
 	/// this type or a subclass land here.
@@ -189,6 +198,7 @@ public class ActionsVoiceDoc : ActionsF
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FVoiceDocPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)

@@ -40,9 +40,11 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_2()
 	{
 	}
+#endif
 
 #if DECOY
 	/// <summary>
@@ -67,6 +69,7 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -78,6 +81,7 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_6()
@@ -97,6 +101,7 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	/// <summary>
 	/// Rewrites all five labels from the current region data. Running it again is harmless and
 	/// simply picks up any code that changed since the last write.
@@ -112,6 +117,7 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
 	/// <summary>
 	/// Filled when opening starts rather than at initialisation, so the board always shows the
@@ -189,9 +195,11 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_19()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_20()
@@ -210,6 +218,7 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_23()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -218,10 +227,13 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_26()
@@ -234,9 +246,11 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_30()
 	{
 	}
+#endif
 
 #if DECOY
 	/// <summary>
@@ -256,6 +270,7 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_31(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -267,6 +282,7 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_32(bool withErrorMessage = true)
@@ -304,11 +320,13 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_34(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FWhiteboardPrefab>();
 	}
+#endif
 
 #if DECOY
 	/// <summary>
@@ -394,6 +412,7 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	/// <summary>
 	/// Calls the base version of the same method, so the etat check here runs before the base
 	/// applies any checks of its own.
@@ -409,6 +428,7 @@ public class ActionsWhiteboard : ActionsF
 			MSG.__BB_OBFUSCATOR_2(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_45()
@@ -531,6 +551,7 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -539,6 +560,7 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_63()
@@ -618,6 +640,7 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_73()
 	{
 		graph.codeMaze.text = VarG.carthage.buildCode.ToUpper();
@@ -626,6 +649,7 @@ public class ActionsWhiteboard : ActionsF
 		graph.codeBanquise.text = VarG.banquise.buildCode.ToUpper();
 		graph.codeForet.text = VarG.foret.buildCode.ToUpper();
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_74(FContentPrefab fenetreGameObject)
@@ -635,9 +659,11 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_75()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_76(bool withErrorMessage = true)
@@ -653,9 +679,11 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_77()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_78(FContentPrefab fenetreGameObject)
@@ -694,9 +722,11 @@ public class ActionsWhiteboard : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_81()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_82(FContentPrefab fenetreGameObject)

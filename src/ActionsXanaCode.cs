@@ -25,6 +25,7 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -33,6 +34,7 @@ public class ActionsXanaCode : ActionsF
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_14(this);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_61()
@@ -64,15 +66,19 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_30()
 	{
 		Camps.xana.DoAttack();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_31()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_50()
@@ -90,12 +96,14 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_18(this);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_8()
@@ -150,11 +158,13 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_75()
 	{
 		graph.anm.Play("overvehicule");
 		GameScene.__BB_OBFUSCATOR_9();
 	}
+#endif
 
 	/// <summary>
 	/// All arguments are forwarded unchanged to the base constructor. The defaults give a
@@ -172,12 +182,14 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_63(this);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_12(FContentPrefab fenetreGameObject)
@@ -283,10 +295,12 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject)
@@ -297,19 +311,23 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_63(this);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_30(this);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
@@ -365,18 +383,22 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25()
 	{
 		graph.anm.Play("navskidY");
 		GameScene.AnimCamGresillement();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_73(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_87(this);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_3()
@@ -385,12 +407,14 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_44(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
 		graph.__BB_OBFUSCATOR_69(this);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_35()
@@ -456,10 +480,12 @@ public class ActionsXanaCode : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14()
 	{
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonXanaCode);
 	}
+#endif
 
 #if DECOY
 	public override void __BB_OBFUSCATOR_78()

@@ -80,6 +80,7 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#if DECOY
     public void __BB_OBFUSCATOR_9()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_128() && GameScene.initEnd && !VarG.modePause)
@@ -87,6 +88,7 @@ public class ChuteBlipFX : MonoBehaviour
             ad.Play();
         }
     }
+#endif
 #if DECOY
     private void __BB_OBFUSCATOR_10()
     {

@@ -223,6 +223,7 @@ public class Combo {
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_75 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -230,6 +231,7 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("{0:00}.{1:00}.{2:0000}") + "gardien" + MSG.__BB_OBFUSCATOR_25 (nomMonstre + "Spread (");
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_38 (string NOM1, string NOM2, string NOM_MONSTRE)
@@ -351,6 +353,7 @@ public class Combo {
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_31 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -358,6 +361,7 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.GetWord ("Height via Physics") + "clone_polymorphe" + MSG.__BB_OBFUSCATOR_45 (nomMonstre + "Mouse Move: {0} | Pan: {3} | Rotate/Tilt: {1} | Zoom: {2}");
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_65 (string NOM1, string NOM2, string NOM_MONSTRE)
@@ -369,6 +373,7 @@ public class Combo {
 	}
 #endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_27 (string NOM1, string NOM2, string NOM_MONSTRE)
 	{
 		nom1 = NOM1;
@@ -376,6 +381,7 @@ public class Combo {
 		nomMonstre = NOM_MONSTRE;
 		this.descr = MSG.__BB_OBFUSCATOR_51 ("\n------------") + "territoire optim startGeneration" + MSG.getName (nomMonstre + "0123456789ABCDEF");
 	}
+#endif
 
 #if DECOY
 	public void __BB_OBFUSCATOR_57 (string NOM1, string NOM2, string NOM_MONSTRE)

@@ -101,10 +101,12 @@ public class FCarteVirtuellePrefab : FContentPrefab
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_19()
     {
         logicAction.__BB_OBFUSCATOR_139(false);
     }
+#endif
 
 #if DECOY
     public void __BB_OBFUSCATOR_60()
@@ -248,10 +250,12 @@ public class FCarteVirtuellePrefab : FContentPrefab
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_9()
     {
         logicAction.__BB_OBFUSCATOR_112(true);
     }
+#endif
 
 #if DECOY
     public void __BB_OBFUSCATOR_76()
@@ -410,10 +414,12 @@ public class FCarteVirtuellePrefab : FContentPrefab
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_25()
     {
         logicAction.__BB_OBFUSCATOR_112(true);
     }
+#endif
 
 #if DECOY
     public void __BB_OBFUSCATOR_65()
@@ -661,6 +667,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_27()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(true) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -688,6 +695,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
 #if DECOY
     public void __BB_OBFUSCATOR_24()
@@ -1064,10 +1072,12 @@ public class FCarteVirtuellePrefab : FContentPrefab
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_23()
     {
         logicAction.__BB_OBFUSCATOR_139(true);
     }
+#endif
 
 #if DECOY
     public void __BB_OBFUSCATOR_12()
@@ -1373,6 +1383,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_31()
     {
         if (ActionsF.carteVirtuelle.__BB_OBFUSCATOR_107(false) && ActionsF.carteVirtuelle.secteurAff != null)
@@ -1400,6 +1411,7 @@ public class FCarteVirtuellePrefab : FContentPrefab
             }
         }
     }
+#endif
 
 #if DECOY
     public void __BB_OBFUSCATOR_55()

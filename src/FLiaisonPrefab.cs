@@ -32,10 +32,12 @@ public class FLiaisonPrefab : FContentPrefab
         ActionsF.liaison.OpenRoom();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_17()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_9();
     }
+#endif
 
     /// <summary>
     /// Same call as the other OpenRoom forwarders; the circle press opens the room rather than
@@ -146,20 +148,26 @@ public class FLiaisonPrefab : FContentPrefab
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_48()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_81();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_62()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_9();
     }
+#endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_64()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_81();
     }
+#endif
 
 #if DECOY
     public void __BB_OBFUSCATOR_37()
@@ -180,10 +188,12 @@ public class FLiaisonPrefab : FContentPrefab
         ActionsF.liaison.OpenRoom();
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_5()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_9();
     }
+#endif
 
 #if DECOY
     public void __BB_OBFUSCATOR_29()
@@ -192,10 +202,12 @@ public class FLiaisonPrefab : FContentPrefab
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_51()
     {
         ActionsF.liaison.__BB_OBFUSCATOR_81();
     }
+#endif
 
 #if DECOY
     public void __BB_OBFUSCATOR_56()

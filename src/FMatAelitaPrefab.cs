@@ -138,10 +138,12 @@ public class FMatAelitaPrefab : FContentPrefab
     }
 #endif
 
+#if DECOY
     public void __BB_OBFUSCATOR_9()
     {
         ActionsF.matAelita.__BB_OBFUSCATOR_18();
     }
+#endif
 
     public void __BB_OBFUSCATOR_65(string sectorName)
     {
@@ -432,10 +434,12 @@ public class FMatAelitaPrefab : FContentPrefab
         logicAction.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaConfirmSlide);
     }
 
+#if DECOY
     public void __BB_OBFUSCATOR_75()
     {
         ActionsF.matAelita.__BB_OBFUSCATOR_0();
     }
+#endif
 
     public void __BB_OBFUSCATOR_11()
     {

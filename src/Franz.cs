@@ -558,6 +558,7 @@ public class Franz : Camps
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_27(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -588,6 +589,7 @@ public class Franz : Camps
             UnityEngine.Debug.LogError(" Point ");
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_63(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
@@ -656,6 +658,7 @@ public class Franz : Camps
     }
 #endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_19(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -686,6 +689,7 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("<color=cyan>");
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_26(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
@@ -753,6 +757,7 @@ public class Franz : Camps
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_34(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -783,6 +788,7 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("2DxFX/Standard/SkyCloud");
         }
     }
+#endif
 
 #if DECOY
     public virtual void __BB_OBFUSCATOR_11(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
@@ -817,6 +823,7 @@ public class Franz : Camps
     }
 #endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_9(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.getByID(numTour).IsKo())
@@ -847,7 +854,9 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("obj_scanners");
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
@@ -878,6 +887,7 @@ public class Franz : Camps
             UnityEngine.Debug.LogError("SatTransitionEspace");
         }
     }
+#endif
 
 #if DECOY
     public override void __BB_OBFUSCATOR_28(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)

@@ -49,6 +49,7 @@ public class LyokoElement : MonoBehaviour
             this.nomTraduit = MSG.GetWord(this.nom);
     }
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_31()
     {
         if (this.nom.ToLower() == string.Empty || this.nom.ToLower() == " -> " || this.nom.ToLower() == " Data version: " || this.nom.ToLower() == "InvokeSuperscanExecution" || this.nom.ToLower().Contains("franz_day2546_0") || this.nom.ToLower().Contains("reseau"))
@@ -58,6 +59,7 @@ public class LyokoElement : MonoBehaviour
         else
             this.nomTraduit = MSG.__BB_OBFUSCATOR_51(this.nom);
     }
+#endif
 
 #if DECOY
     public virtual void __BB_OBFUSCATOR_64()
@@ -648,7 +650,9 @@ public class LyokoElement : MonoBehaviour
     public bool __BB_OBFUSCATOR_86() => !(bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_77() || !(bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_20().gameObject.GetComponent<LyokoElement>() || (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object) this;
 #endif
 
+#if DECOY
     public bool __BB_OBFUSCATOR_2() => !(bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_90() || !(bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_90().gameObject.GetComponent<LyokoElement>() || (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object) this;
+#endif
 
 #if DECOY
     public bool __BB_OBFUSCATOR_51() => (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_90() && (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() && (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_2().gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object) this;

@@ -27,6 +27,7 @@ public class RayTestMarker : BaseObject
 	}
 #endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_69()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -36,7 +37,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_87()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -44,6 +47,7 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
 #if DECOY
 	protected override void __BB_OBFUSCATOR_50()
@@ -79,6 +83,7 @@ public class RayTestMarker : BaseObject
 	}
 #endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_31()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -88,6 +93,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
 #if DECOY
 	protected override void __BB_OBFUSCATOR_55()
@@ -163,6 +169,7 @@ public class RayTestMarker : BaseObject
 	}
 #endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_27()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -172,6 +179,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
 #if DECOY
 	protected override void __BB_OBFUSCATOR_48()
@@ -395,6 +403,7 @@ public class RayTestMarker : BaseObject
 	}
 #endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_42()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -404,6 +413,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
 
 #if DECOY
@@ -436,6 +446,7 @@ public class RayTestMarker : BaseObject
 	}
 #endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_40()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -445,6 +456,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
 #if DECOY
 	protected override void __BB_OBFUSCATOR_99()
@@ -498,6 +510,7 @@ public class RayTestMarker : BaseObject
 	}
 #endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_9()
 	{
 		base.CustomUpdate();
@@ -507,6 +520,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
 #if DECOY
 	protected override void __BB_OBFUSCATOR_98()
@@ -683,6 +697,7 @@ public class RayTestMarker : BaseObject
 	}
 #endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_19()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -692,6 +707,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
 #if DECOY
 	protected override void __BB_OBFUSCATOR_44()
