@@ -7,6 +7,7 @@ using UnityEngine;
 /// </summary>
 public class ActionsAssemblerStructure : ActionsF
 {
+#if DECOY
 	/// <summary>
 	/// The message methods on MSG vary between actions, and so does the colour. The notice text is
 	/// passed through unchanged.
@@ -22,7 +23,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_54(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -30,7 +33,9 @@ public class ActionsAssemblerStructure : ActionsF
 		// always follows the most recent panel given to any setup override.
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_41()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -42,12 +47,15 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// This closes the window only when no virtual-world window is needed. Otherwise it shows a
@@ -65,6 +73,7 @@ public class ActionsAssemblerStructure : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_13()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -76,7 +85,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_73();
 		}
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// This one is declared virtual, not override, so it starts a new slot that subclasses can
 	/// override. A call through an ActionsF reference does not reach it.
@@ -86,7 +97,9 @@ public class ActionsAssemblerStructure : ActionsF
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_31()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -98,43 +111,57 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_73();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_46(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_21(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_24()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -146,7 +173,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_63()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -158,13 +187,17 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_30()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -176,6 +209,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// The base setup runs before graph is fetched, so the base class handles the panel before this
@@ -196,6 +230,7 @@ public class ActionsAssemblerStructure : ActionsF
 	{
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_10()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -207,12 +242,15 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_73();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// This follows the same rule as ReCallClose, with a blue notice in place of the grey one.
@@ -229,6 +267,7 @@ public class ActionsAssemblerStructure : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_11()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -240,31 +279,41 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_61()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -276,7 +325,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.Fermer();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_50()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -288,7 +339,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_19()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -300,7 +353,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_48()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -312,25 +367,33 @@ public class ActionsAssemblerStructure : ActionsF
 			this.Fermer();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FAssemblerStructurePrefab>();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_42()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -342,7 +405,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_114();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_35()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -354,7 +419,9 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_1()
 	{
 		if (VirtualBuild.NeedLyokoWindow())
@@ -366,6 +433,7 @@ public class ActionsAssemblerStructure : ActionsF
 			this.__BB_OBFUSCATOR_73();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// This field holds null until one of the setup overrides runs. GetComponent also leaves it

@@ -10,18 +10,23 @@ public class ActionsCamUsine : ActionsF
 	public FCamUsinePrefab graph;
 	public int chaineActuelle;
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9()
 	{
 		blipChaine(1);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_12()
 	{
 		changerChaine(0);
 	}
+#endif
 
 	private void actualiserImage(){}
 
+#if DECOY
 	/// <summary>
 	/// Same as Initialisation but goes through a different base routine. Several overloads repeat
 	/// this pattern, so graph must be re-read in each one.
@@ -31,6 +36,7 @@ public class ActionsCamUsine : ActionsF
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	private void actualiserSon(){}
 
@@ -46,37 +52,47 @@ public class ActionsCamUsine : ActionsF
 		actualiserChaine();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_20(int chaine,int camera)
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_30( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	private void selectionnerChaine(int chaine){}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29()
 	{
 		blipChaine(1);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13(){}
+#endif
 
 	private void toutDebrouiller(){}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_27()
 	{
 		selectionnerChaine(0);
 	}
+#endif
 
 	private void actualiserChaine()
 	{
@@ -87,26 +103,32 @@ public class ActionsCamUsine : ActionsF
 		
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26()
 	{
 		selectionnerChaine(1);
 	}
+#endif
 
 	private void reinitialiser(){}
 
 	private void afficherGrilles(){}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11()
 	{
 		blipChaine(0);
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_25()
 	{
 		actualiserChaine();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17(){}
+#endif
 
 	private void boucleBlip(){}
 
@@ -118,13 +140,17 @@ public class ActionsCamUsine : ActionsF
 
 	private void changerChaine(int chaine){}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24(){}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	private void blipChaine(int chaine)
 	{
@@ -150,10 +176,12 @@ public class ActionsCamUsine : ActionsF
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7()
 	{
 		blipChaine(0);
 	}
+#endif
 
 	public void __BB_OBFUSCATOR_1(int chaine,int camera)
 	{
@@ -171,11 +199,13 @@ public class ActionsCamUsine : ActionsF
 
 	private void terminer(){}
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_18( FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FCamUsinePrefab>();
 	}
+#endif
 
 	/// <summary>
 	/// Every opening starts on channel 0, whatever channel was shown before.

@@ -17,6 +17,7 @@ public class ActionsCarthageCountdown : ActionsF
     /// </summary>
     public bool variationActive;
 
+#if DECOY
     public override void __BB_OBFUSCATOR_80()
     {
         if (variationActive)
@@ -36,15 +37,21 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(580f, 1580f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_73()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_91(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -54,7 +61,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_1(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -63,7 +72,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_51()
     {
         base.__BB_OBFUSCATOR_81();
@@ -77,7 +88,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_42().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -96,15 +109,21 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_22()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16()
     {
         base.__BB_OBFUSCATOR_81();
@@ -118,7 +137,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_5().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5()
     {
         if (variationActive)
@@ -138,7 +159,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(1240f, 1621f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_100()
     {
         if (variationActive)
@@ -158,7 +181,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(58f, 168f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -177,7 +202,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_60()
     {
         base.OnOpenStarted();
@@ -191,7 +218,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_45().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_0(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -201,15 +230,21 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_50()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_104()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_65(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -228,7 +263,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_15(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -247,7 +284,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_71(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -256,7 +295,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_105()
     {
         if (variationActive)
@@ -276,7 +317,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(581f, 1379f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -286,7 +329,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_52(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -305,11 +350,15 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_64()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_44(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -328,11 +377,15 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_82()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_21()
     {
         base.__BB_OBFUSCATOR_136();
@@ -346,6 +399,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_42().SetActive(true);
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_97()
     {
@@ -355,6 +409,7 @@ public class ActionsCarthageCountdown : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_62()
     {
         if (variationActive)
@@ -374,7 +429,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(26f, 397f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_90()
     {
         if (variationActive)
@@ -394,11 +451,15 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(418f, 495f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_54()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_72()
     {
         base.__BB_OBFUSCATOR_2();
@@ -412,11 +473,15 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_71().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_49()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_98(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -435,7 +500,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_37()
     {
         base.__BB_OBFUSCATOR_2();
@@ -449,15 +516,21 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_71().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_43()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_78()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_8(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -476,15 +549,21 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_11()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_2()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_66()
     {
         base.__BB_OBFUSCATOR_81();
@@ -498,7 +577,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_51().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_31()
     {
         base.__BB_OBFUSCATOR_81();
@@ -512,11 +593,15 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_53().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_70()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -525,11 +610,15 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_69()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_106()
     {
         if (variationActive)
@@ -549,7 +638,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(1275f, 334f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_35()
     {
         if (variationActive)
@@ -569,7 +660,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(903f, 52f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_108()
     {
         base.OnOpenStarted();
@@ -583,7 +676,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_78().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_7()
     {
         base.__BB_OBFUSCATOR_2();
@@ -597,18 +692,23 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_13().SetActive(false);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_95()
     {
     }
+#endif
 
     public override void OnOpenFinished()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_109()
     {
     }
+#endif
 
     /// <summary>
     /// All parameters go straight to the base window action. With the defaults, the window has no
@@ -619,6 +719,7 @@ public class ActionsCarthageCountdown : ActionsF
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_76(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -627,7 +728,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -646,7 +749,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_67()
     {
         if (variationActive)
@@ -666,7 +771,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(360f, 1399f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_23(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -685,6 +792,7 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
     /// <summary>
     /// Sizes the window for whichever look is active: 700 x 400 for the variation, 512 x 300 for
@@ -713,14 +821,19 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_79()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_6()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_3(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -739,7 +852,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_18(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -748,7 +863,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_25()
     {
         base.__BB_OBFUSCATOR_2();
@@ -762,7 +879,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_51().SetActive(false);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -781,7 +900,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_57(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -790,7 +911,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_68(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -799,7 +922,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_86(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -818,7 +943,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_2(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -828,11 +955,15 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_53()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_81()
     {
         if (variationActive)
@@ -852,11 +983,15 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(103f, 1614f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_59()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_92()
     {
         base.__BB_OBFUSCATOR_81();
@@ -870,7 +1005,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_26().SetActive(true);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_13(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -889,10 +1026,13 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_76(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_103()
     {
     }
+#endif
 
     /// <summary>
     /// Runs the base open logic first, then syncs the countdown visuals with the mission timer's
@@ -919,6 +1059,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_74()
     {
         base.__BB_OBFUSCATOR_2();
@@ -932,7 +1073,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.__BB_OBFUSCATOR_45().SetActive(false);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_41(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -942,11 +1085,15 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_107()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -955,10 +1102,13 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_14()
     {
     }
+#endif
 
     /// <summary>
     /// Binds this action to its window content and applies the saved design choice. This must run
@@ -979,6 +1129,7 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_variation.SetActive(variationActive);
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_94(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -997,11 +1148,13 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_34()
     {
     }
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_48(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -1020,7 +1173,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_89(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -1039,7 +1194,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_39(bool withErrorMessage = true)
     {
         if (etat == 0)
@@ -1058,7 +1215,9 @@ public class ActionsCarthageCountdown : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_55(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -1068,7 +1227,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1077,11 +1238,15 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_33()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_101()
     {
         if (variationActive)
@@ -1101,11 +1266,15 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(101f, 1282f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_93()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -1115,7 +1284,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_83(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1124,11 +1295,15 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(!variationActive);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_46()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_40()
     {
         if (variationActive)
@@ -1148,6 +1323,7 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(69f, 560f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
     /// <summary>
     /// Entry point for the window command. Opening requires the window to be closed (etat == 0) and
@@ -1177,6 +1353,7 @@ public class ActionsCarthageCountdown : ActionsF
         }
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_12()
     {
         if (variationActive)
@@ -1196,7 +1373,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(907f, 898f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_102()
     {
         if (variationActive)
@@ -1216,7 +1395,9 @@ public class ActionsCarthageCountdown : ActionsF
             graph.GetComponent<RectTransform>().rect.Set(1010f, 1652f, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.x, graph.ensemble_basic.GetComponent<RectTransform>().rect.size.y);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -1226,7 +1407,9 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_56(FContentPrefab fenetreGameObject)
     {
         bool activeFlag = true;
@@ -1236,4 +1419,5 @@ public class ActionsCarthageCountdown : ActionsF
         graph.ensemble_basic.SetActive(variationActive == activeFlag);
         graph.ensemble_variation.SetActive(variationActive);
     }
+#endif
 }

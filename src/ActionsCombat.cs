@@ -21,6 +21,7 @@ public class ActionsCombat : ActionsF
   /// </summary>
   public bool recyclable = true;
 
+#if DECOY
   public static void __BB_OBFUSCATOR_45(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -48,6 +49,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_78(executant, opposant);
     }
   }
+#endif
 
   /// <summary>
   /// When the window finishes closing, the cameras are switched off and released from their render
@@ -83,6 +85,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_49()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -90,7 +93,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_0()
   {
     if ((bool) VarG.dbgVisible)
@@ -108,7 +113,9 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_7()
   {
     this.graph.battleZone.showSign = true;
@@ -116,6 +123,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1672f;
     this.battleInitiated = false;
   }
+#endif
 
   public static void __BB_OBFUSCATOR_15()
   {
@@ -127,6 +135,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_58()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -156,7 +165,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, true);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_44()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -166,7 +177,9 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 27f;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_68()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -196,7 +209,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, true);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_38()
   {
     this.graph.battleZone.showSign = true;
@@ -204,6 +219,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1996f;
     this.battleInitiated = false;
   }
+#endif
 
   /// <summary>
   /// Entry point when two fighters collide. The fighter's inBattle state decides between joining an
@@ -245,6 +261,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_54(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -266,6 +283,7 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_16()
   {
@@ -277,6 +295,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_29()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -284,6 +303,7 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
   public static void __BB_OBFUSCATOR_34()
   {
@@ -295,6 +315,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_66()
   {
     if ((bool) VarG.dbgVisible)
@@ -312,6 +333,7 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
   /// <summary>
   /// On open finish the sign is shown and the window counts as having a battle initiated. The intro
@@ -325,6 +347,7 @@ public class ActionsCombat : ActionsF
     this.battleInitiated = true;
   }
 
+#if DECOY
   public void __BB_OBFUSCATOR_52()
   {
     if (!this.battleInitiated)
@@ -332,6 +355,7 @@ public class ActionsCombat : ActionsF
     this.recyclable = true;
     this.__BB_OBFUSCATOR_14();
   }
+#endif
 
   public static void __BB_OBFUSCATOR_33()
   {
@@ -343,6 +367,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_57()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -352,7 +377,9 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 267f;
   }
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_59()
   {
     if (!this.battleInitiated)
@@ -360,7 +387,9 @@ public class ActionsCombat : ActionsF
     this.recyclable = false;
     this.__BB_OBFUSCATOR_14();
   }
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_37()
   {
     if (!this.battleInitiated)
@@ -368,7 +397,9 @@ public class ActionsCombat : ActionsF
     this.recyclable = true;
     base.__BB_OBFUSCATOR_73();
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_78(LyokoGuide executant, LyokoGuide opposant)
   {
     MazeSpecialTile maze = (MazeSpecialTile) null;
@@ -393,7 +424,9 @@ public class ActionsCombat : ActionsF
       }
     }
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_22(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -423,6 +456,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_76(executant, opposant);
     }
   }
+#endif
 
   /// <summary>
   /// Registers this window in the shared list and hands the graph its slot number. Debug buttons
@@ -452,6 +486,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_71()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -461,7 +496,9 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 42f;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_81()
   {
     if ((bool) VarG.dbgVisible)
@@ -479,7 +516,9 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_32()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -509,7 +548,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.openFor(executant.nom, false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_6()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -519,6 +560,7 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 1167f;
   }
+#endif
 
   public virtual void __BB_OBFUSCATOR_1()
   {
@@ -538,6 +580,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_77()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -547,7 +590,9 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 335f;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_12()
   {
     if ((bool) VarG.dbgVisible)
@@ -565,7 +610,9 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_80()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -573,7 +620,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -592,7 +641,9 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_28()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -600,7 +651,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_20()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -608,7 +661,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_9(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -636,6 +691,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_78(executant, opposant);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_18(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -667,6 +723,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public static void __BB_OBFUSCATOR_67(LyokoGuide executant, LyokoGuide opposant)
   {
     MazeSpecialTile maze = (MazeSpecialTile) null;
@@ -691,7 +748,9 @@ public class ActionsCombat : ActionsF
       }
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_39()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -699,6 +758,7 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
   /// <summary>
   /// Resets every window to recyclable with no battle initiated, then empties the list. The
@@ -714,6 +774,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_73()
   {
     this.graph.battleZone.showSign = true;
@@ -721,6 +782,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 660f;
     this.battleInitiated = true;
   }
+#endif
 
   public static void CreateNewBattle(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -740,11 +802,11 @@ public class ActionsCombat : ActionsF
     }
     else
       Debug.Log((object) "IS NOT MAZE BATTLE");
-    // The first window that is both recyclable and maximized takes the battle, and the loop stops
+    // The first window that is both recyclable and closed takes the battle, and the loop stops
     // there. If none qualifies, nothing happens: no battle starts and no error is logged.
     foreach (ActionsCombat actionsCombat in ActionsCombat.liste)
     {
-      if (actionsCombat.recyclable && actionsCombat.etat == FContenu.FocusState.maximized)
+      if (actionsCombat.recyclable && actionsCombat.etat == (uint)FCState.closed)
       {
         // The window is marked non-recyclable before the battle is set up, so a later collision in
         // the same frame cannot pick this window again.
@@ -758,6 +820,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_79()
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
@@ -767,7 +830,9 @@ public class ActionsCombat : ActionsF
     if (!this.battleInitiated)
       this.graph.combatScene.generalTxt.anim.speed = 1988f;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_23()
   {
     this.graph.battleZone.showSign = false;
@@ -775,7 +840,9 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 926f;
     this.battleInitiated = false;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_50()
   {
     this.graph.battleZone.showSign = false;
@@ -783,6 +850,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1964f;
     this.battleInitiated = false;
   }
+#endif
 
   public static void __BB_OBFUSCATOR_24(LyokoGuide executant, LyokoGuide opposant)
   {
@@ -814,6 +882,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_4()
   {
     if ((bool) VarG.dbgVisible)
@@ -831,6 +900,7 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_48()
   {
@@ -842,6 +912,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -860,7 +931,9 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -879,7 +952,9 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -898,6 +973,7 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
   public static void __BB_OBFUSCATOR_2()
   {
@@ -909,6 +985,7 @@ public class ActionsCombat : ActionsF
     ActionsCombat.liste.Clear();
   }
 
+#if DECOY
   public static void __BB_OBFUSCATOR_51(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -936,7 +1013,9 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_78(executant, opposant);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_5()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -944,7 +1023,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_72(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -974,7 +1055,9 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_67(executant, opposant);
     }
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_8(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -1004,7 +1087,9 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_36(executant, opposant);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_43()
   {
     this.graph.battleZone.showSign = true;
@@ -1012,7 +1097,9 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1118f;
     this.battleInitiated = true;
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_65(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -1042,6 +1129,7 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_36(executant, opposant);
     }
   }
+#endif
 
   /// <summary>
   /// When the window starts opening, both cameras are switched on again after OnCloseFinished
@@ -1081,6 +1169,7 @@ public class ActionsCombat : ActionsF
     }
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
@@ -1099,7 +1188,9 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(true);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_53()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -1129,7 +1220,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_74()
   {
     this.graph.battleZone.showSign = false;
@@ -1137,7 +1230,9 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1271f;
     this.battleInitiated = false;
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_41(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -1167,7 +1262,9 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_76(executant, opposant);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_46(FContentPrefab fenetreGameObject)
   {
     base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -1186,7 +1283,9 @@ public class ActionsCombat : ActionsF
       this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_21()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -1194,7 +1293,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_63()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -1224,7 +1325,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.openFor(executant.nom, false);
     }
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_36(LyokoGuide executant, LyokoGuide opposant)
   {
     MazeSpecialTile maze = (MazeSpecialTile) null;
@@ -1249,7 +1352,9 @@ public class ActionsCombat : ActionsF
       }
     }
   }
+#endif
 
+#if DECOY
   public void __BB_OBFUSCATOR_19()
   {
     if (!this.battleInitiated)
@@ -1257,10 +1362,11 @@ public class ActionsCombat : ActionsF
     this.recyclable = false;
     base.__BB_OBFUSCATOR_73();
   }
+#endif
 
   /// <summary>
   /// Only windows that have had a battle initiated can be ended. The window becomes recyclable
-  /// again before it closes, so CreateNewBattle can reuse it once it is maximized.
+  /// again before it closes, so CreateNewBattle can reuse it once it is closed.
   /// </summary>
   public void endCurrentBattle()
   {
@@ -1270,6 +1376,7 @@ public class ActionsCombat : ActionsF
     this.Fermer();
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_55()
   {
     this.graph.battleZone.showSign = false;
@@ -1277,6 +1384,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1910f;
     this.battleInitiated = false;
   }
+#endif
 
   /// <summary>
   /// Binds both battle cameras to this window's slot textures and shows the same textures in the
@@ -1295,6 +1403,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 0.1f;
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_17()
   {
     this.graph.battleZone.showSign = false;
@@ -1302,7 +1411,9 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1755f;
     this.battleInitiated = true;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_35()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -1310,7 +1421,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_76(LyokoGuide executant, LyokoGuide opposant)
   {
     MazeSpecialTile maze = (MazeSpecialTile) null;
@@ -1335,7 +1448,9 @@ public class ActionsCombat : ActionsF
       }
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_56()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -1343,7 +1458,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_42()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
@@ -1373,7 +1490,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, false);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_60()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -1403,7 +1522,9 @@ public class ActionsCombat : ActionsF
         ActionsComCarte.__BB_OBFUSCATOR_15(executant.nom, true);
     }
   }
+#endif
 
+#if DECOY
   public static void __BB_OBFUSCATOR_31(LyokoGuide executant, LyokoGuide opposant)
   {
     if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
@@ -1433,7 +1554,9 @@ public class ActionsCombat : ActionsF
       ActionsCombat.__BB_OBFUSCATOR_36(executant, opposant);
     }
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_40()
   {
     this.graph.battleZone.showSign = false;
@@ -1441,6 +1564,7 @@ public class ActionsCombat : ActionsF
       this.graph.combatScene.generalTxt.anim.speed = 1970f;
     this.battleInitiated = true;
   }
+#endif
 
   /// <summary>
   /// All parameters go straight to the base window. The defaults give an unnamed window with zero
@@ -1457,6 +1581,7 @@ public class ActionsCombat : ActionsF
   {
   }
 
+#if DECOY
   public override void __BB_OBFUSCATOR_70()
   {
     this.graph.combatScene.camCards.gameObject.SetActive(true);
@@ -1464,7 +1589,9 @@ public class ActionsCombat : ActionsF
     this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
     this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
   }
+#endif
 
+#if DECOY
   public override void __BB_OBFUSCATOR_61()
   {
     if ((bool) VarG.dbgVisible)
@@ -1482,4 +1609,5 @@ public class ActionsCombat : ActionsF
         this.graph.buttonPause.gameObject.SetActive(false);
     }
   }
+#endif
 }

@@ -71,6 +71,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.crypto3D.SetActive(false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_19()
 	{
 		if (this.T_Crypto.incrementReach())
@@ -116,7 +117,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_22()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_2(true, false);
@@ -131,7 +134,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1340f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_127()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_14(true, false);
@@ -146,6 +151,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 712f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
 	/// <summary>
 	/// True when the manager can cover the cracker's upkeep cost. configurer checks this before it
@@ -156,51 +162,70 @@ public class ActionsCryptoSmasher : ActionsF
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.cryptoSmasher.maintien);
 	}
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_40()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_44()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_3()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_128()
 	{
 		return Camps.jeremie.energyManager.hasEnoughEnergie(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_63()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_69()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_72()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_16(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_95()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override bool __BB_OBFUSCATOR_43()
 	{
 		return Camps.jeremie.energyManager.__BB_OBFUSCATOR_18(DepensesEnergy.cryptoSmasher.maintien);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_98(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -209,7 +234,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_3();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_109(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -218,7 +245,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_61();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_116(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -227,7 +256,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_6();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_126(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -236,7 +267,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_49();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_130(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -245,7 +278,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_30();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -254,7 +289,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_67();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -263,7 +300,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_36();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -272,7 +311,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_73();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -281,7 +322,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_61();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_86(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -290,7 +333,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_20();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_125(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -299,7 +344,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_26();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -308,7 +355,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_61();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_107()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_25())
@@ -354,7 +403,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11()
 	{
 		if (this.T_Crypto.incrementReach())
@@ -400,7 +451,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_35())
@@ -446,7 +499,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_50()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_35())
@@ -492,7 +547,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_66()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_22())
@@ -538,7 +595,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_52()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_2(true, false);
@@ -553,7 +612,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 8f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_55(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
@@ -562,7 +623,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_36();
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_60()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -575,7 +638,9 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "gardien", false);
 		}
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_118(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -584,7 +649,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.__BB_OBFUSCATOR_65();
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_73()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_35())
@@ -630,7 +697,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_75()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_2(true, true);
@@ -645,7 +714,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 416f;
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_78()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -658,7 +729,9 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "-", false);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_82()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -671,6 +744,7 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "There are no graphs in the scene", false);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Per-tick animation of the cracker. Digits not yet fixed show random sprites, and the current
@@ -738,6 +812,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_68()
 	{
 		this.graph.crypto3D.SetActive(false);
@@ -750,7 +825,9 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "timeSpan.Hours ", false);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_110()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -763,6 +840,7 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "_HistogramBuffer", true);
 		}
 	}
+#endif
 
 	public virtual void __BB_OBFUSCATOR_34()
 	{
@@ -777,6 +855,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_87()
 	{
 		this.graph.crypto3D.SetActive(true);
@@ -789,7 +868,9 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "VG747", true);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_45()
 	{
 		this.graph.crypto3D.SetActive(false);
@@ -802,6 +883,7 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "xana", true);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Opening resets the display to all zeros with the text animation frozen at its start (speed
@@ -840,6 +922,7 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.crypto3D.SetActive(false);
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_32()
 	{
 		this.graph.crypto3D.SetActive(false);
@@ -852,7 +935,9 @@ public class ActionsCryptoSmasher : ActionsF
 			image.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "_Offset", true);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_100()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_3(true, true);
@@ -867,7 +952,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 476f;
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_99()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_2(true, false);
@@ -882,7 +969,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 438f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_106()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_16(true, true);
@@ -897,7 +986,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1069f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_65()
 	{
 		ActionsCryptoSmasher.energieProfile.rendreEnergie(false, false);
@@ -912,7 +1003,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1191f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_102()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_16(false, true);
@@ -927,7 +1020,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 435f;
 		this.graph.crypto3D.SetActive(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_61()
 	{
 		ActionsCryptoSmasher.energieProfile.rendreEnergie(true, false);
@@ -942,7 +1037,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1826f;
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_25())
@@ -988,7 +1085,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20()
 	{
 		if (T_Crypto.__BB_OBFUSCATOR_25())
@@ -1034,7 +1133,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_35())
@@ -1080,7 +1181,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_119()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_22())
@@ -1126,7 +1229,9 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_54()
 	{
 		if (this.T_Crypto.__BB_OBFUSCATOR_25())
@@ -1172,6 +1277,7 @@ public class ActionsCryptoSmasher : ActionsF
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Starts a run. The code and both counters are set before the timer starts, so the first tick
@@ -1199,16 +1305,16 @@ public class ActionsCryptoSmasher : ActionsF
 	/// </summary>
 	public void configurer(int a)
 	{
-		// The cracker itself must not be disabled. Otherwise the procedure's "not initialised"
+		// The cracker window must not be closed. Otherwise the procedure's "not initialised"
 		// message is shown.
-		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
+		if (ActionsF.cryptoSmasher.etat != (uint)FCState.closed)
 		{
 			switch (a)
 			{
 			case 1:
-				// The satellite control must be in the unlocked state and not already released
+				// The satellite control window must be open and not already released
 				// through debloquage. A second run on it is refused with its own message.
-				if (ActionsF.satControl.etat == eSatControl.unlocked)
+				if (ActionsF.satControl.etat == (uint)FCState.open)
 				{
 					if (!ActionsF.satControl.debloquage)
 					{
@@ -1301,6 +1407,7 @@ public class ActionsCryptoSmasher : ActionsF
 		GameScene.gProcedures.cryptosmasher.terminer(true);
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_8()
 	{
 		Debug.Log("clone est détruit au contact de la méduse (elle n'avait personne sous son contrôle), et reciproquement");
@@ -1318,7 +1425,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_60(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_90(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1384,7 +1493,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_50();
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_0()
 	{
 		ActionsCryptoSmasher.energieProfile.__BB_OBFUSCATOR_3(false, true);
@@ -1399,7 +1510,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animTexte.speed = 1905f;
 		this.graph.crypto3D.SetActive(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_88()
 	{
 		currentCode = "EnableBridges: ";
@@ -1411,7 +1524,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("isEnRoute", -1, 1576f);
 		T_Crypto.Start();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_94()
 	{
 		currentCode = "_VolumePosition";
@@ -1423,7 +1538,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("gardien", -1, 476f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_108()
 	{
 		currentCode = "meduse";
@@ -1435,7 +1552,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("Created new GUID - ", -1, 228f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_124()
 	{
 		currentCode = "_Alpha";
@@ -1447,7 +1566,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("locatorFondRougeError", -1, 1032f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_17()
 	{
 		currentCode = "Cannot follow an empty path";
@@ -1459,7 +1580,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("VOLUME_FOG", -1, 1205f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_89(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1478,6 +1601,7 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_11();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Lets the player type the code instead of waiting for the animation. A match finishes the run
@@ -1503,6 +1627,7 @@ public class ActionsCryptoSmasher : ActionsF
 		}
 	}
 
+#if DECOY
 	public void __BB_OBFUSCATOR_104(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1521,7 +1646,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_21();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_91(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1540,7 +1667,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.msg_pas_init();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_27(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1559,7 +1688,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_111();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_121(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1578,7 +1709,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_68();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_79(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1597,7 +1730,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_89();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_13(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -1616,7 +1751,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.msg_pas_init();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_2(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1682,7 +1819,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_79();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_26(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1748,7 +1887,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_68();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_101(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1814,7 +1955,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_21();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_120(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1880,7 +2023,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_111();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_113(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1920,7 +2065,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_18();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_67(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -1986,7 +2133,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_50();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_31(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2052,7 +2201,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_79();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_57(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2118,7 +2269,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_106();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_48(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2184,7 +2337,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_21();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_76(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2250,7 +2405,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_21();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_47(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2316,7 +2473,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_13();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_6(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2335,7 +2494,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_70();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_38()
 	{
 		ActionsCryptoSmasher.currentCode = "Obsolete";
@@ -2347,7 +2508,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animCrypto.Play("AC_DITHERING", -1, 89f);
 		this.T_Crypto.__BB_OBFUSCATOR_24();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_129()
 	{
 		ActionsCryptoSmasher.currentCode = " ";
@@ -2359,7 +2522,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animCrypto.Play("_Alpha", -1, 1146f);
 		this.T_Crypto.__BB_OBFUSCATOR_24();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_85()
 	{
 		ActionsCryptoSmasher.currentCode = "_Alpha";
@@ -2371,7 +2536,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.graph.animCrypto.Play("tour", -1, 191f);
 		this.T_Crypto.Start();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_53()
 	{
 		currentCode = "aelita";
@@ -2383,7 +2550,9 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("energieCase1Anm", -1, 850f);
 		T_Crypto.__BB_OBFUSCATOR_17();
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_115(int a)
 	{
 		if (ActionsF.cryptoSmasher.etat != eCryptoSmasher.disable)
@@ -2449,7 +2618,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_50();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_9()
 	{
 		Debug.Log("Expected 'Type' field");
@@ -2470,7 +2641,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.Stop();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_66(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_77(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2489,7 +2662,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_68();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_46()
 	{
 		Debug.Log("journalFranz");
@@ -2510,7 +2685,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_107(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_105()
 	{
 		Debug.Log("RT_DepthRight");
@@ -2531,7 +2708,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_42();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_92(true);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_70()
 	{
 		Debug.Log("UI/CategoryReadmeBtn");
@@ -2552,7 +2731,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_74(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_111()
 	{
 		Debug.Log("tutoOldCommandes1");
@@ -2573,7 +2754,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_42();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_91(true);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_4(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2592,7 +2775,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_14();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_83()
 	{
 		Debug.Log("TowerInterface_Appear");
@@ -2613,7 +2798,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_92(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_80(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2632,7 +2819,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_11();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_23(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2651,7 +2840,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_111();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_96(string a)
 	{
 		if (GameScene.gProcedures.cryptosmasher.etat)
@@ -2670,7 +2861,9 @@ public class ActionsCryptoSmasher : ActionsF
 			GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_46();
 		}
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_28()
 	{
 		Debug.Log("Sprites/Default");
@@ -2691,7 +2884,9 @@ public class ActionsCryptoSmasher : ActionsF
 		this.T_Crypto.__BB_OBFUSCATOR_45();
 		GameScene.gProcedures.cryptosmasher.__BB_OBFUSCATOR_93(false);
 	}
+#endif
 
+#if DECOY
 	public void __BB_OBFUSCATOR_41()
 	{
 		currentCode = "_Intensity";
@@ -2703,4 +2898,5 @@ public class ActionsCryptoSmasher : ActionsF
 		graph.animCrypto.Play("_Distortion", -1, 541f);
 		T_Crypto.__BB_OBFUSCATOR_1();
 	}
+#endif
 }

@@ -36,6 +36,7 @@ public class ActionsFranzState : ActionsF
 
     #region Public Methods
 
+#if DECOY
     public override void __BB_OBFUSCATOR_0()
     {
         if (!IsOpen(true))
@@ -75,6 +76,7 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_1()
     {
@@ -83,6 +85,7 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 929;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -90,7 +93,9 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 365;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_3()
     {
         if (!IsOpen(true))
@@ -130,26 +135,34 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_4()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1361;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5()
     {
         graph.GetComponent<Animator>().Play("x");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_6()
     {
         isDisappearing = false;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1120;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_7()
     {
         if (!IsOpen(true))
@@ -189,34 +202,44 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 1782;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_9()
     {
         isDisappearing = false;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1020;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_10()
     {
         graph.GetComponent<Animator>().Play("EnterElevatorEnd");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_11()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1373;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_12()
     {
         if (!IsOpen(true))
@@ -256,7 +279,9 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_13()
     {
         if (!__BB_OBFUSCATOR_107(false))
@@ -296,39 +321,51 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_14()
     {
         graph.GetComponent<Animator>().Play("Invalid Guid format : ");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 1484;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 531;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_17()
     {
         graph.GetComponent<Animator>().Play("help");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19()
     {
         graph.GetComponent<Animator>().Play("' was created with DontDestroyOnLoad.");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -336,56 +373,74 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 1359;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_21()
     {
         graph.GetComponent<Animator>().Play("high");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_22()
     {
         graph.GetComponent<Animator>().Play("yumi");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_23()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 1843;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24()
     {
         graph.GetComponent<Animator>().Play("territoireVmap");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 974;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26()
     {
         isDisappearing = false;
 
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1853;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 369;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_28()
     {
         graph.GetComponent<Animator>().Play("2DxFX/Standard/StoneFX");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -393,7 +448,9 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 1093;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -402,7 +459,9 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 559;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_31()
     {
 
@@ -445,7 +504,9 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -454,36 +515,48 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 322;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_33()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 922;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_35()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1830;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_36()
     {
         graph.GetComponent<Animator>().Play("anomaly");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_37()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1287;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_38()
     {
         graph.GetComponent<Animator>().Play(" (LevelGridNode.MaxLayerCount) layers are allowed (found ");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_40()
     {
         if (!IsOpen(true))
@@ -523,7 +596,9 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_43()
     {
         if (!__BB_OBFUSCATOR_5(true))
@@ -563,14 +638,18 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_44()
     {
         isDisappearing = true;
 
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 354;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_45()
     {
         if (!__BB_OBFUSCATOR_140(false))
@@ -612,7 +691,9 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_48()
     {
         if (!__BB_OBFUSCATOR_5(false))
@@ -652,35 +733,47 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_49()
     {
         graph.GetComponent<Animator>().Play("r");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_50()
     {
         graph.GetComponent<Animator>().Play("interrupted");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_51()
     {
         graph.GetComponent<Animator>().Play("<color=orange>RAZ_STEP_0</color>");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_52()
     {
         graph.GetComponent<Animator>().Play("lyokoconnect");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_53()
     {
         graph.GetComponent<Animator>().Play("prefsSaved");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_54(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
@@ -688,53 +781,71 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 1111;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_55()
     {
         graph.GetComponent<Animator>().Play("franz");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_56()
     {
         graph.GetComponent<Animator>().Play(" ");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_57()
     {
         graph.GetComponent<Animator>().Play("|");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 873;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_60()
     {
         graph.GetComponent<Animator>().Play("no jump point found");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_61()
     {
         isDisappearing = true;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 243;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_62()
     {
         isDisappearing = true;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_7().PV / 1372;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_63()
     {
         graph.GetComponent<Animator>().Play(" /// ");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_64(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
@@ -742,19 +853,25 @@ public class ActionsFranzState : ActionsF
         graph = fenetreGameObject.GetComponent<FFranzStatePrefab>();
         graph.hpBar.fillAmount = 72;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_65()
     {
         graph.GetComponent<Animator>().Play("01-26-55-55-55");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_66()
     {
         graph.GetComponent<Animator>().Play("NOTFOUND : ");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_67()
     {
 
@@ -797,13 +914,17 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_68()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 1491;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_69()
     {
         if (!IsOpen(true))
@@ -844,19 +965,25 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_70()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 774;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_71()
     {
         isDisappearing = true;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 854;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_72()
     {
 
@@ -899,29 +1026,39 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_73()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1703;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_74()
     {
         graph.GetComponent<Animator>().Play("OpenDCdoor_delayed");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75()
     {
         graph.GetComponent<Animator>().Play("_Lift");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_76()
     {
         graph.GetComponent<Animator>().Play("Triple Buffering Off");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_77()
     {
         if (!__BB_OBFUSCATOR_5(false))
@@ -961,12 +1098,16 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_78()
     {
         graph.GetComponent<Animator>().Play("towerActivationNeeded");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_79()
     {
         if (!__BB_OBFUSCATOR_140(true))
@@ -1008,7 +1149,9 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_80(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
@@ -1016,7 +1159,9 @@ public class ActionsFranzState : ActionsF
 
         graph.hpBar.fillAmount = 1141;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_81()
     {
 
@@ -1058,7 +1203,9 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_82()
     {
 
@@ -1102,18 +1249,23 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_83()
     {
         graph.GetComponent<Animator>().Play(" - ");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_84()
     {
         graph.GetComponent<Animator>().Play("punicWarsT1");
         isDisappearing = true;
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_85()
     {
@@ -1122,16 +1274,21 @@ public class ActionsFranzState : ActionsF
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 1192;
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_87()
     {
         graph.GetComponent<Animator>().Play("miniature_dw");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_88()
     {
         graph.GetComponent<Animator>().Play("indispo");
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_89()
     {
 
@@ -1174,7 +1331,9 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_90()
     {
 
@@ -1215,31 +1374,41 @@ public class ActionsFranzState : ActionsF
             }
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_91()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.__BB_OBFUSCATOR_6().PV / 1529;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_92()
     {
         graph.GetComponent<Animator>().Play(" ");
         isDisappearing = true;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_93()
     {
         graph.GetComponent<Animator>().Play("BitmapContent/Spritesheet/sps_BlocMenuBase");
         isDisappearing = false;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_94()
     {
         isDisappearing = false;
         graph.hpBar.fillAmount = VarG.franz.GetGuide().PV / 302;
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_95()
     {
         if (!__BB_OBFUSCATOR_66(true))
@@ -1281,6 +1450,7 @@ public class ActionsFranzState : ActionsF
         }
 
     }
+#endif
 
     /// <summary>
     /// Binds this logic to the spawned window content. The bar starts full here, so it only drains

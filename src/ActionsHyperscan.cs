@@ -64,6 +64,7 @@ public class ActionsHyperscan : ActionsF
     {
     }
 
+#if DECOY
     /// <summary>
     /// Same guard as Execution, but it opens with true and shows the red notice when the window is
     /// not idle.
@@ -79,7 +80,9 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_1(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -91,75 +94,103 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
     public virtual void __BB_OBFUSCATOR_85()
     {
     }
 
+#if DECOY
     public override void __BB_OBFUSCATOR_0()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_3()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_7()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_9()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_10()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_12()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_13()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -171,15 +202,21 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_21()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_24()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_25(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -193,25 +230,35 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_26()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_27()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_28()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_30(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -225,45 +272,63 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_31()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_32(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_33(FContentPrefab fenetreGameObject)
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_35()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_37()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_38()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_39()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_40(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -275,11 +340,15 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_41()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_42(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -291,25 +360,35 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_43()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_45()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_46()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public virtual void __BB_OBFUSCATOR_48(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -323,7 +402,9 @@ public class ActionsHyperscan : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_49(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -335,17 +416,23 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_51(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_52()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_53(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -357,7 +444,9 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_54(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -369,41 +458,57 @@ public class ActionsHyperscan : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_55()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_56()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_57()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_59()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Calls the base member of the same name; without the base qualifier this would call itself
     /// and recurse forever.
@@ -415,11 +520,15 @@ public class ActionsHyperscan : ActionsF
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_63()
     {
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// When the window is not idle the notice is red rather than blue; the guard is the same as in
     /// the other open paths.
@@ -435,25 +544,35 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_65()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_67()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_70()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_71(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_62(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_73(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -465,11 +584,15 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_74()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_75(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -481,31 +604,43 @@ public class ActionsHyperscan : ActionsF
             MSG.affDEJAouvert(string.Empty, MSGcolor.red);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_76()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_77(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_78()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_79()
     {
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_80(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_82(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -517,13 +652,17 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.blue);
         }
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_83(FContentPrefab fenetreGameObject)
     {
         base.__BB_OBFUSCATOR_105(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHyperscanPrefab>();
     }
+#endif
 
+#if DECOY
     public override void __BB_OBFUSCATOR_87(bool withErrorMessage = true)
     {
         if (etat == 0u)
@@ -535,4 +674,5 @@ public class ActionsHyperscan : ActionsF
             MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
         }
     }
+#endif
 }

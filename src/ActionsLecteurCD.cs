@@ -229,29 +229,38 @@ public class ActionsLecteurCD : ActionsF
 
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_36 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_93(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_41 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_61();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29 (FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FLecteurCDPrefab>();
 		procedureLink = GameScene.gProcedures.cdprog ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17 ()
 	{
 		desactivation();
 		if(matAelita.__BB_OBFUSCATOR_107(true)) matAelita.Fermer() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_0 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -264,6 +273,7 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(true);
 		graph.cdText.text = "encryptaudio"+ graph.cdText.text ;
 	}
+#endif
 
 	public void actionVide1 ()
 	{
@@ -280,18 +290,23 @@ public class ActionsLecteurCD : ActionsF
 		
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_33 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_61();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_27 (FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FLecteurCDPrefab>();
 		procedureLink = GameScene.gProcedures.cdprog ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -304,12 +319,16 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = "ADNstate_gel"+ graph.cdText.text ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_31 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_92(true);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -322,7 +341,9 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = "H_camera_holder_INITIAL"+ graph.cdText.text ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -335,20 +356,26 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = "PlayVoice SUITE"+ graph.cdText.text ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8 ()
 	{
 		desactivation();
 		if (matAelita.__BB_OBFUSCATOR_5(true)) matAelita.__BB_OBFUSCATOR_114() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16 (FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FLecteurCDPrefab>();
 		procedureLink = GameScene.gProcedures.cdprog ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_7 ()
 	{
 		programSelected = ProgramsTypes.nothing ;
@@ -361,24 +388,32 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(true);
 		graph.cdText.text = "noMonsterAvailableInRandomization!"+ graph.cdText.text ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6 ()
 	{
 		desactivation();
 		if (matAelita.__BB_OBFUSCATOR_140(false)) matAelita.__BB_OBFUSCATOR_114() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_112(false);
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_10 ()
 	{
 		desactivation();
 		if (matAelita.__BB_OBFUSCATOR_107(true)) matAelita.__BB_OBFUSCATOR_114() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25 ()
 	{
 		programSelected = ProgramsTypes.nothing ;
@@ -391,34 +426,46 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = " "+ graph.cdText.text ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20 ()
 	{
 		desactivation();
 		if(matAelita.__BB_OBFUSCATOR_66(false)) matAelita.__BB_OBFUSCATOR_114() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_56();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_38();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24 ()
 	{
 		desactivation();
 		if(matAelita.IsOpen(true)) matAelita.Fermer() ;
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_42 ()
 	{
 		GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_37();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_39 ()
 	{
 		programSelected = ProgramsTypes.mataelita ;
@@ -431,6 +478,7 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdOnde.SetActive(false);
 		graph.cdText.text = "_Alpha"+ graph.cdText.text ;
 	}
+#endif
 
 	public void animationLecteurA ()
 	{
@@ -464,6 +512,7 @@ public class ActionsLecteurCD : ActionsF
 		graph.cdBarre.speed = 793;
 	}
 
+#if DECOY
 	public void switchprogrammeA (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -539,7 +588,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_79();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeB (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -618,7 +669,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_19();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeC (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -697,7 +750,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_15();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeD (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -770,7 +825,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_106();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeE (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -845,7 +902,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_62();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeF (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -922,7 +981,9 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_106();
 		}
 	}
+#endif
 
+#if DECOY
 	public void switchprogrammeG (ProgramsTypes pt=ProgramsTypes.nothing)
 	{
 		if(GameScene.gProcedures.cdprog.etat) { 
@@ -998,4 +1059,5 @@ public class ActionsLecteurCD : ActionsF
 			GameScene.gProcedures.cdprog.__BB_OBFUSCATOR_11();
 		}
 	}
+#endif
 }

@@ -11,14 +11,19 @@ public class ActionsSkidEmbarquement : ActionsF
 	/// </summary>
 	public FSkidEmbarquementPrefab graph;
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_24()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_21()
 	{
 	}
+#endif
 
+#if DECOY
 	/// <summary>
 	/// etat 0 is the only state that opens; any other value shows the already-open message in red
 	/// instead of opening again.
@@ -34,6 +39,7 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Left empty on purpose so the panel does nothing extra when its open animation finishes or
@@ -47,22 +53,29 @@ public class ActionsSkidEmbarquement : ActionsF
 	{
 	}
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_30()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_13(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -74,11 +87,15 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_9()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_15(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -90,7 +107,9 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_25(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -102,19 +121,25 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_97(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_105(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_18(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -126,31 +151,43 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_22(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_26()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
 	{
 		base.__BB_OBFUSCATOR_62(fenetreGameObject);
 		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_23()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_11()
 	{
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_29(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -162,7 +199,9 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_71(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_10(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -174,10 +213,13 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_3()
 	{
 	}
+#endif
 
 	public ActionsSkidEmbarquement(float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0)
 		: base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
@@ -203,6 +245,7 @@ public class ActionsSkidEmbarquement : ActionsF
 		}
 	}
 
+#if DECOY
 	public virtual void __BB_OBFUSCATOR_1(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -214,7 +257,9 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.red);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_19(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -226,7 +271,9 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.affDEJAouvert(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_5(bool withErrorMessage = true)
 	{
 		if (etat == 0)
@@ -238,10 +285,13 @@ public class ActionsSkidEmbarquement : ActionsF
 			MSG.__BB_OBFUSCATOR_48(string.Empty, MSGcolor.blue);
 		}
 	}
+#endif
 
+#if DECOY
 	public override void __BB_OBFUSCATOR_6()
 	{
 	}
+#endif
 
 	/// <summary>
 	/// Main setup entry: base Initialisation first, then the FSkidEmbarquementPrefab component is

@@ -1,8 +1,6 @@
 using DG.Tweening;
-using MENU;
 using UnityEngine;
 using UnityEngine.UI;
-using XaNa_Console;
 
 /// <summary>
 /// Closing is delegated to the action set by setAction, so setAction must run before this is called

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using Framework;
-using ObjectCollector;
 using Pathfinding.RVO;
 using UnityEngine;
 using UnityEngine.Events;
@@ -13,6 +11,7 @@ using Random = UnityEngine.Random;
 
 public partial class LyokoGuide : LyokoElement
 {
+#if DECOY
     /// <summary>
     /// Snaps the map marker back to the guide, then either places the guide at a set spot or
     /// flickers its colours eight times and hides it; movement is restored afterwards in both
@@ -59,4 +58,5 @@ public partial class LyokoGuide : LyokoElement
         rvoController.enabled = true;
         SetupVol(false);
     }
+#endif
 }

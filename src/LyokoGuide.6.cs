@@ -97,6 +97,7 @@ public partial class LyokoGuide : LyokoElement
 
 
 
+#if DECOY
     void FadeInCarte(bool direct = false) {
         Debug.Log("\nbipolar coord: " + direct);
         lgTransition = LgTransitions.nothing;
@@ -117,11 +118,13 @@ public partial class LyokoGuide : LyokoElement
         if (direct) _timeArrivee = 1243f;
         transform.DOLocalMove(Tour.PosTourID(id_UNIV_tourEntrable).transform.localPosition, _timeArrivee, true).OnComplete(EnterTowerEnd);
     }
+#endif
 
     #endregion
 
     #region jump
 
+#if DECOY
     /// <summary>
     /// Any name other than "analysisFusion3D" returns true. The " " case is checked first and only
     /// returns true while the meduse superscan is active.
@@ -133,6 +136,7 @@ public partial class LyokoGuide : LyokoElement
             return true;
         return VarG.gardienFonction.IsSuperscanActive();
     }
+#endif
     #endregion
 
     //Questinos sur les LG for order
@@ -207,10 +211,12 @@ public partial class LyokoGuide : LyokoElement
         AI.SearchPath();
     }
 
+#if DECOY
     public void STOPAttaquePion() {
         if (savedOrderType == Order.captureSectors)
             DeleteAnyOrder();
     }
+#endif
 
     public void StopAttaqueTour() {
         if (savedOrderType == Order.attackTower)
@@ -222,6 +228,7 @@ public partial class LyokoGuide : LyokoElement
 
     #region tower enter
 
+#if DECOY
     public void TeleportToTower() {
 
         bool wasInMaze = false;
@@ -255,6 +262,7 @@ public partial class LyokoGuide : LyokoElement
         // The saved order is replayed from the new position.
         OnLanding_ReloadOrder();
     }
+#endif
 
 
 
@@ -379,11 +387,13 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
+#if REPEAT
     public bool IsUnconscious() {
         if (lgType == LgTypes.LyokoWarrior)
             return LyokoGuerrier.GetByName(nom).IsUnconscious();
         return false;
     }
+#endif
 
     public void Reculer_interface(bool direct = false) {
 

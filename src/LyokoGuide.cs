@@ -219,6 +219,7 @@ public partial class LyokoGuide : LyokoElement
 		EndMazeMode(CarthagePos.inArena);
 	}
 
+#if DECOY
 	/// <summary>
 	/// Picks the next maze step from currentMazeMoveAction and tweens the unit one tile further.
 	/// Units outside the maze, and mazes that are closing or game over, stop here with their tweens
@@ -334,7 +335,9 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 
+#if DECOY
 	public void WaitPlayerAnswerBeforeArena()
 	{
 		bool conductor = false;
@@ -369,7 +372,9 @@ public partial class LyokoGuide : LyokoElement
 
 		OnLanding_ReloadOrder();
 	}
+#endif
 
+#if REPEAT
 	/// <summary>
 	/// With getBackOriginalObjectif the main objective is set again, so the AI follows it once
 	/// more. Without it, both objectives end up cleared.
@@ -390,6 +395,7 @@ public partial class LyokoGuide : LyokoElement
 			DeleteObjectif();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Units that are being destroyed or have begun PreLW devirtualization keep their camp.
@@ -554,6 +560,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 	}
 
+#if DECOY
 	/// <summary>
 	/// Speed priority: maze speed first, then the vehicle's speed unless the vehicle is being
 	/// created or destroyed, then hero rules, then the unit's own reference speed. Destroyed and
@@ -589,6 +596,7 @@ public partial class LyokoGuide : LyokoElement
 			AI.SetSpeed(RefLyokoLife.GetRef(nom).GetSpeed());
 		}
 	}
+#endif
 
 	/// <summary>
 	/// The elevator is entered only when it is idle at the stop matching the unit's room. In every
@@ -646,6 +654,7 @@ public partial class LyokoGuide : LyokoElement
 		savedOrderStringValue = _stringValue;
 	}
 
+#if DECOY
 	void SetupInSkidbladnir()
 	{
 		carthagePos = CarthagePos.inSkidbladnir;
@@ -665,6 +674,7 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Has an effect only in the maze or during a transition to the arena; calls in any other state
@@ -760,6 +770,7 @@ public partial class LyokoGuide : LyokoElement
 		}
 	}
 
+#if REPEAT
 	/// <summary>
 	/// A nested unit ignores non-null targets. A recyclable guide target is rejected and clears the
 	/// matching slot. An alternative objective takes over following, so setting the main objective
@@ -870,4 +881,5 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 	}
+#endif
 }

@@ -17,6 +17,7 @@ public class RayTestMarker : BaseObject
 	/// </summary>
 	private Material _material;
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_97()
 	{
 		base.__BB_OBFUSCATOR_36();
@@ -24,7 +25,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_69()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -34,7 +37,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_87()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -42,7 +47,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_50()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -52,7 +59,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_36()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -60,7 +69,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_28()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -70,7 +81,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_31()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -80,7 +93,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_55()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -90,7 +105,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_1()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -98,7 +115,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_21()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -106,7 +125,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_32()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -116,7 +137,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_65()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -124,7 +147,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_13()
 	{
 		base.__BB_OBFUSCATOR_64();
@@ -132,7 +157,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_62()
 	{
 		base.CustomStart();
@@ -140,7 +167,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_27()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -150,7 +179,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_48()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -160,9 +191,11 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
 	
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_95()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -170,7 +203,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_30()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -180,7 +215,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_51()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -188,7 +225,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_43()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -196,7 +235,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_54()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -206,8 +247,10 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_73()
 	{
 		 base.CustomUpdate();
@@ -217,7 +260,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_79()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -227,6 +272,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
 	#region DESKTOP_CLICK_METHODS
 	/// <summary>
@@ -244,6 +290,7 @@ public class RayTestMarker : BaseObject
 	}
 	
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_61()
 	{
 		base.__BB_OBFUSCATOR_64();
@@ -251,7 +298,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_53()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -259,7 +308,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_16()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -269,7 +320,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_68()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -279,7 +332,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_63()
 	{
 		base.CustomUpdate();
@@ -289,7 +344,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_84()
 	{
 		base.CustomUpdate();
@@ -299,7 +356,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_105()
 	{
 		base.__BB_OBFUSCATOR_16();
@@ -307,8 +366,10 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_86()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -318,7 +379,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_24()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -328,7 +391,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_29()
 	{
 		base.__BB_OBFUSCATOR_31();
@@ -336,7 +401,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_42()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -346,8 +413,10 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_101()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -355,7 +424,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_80()
 	{
 		base.__BB_OBFUSCATOR_25();
@@ -363,7 +434,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_15()
 	{
 		base.__BB_OBFUSCATOR_15();
@@ -371,7 +444,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_40()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -381,7 +456,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_99()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -389,7 +466,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_22()
 	{
 		base.__BB_OBFUSCATOR_36();
@@ -397,7 +476,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_59()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -405,7 +486,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_70()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -415,7 +498,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_6()
 	{
 		base.__BB_OBFUSCATOR_25();
@@ -423,7 +508,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_9()
 	{
 		base.CustomUpdate();
@@ -433,7 +520,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_98()
 	{
 		base.__BB_OBFUSCATOR_12();
@@ -443,7 +532,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 
+#if DECOY
 	protected override void __BB_OBFUSCATOR_90()
 	{
 		base.__BB_OBFUSCATOR_25();
@@ -451,10 +542,12 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
 	#endregion
 	
 	#region DESKTOP_HOLD_METHODS
+#if DECOY
 	protected override void __BB_OBFUSCATOR_94()
 	{
 		base.__BB_OBFUSCATOR_15();
@@ -462,7 +555,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_4()
 	{
 		base.__BB_OBFUSCATOR_36();
@@ -470,7 +565,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_67()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -480,7 +577,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_91()
 	{
 		base.__BB_OBFUSCATOR_81();
@@ -488,7 +587,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_41()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -498,7 +599,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_8()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -508,7 +611,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_33()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -516,7 +621,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_3()
 	{
 		base.CustomStart();
@@ -524,7 +631,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_20()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -532,7 +641,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_64()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -542,7 +653,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_0()
 	{
 		base.__BB_OBFUSCATOR_69();
@@ -552,7 +665,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_74()
 	{
 		base.__BB_OBFUSCATOR_36();
@@ -560,7 +675,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_78()
 	{
 		base.CustomStart();
@@ -568,7 +685,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_7()
 	{
 		base.__BB_OBFUSCATOR_64();
@@ -576,7 +695,9 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_19()
 	{
 		base.__BB_OBFUSCATOR_40();
@@ -586,7 +707,9 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_44()
 	{
 		base.CustomUpdate();
@@ -596,6 +719,7 @@ public class RayTestMarker : BaseObject
 			_material.color = _colours[_idx];
 		}
 	}
+#endif
 	
 	/// <summary>
 	/// The base update runs first, then at most one colour step per frame, however many touches
@@ -614,6 +738,7 @@ public class RayTestMarker : BaseObject
 		}
 	}
 	
+#if DECOY
 	protected override void __BB_OBFUSCATOR_83()
 	{
 		base.__BB_OBFUSCATOR_42();
@@ -621,6 +746,7 @@ public class RayTestMarker : BaseObject
 		_material.color = _colours[_idx];
 		Debug.Log(_gameObject.name);
 	}
+#endif
 	#endregion
 
 	/// <summary>
