@@ -91,10 +91,18 @@ public static partial class Player
 		{
 			var t = n == "carthage" ? Make<TerritoireCarthage>(n, null) : Make<Territoire>(n, null);
 			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject)).ToList();
+			if (t is TerritoireCarthage c)
+				Carthage(c);
 			foreach (var g in t.GetComponentsInChildren<Transform>())
 				Host.MarkLenient(g.gameObject);
 		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
+
+		// where grouped units and virtualisation targets stand around their centre (8 places on a circle)
+		Offsets<Grouping>("Grouping", c => c.offsetListLOAD);
+		Offsets<VirtTargetConfig>("VirtTargetConfig", c => c.offsetListLOAD);
+		Offsets<BiggerTargetConfig>("BiggerTargetConfig", c => c.offsetListLOAD);
+		Offsets<BackToSurfaceTargetConfig>("BackToSurfaceTargetConfig", c => c.offsetListLOAD);
 
 		// the real world
 		var stage = Make<RealWorldStage>("RealWorldStage", null);
@@ -132,12 +140,45 @@ public static partial class Player
 		foreach (var g in s.GetRootGameObjects())
 			Host.Fill(g);
 		Prefabs();
+		root.GetComponent<OptimizationManager>().RTCamLocator.GetComponent<Camera>().targetTexture = new RenderTexture(256, 256, 0);	// the locator's view
 		realCanvas.popupImpossible.gameObject.SetActive(false);
 		Show("[popup]", realCanvas.popupImpossible.TXT);
 		foreach (var banner in subtitles.bannersOnLoad)
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
 		ShowTerminal(game);
 		ShowWindows(game);
+	}
+
+	// Carthage's own elements: the tunnels to the surface sectors, the dome, the core...
+	static void Carthage(TerritoireCarthage c)
+	{
+		T Part<T>(string name) where T : Component => Make<T>(name, c.gameObject);
+		c.tunnelBanquise = Part<CarthageTunnelElement>("tunnelBanquise");
+		c.tunnelDesert = Part<CarthageTunnelElement>("tunnelDesert");
+		c.tunnelForet = Part<CarthageTunnelElement>("tunnelForet");
+		c.tunnelMontagne = Part<CarthageTunnelElement>("tunnelMontagne");
+		c.domeBridge = Part<CarthageElement>("domeBridge");
+		c.garageSkid = Part<CarthageElement>("garageSkid");
+		c.domeVoid = Part<CarthageElement>("domeVoid");
+		c.arena = Part<CarthageElement>("arena");
+		c.core = Part<CarthageElement>("core");
+		c.coreDown = Part<CarthageElement>("coreDown");
+		c.southPole = Part<CarthageElement>("southPole");
+		c.destroyFX = Part<CarthageElement>("destroyFX");
+		c.carthageInterface = Part<CarthageElement>("carthageInterface");
+		c.mazeDisc = Part<CarthageElement>("mazeDisc");
+		c.towerCarthage = Part<LyokoElement>("towerCarthage");
+	}
+
+	static void Offsets<T>(string name, Func<T, List<Transform>> list) where T : Component
+	{
+		var config = Make<T>(name, null);
+		for (int i = 0; i < 8; i++)
+		{
+			var t = Make("offset" + i, config.gameObject).transform;
+			t.localPosition = new Vector3(Mathf.Cos(i * Mathf.PI / 4f), 0f, Mathf.Sin(i * Mathf.PI / 4f)) * 5f;
+			list(config).Add(t);
+		}
 	}
 
 	// a scanner: its entry, inside and exit are objectives (Scanographe3D.Init names them)
@@ -173,6 +214,11 @@ public static partial class Player
 		var scanners = Resources.Load<FScannersPrefab>("FContentPrefab/FScannersPrefab");
 		scanners.scannersListe.AddRange(Parts<ScannerObject>(scanners, 3));
 		Parts<AudioSource>(Resources.Load<FTelephonePrefab>("FContentPrefab/FTelephonePrefab"), 1);
+		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
+		{
+			var guide = Resources.Load<GameObject>(path);
+			guide.GetComponent<AIPathEnhanced>().AI_Setter = guide.AddComponent<AIDestinationSetter>();
+		}
 	}
 
 	static T[] Parts<T>(Component prefab, int n) where T : Component => Enumerable.Range(0, n).Select(i =>

@@ -36,7 +36,8 @@ namespace UnityEngine
 
 		static void Fill(Component c, int depth, List<Component> path)
 		{
-			foreach (var f in Fields(c.GetType()).Where(Serialized))
+			// a field hidden from the inspector is the code's to set, not the scene's
+			foreach (var f in Fields(c.GetType()).Where(f => Serialized(f) && !f.IsDefined(typeof(HideInInspector), true)))
 			{
 				var t = f.FieldType;
 				var value = f.GetValue(c);
@@ -110,22 +111,33 @@ namespace UnityEngine
 			return Blank(t, name);
 		}
 
-		// a script keeping a static list of its instances (guides, towers, objectives...) is an entity the game
-		// makes or finds itself: a scene gives an object's parts, not such references
-		static readonly Dictionary<Type, bool> entities = new Dictionary<Type, bool>();
+		// a script of a family (the scripts deriving from one game class) one of which keeps a static list of its
+		// instances (guides, towers, world elements, objectives...) is an entity the game makes or finds itself:
+		// a scene gives an object's parts, not such references
+		static readonly Dictionary<Assembly, HashSet<Type>> entityRoots = new Dictionary<Assembly, HashSet<Type>>();
 		internal static bool Entity(Type t)
 		{
-			if (entities.TryGetValue(t, out var found))
-				return found;
-			for (var k = t; k != null && k.Assembly != typeof(Object).Assembly && !found; k = k.BaseType)
-				foreach (var f in k.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+			if (t.Assembly == typeof(Object).Assembly)
+				return false;
+			if (!entityRoots.TryGetValue(t.Assembly, out var roots))
+			{
+				entityRoots[t.Assembly] = roots = new HashSet<Type>();
+				foreach (var f in Types(t.Assembly).SelectMany(x => x.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)))
 				{
 					var e = f.FieldType.IsArray ? f.FieldType.GetElementType()
 						: f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) ? f.FieldType.GetGenericArguments()[0] : null;
-					if (e != null && typeof(Component).IsAssignableFrom(e) && e.IsAssignableFrom(t))
-						found = true;
+					if (e != null && e.Assembly == t.Assembly && typeof(Component).IsAssignableFrom(e) && e.IsAssignableFrom(f.DeclaringType))
+						roots.Add(Root(e));
 				}
-			return entities[t] = found;
+			}
+			return roots.Contains(Root(t));
+		}
+
+		static Type Root(Type t)
+		{
+			while (t.BaseType != null && t.BaseType.Assembly == t.Assembly)
+				t = t.BaseType;
+			return t;
 		}
 
 		// a blank asset of type t (Material, Sprite, AudioClip, a ScriptableObject...)

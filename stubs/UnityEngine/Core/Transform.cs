@@ -96,6 +96,11 @@ namespace UnityEngine
 		{
 			if (ReferenceEquals(p, parentT))
 				return;
+			if (p != null && p.IsChildOf(this))
+			{
+				Debug.LogError("Can't make " + p.name + " the parent of " + name + ": it is one of its children.");
+				return;
+			}
 			Vector3 pos = position, scale = lossyScale;
 			Quaternion rot = rotation;
 			parentT?.children.Remove(this);
