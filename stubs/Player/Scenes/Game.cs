@@ -60,6 +60,7 @@ public static partial class Player
 		var elevator2D = Make<ElevatorLockMap2D>("elevator2D", root);
 		elevator2D.doors2D.AddRange(Enumerable.Range(0, 5).Select(i => Make<Animator>("door" + i, elevator2D.gameObject)));	// a door per floor
 		game.elevator2DLOAD = elevator2D.gameObject;
+		game.menuPause = Menu(root);
 		// prefabs: assets, not scene objects
 		game.cgPrefabLoad = Resources.Load<CarteGraph>("Autres/CarteGraph");
 		game.ObjectiveLinePrefab = Resources.Load<GameObject>("Autres/ObjectiveLine");
