@@ -25,7 +25,6 @@ public static partial class Player
 {
 	public const float Dt = 1f / 60f;
 	public const float SettleTime = 2f;
-	public static TextWriter Out = Console.Out;
 	static bool quit;
 
 	// buttons a player names by their word where no input field takes the text
@@ -45,7 +44,7 @@ public static partial class Player
 		return 0;
 	}
 
-	public static void Start(string data)
+	static void Start(string data)
 	{
 		Host.DataPath = data ?? Directory.CreateTempSubdirectory("player-").FullName;
 		Host.Log = new StreamWriter(Path.Combine(Host.DataPath, "player.log")) { AutoFlush = true };
@@ -76,7 +75,7 @@ public static partial class Player
 	static partial void BuildReadme(Scene s);
 	static partial void BuildDbg(Scene s);
 
-	public static void Run(float seconds)
+	static void Run(float seconds)
 	{
 		for (float t = 0f; t < seconds && !Host.Quit; t += Dt)
 		{
@@ -86,7 +85,7 @@ public static partial class Player
 	}
 
 	// one line of input, then the settle time
-	public static void Enter(string line)
+	static void Enter(string line)
 	{
 		var f = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
 		try
@@ -148,15 +147,15 @@ public static partial class Player
 		: t == typeof(GameObject) ? GameObject.Find(s)
 		: Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
 
-	public static void Print(string text) => Out.WriteLine(text);
+	static void Print(string text) => Console.WriteLine(text);
 
 	// what a player reads: watchers run after each frame while their owner lives
 	static readonly List<(UnityEngine.Object owner, Action poll)> watches = new List<(UnityEngine.Object, Action)>();
 
-	public static void Each(UnityEngine.Object owner, Action poll) => watches.Add((owner, poll));
+	static void Each(UnityEngine.Object owner, Action poll) => watches.Add((owner, poll));
 
 	// a value (null: nothing to show) printed each time it changes to something
-	public static void Show(string label, UnityEngine.Object owner, Func<string> read)
+	static void Show(string label, UnityEngine.Object owner, Func<string> read)
 	{
 		string last = null;
 		Each(owner, () =>
@@ -168,7 +167,7 @@ public static partial class Player
 	}
 
 	// a Text while it is displayed
-	public static void Show(string label, Text text) => Show(label, text, () => text.isActiveAndEnabled ? text.text : null);
+	static void Show(string label, Text text) => Show(label, text, () => text.isActiveAndEnabled ? text.text : null);
 
 	static void Poll()
 	{
@@ -189,5 +188,5 @@ public static partial class Player
 	static T Make<T>(string name, GameObject parent, params Type[] components) where T : Component =>
 		(T)Make(name, parent, components.Append(typeof(T)).ToArray()).GetComponent(typeof(T));
 
-	public static string Plain(string s) => Regex.Replace(s, "<[^>]*>", "").Trim();
+	static string Plain(string s) => Regex.Replace(s, "<[^>]*>", "").Trim();
 }
