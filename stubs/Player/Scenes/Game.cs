@@ -215,6 +215,10 @@ public static partial class Player
 		var scanners = Resources.Load<FScannersPrefab>("FContentPrefab/FScannersPrefab");
 		scanners.scannersListe.AddRange(Parts<ScannerObject>(scanners, 3));
 		Parts<AudioSource>(Resources.Load<FTelephonePrefab>("FContentPrefab/FTelephonePrefab"), 1);
+		var transition = Resources.Load<FTransitionPrefab>("FContentPrefab/FTransitionPrefab");
+		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
+		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
+		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
@@ -225,6 +229,7 @@ public static partial class Player
 	static T[] Parts<T>(Component prefab, int n) where T : Component => Enumerable.Range(0, n).Select(i =>
 	{
 		var part = Make<T>(typeof(T).Name + i, prefab.gameObject);
+		Host.MarkLenient(part.gameObject);
 		Host.Fill(part);
 		return part;
 	}).ToArray();

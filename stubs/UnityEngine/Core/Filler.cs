@@ -25,13 +25,22 @@ namespace UnityEngine
 					yield return f;
 		}
 
-		internal static void Fill(Component c) => Fill(c, c.go.fillDepth, new List<Component> { c });
+		internal static void Fill(Component c) => Fill(c, c.go.fillDepth, Owners(c));
 
 		// a component a lenient placeholder added on demand
 		internal static void FillLenient(Component c)
 		{
 			if (c.go.fillDepth < MaxDepth)
-				Fill(c, c.go.fillDepth, new List<Component> { c });
+				Fill(c, c.go.fillDepth, Owners(c));
+		}
+
+		// c and the scripts of the objects above it: a part's reference to a script of its owner is that owner
+		static List<Component> Owners(Component c)
+		{
+			var list = new List<Component> { c };
+			for (var t = c.go.transform.parentT; t != null; t = t.parentT)
+				list.AddRange(t.gameObject.components.Where(x => x.GetType().Assembly != typeof(Object).Assembly));
+			return list;
 		}
 
 		static void Fill(Component c, int depth, List<Component> path)
