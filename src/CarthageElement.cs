@@ -119,11 +119,13 @@ public class CarthageElement : LyokoElement
 	}
 #endif
 
+#if DECOY
 	public override void fusion()
 	{
 		// Check also routes to MergeCores, so both entry points share that behaviour.
 		base.MergeCores();
 	}
+#endif
 
 #if DECOY
 	public override void verifLancementSequence()
@@ -167,10 +169,12 @@ public class CarthageElement : LyokoElement
 	}
 #endif
 
+#if DECOY
 	public override void Enable()
 	{
 		base.Activate();
 	}
+#endif
 
 #if DECOY
 	public override void HideElements()
@@ -222,6 +226,7 @@ public class CarthageElement : LyokoElement
 	}
 #endif
 
+#if DECOY
 	public override void Horizontal(bool isDoubleClick = false)
 	{
 		if (base.name == "kadic")
@@ -234,6 +239,7 @@ public class CarthageElement : LyokoElement
 			}
 		}
 	}
+#endif
 
 	public override void Init()
 	{

@@ -708,19 +708,23 @@ public class DebugTeleport : MonoBehaviour
     }
 #endif
 
+#if DECOY
     public void DescendreVehiculeAlt11() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.LyokoGuerrier)
         {
             lg.__BB_OBFUSCATOR_29(false);
         }
     }
+#endif
 
+#if DECOY
     public void DescendreVehiculeAlt12() {
         if (Application.isPlaying && lg.nestedIN != null && lg.nestedIN.lgType == LgTypes.Overv)
         {
             lg.__BB_OBFUSCATOR_29(true);
         }
     }
+#endif
 
     public void SetLG(LyokoGuide gg)
     {

@@ -212,7 +212,7 @@ public class Elevator3D : MonoBehaviour
         {
             foreach (FactoryGuide current in FactoryGuide.liste)
             {
-                if (current.transition == TransitionFG.attente && current.isInsideElevator)
+                if (current.transition == TransitionFG.nothing && current.isInsideElevator)
                 {
                     if (current.lg.objectifAlternatif != null)
                     {

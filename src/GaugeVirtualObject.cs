@@ -44,11 +44,11 @@ public class GaugeVirtualObject : MonoBehaviour
 				{
 					// Sprite names are zero-based: a value of 1 shows frame 0 and 100 shows frame
 					// 99.
-					base.gauges.sprite = SpriteSheet.getByName(GameScene.gaugeL_sp, "sps_gaugeL_" + (frame - 1), true);
+					this.gauges.sprite = SpriteSheet.getByName(GameScene.gaugeL_sp, "sps_gaugeL_" + (frame - 1), true);
 				}
 				else
 				{
-					base.gauges.sprite = SpriteSheet.getByName(GameScene.scannerGreen_sp, "sps_scanner_green_" + (frame - 1), true);
+					this.gauges.sprite = SpriteSheet.getByName(GameScene.scannerGreen_sp, "sps_scanner_green_" + (frame - 1), true);
 				}
 			}
 			if (pourcentage != null)
@@ -70,11 +70,11 @@ public class GaugeVirtualObject : MonoBehaviour
 		}
 		if (bigBars)
 		{
-			base.gauges.sprite = SpriteSheet.getByName(GameScene.gaugeL_sp, "sps_gaugeL_0", true);
+			this.gauges.sprite = SpriteSheet.getByName(GameScene.gaugeL_sp, "sps_gaugeL_0", true);
 		}
 		else
 		{
-			base.gauges.sprite = SpriteSheet.getByName(GameScene.scannerGreen_sp, "sps_scanner_green_0", true);
+			this.gauges.sprite = SpriteSheet.getByName(GameScene.scannerGreen_sp, "sps_scanner_green_0", true);
 		}
 	}
 	public static void RazALL()

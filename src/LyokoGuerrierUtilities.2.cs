@@ -28,11 +28,11 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 				// every further one gets a random city spot instead.
 				if (num2 >= num)
 				{
-					item2.randomCityTeleport(isRemberable: true);
+					item2.randomCityTeleport(rememberOnRttp: true);
 				}
 				else
 				{
-					item2.setBloqueurAuto(isRemberable: true);
+					item2.setBloqueurAuto(rememberOnRttp: true);
 					num2++;
 				}
 			}
@@ -180,7 +180,7 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 			item.bloqueurRemember = null;
 			item.vdap_tour = null;
 			item.vdap_hadEarthCodeError = false;
-			item.dna_setState(DnaModes.nothing, silency: false);
+			item.dna_setState(DnaModes.nothing, aleatoire: false);
 			item.Debloquer();
 			item.missionDisponible = true;
 			item.isKnownFromSC = true;

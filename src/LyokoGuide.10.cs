@@ -66,7 +66,6 @@ public partial class LyokoGuide : LyokoElement {
 
 
 
-#if DECOY
 	/// <summary>
 	/// Damage applies only while PV is above zero, so hits on a dead unit never trigger
 	/// devirtualisation a second time. PV is clamped at 0, never negative.
@@ -81,7 +80,7 @@ public partial class LyokoGuide : LyokoElement {
 				// An overvehicle at zero PV takes no devirtualisation path here.
 				if (IsOverV()) {
 				} else {
-					if (lgType == LgTypes.monstre) {
+					if (lgType == LgTypes.LyokoGuerrier) {
 						PreLW_Devirt (false);
 					} else {
 						Devirtualiser ();
@@ -101,7 +100,6 @@ public partial class LyokoGuide : LyokoElement {
 			PV = 0;
 		}
 	}
-#endif
 
 
 
@@ -176,6 +174,7 @@ public partial class LyokoGuide : LyokoElement {
 					DeleteObjectif();
 				}
 			}
+#if DECOY
 			carthagePos = CarthagePos.inElevator;
 			ElevatorSystemAscenseur.ascenseurPasse.EnableSession(true);
 			SetApparence("sorti dos");
@@ -200,6 +199,8 @@ public partial class LyokoGuide : LyokoElement {
 			} else {
 				ActionsF.when_CC_finished_start_True_Elevator();
 			}
+#endif
+			EnterCarthageElevator_END(direct, ascenseur);
 		});
 	}
 
@@ -252,7 +253,7 @@ public partial class LyokoGuide : LyokoElement {
 		if (IsInTransition()) {
 			return;
 		}
-		if (GetTerritoire().status == VirtualBuildStatus.inDestruction || GetTerritoire().status == VirtualBuildStatus.sleep) {
+		if (GetTerritoire().status == VirtualBuildStatus.inDestruction || GetTerritoire().status == VirtualBuildStatus.notCreated) {
 			if (!direct) {
 				MSG.aff("impoInDestruct", MSGcolor.grey);
 			}
@@ -398,7 +399,7 @@ public partial class LyokoGuide : LyokoElement {
 	/// Units named "franz" only pause their tweens so they can resume. Other units have their
 	/// tweens killed. The RVO controller is locked only when the unit is not nested.
 	/// </summary>
-	public void StopMove (bool deleteTarget) {
+	public void StopMove (bool deleteTarget = false) {
 		if (deleteTarget) {
 			AI.SetDestination (null);
 		}
@@ -672,7 +673,7 @@ public partial class LyokoGuide : LyokoElement {
 				return;
 			}
 		}
-		if (GetTerritoire().status == VirtualBuildStatus.inDestruction || GetTerritoire().status == VirtualBuildStatus.sleep) {
+		if (GetTerritoire().status == VirtualBuildStatus.inDestruction || GetTerritoire().status == VirtualBuildStatus.notCreated) {
 			if (!direct) {
 				if (manual) {
 					MSG.aff("impoInDestruct", MSGcolor.grey);

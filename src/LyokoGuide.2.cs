@@ -412,20 +412,18 @@ public partial class LyokoGuide : LyokoElement
     }
 
 
-#if DECOY
     public void GiveLandOrder()
     { //bien atterrir
         // The land order is saved first. It is replayed right away only if the fall timer allows
         // it; otherwise the landing reloads it.
-        __BB_OBFUSCATOR_62(Order.land, -1, string.Empty);
+        SaveOrder(Order.landAelita, -1, string.Empty);
             
-        if (!T_chute.__BB_OBFUSCATOR_28())
+        if (!T_chute.IsRunning())
         {
             OnLanding_ReloadOrder();
         }
 
     }
-#endif
 
 
     //STATIC------------------------------------------------------------------
@@ -809,7 +807,7 @@ public partial class LyokoGuide : LyokoElement
 
     }
 
-    public void EnableRvoController(bool onOff)
+    public void EnableRvoController(bool onOff = true)
     {
         if (onOff)
         {
@@ -842,7 +840,7 @@ public partial class LyokoGuide : LyokoElement
 
         rvoController.lgLink = this;
 
-        if (lgType == LgTypes.SuperGuerrier)
+        if (lgType == LgTypes.LyokoGuerrier)
         {
 
             // The fall blip is created once per super warrior, started from its first frame, then

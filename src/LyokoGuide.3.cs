@@ -626,7 +626,7 @@ public partial class LyokoGuide : LyokoElement
 					TowerInterior3D.Action_startRetrieveData();
 				}
 				// The transition is started only if it is not already running.
-				if (ActionsF.transition.etat != ActionsF.etatAction.enCours)
+				if (ActionsF.transition.etat != (uint)FCState.open)
 				{
 					ActionsF.transition.Execution(true);
 				}
@@ -933,8 +933,8 @@ public partial class LyokoGuide : LyokoElement
 
 	public IEnumerator CoroutineAnimDisparition()
 	{
-		this.AnnulerAi();
-		this.DelStopCoroutines();
+		this.EnableAI(false);
+		this.StopCoroutine("CoroutineAnimApparition");
 		seeker.enabled = false;
 		rvoController.lastPosition = transform.localPosition;
 		EnableRvoController(false);

@@ -300,7 +300,7 @@ public partial class LyokoGuide : LyokoElement
     #endregion
 
 
-    public void EnableAI(bool onOff) {
+    public void EnableAI(bool onOff = true) {
         // Inside the maze, AI stays off whatever onOff asks for, unless the guide is in a dissolve
         // radius or running away.
         if (carthagePos == CarthagePos.inMaze && !inDestructionDissolveRadius && !isRunningAway) {

@@ -28,12 +28,12 @@ public partial class LyokoGuide : LyokoElement
             return;
         }
 
-        if (GetTerritoire().status == VirtualBuildStatus.inDestruction || GetTerritoire().status == VirtualBuildStatus.destroyed)
+        if (GetTerritoire().status == VirtualBuildStatus.inDestruction || GetTerritoire().status == VirtualBuildStatus.notCreated)
         {
             // Once the territory is in destruction, only units farther from the destruction origin
             // than dissolveDistance are affected; the ground within that radius still stands. Once
             // it is destroyed, every unit is affected.
-            if (GetTerritoire().status == VirtualBuildStatus.inDestruction && Vector3.Distance(GetTerritoire().destructionCreation_LocalOrigin, transform.localPosition) > GetTerritoire().dissolveDistance || (GetTerritoire().status == VirtualBuildStatus.destroyed))
+            if (GetTerritoire().status == VirtualBuildStatus.inDestruction && Vector3.Distance(GetTerritoire().destructionCreation_LocalOrigin, transform.localPosition) > GetTerritoire().dissolveDistance || (GetTerritoire().status == VirtualBuildStatus.notCreated))
             {
                 // A unit that is an Overv, or is nested in one, is devirtualised directly rather
                 // than sent into the fall, unless it is already in creation or destruction.
@@ -159,7 +159,7 @@ public partial class LyokoGuide : LyokoElement
             {
                 AnnulerChute();
             }
-            if (lgType == LgTypes.Human)
+            if (lgType == LgTypes.LyokoGuerrier)
             {
                 if (T_Superspeed.incrementReach())
                 {
@@ -257,7 +257,7 @@ public partial class LyokoGuide : LyokoElement
                         }
                     }
 
-                    if (lgType == LgTypes.Human)
+                    if (lgType == LgTypes.LyokoGuerrier)
                     {
                         // Near a special maze tile a Human stops its maze movement at once and
                         // drops its tween and direction.
@@ -294,7 +294,7 @@ public partial class LyokoGuide : LyokoElement
                             if (Mathf.Abs(scaleMazeDisc.x) < Mathf.Abs(Vector3.Distance(transform.position, VarG.carthageParam.arena.transform.position)))
                             {
                                 Debug.Log(nom + " dévirtualisé par le radius du MAZE en fermeture");
-                                if (lgType == LgTypes.Human)
+                                if (lgType == LgTypes.LyokoGuerrier)
                                 {
                                     PreLW_Devirt(false, false, false);
                                 }
@@ -321,7 +321,7 @@ public partial class LyokoGuide : LyokoElement
                                         if (!Physics.Raycast(transform.position + Vector3.up + Vector3.right * (tileDistance / 3), Vector3.down, out hit8, Mathf.Infinity, LayerMask.GetMask(new string[] { "terrainSurvol", "cryptoCube", "territoireVmap" })))
                                         {
                                             Debug.Log(nom + " dévirtualisé par la chute dans le MAZE en fermeture");
-                                            if (lgType == LgTypes.Human)
+                                            if (lgType == LgTypes.LyokoGuerrier)
                                             {
                                                 PreLW_Devirt(false, false, false);
                                             }
@@ -381,7 +381,7 @@ public partial class LyokoGuide : LyokoElement
                 EnterTower(false, false, false);
             }
 
-            if (lgType == LgTypes.Human && HasTowerProximity() && objectifAlternatif == Tour.getByID(id_UNIV_tourEntrable) && !inTour && !IsInTransition())
+            if (lgType == LgTypes.LyokoGuerrier && HasTowerProximity() && objectifAlternatif == Tour.getByID(id_UNIV_tourEntrable) && !inTour && !IsInTransition())
             {
                 EnterTower(false, false, false);
             }
@@ -665,7 +665,7 @@ public partial class LyokoGuide : LyokoElement
                 rvoController.SetGravity(false);
                 Debug.Log("lyokoGuide > dévirtualisation par Chute");
                 Fx_Vmap.create(FxType.chuteColumn, new Vector3(transform.localPosition.x, GetTerritoire().GetDigitalSeaLevel(), transform.localPosition.z), GetTerritoire(), gameObject.layer);
-                if (lgType == LgTypes.Human)
+                if (lgType == LgTypes.LyokoGuerrier)
                 {
                     PreLW_Devirt(true, false, false);
                 }
@@ -705,10 +705,10 @@ public partial class LyokoGuide : LyokoElement
                 LyokoGuide objectifLG = objectif.GetComponent<LyokoGuide>();
                 if (!objectifLG.enDestruction && !objectifLG.recyclable) // objectif trouvé il n'est pas en destruction ou recyclable
                 {
-                    // Between two Forest territories the route goes through tower 0 or tower 9,
+                    // Between two surface territories the route goes through tower 0 or tower 9,
                     // whichever leads to the target's territory. If neither does, the objective is
                     // deleted.
-                    if (GetTerritoire().tType == TerritoireType.Foret && objectifLG.GetTerritoire() != GetTerritoire() && objectifLG.GetTerritoire().tType == TerritoireType.Foret)
+                    if (GetTerritoire().tType == TerritoireType.surface && objectifLG.GetTerritoire() != GetTerritoire() && objectifLG.GetTerritoire().tType == TerritoireType.surface)
                     {
                         if (!objectifAlternatif)
                         {

@@ -374,7 +374,7 @@ public partial class LyokoGuide : LyokoElement
     public void AjouterAP(int a)
     {
         // Only warriors that hold a com card gain AP.
-        if (this.lgType != LgTypes.Guerrier)
+        if (this.lgType != LgTypes.LyokoGuerrier)
         {
             return;
         }
@@ -661,7 +661,7 @@ public partial class LyokoGuide : LyokoElement
     {
         // The maze cannot be entered while the territory is being destroyed or is destroyed, while
         // a transition runs, or while the maze is closing.
-        if (GetTerritoire().status != VirtualBuildStatus.inDestruction && GetTerritoire().status != VirtualBuildStatus.destroyed)
+        if (GetTerritoire().status != VirtualBuildStatus.inDestruction && GetTerritoire().status != VirtualBuildStatus.notCreated)
         {
             if (this.IsInTransition())
             {
@@ -887,7 +887,7 @@ public partial class LyokoGuide : LyokoElement
         this.EnableAI(true);
         this.rvoController.SetGravity(true);
         this.Mpoint_spriteRenderer.DOFade(1f, 1f);
-        if (this.lgType == LgTypes.Guerrier)
+        if (this.lgType == LgTypes.LyokoGuerrier)
         {
             LyokoGuerrier.GetByName(this.nom).dna_cancelOperations(true);
         }

@@ -29,7 +29,7 @@ public class LyokoGuideUtilities
 				// card, that card's main menu is shown again.
 				if (lyokoGuide.carthagePos == CarthagePos.inKeyRoom)
 				{
-					lyokoGuide.UpdateCarthageObjective();
+					lyokoGuide.UpdateCarthageObjective(null);
 					if (lyokoGuide.HasComCard())
 					{
 						ActionsComCarte.getByID(lyokoGuide.numero_Ca).DisplayMainMenuIfNoBloc();

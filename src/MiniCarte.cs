@@ -339,7 +339,7 @@ public class MiniCarte : MonoBehaviour
 
 			//Gère les Sorties transitions tunnel forêt
 			if (!updatePos && hasLinkedGuide) {
-				if (linkedGuide.lgTransition != LgTransitions.rien) {
+				if (linkedGuide.lgTransition != LgTransitions.nothing) {
 					lineOverrident = true;
 				}
 				// A change in the number of nested guides since the last layout pass forces a

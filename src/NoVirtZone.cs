@@ -190,6 +190,7 @@ public class NoVirtZone : LyokoElement
 	}
 #endif
 
+#if DECOY
 	public static NoVirtZone CreateLyokoGuideApple(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
 		NoVirtZone component;
@@ -199,7 +200,9 @@ public class NoVirtZone : LyokoElement
 		component.gameObject.SetActive(false);
 		return component;
 	}
+#endif
 
+#if DECOY
 	public static NoVirtZone CreateNothing(Transform attachTo, Territoire t, LyokoElement _linked)
 	{
 		NoVirtZone component;
@@ -209,6 +212,7 @@ public class NoVirtZone : LyokoElement
 		component.gameObject.SetActive(true);
 		return component;
 	}
+#endif
 
 	public void impactNoVirt(bool onOff = true)
 	{

@@ -82,7 +82,7 @@ public class ScannerObject : MonoBehaviour {
 						}
 						else {
 							gauges.gameObject.SetActive(true);
-							gauges.sprite=(GameScene.scannerGreen_sp.getByName("sps_scanner_green_" + (currentAvancee - 1)));
+							gauges.sprite=(SpriteSheet.getByName(GameScene.scannerGreen_sp, "sps_scanner_green_" + (currentAvancee - 1)));
 						}
 
 						pourcentage.text=(currentAvancee + "%");

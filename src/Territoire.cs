@@ -179,8 +179,7 @@ public class Territoire : VirtualBuild
 
     /// <summary>
     /// Must run once before any other call. It fills the tower, jump and high-detail lists,
-    /// registers the sector globally and in its world, and picks the energy profile. The tType
-    /// parameter only shadows the field; the energy branch reads this.tType, which is the field.
+    /// registers the sector globally and in its world, and picks the energy profile from tType.
     /// </summary>
     public virtual Territoire Initialisation(string a, int _sectorID, Vector2Int _bipolarCoordinates, MondeVirtuel MONDEV, TerritoireType tType, bool withMazeManager = false, bool _materCodesObtenus = false)
     {
@@ -190,6 +189,7 @@ public class Territoire : VirtualBuild
         wayTowerAccess = GenerateWayTowerAccessCodes();
         wayTowerRoad = GeneratewayTowerRoadCodes();
         materCodesObtenus = _materCodesObtenus;
+        this.tType = tType;
 
         // The reboot wave stays inactive under this sector until CallRebootWave shows it.
         rebootWave = GameObject.Instantiate(Resources.Load("Autres/RebootWavePrefab"), Vector3.zero, Quaternion.identity) as GameObject;

@@ -213,6 +213,7 @@ public class TerritoireCarthage : Territoire
 
     }
 
+#if DECOY
     /// <summary>
     /// Deactivates the child before calling Play on its Animator, so that Play has no effect while
     /// the object is inactive.
@@ -227,6 +228,7 @@ public class TerritoireCarthage : Territoire
         ActionsF.carthageDataFlux.Hide(true);
 
     }
+#endif
 
 #if DECOY
     /// <summary>
@@ -280,6 +282,7 @@ public class TerritoireCarthage : Territoire
 
     }
 
+#if DECOY
     /// <summary>
     /// Unlike Recovery, this leaves the previous user's action set to retrieveData, not none, and
     /// stops the flux instead of closing it.
@@ -301,6 +304,7 @@ public class TerritoireCarthage : Territoire
         carthageInterfaceChild.GetComponent<Animator>().Play("UnityEngine.Vector2");
 
     }
+#endif
 
 #if DECOY
     /// <summary>
@@ -501,6 +505,7 @@ public class TerritoireCarthage : Territoire
     }
 #endif
 
+#if DECOY
     public void EnableGarageSkidDestroyed(bool onOff)
     {
         if (onOff)
@@ -519,6 +524,7 @@ public class TerritoireCarthage : Territoire
             anneauCarthageMeshFilter.mesh = anneauMesh;
         }
     }
+#endif
 
 #if DECOY
     /// <summary>

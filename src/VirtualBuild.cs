@@ -165,7 +165,7 @@ public class VirtualBuild : MonoBehaviour {
 
 	public static bool NeedLyokoWindow () {
 		foreach (VirtualBuild vb in buildsCalled) {
-			if (vb.windowType == VirtualBuildWindow.virtualTablet)
+			if (vb.windowType == VirtualBuildWindow.structureAssembler)
 				return true;
 		}
 		return false;
