@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BB;
 using DG.Tweening;
 using UnityEngine;
 

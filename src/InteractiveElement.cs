@@ -1,5 +1,4 @@
 using DG.Tweening;
-using DW;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
 using UnityEngine.UI;
-using UIEffects;
 using UnityEngine.Analytics;
 
 public class VirtualBuild : MonoBehaviour {
