@@ -29,10 +29,10 @@ public partial class ActionsCarteVille : ActionsF
         {
             // Re-selecting the current view does nothing, so the unzoom sound and camera move do
             // not replay.
-            if (this.zoomType != ActionsCarteVille.zoomOnType.district)
+            if (this.zoomType != zoomOnType.district)
             {
                 this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.cityMapUnzoom);
-                this.zoomType = ActionsCarteVille.zoomOnType.district;
+                this.zoomType = zoomOnType.district;
                 this.KillPhoneResearch(false);
                 // freeCamOFF takes the end method as a callback; the animator crossfade to the
                 // district view runs only once that call invokes it.
@@ -61,10 +61,10 @@ public partial class ActionsCarteVille : ActionsF
                 });
                 GameScene.cityMap3DCam.SetActive(true);
             }
-            if (this.zoomType != ActionsCarteVille.zoomOnType.@global)
+            if (this.zoomType != zoomOnType.@global)
             {
                 this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.cityMapUnzoom2);
-                this.zoomType = ActionsCarteVille.zoomOnType.@global;
+                this.zoomType = zoomOnType.@global;
                 this.KillPhoneResearch(false);
                 CityMapObjects.Instance.freeCamOFF(new CityMapObjects.afficher_Zoom(this.afficher_Globalend));
             }
@@ -92,9 +92,9 @@ public partial class ActionsCarteVille : ActionsF
             this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.cityMapZoom);
             // Unlike the other views, the zoom sound plays even when Kadic is already the current
             // view.
-            if (this.zoomType != ActionsCarteVille.zoomOnType.kadic)
+            if (this.zoomType != zoomOnType.kadic)
             {
-                this.zoomType = ActionsCarteVille.zoomOnType.kadic;
+                this.zoomType = zoomOnType.kadic;
                 // This stops the phone search procedure directly instead of going through
                 // KillPhoneResearch, so the phone bar is neither faded nor hidden here.
                 GameScene.gProcedures.cartevilleRecherchePhone.stopper(true);
@@ -128,9 +128,9 @@ public partial class ActionsCarteVille : ActionsF
         }
         if (ActionsF.carteVille.etat != 0u)
         {
-            if (this.zoomType != ActionsCarteVille.zoomOnType.powerplant)
+            if (this.zoomType != zoomOnType.powerplant)
             {
-                this.zoomType = ActionsCarteVille.zoomOnType.powerplant;
+                this.zoomType = zoomOnType.powerplant;
                 this.KillPhoneResearch(false);
                 CityMapObjects.Instance.freeCamOFF(new CityMapObjects.afficher_Zoom(this.afficher_PowerPlantend));
             }
@@ -159,7 +159,7 @@ public partial class ActionsCarteVille : ActionsF
         GameScene.cityMap3DCam.SetActive(false);
         // Resetting to nothing makes the first zoom after opening always count as a change of
         // view.
-        this.zoomType = ActionsCarteVille.zoomOnType.nothing;
+        this.zoomType = zoomOnType.nothing;
         this.graph.rawLocator.gameObject.SetActive(true);
         this.graph.rawLocator.alpha = 1f;
         // direct is true so the phone bar fades over zero seconds and is hidden before the window
@@ -340,5 +340,5 @@ public partial class ActionsCarteVille : ActionsF
 
     public int currentPortraitID;
 
-    public ActionsCarteVille.zoomOnType zoomType;
+    public zoomOnType zoomType;
 }

@@ -580,7 +580,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		{
 			if (secteurAff != null)
 			{
-				secteurAff.DisplaySea(display: false);
+				secteurAff.DisplaySea(onOFF: false);
 			}
 			camStrategicRTS.EndFollow();
 			LyokoElement.DeselectAll(secteurAff);
@@ -599,7 +599,7 @@ public class ActionsCarteVirtuelle : ActionsF
 			{
 				localisateurCRD.transform.localPosition = Vector3.zero;
 			}
-			secteurAff.DisplaySea(display: true);
+			secteurAff.DisplaySea(onOFF: true);
 			ActionsF.carteVirtuelle.UpdateName();
 		}
 		else if (secteurAff != secteur)
@@ -649,7 +649,7 @@ public class ActionsCarteVirtuelle : ActionsF
 	{
 		if ((bool)secteurAff)
 		{
-			secteurAff.DisplaySea(display: false);
+			secteurAff.DisplaySea(onOFF: false);
 		}
 		camStrategicRTS.EndFollow();
 		secteurAff = null;
@@ -898,7 +898,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		{
 			if (item != null && item.IsVirt())
 			{
-				ActionsComCarte.openFor(item.nom, open: false);
+				ActionsComCarte.openFor(item.nom, withErrorMessage: false);
 			}
 		}
 		// LocRaz clears CRDLOC_Extract and loc_comToOpen, so it must run after the loop above.
@@ -910,7 +910,7 @@ public class ActionsCarteVirtuelle : ActionsF
 	{
 		if (((Component)followTransform).gameObject.GetComponent<Tour>() != null)
 		{
-			((Component)followTransform).gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(value: false);
+			((Component)followTransform).gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: false);
 		}
 	}
 
@@ -976,7 +976,7 @@ public class ActionsCarteVirtuelle : ActionsF
 				camStrategicRTS.LookAtHeightOffset = 10f;
 				if (((Component)gb).gameObject.GetComponent<Tour>().IsActivatedBy("xana"))
 				{
-					((Component)gb).gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(value: true);
+					((Component)gb).gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: true);
 				}
 			}
 			else
@@ -1028,7 +1028,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		GameScene.objectiveLine.SetTarget(component);
 		((Component)component.Mcarte).gameObject.SetActive(false);
 		((Component)component.Mcarte).gameObject.SetActive(true);
-		if (component.lgType == LgTypes.Locato)
+		if (component.lgType == LgTypes.LyokoGuerrier)
 		{
 			if (component.HasComCard())
 			{

@@ -796,7 +796,7 @@ public class ActionsCarthageCountdown : ActionsF
 
     /// <summary>
     /// Sizes the window for whichever look is active: 700 x 400 for the variation, 512 x 300 for
-    /// the basic one, anchored to the bottom-right area in both cases. It reads variationActive, so
+    /// the basic one, stored before opening in both cases. It reads variationActive, so
     /// Initialisation must have run first or the basic size is always used.
     /// </summary>
     public override void OnOpenCall()
@@ -805,11 +805,11 @@ public class ActionsCarthageCountdown : ActionsF
         // here and its own sub-tree in Initialisation.
         if (variationActive)
         {
-            ChangerTailleOriginelle(700f, 400f, isInTopArea: false, isInRightArea: true);
+            ChangerTailleOriginelle(700f, 400f, false, true);
         }
         else
         {
-            ChangerTailleOriginelle(512f, 300f, isInTopArea: false, isInRightArea: true);
+            ChangerTailleOriginelle(512f, 300f, false, true);
         }
         if (variationActive)
         {
@@ -1337,8 +1337,8 @@ public class ActionsCarthageCountdown : ActionsF
             // reports that it has not been initialised.
             if (GameScene.gProcedures.virtualAccess.etat)
             {
-                // Opens without running the extra open methods.
-                ouvrir(executeOpenMethods: false);
+                // Opens as a normal open, not a reboot restore.
+                ouvrir(false);
             }
             else
             {

@@ -565,9 +565,9 @@ public class ActionsCarthageTunnel : ActionsF
 		if (AskForEnergy())
 		{
 			Camps.jeremie.energyManager.SendTo(energieProfile, DepensesEnergy.activationTunnelLyoko.maintien, false);
-			// 60 seconds, counting down (_increment: false); timer.y and timer.z are shown as
+			// 60 seconds, counting down; timer.y and timer.z are shown as
 			// minutes and seconds, e.g. 01:00 at start, 00:59 after one tick.
-			graph.countdown.SetTimer(60f, _increment: false, this);
+			graph.countdown.SetTimer(60f, false, this);
 			graph.countdown.timerField.text = $"{graph.countdown.timer.y:00}:{graph.countdown.timer.z:00}";
 			graph.animator.Play("carthageTunnel_Open", -1, 0f);
 		}
@@ -728,7 +728,7 @@ public class ActionsCarthageTunnel : ActionsF
 		{
 			if ((bool)GameScene.gProcedures.virtualAccess.etat)
 			{
-				ouvrir(withF10: false);
+				ouvrir(false);
 			}
 			else
 			{
@@ -958,7 +958,7 @@ public class ActionsCarthageTunnel : ActionsF
 		}
 		graph.animator.Play("carthageTunnel_Close", -1, 0f);
 		energieProfile.rendreEnergie(true, true);
-		GameScene.gProcedures.tunnel.terminer(forceEtat: true);
+		GameScene.gProcedures.tunnel.terminer(true);
 		tunnelTarget.Close();
 		// Clearing the target makes a second call a no-op past the timer reset, so no energy is
 		// returned twice.

@@ -409,7 +409,7 @@ public class ActionsSatWeb : ActionsF
 	public override void OnCloseFinished()
 	{
 		positionID = 0;
-		GameScene.gProcedures.spiraleWeb.stopper(sens: true);
+		GameScene.gProcedures.spiraleWeb.stopper(true);
 	}
 
 #if DECOY

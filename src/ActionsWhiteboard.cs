@@ -770,7 +770,7 @@ public class ActionsWhiteboard : ActionsF
 		{
 			// Always passes false whatever the caller gave. The only feedback a user sees from
 			// this path is the "already open" message in the else branch.
-			ouvrir(withErrorMessage: false);
+			ouvrir(false);
 		}
 		else
 		{
