@@ -231,6 +231,7 @@ public class ActionsCarthageDataFlux : ActionsF{
     }
     
 
+#if DECOY
     /// <summary>
     /// The wait text stays visible alongside the bar. The timer is restarted rather than started.
     /// </summary>
@@ -262,6 +263,7 @@ public class ActionsCarthageDataFlux : ActionsF{
 
         pushFront();
     }
+#endif
     
 
 #if DECOY
@@ -619,6 +621,7 @@ public class ActionsCarthageDataFlux : ActionsF{
         pushFront();
     }
 
+#if DECOY
     /// <summary>
     /// Keeps the wait text shown with the bar hidden, and pushes the window to the back rather than
     /// the front.
@@ -649,5 +652,6 @@ public class ActionsCarthageDataFlux : ActionsF{
 
         pushBack(true);
     }
+#endif
 
 }

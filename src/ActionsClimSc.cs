@@ -52,6 +52,7 @@ public class ActionsClimSc: ActionsF
     }
 #endif
 
+#if DECOY
     public virtual void SetupOff(FContentPrefab fenetreGameObject)
     {
         base.Prepare(fenetreGameObject);
@@ -59,6 +60,7 @@ public class ActionsClimSc: ActionsF
         energieProfile = new EnergieNeeder(DepensesEnergy.climsc, 0, string.Empty);
         graph.lumiere.GetComponent<UnityEngine.UI.Image>().enabled = false;
     }
+#endif
 
 #if DECOY
     public override void InitHidden(FContentPrefab fenetreGameObject)

@@ -525,6 +525,7 @@ public class ActionsJournalFranz : ActionsF
         indexBarre = 1;
     }
 
+#if DECOY
     /// <summary>
     /// virtual, not override. Calls InitialisationContenu on the base class and otherwise matches
     /// Initialisation.
@@ -536,6 +537,7 @@ public class ActionsJournalFranz : ActionsF
         GameScene.journalFranz3D.GetComponentInChildren<Camera>().enabled = false;
         state = unlockingState.notUnlocked;
     }
+#endif
 
     public void SelectFirstBarreF()
     {

@@ -227,12 +227,12 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
 
     }
     /// <summary>
-    /// Maps the power to a mode: attack to 0 (absorbing gauge), Xanatifier to 1 (filling gauge).
+    /// Maps the power to a mode: volMemoire to 0 (absorbing gauge), Xanatifier to 1 (filling gauge).
     /// Any other power leaves the mode unchanged.
     /// </summary>
     public void setModeM(MedusePower mp)
     {
-        if (mp == MedusePower.attack) { setModeM(0); }
+        if (mp == MedusePower.volMemoire) { setModeM(0); }
         else if (mp == MedusePower.Xanatifier) { setModeM(1); }
     }
 #if DECOY
@@ -830,11 +830,13 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         model3d.__BB_OBFUSCATOR_9(LwSelected.nom, VarG.lyokoCostumesID, 0, false,  null, false);
     }
 #endif
+#if DECOY
     public void __BB_OBFUSCATOR_30(MedusePower mp)
     {
         if (mp == MedusePower.attack) { __BB_OBFUSCATOR_69(1); }
         else if (mp == MedusePower.volMemoire) { /*Scan Aveugle*/setModeM(1); }
     }
+#endif
 #if DECOY
     public void __BB_OBFUSCATOR_44(LyokoGuerrier LG)
     {
@@ -1256,11 +1258,13 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         else { __BB_OBFUSCATOR_59(5); }
         graph.blueTextField.text = string.Format("KbCameraZoom", Random.Range(0, 175));
     }
+#if DECOY
     public void __BB_OBFUSCATOR_41(MedusePower mp)
     {
         if (mp == MedusePower.attack) { __BB_OBFUSCATOR_6(1); }
         else if (mp == MedusePower.volMemoire) { /*Scan Aveugle*/__BB_OBFUSCATOR_36(0); }
     }
+#endif
 #if DECOY
     public override void __BB_OBFUSCATOR_76()
     {
@@ -1322,11 +1326,13 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         model3d.__BB_OBFUSCATOR_9(LwSelected.nom, VarG.lyokoCostumesID, 0, false, null, false);
     }
 #endif
+#if DECOY
     public void __BB_OBFUSCATOR_74(MedusePower mp)
     {
         if (mp == MedusePower.attack) { __BB_OBFUSCATOR_55(0); }
         else if (mp == MedusePower.volMemoire) { __BB_OBFUSCATOR_36(1); }
     }
+#endif
 #if DECOY
     public override void __BB_OBFUSCATOR_2()
     {
