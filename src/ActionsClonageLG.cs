@@ -461,7 +461,7 @@ public class ActionsClonageLG : ActionsF
             MSG.affMultiple(MSG.GetWord("desactiv") + ": " + MSG.GetWord("cloneMove"), MSGcolor.blue);
             if (this.lGuide != null)
             {
-                this.lGuide.StopMove();
+                this.lGuide.StopMove(true);
             }
         }
 

@@ -328,6 +328,7 @@ public class ActionsComCarte : ActionsF {
     {
     }
 
+#if DECOY
     /// <summary>
     /// Checks the status block and devirt label before picking menus, because VerifAffichageBlocks
     /// can hide the Carthage menu or show the block.
@@ -361,6 +362,7 @@ public class ActionsComCarte : ActionsF {
             graph.menuSecondaireD.Desaffichage(true);
         }
     }
+#endif
 
     /// <summary>
     /// Called once closing ends; the name is cleared here so openFor can give this card to another
@@ -1556,17 +1558,17 @@ public class ActionsComCarte : ActionsF {
                                 // Mounting sets the vehicle as objective and stops current
                                 // movement before boarding.
                                 guideCible.SetObjectif(VarG.overbike.GetGuide());
-                                guideCible.StopMove();
+                                guideCible.StopMove(false);
                                 guideCible.Monter_vehicule();
                                 break;
                             case TypeButtonAction.monterOverwing:
                                 guideCible.SetObjectif(VarG.overwing.GetGuide());
-                                guideCible.StopMove();
+                                guideCible.StopMove(false);
                                 guideCible.Monter_vehicule();
                                 break;
                             case TypeButtonAction.monterOverboard:
                                 guideCible.SetObjectif(VarG.overboard.GetGuide());
-                                guideCible.StopMove();
+                                guideCible.StopMove(false);
                                 guideCible.Monter_vehicule();
                                 break;
                             case TypeButtonAction.descendreOverV:
@@ -1852,7 +1854,7 @@ public class ActionsComCarte : ActionsF {
         if (guideCible.nom != string.Empty)
         {
             LyokoGuerrier lgref = LyokoGuerrier.GetByName(guideCible.nom);
-            if (lgref.nom == "aelita" && LyokoGuerrier.codeTerreObligatoire && lgref.Dna_getState() == DnaModes.normal)
+            if (lgref.nom == "aelita" && LyokoGuerrier.codeTerreObligatoire && lgref.Dna_getState() == DnaModes.nothing)
             {
                 graph.devirtMortelle.text = MSG.GetWord("devMortelle1");
                 graph.devirtMortelle.color = graph.devMortelleColorEarthCodeNeeded;
@@ -1860,7 +1862,7 @@ public class ActionsComCarte : ActionsF {
             else
             {
                 graph.devirtMortelle.text = MSG.GetWord("devMortelle");
-                if (lgref.Dna_getState() == DnaModes.normal)
+                if (lgref.Dna_getState() == DnaModes.nothing)
                 {
                     graph.devirtMortelle.color = graph.devMortelleColorOFF;
                 }

@@ -1148,17 +1148,17 @@ public class ActionsCombat : ActionsF
     List<LyokoGuide> allBattleGuides = new List<LyokoGuide>();
     foreach (BattleGuide allBattleGuide in this.graph.combatScene.AllBattleGuides)
     {
-      if (allBattleGuide.doExists() && allBattleGuide.lgType == LyokoGuide.GuideType.LyokoGuide)
+      if (allBattleGuide.doExists() && allBattleGuide.lgType == LgTypes.LyokoGuerrier)
         allBattleGuides.Add(allBattleGuide.linkedGuide);
     }
     foreach (LyokoGuide rajout in this.graph.combatScene.JeremieGuides_rajout)
     {
-      if (rajout.lgType == LyokoGuide.GuideType.LyokoGuide)
+      if (rajout.lgType == LgTypes.LyokoGuerrier)
         allBattleGuides.Add(rajout);
     }
     foreach (LyokoGuide GuideType in this.graph.combatScene.XanaGuides_rajout)
     {
-      if (GuideType.lgType == LyokoGuide.GuideType.LyokoGuide)
+      if (GuideType.lgType == LgTypes.LyokoGuerrier)
         allBattleGuides.Add(GuideType);
     }
     // A com card window opens only for fighters not under Xana control who do not have one yet.

@@ -289,9 +289,11 @@ public class ActionsDigitalSeaSensors : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void OnMove()
 	{
 	}
+#endif
 
 #if DECOY
 	public override void OnResizeFinished()

@@ -126,13 +126,13 @@ public class ActionsEnergieTransfert : ActionsF
 	/// <summary>
 	/// Changing mode always forgets the current target, so a new one must be chosen.
 	/// </summary>
-	public override void activerModeExtraction()
+	public void activerModeExtraction()
 	{
 		this.cibleTransfert = null;
 		this.extractionMode = true;
 	}
 
-	public override void desactiverModeExtraction()
+	public void desactiverModeExtraction()
 	{
 		this.cibleTransfert = null;
 		this.extractionMode = false;

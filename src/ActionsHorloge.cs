@@ -13,7 +13,7 @@ public class ActionsHorloge : ActionsF
     {
         isExpanded = false;
         graph.buttonScale.transform.localScale = Vector3.one;
-        ChangerTailleOriginelle(335f, 160f, showRedGridIfActive: false, showGreenGridIfActive: false);
+        ChangerTailleOriginelle(335f, 160f, false, false);
 
         // Zero-duration tweens snap to the collapsed layout immediately, matching
         // ExpandWindow(false).
@@ -67,7 +67,7 @@ public class ActionsHorloge : ActionsF
     {
         if (onOff) // expand window
         {
-            ChangerTailleOriginelle(335f, 320f, showRedGridIfActive: false);
+            ChangerTailleOriginelle(335f, 320f, false);
             graph.container.DOAnchorPos(new Vector2(0f, 0f), 0.1f);
             // Scale of (1,-1,1) mirrors the toggle button vertically to show the collapse
             // direction.
@@ -78,7 +78,7 @@ public class ActionsHorloge : ActionsF
         }
         else
         {
-            ChangerTailleOriginelle(335f, 160f, showRedGridIfActive: false, showGreenGridIfActive: false);
+            ChangerTailleOriginelle(335f, 160f, false, false);
             graph.container.DOAnchorPos(new Vector2(0f, -80f), 0.1f);
             graph.buttonScale.transform.localScale = Vector3.one;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreReduire, 1f);
@@ -95,7 +95,7 @@ public class ActionsHorloge : ActionsF
     {
         base.Initialisation(fenetreGameObject);
         graph = fenetreGameObject.GetComponent<FHorlogePrefab>();
-        ChangerTailleOriginelle(335f, 160f, showRedGridIfActive: true, showGreenGridIfActive: false);
+        ChangerTailleOriginelle(335f, 160f, true, false);
         graph.dangerBlock[0].SetTile(string.Empty, 0);
         graph.programWait[0].SetTile(string.Empty, 0);
         graph.programWait[1].SetTile(string.Empty, 1);

@@ -427,6 +427,7 @@ public class ActionsInhibiteurs : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void OnOpenFinished(FContentPrefab fenetreGameObject)
 	{
 		base.InitialisationSalle(fenetreGameObject);
@@ -438,6 +439,7 @@ public class ActionsInhibiteurs : ActionsF
 		}
 		ActionsInhibiteurs.unlockInProgress = false;
 	}
+#endif
 
 #if DECOY
 	public override void OnShowStarted()

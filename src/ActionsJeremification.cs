@@ -6,6 +6,7 @@ public class ActionsJeremification : ActionsF
 {
 	public FJeremificationPrefab graph;
 
+#if DECOY
 	/// <summary>
 	/// Each lifecycle override pairs a base setup call with a GetComponent lookup; the setup call
 	/// used varies by handler.
@@ -15,6 +16,7 @@ public class ActionsJeremification : ActionsF
 		this.crdSalleActivation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
 	public override void Initialisation(FContentPrefab fenetreGameObject)
 	{
@@ -22,17 +24,21 @@ public class ActionsJeremification : ActionsF
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
 
+#if DECOY
 	public override void OnOpenFinished(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
+#if DECOY
 	public override void OnCloseStarted(FContentPrefab fenetreGameObject)
 	{
 		this.crdSalleActivation(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
 #if DECOY
 	public override void OnStartStarted(FContentPrefab fenetreGameObject)
@@ -90,11 +96,13 @@ public class ActionsJeremification : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void OnCloseFinished(FContentPrefab fenetreGameObject)
 	{
 		this.InitialisationSalle(fenetreGameObject);
 		this.graph = fenetreGameObject.GetComponent<FJeremificationPrefab>();
 	}
+#endif
 
 	public ActionsJeremification(float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0) : base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
 	{

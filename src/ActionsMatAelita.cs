@@ -117,7 +117,7 @@ public class ActionsMatAelita : ActionsF
 
 				ActionsF.transition.commencer_devirt();
 				// Marks Aelita as in devirtualisation right after the transition starts.
-				VarG.aelita.SetInDevirt(isInCode:  true);
+				VarG.aelita.SetInDevirt(useCodeEarth:  true);
 
 			}
 		}

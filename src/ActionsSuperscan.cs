@@ -496,15 +496,15 @@ public class ActionsSuperscan : ActionsF
             // Tower IDs are matched against the loop index, so this assumes a tower's universal ID
             // equals its position in Tour.liste. With IDUniv_tour_aff = 3, confirmation happens on
             // the fourth pass.
-            if (i == this.IDUniv_tour_aff && this.IDUniv_tour_aff != -1 && Tour.getByID(this.IDUniv_tour_aff).status != VirtualBuildStatus.inDestruction && Tour.getByID(this.IDUniv_tour_aff).status != VirtualBuildStatus.modifying)
+            if (i == this.IDUniv_tour_aff && this.IDUniv_tour_aff != -1 && Tour.getByID(this.IDUniv_tour_aff).status != VirtualBuildStatus.inDestruction && Tour.getByID(this.IDUniv_tour_aff).status != VirtualBuildStatus.inCreation)
             {
                 this.confirmer(i);
                 break;
             }
             // The check `i == Tour.liste.Count` can never be true inside the loop. The real exits
-            // are: no tower selected, or the selected tower being destroyed or modified. With an
+            // are: no tower selected, or the selected tower being destroyed or created. With an
             // empty Tour.liste neither branch runs, and only animEnded is set.
-            if (this.IDUniv_tour_aff == -1 || i == Tour.liste.Count || (Tour.getByID(i) != null && (Tour.getByID(this.IDUniv_tour_aff).status == VirtualBuildStatus.inDestruction || Tour.getByID(this.IDUniv_tour_aff).status == VirtualBuildStatus.modifying)))
+            if (this.IDUniv_tour_aff == -1 || i == Tour.liste.Count || (Tour.getByID(i) != null && (Tour.getByID(this.IDUniv_tour_aff).status == VirtualBuildStatus.inDestruction || Tour.getByID(this.IDUniv_tour_aff).status == VirtualBuildStatus.inCreation)))
             {
                 Debug.Log("superscan: aucune tour repérée");
                 this.IDUniv_tour_aff = -1;

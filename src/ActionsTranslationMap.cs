@@ -493,6 +493,7 @@ public class ActionsTranslationMap : ActionsF
 	}
 #endif
 
+#if DECOY
 	public override void prepare(bool withErrorMessage = true)
 	{
 		if (this.etat == 0U)
@@ -502,6 +503,7 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.affDEJAouvert("", MSGcolor.red);
 	}
+#endif
 
 #if DECOY
 	public override void Execution_LineOfCodes(bool withErrorMessage = true)
@@ -679,6 +681,7 @@ public class ActionsTranslationMap : ActionsF
 	}
 #endif
 
+#if DECOY
 	/// <summary>
 	/// Any state other than 0 refuses with a red message. This class never opens an already open
 	/// map a second time.
@@ -692,6 +695,7 @@ public class ActionsTranslationMap : ActionsF
 		}
 		MSG.notExecutable("", MSGcolor.red);
 	}
+#endif
 
 #if DECOY
 	public override void res_FenetreMove(FContentPrefab fenetreGameObject)

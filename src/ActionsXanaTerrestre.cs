@@ -62,7 +62,7 @@ public class ActionsXanaTerrestre : ActionsF
 					this.cR_milisecondes -= UnityEngine.Time.deltaTime * 100F;
 				}
 			}
-			else if (this.sp != null && this.sp.typeAttaque != TowerTypeAttack.Off && !this.sp.recyclable)
+			else if (this.sp != null && this.sp.typeAttaque != TowerTypeAttack.nothing && !this.sp.recyclable)
 			{
 				// Meteor and power-plant attacks have no tower damage to show, so they get the
 				// same view as no target.
