@@ -1,6 +1,5 @@
 using UnityEngine.SceneManagement;
 using System.Collections.Generic;
-using RVP;
 using UnityEngine;
 using UnityEngine.UI;
 
