@@ -269,7 +269,7 @@ public class AnimationEvents : MonoBehaviour
         // destroyed or already destroyed.
         if (ActionsF.carteVirtuelle.secteurAff != null)
         {
-            if (ActionsF.carteVirtuelle.secteurAff.status == VirtualBuildStatus.inDestruction || ActionsF.carteVirtuelle.secteurAff.status == VirtualBuildStatus.destroyed)
+            if (ActionsF.carteVirtuelle.secteurAff.status == VirtualBuildStatus.inDestruction || ActionsF.carteVirtuelle.secteurAff.status == VirtualBuildStatus.notCreated)
             {
                 ActionsF.carteVirtuelle.OnDestroyFilterComplete();
             }

@@ -12,6 +12,7 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
     [UnityEngine.HideInInspector]
     public string lien;
 
+#if DECOY
     /// <summary>
     /// Object names not listed leave both lien and the caption unchanged.
     /// </summary>
@@ -72,6 +73,7 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
                 break;
         }
     }
+#endif
 
     /// <summary>
     /// Only the "help" button gets lien "help" from Init, so that button toggles the help panel
@@ -88,6 +90,7 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
             GameScene.clicToURL(this.lien);
     }
 
+#if DECOY
     public void OnCloseButtonClick()
     {
         if (this.lien == "annexeCarteClose")
@@ -98,7 +101,9 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
         else
             GameScene.OpenURL(this.lien);
     }
+#endif
 
+#if DECOY
     public void OnBookiesLinkButtonClick()
     {
         if (this.lien == "<color=#65727DFF>")
@@ -109,7 +114,9 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
         else
             GameScene.OpenURL(this.lien);
     }
+#endif
 
+#if DECOY
     public void OnBookiesButtonClick()
     {
         if (this.lien == "th")
@@ -120,7 +127,9 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
         else
             GameScene.clicToURL(this.lien);
     }
+#endif
 
+#if DECOY
     public void OnReportButtonClick()
     {
         if (this.lien == "yellow")
@@ -131,7 +140,9 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
         else
             GameScene.clicToURL(this.lien);
     }
+#endif
 
+#if DECOY
     public void OnLinkButtonClick()
     {
         if (this.lien == " Found: ")
@@ -142,6 +153,7 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
         else
             GameScene.JeremieLink(this.lien);
     }
+#endif
 
     /// <summary>
     /// Call after VarG.langage is set: the links and captions depend on it and are not refreshed on
@@ -232,6 +244,7 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
         }
     }
 
+#if DECOY
     /// <summary>
     /// Same pass over listeBTN as Initialisation, but it assigns the InitSearch entries; whichever
     /// Initialisation method runs last decides the values of buttons whose names appear in more
@@ -242,7 +255,9 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
         foreach (ButtonHelp yt in ActionsF.kiwi.graph.listeBTN)
             yt.InitSearch();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Same pass over listeBTN using the InitGraph entries; the same last-call-wins rule applies.
     /// </summary>
@@ -251,7 +266,9 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
         foreach (ButtonHelp yt in ActionsF.kiwi.graph.listeBTN)
             yt.InitGraph();
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Buttons whose names are not listed keep their previous link and caption.
     /// </summary>
@@ -290,7 +307,9 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
                 break;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Buttons whose names are not listed keep their previous link and caption.
     /// </summary>
@@ -347,7 +366,9 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
                 break;
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Applies the InitMenu entries to every button in listeBTN; it overwrites values an earlier
     /// Initialisation call set for the same names.
@@ -357,5 +378,6 @@ public class ButtonHelp : UnityEngine.MonoBehaviour
         foreach (ButtonHelp yt in ActionsF.kiwi.graph.listeBTN)
             yt.InitMenu();
     }
+#endif
 
 }

@@ -64,6 +64,7 @@ public class ChargeurCLP : MonoBehaviour
     {
         stopNums = true;
     }
+#if DECOY
     public void __BB_OBFUSCATOR_11(int chargeurState)
     {
         if (chargeurState == 8)
@@ -76,6 +77,7 @@ public class ChargeurCLP : MonoBehaviour
             GameScene.__BB_OBFUSCATOR_2(chargeurState);
         }
     }
+#endif
     private void __BB_OBFUSCATOR_12()
     {
         if (!stopNums)
@@ -152,6 +154,7 @@ public class ChargeurCLP : MonoBehaviour
     {
         stopNums = true;
     }
+#if DECOY
     public void __BB_OBFUSCATOR_29(int chargeurState)
     {
         if (chargeurState == 1)
@@ -164,6 +167,7 @@ public class ChargeurCLP : MonoBehaviour
             GameScene.__BB_OBFUSCATOR_2(chargeurState);
         }
     }
+#endif
     public void __BB_OBFUSCATOR_30(int chargeurState)
     {
         if (chargeurState == 6)
@@ -252,6 +256,7 @@ public class ChargeurCLP : MonoBehaviour
     {
         stopNums = false;
     }
+#if DECOY
     public void __BB_OBFUSCATOR_45(int chargeurState)
     {
         if (chargeurState == 2)
@@ -264,6 +269,7 @@ public class ChargeurCLP : MonoBehaviour
             GameScene.__BB_OBFUSCATOR_2(chargeurState);
         }
     }
+#endif
     private void __BB_OBFUSCATOR_46()
     {
         stopNums = false;

@@ -13,20 +13,25 @@ public class CurrentActionLink : MonoBehaviour
         }
     }
 
+#if DECOY
     public void callFermerDicho()
     {
         if (!action.lastOpenIsManual) {
             action.openMenuQCMStop();
         }
     }
+#endif
 
+#if DECOY
     public void callOpenAction()
     {
         if (!action.lastOpenIsManual) {
             action.openMenuStop();
         }
     }
+#endif
 
+#if DECOY
     /// <summary>
     /// Closing by click and opening both call openMenuStop, as callFerme does too.
     /// </summary>
@@ -36,13 +41,16 @@ public class CurrentActionLink : MonoBehaviour
             action.openMenuStop();
         }
     }
+#endif
 
+#if DECOY
     public void callOuvrirTransfreeTransit()
     {
         if(!action.lastOpenIsManual) {
             action.OuvrirTransfreeTransit();
         }
     }
+#endif
 
     public void confirmEndAnim()
     {
@@ -52,10 +60,12 @@ public class CurrentActionLink : MonoBehaviour
         }
     }
 
+#if DECOY
     public void callFerme()
     {
         if (!action.lastOpenIsManual) {
             action.openMenuStop();
         }
     }
+#endif
 }

@@ -43,7 +43,7 @@ public class CursorVisibility : MonoBehaviour
             }
 
             //if the pda/camera is displayed
-            if (RealWorldCanvas.instance.realInfoScreen.currentScreen != RealWorldCanvas.RealScreenType.noScreen)
+            if (RealWorldCanvas.instance.realInfoScreen.currentScreen != RealInfoScreenType.nothing)
             {
                 makeVisible();
                 return;

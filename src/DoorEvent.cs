@@ -12,6 +12,7 @@ public class DoorEvent : MonoBehaviour
     /// </summary>
     public FactoryDoorController dc; 
 
+#if DECOY
     public void OnOpenedDoorClose()
     {
         // Note the check is against Opened while the call is PorteFiniDeFermer, so this fires the
@@ -19,6 +20,7 @@ public class DoorEvent : MonoBehaviour
         if (dc.currentStatus != DoorStatus.Opened)
             Elevator3D.Instance.PorteFiniDeFermer();
     }
+#endif
 
     public void ConfirmOpenStatus()
     {
@@ -26,6 +28,7 @@ public class DoorEvent : MonoBehaviour
             Elevator3D.Instance.OnOpenDoorEnded();
     }
 
+#if DECOY
     public void OnCloseDoorEnded()
     {
         // Several handlers (OnDoorClose, OnClosedDoor, OnOpenedDoorClose) reach PorteFiniDeFermer
@@ -35,7 +38,9 @@ public class DoorEvent : MonoBehaviour
             Elevator3D.Instance.PorteFiniDeFermer();
         }
     }
+#endif
 
+#if DECOY
     public void OnOpenDoorRecalage()
     {
         // OnOpenDoorRecalageConfirm repeats this exact check and call; keep both in step if either
@@ -43,7 +48,9 @@ public class DoorEvent : MonoBehaviour
         if (dc.currentStatus != DoorStatus.Open)
             Elevator3D.Instance.callRecalage();
     }
+#endif
 
+#if DECOY
     public void OnOpeningDoorEnded()
     {
         // OuvrirPorteFini is also reached from OnOpenDoor and OnMovingDoorOpen, each gated on a
@@ -53,6 +60,7 @@ public class DoorEvent : MonoBehaviour
             Elevator3D.Instance.OuvrirPorteFini();
         }
     }
+#endif
 
     public void OnClosingDoorEnded()
     {
@@ -62,6 +70,7 @@ public class DoorEvent : MonoBehaviour
         }
     }
 
+#if DECOY
     public void OnOpenDoor()
     {
         if (dc.currentStatus != DoorStatus.Open)
@@ -69,12 +78,15 @@ public class DoorEvent : MonoBehaviour
             Elevator3D.Instance.OuvrirPorteFini();
         }
     }
+#endif
 
+#if DECOY
     public void OnOpenedDoorEnded()
     {
         if (dc.currentStatus != DoorStatus.Opened)
             Elevator3D.Instance.OnOpenDoorEnded();
     }
+#endif
 
     public void ConfirmCloseStatus()
     {
@@ -82,12 +94,15 @@ public class DoorEvent : MonoBehaviour
             Elevator3D.Instance.CallClose_PorteCoulissante();
     }
 
+#if DECOY
     public void OnDoorClose()
     {
         if(dc.currentStatus != DoorStatus.Closed)
             Elevator3D.Instance.PorteFiniDeFermer();
     }
+#endif
 
+#if DECOY
     public void OnStoppedDoor()
     {
         // ArreterCabine is reached from five handlers with different gates: Stopped, Moving twice,
@@ -95,31 +110,41 @@ public class DoorEvent : MonoBehaviour
         if (dc.currentStatus != DoorStatus.Stopped)
             Elevator3D.Instance.ArreterCabine();
     }
+#endif
 
+#if DECOY
     public void OnMovingDoorOpen()
     {
         if (dc.currentStatus != DoorStatus.Moving)
             Elevator3D.Instance.OuvrirPorteFini();
     }
+#endif
 
+#if DECOY
     public void OnMovingDoorStop()
     {
         if (dc.currentStatus != DoorStatus.Moving)
             Elevator3D.Instance.ArreterCabine();
     }
+#endif
 
+#if DECOY
     public void OnOpenDoorRecalageConfirm()
     {
         if (dc.currentStatus != DoorStatus.Open)
             Elevator3D.Instance.callRecalage();
     }
+#endif
 
+#if DECOY
     public void OnCloseDoorOpenEnded()
     {
         if (dc.currentStatus != DoorStatus.Close)
             Elevator3D.Instance.OnOpenDoorEnded();
     }
+#endif
 
+#if DECOY
     public void OnClosedDoor()
     {
         if (dc.currentStatus != DoorStatus.Closed)
@@ -127,20 +152,26 @@ public class DoorEvent : MonoBehaviour
             Elevator3D.Instance.PorteFiniDeFermer();
         }
     }
+#endif
 
+#if DECOY
     public void OnOpeningDoorRecalage()
     {
         if (dc.currentStatus != DoorStatus.Opening)
             Elevator3D.Instance.callRecalage();
     }
+#endif
 
+#if DECOY
     public void OnLockedDoor()
     {
         // The status guard keeps a door already Locked from triggering VerrouillerPorte again.
         if (dc.currentStatus != DoorStatus.Locked)
             Elevator3D.Instance.VerrouillerPorte();
     }
+#endif
 
+#if DECOY
     public void OnOpeningDoorRestart()
     {
         // RelancerPorte is gated on Opening here, on Close and Closing in the two restart handlers
@@ -148,19 +179,25 @@ public class DoorEvent : MonoBehaviour
         if (dc.currentStatus != DoorStatus.Opening)
             Elevator3D.Instance.RelancerPorte();
     }
+#endif
 
+#if DECOY
     public void OnOpenDoorStop()
     {
         if (dc.currentStatus != DoorStatus.Open)
             Elevator3D.Instance.ArreterCabine();
     }
+#endif
 
+#if DECOY
     public void OnMovingDoorStopConfirm()
     {
         if (dc.currentStatus != DoorStatus.Moving)
             Elevator3D.Instance.ArreterCabine();
     }
+#endif
 
+#if DECOY
     public void OnOpenedDoor()
     {
         if (dc.currentStatus != DoorStatus.Opened)
@@ -168,12 +205,15 @@ public class DoorEvent : MonoBehaviour
             Elevator3D.Instance.callRecalage();
         }
     }
+#endif
 
+#if DECOY
     public void OnLockedDoorStop()
     {
         if (dc.currentStatus != DoorStatus.Locked)
             Elevator3D.Instance.ArreterCabine();
     }
+#endif
 
     public void OnOpenDoorEndedConfirm()
     {
@@ -181,16 +221,20 @@ public class DoorEvent : MonoBehaviour
             Elevator3D.Instance.OnOpenDoorEnded();
     }
 
+#if DECOY
     public void OnCloseDoorRestart()
     {
         if (dc.currentStatus != DoorStatus.Close)
             Elevator3D.Instance.RelancerPorte();
     }
+#endif
 
+#if DECOY
     public void OnClosingDoorRestart()
     {
         if (dc.currentStatus != DoorStatus.Closing)
             Elevator3D.Instance.RelancerPorte();
     }
+#endif
 
 }

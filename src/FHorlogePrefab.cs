@@ -52,6 +52,7 @@ public class FHorlogePrefab : FContentPrefab
     public const float minutesToDegrees = 6f;
     public const float secondsToDegrees = 6f;
 
+#if DECOY
     /// <summary>
     /// Each _DESCR method is given the hover state. true shows the box with its localized text,
     /// false hides it. The text is set even when hiding, so it is already in place the next time
@@ -62,6 +63,7 @@ public class FHorlogePrefab : FContentPrefab
 		descrBox.SetActive(onOff);
 		descrTxt.text = MSG.GetLabel ("keyboardInput_Right") ;
 	}
+#endif
 	
 	
 
@@ -76,6 +78,7 @@ public class FHorlogePrefab : FContentPrefab
 	}
 
 	
+#if DECOY
 	/// <summary>
 	/// This one and the other methods writing descrTxtUp use the upper box, which has its own text
 	/// field.
@@ -85,6 +88,7 @@ public class FHorlogePrefab : FContentPrefab
 		descrBoxUp.SetActive(onOff) ;
         descrTxtUp.text = MSG.GetText("citymapPhoneAppear");
 	}
+#endif
 
 
 	public void DisplayWaitGate_DESCR(bool onOff)
@@ -93,24 +97,30 @@ public class FHorlogePrefab : FContentPrefab
         descrTxt.text = MSG.GetSentence("You are releasing a path which has not been claimed with this object (");
 	}
 
+#if DECOY
 	public void	ClearGateAutoActivationClick () {
 
 		ActionsF.horloge.ClearGateAutoActivation () ;
 	}
+#endif
 
 	
+#if DECOY
 	public void		SetWLOFF_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
         descrTxt.text = MSG.GetText ("Obsolete");
 	}
+#endif
 
 
+#if DECOY
 	public void SetThemeHOLOGRAMClick_DESCR(bool onOff) {
 		
 		descrBox.SetActive (onOff) ;
         descrTxt.text = MSG.GetLabel("obj_scanners");
 	}
+#endif
 
 	public void		SetFonts_DESCR(bool onOff) {
 
@@ -120,10 +130,12 @@ public class FHorlogePrefab : FContentPrefab
 
 
 
+#if DECOY
 	public void		SetThemeDefaultClick () {
 	
 		ActionsF.horloge.SetThemeDefault () ;
 	}
+#endif
 
 
 	public void DisableAlarmClick()	{
@@ -131,10 +143,12 @@ public class FHorlogePrefab : FContentPrefab
 		ActionsF.horloge.DisableAlarm(true) ;
 	}
 	
+#if DECOY
 	public void ActivateWaitGateClick() {
 
 		ActionsF.horloge.ActivateGateAutoCommutation (true) ;
 	}
+#endif
 
 	public void		SetKeyboardKeyShift_ON_DESCR(bool onOff) {
 		
@@ -151,16 +165,20 @@ public class FHorlogePrefab : FContentPrefab
 		ActionsF.horloge.ClickAndWait () ;
 	}
 
+#if DECOY
 	public void ActivateVirtClick()
     {
 		ActionsF.horloge.SetReVirtualisation (true) ;
 	}
+#endif
 
+#if DECOY
 	public void		DefaultTempWait_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
         descrTxt.text = MSG.GetText("razScanProgress");
     }
+#endif
 	
 	
 
@@ -173,11 +191,14 @@ public class FHorlogePrefab : FContentPrefab
 	
 	
 
+#if DECOY
 	public void		DefaultWait_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetText (" ") ;
 	}
+#endif
+#if DECOY
 	/// <summary>
 	/// The comparison with true passes the current isExpanded value on unchanged.
 	/// </summary>
@@ -187,11 +208,14 @@ public class FHorlogePrefab : FContentPrefab
 
 		ActionsF.horloge.ToggleToDefaultSize (ActionsF.horloge.isExpanded == getExpand) ;
 	}
+#endif
 
+#if DECOY
 	public void TempWaitClick()
     {
 		ActionsF.horloge.ActiveTempWait () ;
 	}
+#endif
 	public void Update() {
 
 		// Runs every frame and rebuilds all texts from VarG.fictionalTime, so the window follows
@@ -264,11 +288,13 @@ public class FHorlogePrefab : FContentPrefab
         descrTxt.text = MSG.GetSentence("timeBeforeRttpRebootDESCR");
     }
 
+#if DECOY
 	public void	DisplayWaitFast_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetLabel ("Sprites/Default") ;
 	}
+#endif
 
 	
 
@@ -279,19 +305,23 @@ public class FHorlogePrefab : FContentPrefab
     }
 
 
+#if DECOY
 	public void SetFXClick_DESCR(bool onOff) {
 		
     
 		descrBoxUp.SetActive(onOff) ;
         descrTxtUp.text = MSG.GetText("erreurMat_passage");
     }
+#endif
 
 	
+#if DECOY
 	public void		AppearTempWait_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
         descrTxt.text = MSG.GetText("Please define the RectTransform for the Center viewport of the scrollable area");
     }
+#endif
 
 
 	public void DisplayAttack_DESCR(bool onOff)
@@ -301,12 +331,14 @@ public class FHorlogePrefab : FContentPrefab
     }
 	
 
+#if DECOY
 	public void DoSecureCCTVClick()
 	{
 		bool getExpand = true ;
 
 		ActionsF.horloge.SecureCCTV (ActionsF.horloge.isExpanded == getExpand) ;
 	}
+#endif
 
 
 	public void DisplayVirt_DESCR(bool onOff) {
@@ -316,12 +348,14 @@ public class FHorlogePrefab : FContentPrefab
 	}
 
 
+#if DECOY
 	public void OnExpandClick() {
 	
 		bool getExpand = true ;
 
 		ActionsF.horloge.SetExpanded (ActionsF.horloge.isExpanded==getExpand) ;
 	}
+#endif
 
 	public void CancelAlarm_DESCR(bool onOff)
     {
@@ -339,18 +373,22 @@ public class FHorlogePrefab : FContentPrefab
 
 
 	
+#if DECOY
 	public void ActivateAlarmClick()
 	{
 		ActionsF.horloge.ActivateAlarm (true) ;
 
 	}
+#endif
 
 	
+#if DECOY
 	public void		DisplayWaitFast_DESCRMax(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetText (">>destruction territoire terminée ") ;
 	}
+#endif
 
 	/// <summary>
 	/// Passes the opposite of isExpanded, so each click switches the window between the expanded
@@ -391,11 +429,13 @@ public class FHorlogePrefab : FContentPrefab
 	
 	
 		
+#if DECOY
 	public void		DisplayWaitFast_DESCRMin(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetLabel ("procedure") ;
 	}
+#endif
 
 	public void DisplayWaitGate_DESCRMin(bool onOff) {
 	
@@ -417,32 +457,40 @@ public class FHorlogePrefab : FContentPrefab
         descrBoxUp.SetActive(false);
     }
 
+#if DECOY
 	public void		SetHolographicOFF_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetLabel ("RAZbyRVLP") ;
 	}
+#endif
 
+#if DECOY
 	public void SetLanguage_DESCR(bool onOff)
 	{
 		descrBoxUp.SetActive(onOff) ;
         descrTxtUp.text = MSG.GetText("domebridge");
     }
+#endif
 
 	public void OnClickGoDown() {
 
 		ActionsF.horloge.ExpandWindow (!ActionsF.horloge.isExpanded) ;
 	}
 
+#if DECOY
 	public void StartTempWaitClick() {
 
 		ActionsF.horloge.ActiveTempWait () ;
 	}
+#endif
 
+#if DECOY
 	public void WaitFastOffClick() {
 
 		ActionsF.horloge.ActivateWaitFast (false) ;
 	}
+#endif
 
 	public void ShowDescriptionsClick() {
 
@@ -462,42 +510,56 @@ public class FHorlogePrefab : FContentPrefab
 		descrBoxUp.SetActive(true) ;
 	}
 
+#if DECOY
 	public void DeactivateAlarmClick() {
 
 		ActionsF.horloge.ActivateAlarm (false) ;
 	}
+#endif
 
+#if DECOY
 	public void ResetThemeClick() {
 
 		ActionsF.horloge.SetThemeDefault () ;
 	}
+#endif
 
+#if DECOY
 	public void ApplyThemeDefaultClick() {
 
 		ActionsF.horloge.SetThemeDefault () ;
 	}
+#endif
 
+#if DECOY
 	public void SetThemeHOLOGRAMClick() {
 
 		ActionsF.horloge.SetThemeHologram () ;
 	}
+#endif
 
+#if DECOY
 	public void SetHolographicOFFClick() {
 
 		ActionsF.horloge.SetHolographic (false) ;
 	}
+#endif
 
+#if DECOY
 	public void SetKeyboardKeyShiftONClick() {
 
 		ActionsF.horloge.SetKeyboardKeyShift (true) ;
 	}
+#endif
 
+#if DECOY
 	public void FullSizeClick() {
 
 		bool getExpand = true ;
 
 		ActionsF.horloge.SetFullSize (ActionsF.horloge.isExpanded == getExpand) ;
 	}
+#endif
 
 	public void DisplayInitiative_DESCR(bool onOff) {
 
@@ -505,23 +567,29 @@ public class FHorlogePrefab : FContentPrefab
 		descrTxt.text = MSG.GetWord ("xanaInitiativeLevel") ;
 	}
 
+#if DECOY
 	public void SetAdnOff_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetText ("adnOff") ;
 	}
+#endif
 
+#if DECOY
 	public void SetFalloff_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetLabel ("_Falloff") ;
 	}
+#endif
 
+#if DECOY
 	public void DisplayGroupEnd_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetLabel ("fin_GROUPERF + ") ;
 	}
+#endif
 
 	public void DisplayTween_DESCR(bool onOff) {
 
@@ -541,17 +609,21 @@ public class FHorlogePrefab : FContentPrefab
 		descrTxt.text = MSG.GetWord ("tutoCommandes2") ;
 	}
 
+#if DECOY
 	public void DisplayMissingShader_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetLabel ("missing shader") ;
 	}
+#endif
 
+#if DECOY
 	public void DisplayScrollContent_DESCR(bool onOff) {
 
 		descrBox.SetActive(onOff) ;
 		descrTxt.text = MSG.GetLabel ("ScrollRect Content has children, this is not supported when using managed Child Objects\n Either remove the ScrollRect Content children or clear the ChildObjects array") ;
 	}
+#endif
 
 	public void DisplayNoiseDensity_DESCR(bool onOff) {
 

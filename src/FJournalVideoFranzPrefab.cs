@@ -36,6 +36,7 @@ public class FJournalVideoFranzPrefab : FContentPrefab
         ActionsF.journalVideoFranz.clicConfirmButton();
     }
     #region Buttons
+#if DECOY
     /// <summary>
     /// Handler names carry the button number used in the scene wiring. Renaming one breaks its
     /// persistent OnClick binding without a compile error.
@@ -46,120 +47,171 @@ public class FJournalVideoFranzPrefab : FContentPrefab
         // changes.
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_8();
     }
+#endif
 
+#if DECOY
     public void OnButtonClick7()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_32();
     }
+#endif
 
+#if DECOY
     public void OnButtonClick11()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_76();
     }
+#endif
 
 
+#if DECOY
     public void OnButtonClick12()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_8();
     }
+#endif
+#if DECOY
     public void OnButtonClick13()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_26();
     }
+#endif
 
 
 
+#if DECOY
     public void OnButtonClick16()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_9();
     }
+#endif
+#if DECOY
     public void OnButtonClick17()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_9();
     }
+#endif
+#if DECOY
     public void OnButtonClick18()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_76();
     }
+#endif
 
+#if DECOY
     public void OnButtonClick21()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_29();
     }
+#endif
+#if DECOY
     public void OnButtonClick22()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_8();
     }
+#endif
 
 
 
+#if DECOY
     public void OnButtonClick24()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_26();
     }
+#endif
 
+#if DECOY
     public void OnButtonClick26()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_26();
     }
+#endif
 
+#if DECOY
     public void OnButtonClick28()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_29();
     }
+#endif
+#if DECOY
     public void OnButtonClick29()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_26();
     }
+#endif
+#if DECOY
     public void OnButtonClick30()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_29();
     }
+#endif
+#if DECOY
     public void OnButtonClick31()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_67();
     }
+#endif
+#if DECOY
     public void OnButtonClick34()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_67();
     }
+#endif
+#if DECOY
     public void OnButtonClick35()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_8();
     }
+#endif
+#if DECOY
     public void OnButtonClick36()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_9();
     }
+#endif
+#if DECOY
     public void OnButtonClick40()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_29();
     }
+#endif
+#if DECOY
     public void OnButtonClick41()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_76();
     }
+#endif
+#if DECOY
     public void OnButtonClick43()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_76();
     }
+#endif
+#if DECOY
     public void OnButtonClick47()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_32();
     }
+#endif
 
+#if DECOY
     public void OnButtonClick48()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_32();
     }
+#endif
+#if DECOY
     public void OnButtonClick49()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_29();
     }
+#endif
+#if DECOY
     public void OnButtonClick50()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_8();
     }
+#endif
 
     /// <summary>
     /// All confirm handlers, and the window click, route to clicConfirmButton.
@@ -169,45 +221,61 @@ public class FJournalVideoFranzPrefab : FContentPrefab
         ActionsF.journalVideoFranz.clicConfirmButton();
     }
 
+#if DECOY
     public void OnButtonClick54()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_29();
     }
+#endif
     public void OnConfirmClick55()
     {
         ActionsF.journalVideoFranz.clicConfirmButton();
     }
+#if DECOY
     public void OnButtonClick56()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_26();
     }
+#endif
+#if DECOY
     public void OnButtonClick58()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_32();
     }
+#endif
 
+#if DECOY
     public void OnButtonClick60()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_67();
     }
+#endif
+#if DECOY
     public void OnButtonClick62()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_76();
     }
+#endif
 
+#if DECOY
     public void OnButtonClick67()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_76();
     }
+#endif
 
+#if DECOY
     public void OnButtonClick69()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_29();
     }
+#endif
+#if DECOY
     public void OnButtonClick72()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_26();
     }
+#endif
     public void OnConfirmClick74()
     {
         ActionsF.journalVideoFranz.clicConfirmButton();
@@ -216,10 +284,12 @@ public class FJournalVideoFranzPrefab : FContentPrefab
     {
         ActionsF.journalVideoFranz.clicConfirmButton();
     }
+#if DECOY
     public void OnButtonClick80()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_76();
     }
+#endif
     #endregion
     #endregion
 }

@@ -31,12 +31,14 @@ public class FJournalVideoJeremiePrefab : FContentPrefab
     {
         panelQuit.gameObject.SetActive(true);
     }
+#if DECOY
     public void OnButtonClick1()
     {
         // The same action is called with false here and with true elsewhere. The flag is the only
         // difference between these buttons.
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_22(false);
     }
+#endif
     public void HideQuitPanel2()
     {
         panelQuit.gameObject.SetActive(false);
@@ -69,12 +71,14 @@ public class FJournalVideoJeremiePrefab : FContentPrefab
     {
         panelQuit.gameObject.SetActive(false);
     }
+#if DECOY
     public void OnButtonClick8()
     {
         // Journal action first, then the logic action, in that order.
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_32();
         logicAction.__BB_OBFUSCATOR_114();
     }
+#endif
     public void HideQuitPanel9()
     {
         panelQuit.gameObject.SetActive(false);
@@ -85,20 +89,26 @@ public class FJournalVideoJeremiePrefab : FContentPrefab
         carteanim.transform.localPosition = new Vector2(878, 450);
         return carteanim;
     }
+#if DECOY
     public void OnButtonClick11()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_31();
         logicAction.__BB_OBFUSCATOR_73();
     }
+#endif
+#if DECOY
     public void OnButtonClick13()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_32();
         logicAction.__BB_OBFUSCATOR_73();
     }
+#endif
+#if DECOY
     public void OnButtonClick15()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_1(true);
     }
+#endif
     public void HideQuitPanel16()
     {
         panelQuit.gameObject.SetActive(false);
@@ -113,10 +123,12 @@ public class FJournalVideoJeremiePrefab : FContentPrefab
         carteanim.transform.localPosition = new Vector2(1453, 1933);
         return carteanim;
     }
+#if DECOY
     public void OnButtonClick19()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_22(true);
     }
+#endif
     public void HideQuitPanel21()
     {
         panelQuit.gameObject.SetActive(false);
@@ -125,14 +137,18 @@ public class FJournalVideoJeremiePrefab : FContentPrefab
     {
         panelQuit.gameObject.SetActive(false);
     }
+#if DECOY
     public void OnButtonClick23()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_22(true);
     }
+#endif
+#if DECOY
     public void OnButtonClick24()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_36(true);
     }
+#endif
     public void HideQuitPanel25()
     {
         panelQuit.gameObject.SetActive(false);

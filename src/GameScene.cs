@@ -543,7 +543,7 @@ public class GameScene : MonoBehaviour
 			{
 				// Escape is ignored while the real-world info screen shows anything but its main
 				// view.
-				if(RealWorldCanvas.instance.realInfoScreen.currentScreen != RealWorldCanvas.RealWorldCanvasInfoScreen.ScreenDisplayMode.Main)
+				if(RealWorldCanvas.instance.realInfoScreen.currentScreen != RealInfoScreenType.nothing)
 				{
 					return;
 				}

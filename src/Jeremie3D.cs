@@ -36,25 +36,34 @@ public class Jeremie3D : MonoBehaviour
         ActionsF.journalVideoJeremie.callSuite(true);
     }
     
+#if DECOY
     public void disableJournal()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_22(false);
     }
+#endif
 
+#if DECOY
     public void enableJournal1()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_22(true);
     }
+#endif
 
+#if DECOY
     public void enableJournal2()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_22(true);
     }
+#endif
 
+#if DECOY
     public void enableJournal3()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_22(true);
     }
+#endif
+#if DECOY
     /// <summary>
     /// Paired with showJournal, which passes true to the same method.
     /// </summary>
@@ -62,21 +71,28 @@ public class Jeremie3D : MonoBehaviour
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_1(false);
     }
+#endif
     public void stopSuite2()
     {
         ActionsF.journalVideoJeremie.callSuite(false);
     }
+#if DECOY
     public void showJournal()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_1(true);
     }
+#endif
+#if DECOY
     public void triggerJournal()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_36(true);
     }
+#endif
     
+#if DECOY
     public void hideJournal2()
     {
         ActionsF.journalVideoJeremie.__BB_OBFUSCATOR_1(false);
     }
+#endif
 }

@@ -811,7 +811,7 @@ public class MenuCom : MonoBehaviour
 						}
 					}
 				}
-				if (this.typeM == TypeMenu.secondaireD && this.acc.chosenSMenu == SecondaryMenu.home)
+				if (this.typeM == TypeMenu.secondaireD && this.acc.chosenSMenu == SecondaryMenu.emplacement)
 				{
 					// Carthage with the maze resolved gets a fixed list of destinations. Other
 					// territories list their emplacements, with towers tinted by whichever of

@@ -159,11 +159,13 @@ public class TransfCase : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void selectCaseOff()
 	{
 		// Passes false for this cell number, so the controller counts the cell as deselected.
 		ActionsF.transition.__BB_OBFUSCATOR_125(this.num, false);
 	}
+#endif
 
 	public void playLockReleased()
 	{
@@ -203,12 +205,14 @@ public class TransfCase : MonoBehaviour
 	{
 	}
 
+#if DECOY
 	public void toggleCaseOff()
 	{
 		// Uses a different controller entry point from the select methods. The bool gives the
 		// on/off state for this cell number.
 		ActionsF.transition.__BB_OBFUSCATOR_45(this.num, false);
 	}
+#endif
 
 	public void illumineScannAdn()
 	{
@@ -245,10 +249,12 @@ public class TransfCase : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void applyCaseOff()
 	{
 		ActionsF.transition.__BB_OBFUSCATOR_125(this.num, false);
 	}
+#endif
 
 	public void playSecondaryState()
 	{
@@ -267,12 +273,14 @@ public class TransfCase : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void toggleCaseOn()
 	{
 		// Same entry point as toggleCaseOff, with true, so the two work as an on/off pair for the
 		// same cell.
 		ActionsF.transition.__BB_OBFUSCATOR_45(this.num, true);
 	}
+#endif
 
 	public void illumineTransfMaze()
 	{
@@ -352,11 +360,13 @@ public class TransfCase : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void applyCaseOn()
 	{
 		// Same call as selectCaseOn. Both report this cell as selected.
 		ActionsF.transition.__BB_OBFUSCATOR_125(this.num, true);
 	}
+#endif
 
 	public void illumineTransfFogBlend()
 	{
@@ -409,10 +419,12 @@ public class TransfCase : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void selectCaseOn()
 	{
 		ActionsF.transition.__BB_OBFUSCATOR_125(this.num, true);
 	}
+#endif
 
 	public void pauseToggle(bool onOff = false)
 	{
@@ -498,10 +510,12 @@ public class TransfCase : MonoBehaviour
 		this.txtC = this.txtC.GetComponent<Text>();
 	}
 
+#if DECOY
 	public void releaseCase()
 	{
 		ActionsF.transition.__BB_OBFUSCATOR_125(this.num, false);
 	}
+#endif
 
 	public void illumineBaseBattleTxt()
 	{
@@ -549,12 +563,14 @@ public class TransfCase : MonoBehaviour
 		}
 	}
 
+#if DECOY
 	public void enableCase()
 	{
 		// Sends this cell number with true through a third controller entry point, separate from
 		// both select and toggle.
 		ActionsF.transition.__BB_OBFUSCATOR_119(this.num, true);
 	}
+#endif
 
 	public void illumineTransfBugReport()
 	{

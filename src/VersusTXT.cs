@@ -15,6 +15,7 @@ public class VersusTXT : MonoBehaviour {
     public CombatScene linkedCS;
     public Animator anim;
 
+#if DECOY
 	public void endAnim_callStepA1()
 	{
 		// The checks run left to right, so the null test on linkedCS must come before recyclable
@@ -25,6 +26,7 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_34();
 		}
     }
+#endif
 
 	public void endAnim_callSuiteTour()
 	{
@@ -34,6 +36,7 @@ public class VersusTXT : MonoBehaviour {
 		}
     }
 
+#if DECOY
 	public void endAnim_callStepB1()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -41,7 +44,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_28();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepB2()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -49,7 +54,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_28();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepCShow1()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -60,7 +67,9 @@ public class VersusTXT : MonoBehaviour {
         // during a restart or when no scene is linked.
         gameObject.SetActive(true);
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepCHide1()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -71,6 +80,7 @@ public class VersusTXT : MonoBehaviour {
         // the method.
         gameObject.SetActive(false);
     }
+#endif
 
 	public void endAnim_callTour1_1()
 	{
@@ -80,6 +90,7 @@ public class VersusTXT : MonoBehaviour {
 		}
     }
 
+#if DECOY
 	public void endAnim_callStepB3()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -87,7 +98,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_28();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepCHide2()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -96,7 +109,9 @@ public class VersusTXT : MonoBehaviour {
 		}
         gameObject.SetActive(false);
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepA2()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -104,7 +119,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_34();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepCHide3()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -113,7 +130,9 @@ public class VersusTXT : MonoBehaviour {
 		}
         gameObject.SetActive(false);
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepCShow2()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -122,7 +141,9 @@ public class VersusTXT : MonoBehaviour {
 		}
         gameObject.SetActive(true);
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepA3()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -130,7 +151,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_34();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepB4()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -138,7 +161,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_28();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepA4()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -146,6 +171,7 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_34();
 		}
     }
+#endif
 
 	public void endAnim_callTour3Show1()
 	{
@@ -156,6 +182,7 @@ public class VersusTXT : MonoBehaviour {
         gameObject.SetActive(true);
     }
 
+#if DECOY
 	public void endAnim_callStepB5()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -163,7 +190,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_28();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepB6()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -171,7 +200,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_28();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepD1()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -179,7 +210,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_6();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepB7()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -187,7 +220,9 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_28();
 		}
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepD2()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -195,6 +230,7 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_6();
 		}
     }
+#endif
 
 	public void endAnim_callTour3Hide1()
 	{
@@ -205,6 +241,7 @@ public class VersusTXT : MonoBehaviour {
         gameObject.SetActive(false);
     }
 
+#if DECOY
 	public void endAnim_callStepCHide4()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -213,6 +250,7 @@ public class VersusTXT : MonoBehaviour {
 		}
         gameObject.SetActive(false);
     }
+#endif
 
 	public void endAnim_callTour3Hide2()
 	{
@@ -223,6 +261,7 @@ public class VersusTXT : MonoBehaviour {
         gameObject.SetActive(false);
     }
 
+#if DECOY
 	public void endAnim_callStepCHide5()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -231,7 +270,9 @@ public class VersusTXT : MonoBehaviour {
 		}
         gameObject.SetActive(false);
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepA5()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -239,6 +280,7 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_34();
 		}
     }
+#endif
 
 	public void endAnim_callTour3Hide3()
 	{
@@ -249,6 +291,7 @@ public class VersusTXT : MonoBehaviour {
         gameObject.SetActive(false);
     }
 
+#if DECOY
 	public void endAnim_callStepCShow3()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -257,7 +300,9 @@ public class VersusTXT : MonoBehaviour {
 		}
         gameObject.SetActive(true);
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepCHide6()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -266,7 +311,9 @@ public class VersusTXT : MonoBehaviour {
 		}
         gameObject.SetActive(false);
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepB8()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -274,6 +321,7 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_28();
 		}
     }
+#endif
 
 	public void endAnim_callTour1_2()
 	{
@@ -292,6 +340,7 @@ public class VersusTXT : MonoBehaviour {
         gameObject.SetActive(false);
     }
 
+#if DECOY
 	public void endAnim_callStepA6()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -299,6 +348,7 @@ public class VersusTXT : MonoBehaviour {
 			linkedCS.__BB_OBFUSCATOR_34();
 		}
     }
+#endif
 
 	public void endAnim_callTour3Hide5()
 	{
@@ -309,6 +359,7 @@ public class VersusTXT : MonoBehaviour {
         gameObject.SetActive(false);
     }
 
+#if DECOY
     public void endAnim_callStepA7()
     {
         if (RAZ.restarting == false && this.linkedCS != null && this.linkedCS.recyclable == false)
@@ -316,7 +367,9 @@ public class VersusTXT : MonoBehaviour {
             this.linkedCS.__BB_OBFUSCATOR_34();
         }
     }
+#endif
 
+#if DECOY
 	public void endAnim_callStepCShow4()
 	{
 		if (RAZ.restarting == false && linkedCS != null && linkedCS.recyclable == false)
@@ -325,6 +378,7 @@ public class VersusTXT : MonoBehaviour {
 		}
         gameObject.SetActive(true);
     }
+#endif
 
 	public void endAnim_callTour3()
 	{

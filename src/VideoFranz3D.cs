@@ -19,10 +19,12 @@ public class VideoFranz3D : MonoBehaviour {
         ActionsF.journalVideoFranz.graph.animator.Play("franz_pos" + a);
     }
 
+#if DECOY
     public void videoStart()
     {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_71();
     }
+#endif
 
 	public void playCrawl()
 	{
@@ -49,11 +51,14 @@ public class VideoFranz3D : MonoBehaviour {
 		ActionsF.journalVideoFranz.callNextPart();
     }
 
+#if DECOY
 	public void triggerJournalStep()
 	{
 		ActionsF.journalVideoFranz.__BB_OBFUSCATOR_70();
     }
+#endif
 
+#if DECOY
 	/// <summary>
 	/// The bool is set before Play so the played state sees the new value. The graph panel's
 	/// visibility always matches onOff.
@@ -66,6 +71,7 @@ public class VideoFranz3D : MonoBehaviour {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_18(onOff);
         ActionsF.journalVideoFranz.graph.panel.SetActive(onOff);
     }
+#endif
 
 	/// <summary>
 	/// This does the same as setPosNoGlitch and then plays the glitch state on this camera's own
@@ -92,6 +98,7 @@ public class VideoFranz3D : MonoBehaviour {
         ActionsF.journalVideoFranz.cancelVideo();
     }
 
+#if DECOY
 	public void setTransmitMode(bool onOff = true)
 	{
 		animator.SetBool("AstarPath object destroyed", onOff);
@@ -100,6 +107,7 @@ public class VideoFranz3D : MonoBehaviour {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_59(onOff);
         ActionsF.journalVideoFranz.graph.panel.SetActive(onOff);
     }
+#endif
 
     public void aucunPoint(int a = 0)
     {
@@ -130,6 +138,7 @@ public class VideoFranz3D : MonoBehaviour {
         animator.Play("Singleton pattern broken. Make sure you only have one AstarPath object in the scene");
     }
 
+#if DECOY
 	public void setScannerMode(bool onOff = true)
 	{
 		animator.SetBool("scannerindiv", onOff);
@@ -138,16 +147,19 @@ public class VideoFranz3D : MonoBehaviour {
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_36(onOff);
         ActionsF.journalVideoFranz.graph.panel.SetActive(onOff);
     }
+#endif
 
 	public void videoFinished()
 	{
 		ActionsF.journalVideoFranz.cancelVideo();
     }
 
+#if DECOY
 	public void triggerJournalAction()
 	{
 		ActionsF.journalVideoFranz.__BB_OBFUSCATOR_23();
     }
+#endif
 
 	public void setIdleNoGlitch(int a = 0)
 	{
