@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
 using UnityEngine.UI;
-using UIEffects;
 using UnityEngine.Analytics;
 
 public class VirtualBuild : MonoBehaviour {
@@ -165,7 +164,7 @@ public class VirtualBuild : MonoBehaviour {
 
 	public static bool NeedLyokoWindow () {
 		foreach (VirtualBuild vb in buildsCalled) {
-			if (vb.windowType == VirtualBuildWindow.virtualTablet)
+			if (vb.windowType == VirtualBuildWindow.structureAssembler)
 				return true;
 		}
 		return false;
