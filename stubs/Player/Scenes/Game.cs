@@ -92,6 +92,8 @@ public static partial class Player
 		{
 			var t = n == "carthage" ? Make<TerritoireCarthage>(n, null) : Make<Territoire>(n, null);
 			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject)).ToList();
+			foreach (var tour in t.listeTours)
+				tour.zoneVirt = Make<LyokoElement>("zoneVirt", tour.gameObject);	// where one is virtualised at the tower
 			if (t is TerritoireCarthage c)
 				Carthage(c);
 			foreach (var g in t.GetComponentsInChildren<Transform>())
@@ -215,6 +217,7 @@ public static partial class Player
 		var scanners = Resources.Load<FScannersPrefab>("FContentPrefab/FScannersPrefab");
 		scanners.scannersListe.AddRange(Parts<ScannerObject>(scanners, 3));
 		Parts<AudioSource>(Resources.Load<FTelephonePrefab>("FContentPrefab/FTelephonePrefab"), 1);
+		Resources.Load<FTelevisionPrefab>("FContentPrefab/FTelevisionPrefab").ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo_"));	// the news' default picture
 		var transition = Resources.Load<FTransitionPrefab>("FContentPrefab/FTransitionPrefab");
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner

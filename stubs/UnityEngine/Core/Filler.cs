@@ -105,7 +105,7 @@ namespace UnityEngine
 				return Child(name, owner.go);
 			if (typeof(Component).IsAssignableFrom(t))
 			{
-				var reuse = path.FirstOrDefault(p => t.IsInstanceOfType(p));
+				var reuse = path.FirstOrDefault(p => t.IsInstanceOfType(p) && p.go != owner.go);	// an owner above, never itself
 				if (reuse != null)
 					return reuse;
 				var type = Concrete(t);
