@@ -5,9 +5,6 @@ using System.Collections.Generic;
 [System.Serializable]
 public class Config
 {
-    public int musicVolume = 80;
-    public int sfxVolume = 80;
-    public int voiceVolume = 80;
 
     public int quality;
     public int motionBlur;
@@ -75,6 +72,9 @@ public class Config
     public int xanaDigitalSeaRise;
     public int xanaDoubleTower;
     public int xanaReplikaQuantity;
+    public int musicVolume = 80;
+    public int sfxVolume = 80;
+    public int voiceVolume = 80;
     public int holomapNoise;
     public int difficultyLevel;
     public int countdownDesign;

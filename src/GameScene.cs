@@ -404,6 +404,7 @@ public class GameScene : MonoBehaviour
 		gProcedures = new GestionnaireProcedures();
 		gVirtData = new GestionnaireVirtData();
 
+		DifficultyManager.Init();
 		CineEvent.Initialiser();
 		RefLyokoLife.Initialiser();
 		RefLyokoLife.Traduire();
