@@ -7,8 +7,7 @@ public class GameStartTests
 	[Fact]
 	public void FromLauncherToTheTerminal()
 	{
-		var output = Run.Player(Directory.CreateTempSubdirectory("player-test-").FullName,
-			"start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line2", "", ":wait 3", "help");
+		var output = Run.Game("help");
 		Assert.Contains("[scene] GameScene loaded", output);
 		Assert.Contains("initialization completed", output);
 		Assert.Contains("[window] terminal opened", output);

@@ -1,9 +1,17 @@
 // The program run as a player runs it: the player program with typed lines, in a fresh data folder.
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 
 public static class Run
 {
+	// from the launcher through intro and menu to the game's terminal (the onboarding tutorial quit by its button)
+	public static readonly string[] ToTheTerminal = { "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton",
+		":click ButtonLine.OnPointerClick line2", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3" };
+
+	public static string Game(params string[] lines) =>
+		Player(Directory.CreateTempSubdirectory("player-test-").FullName, ToTheTerminal.Concat(lines).ToArray());
+
 	public static string Player(string data, params string[] lines)
 	{
 		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"")
@@ -19,8 +27,9 @@ public static class Run
 		foreach (var line in lines)
 			player.StandardInput.WriteLine(line);
 		player.StandardInput.Close();
-		var output = player.StandardOutput.ReadToEnd();
-		player.WaitForExit();
-		return output;
+		var output = player.StandardOutput.ReadToEndAsync();
+		if (!player.WaitForExit(300_000))
+			player.Kill(true);
+		return output.Result;
 	}
 }

@@ -49,11 +49,6 @@ public static partial class Player
 		Host.DataPath = data ?? Directory.CreateTempSubdirectory("player-").FullName;
 		Host.Log = new StreamWriter(Path.Combine(Host.DataPath, "player.log")) { AutoFlush = true };
 		Print("[data] " + Host.DataPath);
-		// As in Unity's editor, where the game was played: the editor skips the onboarding tutorial so the
-		// terminal opens at the end of the interface load, and keeps the game running on the preferences that
-		// a build quits on (host.md §3); a debug build's window closing doesn't quit (Fenetre.Fermer).
-		Application.isEditor = true;
-		Debug.isDebugBuild = true;
 		SceneManager.sceneLoaded += (s, m) => { watches.RemoveAll(w => w.owner == null); Print("[scene] " + s.name + " loaded"); };
 		Host.RegisterScene("Launcher", s => BuildLauncher(s));	// build index 0: the first scene
 		Host.RegisterScene("IntroScene", s => BuildIntro(s));
