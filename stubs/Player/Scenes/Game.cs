@@ -74,10 +74,11 @@ public static partial class Player
 			"SuperscanTowerField3D", "TourSuperscan", "analysisBasic3D", "analysisbugEarthCode3D",
 			"analysisExchange3D", "analysisConfusion3D", "analysisFusion3D", "SeparatedSectorElements", "3D_sectorCarthage", "3D_sectorSkid",
 			"3D_sectorMeshSeparated", "3D_sectorMeshSeparated_Dissolve", "3D_sectorCarthage_Dissolve", "transLG", "grillesConnexion3D",
-			"FXtarget", "TargetCRD", "CibleOver", "journalVideoFranz3D", "journalVideoJeremie3D", "H_core", "brain3D", "lyokoMap",
+			"FXtarget", "CibleOver", "journalVideoFranz3D", "journalVideoJeremie3D", "H_core", "brain3D", "lyokoMap",
 			"fondDefilants", "CamLocator_parent", "DirectionalLightUHD", "PointLightingDistance2Camera", "hopper3D_sphere",
 			"guardian3D_sphere", "skidbladnir_vmap", "Marabounta" })
 			Host.MarkLenient(Make(name, null));
+		Host.MarkLenient(Make("TargetCRD", null, typeof(LyokoElement)));	// the map's coordinates marker, a world element
 		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "InterfaceBoutonsHaut", "BarreTransfert" })
 			Host.MarkLenient(Make(name, root));
 		Make("EventSystem", null, typeof(EventSystem));
@@ -222,6 +223,9 @@ public static partial class Player
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
+		var energie = Resources.Load<FEnergieStatPrefab>("FContentPrefab/FEnergieStatPrefab");
+		foreach (var bloc in new[] { energie.blocEnergie0, energie.blocEnergie1, energie.blocEnergie2, energie.blocEnergieUse, energie.overblock })
+			bloc.jauges = Parts<GaugeVirtualObject>(bloc, 1)[0];	// each energy block's gauge
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
