@@ -22,11 +22,13 @@ public class LyokoActionsTests
 	}
 
 	[Fact]
-	public void V11_Superscan_SpotsATowerWhichThenIsTheTsuperscanTarget()
+	public void V11_Superscan_FindsXanasTowerThenATowerAskedFor()
 	{
-		var output = Run.Game("vmap.tsuperscan", "superscan.forest.1", ":wait 4", "vmap.tsuperscan", ":wait 2");
+		// quitting the commands tutorial starts XANA (a tower of its own) and the automatic superscan
+		var output = Run.Game("vmap.tsuperscan", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 6", "superscan.forest.1", ":wait 4", "vmap.tsuperscan", ":wait 2");
 		Assert.Contains("[terminal] - not found", output);
 		Assert.Contains("[window] superscan opened", output);
+		Assert.Contains("[terminal] - tower activated by xana spot", output);
 		Assert.Contains("[terminal] - tower lyoko spot", output);
 		Assert.Contains("[terminal] - localization completed", output);
 	}
