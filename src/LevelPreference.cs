@@ -27,7 +27,7 @@ public class LevelPreference
 	/// <summary>
 	/// maxValue is the highest value reachable; the lowest is 0 with hasNoneValue and 1 without it.
 	/// </summary>
-	public LevelPreference (string newNom, int newMaxValues = 2, int initialChoice = 0, bool hasNONEValue = false)
+	public LevelPreference (string newNom, int newMaxValues = 2, int initialChoice = 0, bool hasNONEValue = true)
 	{
 		this.nom = newNom;
 		this.maxValue = newMaxValues;

@@ -6,7 +6,9 @@
 //   text          goes to the focused input field (the game's terminal) with Return pressed for one frame;
 //                 with no field focused, a button's word (Words) clicks it; an empty line is Return alone
 //   :click Class.Method [arg]   calls a button handler a scene file would wire, on the live object of that
-//                 class (arg: the method's argument, or, for a method without one, the object's name)
+//                 class (arg: the method's argument, or, for a method without one, the object's name;
+//                 "name value": the object of that name, with that argument, e.g. a slider dragged:
+//                 ":click Slider.set_value musicSlider 40")
 //   :key Name     presses a key (KeyCode name) for one frame
 //   :wait S       runs S simulated seconds
 //   :quit         ends the run (as do Application.Quit and the end of input)
@@ -128,9 +130,14 @@ public static partial class Player
 		string arg = f.Length > 1 ? f[1] : null;
 		object target = null;
 		if (!method.IsStatic)
-			target = UnityEngine.Object.FindObjectsOfType(type).Cast<Component>()
-				.FirstOrDefault(c => ps.Length > 0 || arg == null || c.gameObject.name == arg)
+		{
+			var live = UnityEngine.Object.FindObjectsOfType(type).Cast<Component>().ToList();
+			var named = ps.Length > 0 && arg != null && arg.Contains(' ') ? live.FirstOrDefault(c => c.gameObject.name == arg.Split(' ')[0]) : null;
+			if (named != null)
+				arg = arg.Substring(arg.IndexOf(' ') + 1);
+			target = named ?? live.FirstOrDefault(c => ps.Length > 0 || arg == null || c.gameObject.name == arg)
 				?? throw new ArgumentException("no live " + type.Name + (ps.Length == 0 && arg != null ? " named " + arg : ""));
+		}
 		var args = ps.Select((p, i) => i > 0 || arg == null ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
 		Print("[click] " + command);
 		method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);

@@ -1,5 +1,9 @@
-// MenuScene: the filters, the sounds and MenuBase with its line buttons, named line<id> as MenuButton reads
-// its id from the name (":click ButtonLine.OnPointerClick line2" picks the menu's third line).
+// MenuScene: the filters, the sounds and MenuBase with its buttons, named as MenuButton reads its id from the
+// name: line<id> (":click ButtonLine.OnPointerClick line2" picks the menu's third line) and bloc<id> (an
+// option: ":click ButtonBloc.OnPointerClick bloc0"); the audio page's sliders (":click Slider.set_value
+// musicSlider 40"); the language flags and the news banner.
+using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -11,15 +15,45 @@ public static partial class Player
 		Filtres();
 		Sons();
 		Host.Fill(Menu(null).gameObject);
+		var flags = Make("langageFlags", null);
+		for (int i = 0; i < VarG.langagesListe.Count; i++)	// named by language (":click FlagButton.OnClick fr")
+			Make<FlagButton>(VarG.langagesListe[i], flags).SetupFlag(i);
+		var news = Make<Newsfeed>("Newsfeed", null);
+		Host.Fill(news);
+		Show("[news]", news.TXT);
+		Show("[news]", news.TXT_noInternet);
 	}
 
-	// MenuBase and its line buttons (the game scene's pause menu is one too)
+	// MenuBase and its buttons (the game scene's pause menu is one too): lines, a bloc per option of the
+	// longest page (xana on Lyoko, 21), the audio page with its sliders (0 to 100)
 	static MenuBase Menu(GameObject parent)
 	{
 		var menu = Make<MenuBase>("MenuBase", parent);
-		for (int i = 0; i < 6; i++)
+		for (int i = 0; i < 10; i++)
 			Show("[menu] line" + i, Make<ButtonLine>("line" + i, menu.gameObject, typeof(Button), typeof(Text)).GetComponent<Text>());
+		Host.RegisterResource("BitmapContent/Spritesheet/sps_BlocMenuBase", t => new[] { "levelonoff", "level2_", "level3_" }
+			.SelectMany(gauge => Enumerable.Range(0, 5).Select(v => Resources.Load<Sprite>("sps_BlocMenuBase/blocMenu_" + gauge + v))).ToArray());
+		for (int i = 0; i < 21; i++)
+		{
+			var bloc = Make<ButtonBloc>("bloc" + i, menu.gameObject, typeof(Image));
+			Show("[menu] bloc" + i, bloc, () => bloc.isActiveAndEnabled ? bloc.TXT.text + " " + Gauge(bloc.level.sprite) : null);
+		}
+		var audio = menu.audioLayout = Make<Menu_AudioLayout>("audioLayout", menu.gameObject);
+		audio.musicSlider = Make<Slider>("musicSlider", audio.gameObject);
+		audio.sfxSlider = Make<Slider>("sfxSlider", audio.gameObject);
+		audio.voiceSlider = Make<Slider>("voiceSlider", audio.gameObject);
+		foreach (var slider in new[] { audio.musicSlider, audio.sfxSlider, audio.voiceSlider })
+			slider.maxValue = 100f;
+		Show("[audio]", audio, () => audio.isActiveAndEnabled ? string.Join(", ", new[] { (audio.musicTxt, audio.musicPercentageTxt),
+			(audio.sfxTxt, audio.sfxPercentageTxt), (audio.voiceTxt, audio.voicePercentageTxt) }.Select(p => p.Item1.text + " " + p.Item2.text)) : null);
 		Show("[menu]", menu, () => menu.description != null && menu.description.isActiveAndEnabled ? menu.description.text : null);
 		return menu;
+	}
+
+	// an option's gauge (its sprite blocMenu_level<scale>_<value>) as value/scale
+	static string Gauge(Sprite gauge)
+	{
+		var m = Regex.Match(gauge != null ? gauge.name : "", @"level(onoff|2_|3_)(\d)$");
+		return m.Success ? m.Groups[2].Value + "/" + (m.Groups[1].Value == "onoff" ? "1" : m.Groups[1].Value.Substring(0, 1)) : "";
 	}
 }
