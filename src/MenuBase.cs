@@ -57,6 +57,8 @@ public class MenuBase : MonoBehaviour
 			FiltresSystem.instance._fTransition.complete(TransitionType.initMenu);
 			Cursor.lockState = CursorLockMode.None;
 			Cursor.visible = true;
+			// dans MenuScene, le chargement applique aussi les reglages de jeu (ChargeInGameScene)
+			XMLHandler.chargerPreferences();
 			SavedPreferences.firstlaunchFinished.currentValue = 1;
 			XMLHandler.SauvegarderPreferences();
 		}

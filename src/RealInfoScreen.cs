@@ -97,7 +97,7 @@ public class RealInfoScreen : MonoBehaviour
 		switch( currentScreen )
 		{
 		case RealInfoScreenType.warningDemo :
-			TXT.text = MSG.GetSentence("immusRoom_presentation");
+			TXT.text = MSG.GetSentence("gallerixRoom_presentation");
 			Btn0_txt.text = "OK";
 			break;
 
@@ -113,7 +113,7 @@ public class RealInfoScreen : MonoBehaviour
 			break;
 
 		case RealInfoScreenType.warningEndDemo :
-			TXT.text = MSG.GetSentence("immusRoom_quit");
+			TXT.text = MSG.GetSentence("gallerixRoom_quit");
 			Btn0_txt.text = MSG.GetWord("oui");
 			Btn1_txt.text = MSG.GetWord("non");
 			break;

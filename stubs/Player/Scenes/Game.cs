@@ -119,6 +119,7 @@ public static partial class Player
 			stage.factoryDoorsList.Add(Make<FactoryDoorController>("door" + i, stage.gameObject));
 		}
 		var realCanvas = Make<RealWorldCanvas>("RealWorldCanvas", null);
+		Make<InteractiveElement>("elevatorExtBoxButton", stage.gameObject);	// the elevator's call button, where the demo ends
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
 			Make(type.Name, null, type);
 		var maze = Make<MazeGenerator>("MazeGenerator", null);
@@ -146,6 +147,11 @@ public static partial class Player
 		root.GetComponent<OptimizationManager>().RTCamLocator.GetComponent<Camera>().targetTexture = new RenderTexture(256, 256, 0);	// the locator's view
 		realCanvas.popupImpossible.gameObject.SetActive(false);
 		Show("[popup]", realCanvas.popupImpossible.TXT);
+		var info = realCanvas.realInfoScreen;	// its button labels are on their buttons; it shows itself (Display)
+		info.Btn0_txt.transform.SetParent(info.Btn0.transform, false);
+		info.Btn1_txt.transform.SetParent(info.Btn1.transform, false);
+		info.gameObject.SetActive(false);
+		Show("[info]", info.TXT);
 		foreach (var banner in subtitles.bannersOnLoad)
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
 		ShowTerminal(game);

@@ -12,6 +12,8 @@ namespace UnityEngine
 {
 	public class RuntimeAnimatorController : Object { }
 
+	public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
+
 	public struct AnimatorStateInfo
 	{
 		internal string name;
@@ -46,6 +48,7 @@ namespace UnityEngine
 		RuntimeAnimatorController controller;
 
 		public float speed { get; set; } = 1f;
+		public AnimatorUpdateMode updateMode { get; set; }	// set by scene data: UnscaledTime runs while the game is paused
 		public bool applyRootMotion { get; set; }
 		public int layerCount => 1;
 		public RuntimeAnimatorController runtimeAnimatorController
@@ -145,7 +148,7 @@ namespace UnityEngine
 			{
 				if (a.destroyed || !a.isActiveAndEnabled)
 					continue;
-				a.stateTime += Time.deltaTime * a.speed;
+				a.stateTime += (a.updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledDeltaTime : Time.deltaTime) * a.speed;
 				while (a.pending.Count > 0)
 				{
 					var e = a.pending.OrderBy(x => x.time).First();
