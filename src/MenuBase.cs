@@ -34,6 +34,13 @@ public class MenuBase : MonoBehaviour
 
 	private List<MenuButton> boutons = new List<MenuButton>();
 
+	// page des controles : une ligne par touche (PlayerPrefs keyboardInput_*, lues par CustomFpsController)
+	private static readonly string[] controles = { "controlUp", "controlDown", "controlLeft", "controlRight", "controlInteract", "controlInventory", "controlLeave" };
+	private static readonly string[] touches = { "keyboardInput_Up", "keyboardInput_Down", "keyboardInput_Left", "keyboardInput_Right", "keyboardInput_Interact", "keyboardInput_Inventory", "keyboardInput_Leave" };
+	private static readonly string[] touchesParDefaut = { "Z", "S", "Q", "D", "E", "Escape", "TAB" };
+	// la ligne qui attend sa touche, -1 : aucune
+	private static int attenteTouche = -1;
+
 	public void Awake()
 	{
 		Instance = this;
@@ -63,6 +70,26 @@ public class MenuBase : MonoBehaviour
 			XMLHandler.SauvegarderPreferences();
 		}
 		Initialisation(MenuBaseModes.main, false);
+	}
+
+	// la touche pressee pendant l'attente devient celle de la ligne
+	public void Update()
+	{
+		if (attenteTouche < 0 || !Input.anyKeyDown)
+		{
+			return;
+		}
+		foreach (KeyCode kc in Enum.GetValues(typeof(KeyCode)))
+		{
+			if (kc < KeyCode.Mouse0 && Input.GetKeyDown(kc))
+			{
+				PlayerPrefs.SetString(touches[attenteTouche], kc.ToString());
+				attenteTouche = -1;
+				CustomFpsController.UpdateControlStrings();
+				Initialisation(MenuBaseModes.mapping, false);
+				return;
+			}
+		}
 	}
 
 	public static void Initialisation(MenuBaseModes mode, bool direct)
@@ -101,7 +128,9 @@ public class MenuBase : MonoBehaviour
 			case MenuBaseModes.partieperso:
 				return new string[] { "configurationGenerale", "configurationTeam", "configurationXanaLyoko", "configurationXanaEarth", "startGame", "retour" };
 			case MenuBaseModes.options:
-				return new string[] { "audio", "screenFolder", "resetAll", "retour" };
+				return new string[] { "audio", "mapping", "screenFolder", "resetAll", "retour" };
+			case MenuBaseModes.mapping:
+				return new List<string>(controles) { "resetToDefaultMapping", "retour" }.ToArray();
 			default:
 				return new string[] { "retour" };
 		}
@@ -147,7 +176,20 @@ public class MenuBase : MonoBehaviour
 			LevelPreference[] blocs = Blocs(currentMenuMode);
 			if (b.id < blocs.Length)
 			{
-				b.actionB(blAction, blocs[b.id], true, ADescription(blocs[b.id].nom));
+				LevelPreference lp = blocs[b.id];
+				if (lp == SavedPreferences.difficultyLevel)
+				{
+					// le mot de la difficulte n'est pas le nom de sa preference
+					if (blAction == BtnLineAction.Click)
+					{
+						lp.Increase();
+					}
+					b.SetText(blAction, "difficulty", string.Empty, true, ADescription("difficulty"), string.Empty, lp);
+				}
+				else
+				{
+					b.actionB(blAction, lp, true, ADescription(lp.nom));
+				}
 				if (blAction == BtnLineAction.Click)
 				{
 					BanqueSonore.Instance.sourceBruitagesMenu.PlayOneShot(BanqueSonore.Instance.sonMenuBtnOptionSelect);
@@ -161,13 +203,24 @@ public class MenuBase : MonoBehaviour
 		{
 			return;
 		}
-		if (blAction == BtnLineAction.Click)
+		bool controle = currentMenuMode == MenuBaseModes.mapping && b.id < controles.Length;
+		if (blAction == BtnLineAction.Click && controle)
+		{
+			attenteTouche = b.id;
+			Initialisation(MenuBaseModes.mapping, false);
+		}
+		else if (blAction == BtnLineAction.Click)
 		{
 			Choisir(lignes[b.id]);
 		}
 		else
 		{
-			b.SetText(blAction, lignes[b.id], string.Empty, true, ADescription(lignes[b.id]), string.Empty, null, false, null, lignes[b.id] == "campaignmode");
+			string valeur = string.Empty;
+			if (controle)
+			{
+				valeur = attenteTouche == b.id ? MSG.GetWord("pressToAssign") : PlayerPrefs.GetString(touches[b.id], touchesParDefaut[b.id]);
+			}
+			b.SetText(blAction, lignes[b.id], valeur, true, ADescription(lignes[b.id]), string.Empty, null, false, null, lignes[b.id] == "campaignmode");
 		}
 	}
 
@@ -200,6 +253,17 @@ public class MenuBase : MonoBehaviour
 				break;
 			case "audio":
 				Initialisation(MenuBaseModes.audio, false);
+				break;
+			case "mapping":
+				Initialisation(MenuBaseModes.mapping, false);
+				break;
+			case "resetToDefaultMapping":
+				for (int i = 0; i < touches.Length; i++)
+				{
+					PlayerPrefs.SetString(touches[i], touchesParDefaut[i]);
+				}
+				CustomFpsController.UpdateControlStrings();
+				Initialisation(MenuBaseModes.mapping, false);
 				break;
 			case "inventory":
 				Initialisation(MenuBaseModes.inventory, false);
@@ -238,7 +302,7 @@ public class MenuBase : MonoBehaviour
 				{
 					Initialisation(MenuBaseModes.partieperso, false);
 				}
-				else if (currentMenuMode == MenuBaseModes.audio)
+				else if (currentMenuMode == MenuBaseModes.audio || currentMenuMode == MenuBaseModes.mapping)
 				{
 					Initialisation(MenuBaseModes.options, false);
 				}
