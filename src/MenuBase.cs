@@ -95,6 +95,10 @@ public class MenuBase : MonoBehaviour
 	public static void Initialisation(MenuBaseModes mode, bool direct)
 	{
 		currentMenuMode = mode;
+		if (mode != MenuBaseModes.mapping)
+		{
+			attenteTouche = -1;
+		}
 		if (Instance.audioLayout)
 		{
 			Instance.audioLayout.gameObject.SetActive(mode == MenuBaseModes.audio);

@@ -249,7 +249,7 @@ public class StartAndSettingsTests
 		Assert.Contains("<langageID>0</langageID>", Preferences(data));
 	}
 
-	// P5: the music slider sets the music volume, saved with the preferences (here on quitting)
+	// P5: the music slider sets the music volume, saved with the preferences (here on quitting) and read back
 	[Fact]
 	public void P5_AudioSliderSetsTheVolume()
 	{
@@ -260,6 +260,10 @@ public class StartAndSettingsTests
 		Assert.Contains("[audio] music volume 100%, sfx volume 100%, voice volume 100%", output);
 		Assert.Contains("[audio] music volume 40%, sfx volume 100%, voice volume 100%", output);
 		Assert.Contains("<musicVolume>40</musicVolume>", Preferences(data));
+		// read back on the next run, each value into its own option (they are read in order)
+		output = Run.Player(data, Lines(BackToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("ButtonLine.OnPointerClick line0") }));
+		Assert.Contains("[audio] music volume 40%, sfx volume 100%, voice volume 100%", output);
+		Assert.DoesNotContain("100%, sfx volume 100%", output);
 	}
 
 	// P6: a control line waits for a key and takes the one pressed; "reset" restores the defaults
