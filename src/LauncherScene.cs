@@ -347,9 +347,7 @@ public class LauncherScene : MonoBehaviour
 
         // The stage is hidden before the resolution change and scene load.
         stage.SetActive(false);
-        // The third argument is the fullscreen flag, so passing the windowed toggle's value
-        // directly means a ticked "windowed" box requests fullscreen.
-        changeRes(wantedResX, wantedResY, windowedModeToggle.isOn);
+        changeRes(wantedResX, wantedResY, !windowedModeToggle.isOn);
         XMLHandler.SauvegarderPreferences();
         SceneManager.LoadScene("IntroScene");
     }
