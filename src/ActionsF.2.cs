@@ -345,7 +345,7 @@ public virtual void Execution(bool withErrorMessage = true) {
             return false;
         }
     } else {
-        if ((this.etat == (uint)FCState.open) || (this.etat == (uint)FCState.minimized)) {
+        if ((this.etat == (uint)FCState.open) || (this.etat == (uint)FCState.opening)) {
             return true;
         } else {
             return false;

@@ -91,13 +91,17 @@ public static partial class Player
 		foreach (var n in Secteurs)	// meshes: they add the renderers and colliders asked of them
 		{
 			var t = n == "carthage" ? Make<TerritoireCarthage>(n, null) : Make<Territoire>(n, null);
-			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject)).ToList();
+			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject, typeof(MeshFilter), typeof(MeshRenderer), typeof(MeshCollider), typeof(NavmeshCut))).ToList();
 			foreach (var tour in t.listeTours)
+			{
+				tour.transform.localPosition = new Vector3(80f * t.listeTours.IndexOf(tour) - 360f, 0f, 0f);	// each at its own spot in the sector
 				tour.zoneVirt = Make<LyokoElement>("zoneVirt", tour.gameObject);	// where one is virtualised at the tower
+			}
 			if (t is TerritoireCarthage c)
 				Carthage(c);
 			foreach (var g in t.GetComponentsInChildren<Transform>())
-				Host.MarkLenient(g.gameObject);
+				if (g.GetComponent<Tour>() == null)	// a tower carries its own parts (nothing else: no script a test asks for)
+					Host.MarkLenient(g.gameObject);
 		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
 
@@ -131,6 +135,8 @@ public static partial class Player
 			var o = Make<RealObjectif>("obj_" + n, null);
 			o.worldType = ObjectifsUsine.Contains(n) ? WorldType.factory : WorldType.city;
 			o.inUsine = ObjectifsUsine.Contains(n) && n != "factory" && n != "bridge";
+			if (Enum.TryParse<RoSousGroupes>(n.Split('_')[0], out var room))	// the factory room it stands in
+				o.sousGroupe = room;
 		}
 		foreach (var sg in new[] { RoSousGroupes.cathedrale, RoSousGroupes.labo, RoSousGroupes.scanners, RoSousGroupes.superc, RoSousGroupes.immusroom })
 		{
@@ -222,6 +228,10 @@ public static partial class Player
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
+		transition.tableauxJauges.tableauListe.AddRange(Parts<Animator>(transition.tableauxJauges, 4));	// the dashboard's gauges
+		var com = Resources.Load<FComCartePrefab>("FContentPrefab/FComCartePrefab");
+		foreach (var menu in new[] { com.menuPrincipal, com.menuSecondaire, com.menuSecondaireD, com.menuCarthage })
+			menu.btnList.AddRange(Parts<BtnCom>(menu, 8));	// a com card menu's buttons
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
