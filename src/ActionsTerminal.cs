@@ -1056,7 +1056,13 @@ public class ActionsTerminal : ActionsF
 		switch (m[1])
 		{
 			case "scan":
-				ActionsF.transition.ScannExecut(lg.nom, true);
+				// The link window's cases name the transferred warriors only once it has opened, and
+				// the scan card it opens must be open to play the scan: a closed window is opened
+				// and the scan runs when both are.
+				if (ouvrirSiFerme(ActionsF.transition))
+				{
+					GameScene.Instance.StartCoroutine(scannerUneFoisOuvert(lg));
+				}
 				break;
 			case "devirt":
 				if (!lg.IsVirt() && !lg.isFront())
@@ -1096,6 +1102,15 @@ public class ActionsTerminal : ActionsF
 				break;
 		}
 		return true;
+	}
+
+	private System.Collections.IEnumerator scannerUneFoisOuvert(LyokoGuerrier lg)
+	{
+		while (ActionsF.transition.etat == (uint)FCState.opening || ActionsF.carteScannTrans.etat == (uint)FCState.opening)
+		{
+			yield return null;
+		}
+		ActionsF.transition.ScannExecut(lg.nom);
 	}
 
 	/// <summary>

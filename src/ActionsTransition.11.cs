@@ -158,14 +158,14 @@ public partial class ActionsTransition : ActionsF
       {
         if (ActionsF.carteScannTrans.IsOpen() && !ActionsF.carteScannTrans.isMinimized())
         {
-          ActionsF.carteScannTrans.Minimiser();
+          ActionsF.carteScannTrans.Minimiser(false);
           ActionsF.carteScannTrans.graph.sbCharge.Play("sbCharge_devirt",-1,1);
         }
       }else
       {
         if (ActionsF.carteScannTrans.isMinimized())
         {
-          ActionsF.carteScannTrans.Maximiser();
+          ActionsF.carteScannTrans.Maximiser(false);
         }
 
         ActionsF.carteScannTrans.affToScann();

@@ -214,11 +214,13 @@ public class VarG : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Les coordonnées bipolaires sont tirées au hasard, comme les codes de tour de passage.
+	/// Les coordonnées bipolaires sont tirées au hasard, comme les codes de tour de passage. Les
+	/// codes de matérialisation sont acquis (une dévirtualisation en a besoin); ceux du 5e
+	/// territoire suivent ensuite la préférence matercodeCarthage.
 	/// </summary>
 	private static void InitTerritoire(Territoire t, string nom, int sectorID, MondeVirtuel mv, TerritoireType tType, bool withMazeManager)
 	{
-		t.Initialisation(nom, sectorID, new Vector2Int(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360)), mv, tType, withMazeManager, false);
+		t.Initialisation(nom, sectorID, new Vector2Int(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360)), mv, tType, withMazeManager, true);
 	}
 
 	/// <summary>

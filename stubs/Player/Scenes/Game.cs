@@ -279,7 +279,7 @@ public static partial class Player
 				known[f] = now;
 				if (now.minimized && !was.minimized)
 					Print("[window] " + f.nf + " minimised");
-				else if (now.etat == (uint)FCState.open && (was.etat != now.etat || was.minimized))
+				else if (now.etat == (uint)FCState.open && (was.etat != now.etat || was.minimized && !now.minimized))
 					Print("[window] " + f.nf + " opened");
 				else if (now.etat == (uint)FCState.closed && was.etat != now.etat)
 					Print("[window] " + f.nf + " closed");
