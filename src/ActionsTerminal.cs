@@ -214,8 +214,9 @@ public class ActionsTerminal : ActionsF
 				if (m.Length == 1) { ouvrirF(ActionsF.transition); return true; }
 				if (m.Length == 2 && guerrierNomme(m[1]) != null)
 				{
-					if (!guerrierUtilisable(guerrierNomme(m[1]))) { return true; }
-					if (ouvrirSiFerme(ActionsF.transition)) { ActionsF.transition.SelectFromCommand(guerrierNomme(m[1])); }
+					LyokoGuerrier choisi = guerrierNomme(m[1]);
+					if (!guerrierUtilisable(choisi)) { return true; }
+					quandLiaisonOuverte(() => ActionsF.transition.SelectFromCommand(choisi));
 					return true;
 				}
 				return false;
@@ -224,7 +225,8 @@ public class ActionsTerminal : ActionsF
 				if (m.Length == 1) { ouvrirF(ActionsF.transition); return true; }
 				if (m.Length == 2 && Territoire.IsATerritoire(m[1]))
 				{
-					if (ouvrirSiFerme(ActionsF.transition)) { ActionsF.transition.DisplaySector(Territoire.getByName(m[1])); }
+					Territoire secteur = Territoire.getByName(m[1]);
+					quandLiaisonOuverte(() => ActionsF.transition.DisplaySector(secteur));
 					return true;
 				}
 				return false;
@@ -1056,13 +1058,7 @@ public class ActionsTerminal : ActionsF
 		switch (m[1])
 		{
 			case "scan":
-				// The link window's cases name the transferred warriors only once it has opened, and
-				// the scan card it opens must be open to play the scan: a closed window is opened
-				// and the scan runs when both are.
-				if (ouvrirSiFerme(ActionsF.transition))
-				{
-					GameScene.Instance.StartCoroutine(scannerUneFoisOuvert(lg));
-				}
+				quandLiaisonOuverte(() => ActionsF.transition.ScannExecut(lg.nom));
 				break;
 			case "devirt":
 				if (!lg.IsVirt() && !lg.isFront())
@@ -1102,15 +1098,6 @@ public class ActionsTerminal : ActionsF
 				break;
 		}
 		return true;
-	}
-
-	private System.Collections.IEnumerator scannerUneFoisOuvert(LyokoGuerrier lg)
-	{
-		while (ActionsF.transition.etat == (uint)FCState.opening || ActionsF.carteScannTrans.etat == (uint)FCState.opening)
-		{
-			yield return null;
-		}
-		ActionsF.transition.ScannExecut(lg.nom);
 	}
 
 	/// <summary>
@@ -1166,6 +1153,30 @@ public class ActionsTerminal : ActionsF
 			ouvrirF(a);
 		}
 		return a.etat != 0;
+	}
+
+	/// <summary>
+	/// Runs an action of the link window once it (opened here if closed) and its scan card are
+	/// open: the window names the warriors in its cases and resets its view as it opens.
+	/// </summary>
+	private void quandLiaisonOuverte(Action action)
+	{
+		if (ouvrirSiFerme(ActionsF.transition))
+		{
+			GameScene.Instance.StartCoroutine(apresOuverture(action));
+		}
+	}
+
+	private System.Collections.IEnumerator apresOuverture(Action action)
+	{
+		while (ActionsF.transition.etat == (uint)FCState.opening || ActionsF.carteScannTrans.etat == (uint)FCState.opening)
+		{
+			yield return null;
+		}
+		if (ActionsF.transition.IsOpen(true))
+		{
+			action();
+		}
 	}
 
 	private void localiser(CRDManager crd)

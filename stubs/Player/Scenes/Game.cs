@@ -156,6 +156,7 @@ public static partial class Player
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
 		ShowTerminal(game);
 		ShowWindows(game);
+		ShowLink(game);
 	}
 
 	// Carthage's own elements: the tunnels to the surface sectors, the dome, the core...
@@ -229,6 +230,8 @@ public static partial class Player
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
 		transition.tableauxJauges.tableauListe.AddRange(Parts<Animator>(transition.tableauxJauges, 4));	// the dashboard's gauges
+		var connexion = Resources.Load<FConnexionLyokoPrefab>("FContentPrefab/FConnexionLyokoPrefab");
+		connexion.carreaux.listeAnimsCarreaux.AddRange(Parts<Animator>(connexion.carreaux, 7));	// the connection's seven squares
 		var com = Resources.Load<FComCartePrefab>("FContentPrefab/FComCartePrefab");
 		foreach (var menu in new[] { com.menuPrincipal, com.menuSecondaire, com.menuSecondaireD, com.menuCarthage })
 			menu.btnList.AddRange(Parts<BtnCom>(menu, 8));	// a com card menu's buttons
@@ -262,6 +265,13 @@ public static partial class Player
 				Print("[terminal] " + Plain(line));
 		});
 	}
+
+	// the link window's panel line: a sector's materialisation codes, a virtualisation's target
+	static void ShowLink(GameScene game) => Show("[link]", game, () =>
+	{
+		var fond = ActionsF.transition?.graph?.virtFond;
+		return fond != null && fond.isActiveAndEnabled && ActionsF.transition.IsOpen(true) ? fond.nomCRD.text + " " + fond.nomCRD2.text : null;
+	});
 
 	// the windows (Fenetre.liste) as their state changes: open, closed, minimised
 	static void ShowWindows(GameScene game)
