@@ -1181,12 +1181,12 @@ public class ActionsTerminal : ActionsF
 
 	private void localiser(CRDManager crd)
 	{
-		// A target set while the map is closed is shown once it opens.
-		ActionsF.carteVirtuelle.LocStart(crd);
+		// The map is opened first: the locator starts only on an opening or open map.
 		if (!ActionsF.carteVirtuelle.IsOpen(false))
 		{
 			ouvrirF(ActionsF.carteVirtuelle);
 		}
+		ActionsF.carteVirtuelle.LocStart(crd);
 	}
 
 	/// <summary>

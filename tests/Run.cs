@@ -12,9 +12,15 @@ public static class Run
 	public static string Game(params string[] lines) =>
 		Player(Directory.CreateTempSubdirectory("player-test-").FullName, ToTheTerminal.Concat(lines).ToArray());
 
-	public static string Player(string data, params string[] lines)
+	// the same game with the engine's random generator seeded: the same draws (who is held up in town...) each run
+	public static string Game(int seed, params string[] lines) =>
+		Launch(Directory.CreateTempSubdirectory("player-test-").FullName, $" --seed {seed}", ToTheTerminal.Concat(lines).ToArray());
+
+	public static string Player(string data, params string[] lines) => Launch(data, "", lines);
+
+	static string Launch(string data, string options, string[] lines)
 	{
-		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"")
+		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"" + options)
 		{
 			WorkingDirectory = System.AppContext.BaseDirectory,
 			RedirectStandardInput = true,
