@@ -7,6 +7,7 @@
 //                 with no field focused, a button's word (Words) clicks it; an empty line is Return alone
 //   :click Class.Method [arg]   calls a button handler a scene file would wire, on the live object of that
 //                 class (arg: the method's argument, or, for a method without one, the object's name)
+//   :press Label  clicks the displayed button whose label reads Label (the buttons the code wires itself)
 //   :key Name     presses a key (KeyCode name) for one frame
 //   :wait S       runs S simulated seconds
 //   :quit         ends the run (as do Application.Quit and the end of input)
@@ -88,6 +89,7 @@ public static partial class Player
 			switch (line.StartsWith(":") ? f[0] : "")
 			{
 				case ":click": Click(f[1]); break;
+				case ":press": Press(f[1]); break;
 				case ":key": Host.PressKey(Enum.Parse<KeyCode>(f[1], true)); break;
 				case ":wait": Run(float.Parse(f[1], CultureInfo.InvariantCulture)); return;
 				case ":quit": quit = true; return;
@@ -134,6 +136,15 @@ public static partial class Player
 		var args = ps.Select((p, i) => i > 0 || arg == null ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
 		Print("[click] " + command);
 		method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
+	}
+
+	static void Press(string label)
+	{
+		var button = UnityEngine.Object.FindObjectsOfType<Button>()
+			.FirstOrDefault(b => b.GetComponentsInChildren<Text>().Any(t => t.isActiveAndEnabled && Plain(t.text) == label))
+			?? throw new ArgumentException("no displayed button " + label);
+		Print("[press] " + label);
+		button.onClick.Invoke();
 	}
 
 	static object Parse(string s, Type t) =>

@@ -78,8 +78,12 @@ public static partial class Player
 			"fondDefilants", "CamLocator_parent", "DirectionalLightUHD", "PointLightingDistance2Camera", "hopper3D_sphere",
 			"guardian3D_sphere", "skidbladnir_vmap", "Marabounta" })
 			Host.MarkLenient(Make(name, null));
-		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "InterfaceBoutonsHaut", "BarreTransfert" })
+		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "BarreTransfert" })
 			Host.MarkLenient(Make(name, root));
+		// the top bar: its buttons, named as UpperButton reads them
+		var bar = Make<InterfaceBoutonsHaut>("InterfaceBoutonsHaut", root, typeof(CanvasGroup));
+		foreach (var n in new[] { "menu", "fullscreen", "search", "sound", "screen", "terminal" }.Concat(Enumerable.Range(1, 8).Select(i => "shortcut" + i)))
+			bar.buttons.Add(Make<UpperButton>(n, bar.gameObject, typeof(BoxCollider), typeof(Image), typeof(Outline)));
 		Make("EventSystem", null, typeof(EventSystem));
 		Make("A*Pathfinding", null, typeof(AstarPath));
 
@@ -148,6 +152,8 @@ public static partial class Player
 		Show("[popup]", realCanvas.popupImpossible.TXT);
 		foreach (var banner in subtitles.bannersOnLoad)
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
+		foreach (var b in bar.buttons.Where(b => b.name.StartsWith("shortcut")))
+			Show("[bar] " + b.name, b.texte);	// the F-key shortcuts' labels
 		ShowTerminal(game);
 		ShowWindows(game);
 	}
@@ -218,6 +224,9 @@ public static partial class Player
 		scanners.scannersListe.AddRange(Parts<ScannerObject>(scanners, 3));
 		Parts<AudioSource>(Resources.Load<FTelephonePrefab>("FContentPrefab/FTelephonePrefab"), 1);
 		Resources.Load<FTelevisionPrefab>("FContentPrefab/FTelevisionPrefab").ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo_"));	// the news' default picture
+		var energie = Resources.Load<FEnergieStatPrefab>("FContentPrefab/FEnergieStatPrefab");	// each energy block's gauges
+		foreach (var bloc in new[] { energie.blocEnergie0, energie.blocEnergie1, energie.blocEnergie2, energie.blocEnergieUse, energie.overblock })
+			bloc.jauges = Parts<GaugeVirtualObject>(bloc, 1)[0];
 		var transition = Resources.Load<FTransitionPrefab>("FContentPrefab/FTransitionPrefab");
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
@@ -269,7 +278,7 @@ public static partial class Player
 				known[f] = now;
 				if (now.minimized && !was.minimized)
 					Print("[window] " + f.nf + " minimised");
-				else if (now.etat == (uint)FCState.open && (was.etat != now.etat || was.minimized))
+				else if (now.etat == (uint)FCState.open && !now.minimized && (was.etat != now.etat || was.minimized))
 					Print("[window] " + f.nf + " opened");
 				else if (now.etat == (uint)FCState.closed && was.etat != now.etat)
 					Print("[window] " + f.nf + " closed");

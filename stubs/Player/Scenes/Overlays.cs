@@ -1,6 +1,8 @@
 // The additive overlays of the game scene: ReadmeScene (the help, F10-F12) and DbgScene (F9, debug only).
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 public static partial class Player
 {
@@ -9,6 +11,8 @@ public static partial class Player
 		var readme = Make<ReadmeOverlay>("ReadmeOverlay", null);
 		Host.Fill(readme);
 		Show("[help]", readme.titleTXT);
+		Show("[help]", readme, () => readme.categories.activeInHierarchy	// the categories' buttons
+			? string.Join(" | ", readme.categories.GetComponentsInChildren<Text>().Select(t => t.text)) : null);
 		Show("[help]", readme.contentTXT);
 	}
 
