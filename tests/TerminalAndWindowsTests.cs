@@ -1,0 +1,188 @@
+// Terminal and windows (jobs T1-T11, O1, O3, O10): commands typed in the game's terminal, the log it prints,
+// the F-key shortcuts, the top bar, the windows' title-bar buttons, focus, popups, procedures, help.
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class TerminalAndWindowsTests
+{
+	const string QuitTutorial = ":click FJournalVideoJeremiePrefab.quitYes";	// the commands tutorial, opened at boot
+
+	static string After(string output, string marker) => output.Substring(output.IndexOf(marker) + marker.Length);
+
+	static int Count(string output, string text) => Regex.Matches(output, Regex.Escape(text)).Count;
+
+	[Fact]
+	public void T1_TerminalRunsTypedCommands()
+	{
+		var output = Run.Game("scanners", "scanners.all", "", "nosuchcommand");
+		Assert.Contains("[terminal] - scanners opened", output);
+		Assert.Contains("[window] scanners opened", output);
+		Assert.Contains("[terminal] - scanner 3 selected", output);
+		Assert.Contains("[terminal] - command not typed", output);
+		Assert.Contains("[terminal] - unknown command", output);
+	}
+
+	[Fact]
+	public void T2_LogReportsXanaAttackOnce()
+	{
+		var output = Run.Game(QuitTutorial, ":wait 20");
+		Assert.Contains("[window] xana-earth link opened", output);
+		Assert.Contains("[terminal] - tower activated by xana", output);
+		Assert.DoesNotContain("xana-earth link already opened", output);
+	}
+
+	[Fact]
+	public void T3_FKeyShortcutRunsStoredCommand()
+	{
+		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
+		var output = Run.Player(data, Run.ToTheTerminal.Concat(new[] { "f.1.scanners", ":key F1", ":click UpperButton.Clic shortcut1" }).ToArray());
+		Assert.Contains("[terminal] - key configured", output);
+		Assert.Contains("[bar] shortcut1 scanners", output);
+		Assert.Contains("[terminal] - scanners opened", After(output, "key configured"));
+		Assert.Contains("[terminal] - scanners already opened", After(output, "UpperButton.Clic shortcut1"));
+		Assert.Contains("<F1command>scanners</F1command>", File.ReadAllText(Path.Combine(data, "preferences", "preferences.xml")));
+	}
+
+	[Fact]
+	public void T4_UpperBarButtons()
+	{
+		var output = Run.Game(":click UpperButton.Clic fullscreen", ":click UpperButton.Clic search", ":click UpperButton.Clic terminal", ":click UpperButton.Clic menu");
+		Assert.Contains("[terminal] - fullscreen disabled", output);
+		Assert.Contains("[window] kiwi search opened", output);
+		Assert.Contains("[window] web connection opened", output);
+		Assert.Contains("[terminal] - terminal already opened", output);
+		Assert.Contains("[menu] line0 back to the game_", After(output, "UpperButton.Clic menu"));
+	}
+
+	[Fact]
+	public void T5_WindowTitleBarButtons()
+	{
+		var output = Run.Game("statsenergy", "scanners", ":click Fenetre.bhg_btn01 Fenetre_scanners", ":click Fenetre.bhg_btn01 Fenetre_scanners",
+			":click Fenetre.bhd_btn02 Fenetre_scanners", "scanners", "scanners");
+		Assert.Contains("[window] energy stats opened", output);
+		Assert.Contains("[window] scanners minimised", After(output, "bhg_btn01"));
+		Assert.Equal(3, Count(output, "[window] scanners opened"));	// opened, restored, reopened
+		Assert.Contains("[window] scanners closed", After(output, "bhd_btn02"));
+		Assert.Contains("[terminal] - scanners already opened", After(output, "bhd_btn02"));
+	}
+
+	[Fact]
+	public void T6_RebootClosesAndReopensWindows()
+	{
+		var output = Run.Game("scanners", "cd", "cd.reboot", ":wait 25");
+		var reboot = After(output, "[window] reboot opened");
+		Assert.Contains("[window] scanners closed", output);
+		Assert.Contains("[window] scanners opened", reboot);
+		Assert.Contains("[window] terminal opened", reboot);
+	}
+
+	[Fact]
+	public void T6_LyokoDisconnectionClosesItsWindows()
+	{
+		var output = Run.Game("superscan", "lyokoconnect", "lyokoconnect.off", ":wait 3", "superscan");
+		Assert.Contains("[window] superscan closed", After(output, "lyoko connection disabled"));
+		Assert.Contains("[terminal] - lyoko connexion needed", output);
+	}
+
+	[Fact]
+	public void T7_VirtualHeartTakesFocusUntilConnected()
+	{
+		var output = Run.Game("carthage", ":wait 2", "nosuch", ":wait 2", "scipio", "scanners");
+		Assert.Contains("[window] virtual heart opened", output);
+		Assert.DoesNotContain("unknown command", output);	// the codes went to the heart
+		Assert.Contains("[terminal] - scanners opened", output);
+	}
+
+	[Fact]
+	public void T8_AnomalyPopups()
+	{
+		var output = Run.Game("aelita.dna", "aelita.dna", ":wait 15");
+		Assert.Equal(2, Count(output, "[window] anomaly opened"));
+		Assert.Contains("[terminal] - aelita needs to be analyzed", output);
+		Assert.Equal(2, Count(output, "[window] anomaly closed"));
+	}
+
+	[Fact]
+	public void T9_OldSyntaxStartsItsTutorial()
+	{
+		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
+		var confirm = ":click FJournalVideoJeremiePrefab.clicConfirmButton";
+		var output = Run.Player(data, Run.ToTheTerminal.Concat(new[] { QuitTutorial, ":wait 2", "transf(aelita)", confirm, confirm, confirm }).ToArray());
+		Assert.Contains("[window] video diary (jeremy) opened", After(output, "[terminal] - unknown command"));
+		Assert.Contains("<tutoOldCommandsFinished>1</tutoOldCommandsFinished>", File.ReadAllText(Path.Combine(data, "preferences", "preferences.xml")));
+	}
+
+	[Fact]
+	public void T10_Procedures()
+	{
+		var output = Run.Game("phone", "phone", ":click Fenetre.bhd_btn02 Fenetre_telephone", "voicem.x", "virt.exe");
+		Assert.Contains("[terminal] - phone : proc. initialized", output);
+		Assert.Contains("[terminal] - phone : proc. already initialized", output);
+		Assert.Contains("[terminal] - phone : proc. completed", output);
+		Assert.Contains("[terminal] - modif voix : proc. not initialized", output);
+		Assert.Contains("[terminal] - link : proc. not initialized", output);
+	}
+
+	[Fact]
+	public void T11_EnergyAndDnaButtons()
+	{
+		var output = Run.Game(":click FTerminalPrefab.touchInputEnergie", ":click FTerminalPrefab.touchInputAdn");
+		Assert.Contains("[window] energy stats opened", output);
+		Assert.Contains("[window] link opened", output);
+	}
+
+	[Fact]
+	public void O1_HelpWindowAndOverlay()
+	{
+		var output = Run.Game("help", "aide", ":key F12", ":press cmd list", ":key F11");
+		Assert.Contains("[window] help opened", output);
+		Assert.Contains("[terminal] - help already opened", output);
+		Assert.Contains("[terminal] - use F12", output);
+		Assert.Contains("[help] obj | cmd list", output);
+		Assert.Contains("[help] CMD LIST", output);
+		Assert.Contains("scanners.all", After(output, "[help] CMD LIST"));
+		Assert.Contains("[help] HELP", After(output, "[help] CMD LIST"));
+	}
+
+	[Fact]
+	public void O3_ScreenshotButtonWritesPicture()
+	{
+		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
+		Run.Player(data, Run.ToTheTerminal.Append(":click UpperButton.Clic screen").ToArray());
+		Assert.Single(Directory.GetFiles(Path.Combine(data, "screenshots"), "*.png"));
+	}
+
+	[Fact]
+	public void O10_DebugWindowOpensButDebugKeysAreOff()
+	{
+		var output = Run.Game("debug", ":key F9");
+		Assert.Contains("[window] debug opened", output);
+		Assert.DoesNotContain("DbgScene", output);	// a release build: no overlay
+	}
+
+	[Fact]
+	public void RefusedCommands()
+	{
+		var output = Run.Game("cam", "crypto.factory", "xana");
+		Assert.Equal(2, Count(output, "[terminal] - available in a future version"));
+		Assert.Contains("[terminal] - xana : unavailable", output);
+	}
+
+	[Fact]
+	public void ErrorPaths()
+	{
+		var output = Run.Game("help.x", "f.9.scanners", "scanners.9", "clock.x.y");
+		Assert.Equal(2, Count(output, "[terminal] - unknown command"));
+		Assert.Equal(2, Count(output, "[terminal] - incorrect value"));
+	}
+
+	[Fact]
+	public void QuitAsksThenEnds()
+	{
+		var output = Run.Game("quitter", ":click Popup.Confirm", "scanners");
+		Assert.Contains("[popup] are you sure you want to quit the game?", output);
+		Assert.DoesNotContain("scanners opened", output);
+	}
+}
