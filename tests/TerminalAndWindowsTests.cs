@@ -48,7 +48,8 @@ public class TerminalAndWindowsTests
 	[Fact]
 	public void T4_UpperBarButtons()
 	{
-		var output = Run.Game(":click UpperButton.Clic fullscreen", ":click UpperButton.Clic search", ":click UpperButton.Clic terminal", ":click UpperButton.Clic menu");
+		var output = Run.Game(":click UpperButton.Clic fullscreen", ":click UpperButton.Clic fullscreen", ":click UpperButton.Clic search", ":click UpperButton.Clic terminal", ":click UpperButton.Clic menu");
+		Assert.Contains("[terminal] - fullscreen enabled", output);	// toggled one way, then back
 		Assert.Contains("[terminal] - fullscreen disabled", output);
 		Assert.Contains("[window] kiwi search opened", output);
 		Assert.Contains("[window] web connection opened", output);
