@@ -7,7 +7,10 @@
 //   text          goes to the focused input field (the game's terminal) with Return pressed for one frame;
 //                 with no field focused, a button's word (Words) clicks it; an empty line is Return alone
 //   :click Class.Method [arg]   calls a button handler a scene file would wire, on the live object of that
-//                 class (arg: the method's argument, or, for a method without one, the object's name)
+//                 class (arg: the method's argument, or, for a method without one, the object's name;
+//                 "name value": the object of that name, with that argument, e.g. a slider dragged:
+//                 ":click Slider.set_value musicSlider 40")
+//   :press Label  clicks the displayed button whose label reads Label (the buttons the code wires itself)
 //   :key Name     presses a key (KeyCode name) for one frame
 //   :wait S       runs S simulated seconds
 //   :quit         ends the run (as do Application.Quit and the end of input)
@@ -92,6 +95,7 @@ public static partial class Player
 			switch (line.StartsWith(":") ? f[0] : "")
 			{
 				case ":click": Click(f[1]); break;
+				case ":press": Press(f[1]); break;
 				case ":key": Host.PressKey(Enum.Parse<KeyCode>(f[1], true)); break;
 				case ":wait": Run(float.Parse(f[1], CultureInfo.InvariantCulture)); return;
 				case ":quit": quit = true; return;
@@ -132,12 +136,26 @@ public static partial class Player
 		string arg = f.Length > 1 ? f[1] : null;
 		object target = null;
 		if (!method.IsStatic)
-			target = UnityEngine.Object.FindObjectsOfType(type).Cast<Component>()
-				.FirstOrDefault(c => ps.Length > 0 || arg == null || c.gameObject.name == arg)
+		{
+			var live = UnityEngine.Object.FindObjectsOfType(type).Cast<Component>().ToList();
+			var named = ps.Length > 0 && arg != null && arg.Contains(' ') ? live.FirstOrDefault(c => c.gameObject.name == arg.Split(' ')[0]) : null;
+			if (named != null)
+				arg = arg.Substring(arg.IndexOf(' ') + 1);
+			target = named ?? live.FirstOrDefault(c => ps.Length > 0 || arg == null || c.gameObject.name == arg)
 				?? throw new ArgumentException("no live " + type.Name + (ps.Length == 0 && arg != null ? " named " + arg : ""));
+		}
 		var args = ps.Select((p, i) => i > 0 || arg == null ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
 		Print("[click] " + command);
 		method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
+	}
+
+	static void Press(string label)
+	{
+		var button = UnityEngine.Object.FindObjectsOfType<Button>()
+			.FirstOrDefault(b => b.GetComponentsInChildren<Text>().Any(t => t.isActiveAndEnabled && Plain(t.text) == label))
+			?? throw new ArgumentException("no displayed button " + label);
+		Print("[press] " + label);
+		button.onClick.Invoke();
 	}
 
 	static object Parse(string s, Type t) =>
