@@ -1,7 +1,8 @@
 // The stand-in for Unity's player: the program's start. The scene files are absent: a builder per scene name
 // (Scenes/*.cs) makes that scene's root objects with the game's classes, as its file would. The player loads
 // the launcher, runs frames in simulated time, passes the typed lines in and prints what a player reads.
-//   usage: Player [--data DIR]   (DIR: the data folder; a fresh temporary folder by default)
+//   usage: Player [--data DIR] [--seed N]   (DIR: the data folder; a fresh temporary folder by default;
+//                 N seeds the engine's random generator: the same draws each run)
 // Input, one line at a time (then SettleTime simulated seconds run):
 //   text          goes to the focused input field (the game's terminal) with Return pressed for one frame;
 //                 with no field focused, a button's word (Words) clicks it; an empty line is Return alone
@@ -9,6 +10,7 @@
 //                 class (arg: the method's argument, or, for a method without one, the object's name;
 //                 "name value": the object of that name, with that argument, e.g. a slider dragged:
 //                 ":click Slider.set_value musicSlider 40")
+//   :press Label  clicks the displayed button whose label reads Label (the buttons the code wires itself)
 //   :key Name     presses a key (KeyCode name) for one frame
 //   :wait S       runs S simulated seconds
 //   :quit         ends the run (as do Application.Quit and the end of input)
@@ -38,6 +40,9 @@ public static partial class Player
 	public static int Main(string[] args)
 	{
 		int d = Array.IndexOf(args, "--data");
+		int r = Array.IndexOf(args, "--seed");
+		if (r >= 0 && r + 1 < args.Length)
+			UnityEngine.Random.InitState(int.Parse(args[r + 1]));
 		Start(d >= 0 && d + 1 < args.Length ? args[d + 1] : null);
 		string line;
 		while (!Host.Quit && !quit && (line = Console.ReadLine()) != null)
@@ -90,6 +95,7 @@ public static partial class Player
 			switch (line.StartsWith(":") ? f[0] : "")
 			{
 				case ":click": Click(f[1]); break;
+				case ":press": Press(f[1]); break;
 				case ":key": Host.PressKey(Enum.Parse<KeyCode>(f[1], true)); break;
 				case ":wait": Run(float.Parse(f[1], CultureInfo.InvariantCulture)); return;
 				case ":quit": quit = true; return;
@@ -141,6 +147,15 @@ public static partial class Player
 		var args = ps.Select((p, i) => i > 0 || arg == null ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
 		Print("[click] " + command);
 		method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
+	}
+
+	static void Press(string label)
+	{
+		var button = UnityEngine.Object.FindObjectsOfType<Button>()
+			.FirstOrDefault(b => b.GetComponentsInChildren<Text>().Any(t => t.isActiveAndEnabled && Plain(t.text) == label))
+			?? throw new ArgumentException("no displayed button " + label);
+		Print("[press] " + label);
+		button.onClick.Invoke();
 	}
 
 	static object Parse(string s, Type t) =>
