@@ -1,6 +1,7 @@
 // Stand-in for the A* Pathfinding Project's movement scripts (AIBase/AIPath, AIDestinationSetter, Seeker,
 // modifiers, navmesh cuts). Plain: a searched path is the straight line to the destination; the agent moves
-// along it at maxSpeed each frame and stops within endReachedDistance (then OnTargetReached runs once).
+// along it at maxSpeed each frame and stops within endReachedDistance (then OnTargetReached runs once); it
+// falls onto the ground (its groundMask's colliders) below it.
 using UnityEngine;
 
 namespace Pathfinding
@@ -41,9 +42,22 @@ namespace Pathfinding
 
 		public virtual void OnTargetReached() { }
 
+		// gravity: the agent falls onto the ground its groundMask names below it (none below: it stays)
+		float fallSpeed;
+		void Fall()
+		{
+			if (groundMask == 0 || !Physics.Raycast(transform.position + Vector3.up * 0.5f, Vector3.down, out RaycastHit hit, 1000f, groundMask))
+				return;
+			float above = hit.distance - 0.5f;
+			if (above <= 0f) { fallSpeed = 0f; return; }
+			fallSpeed += 9.81f * Time.deltaTime;
+			transform.position += Vector3.down * Mathf.Min(above, fallSpeed * Time.deltaTime);
+		}
+
 		protected virtual void Update()
 		{
 			if (canSearch && Time.time - lastRepath >= repathRate) SearchPath();
+			if (canMove) Fall();
 			if (!canMove || !hasPath) return;
 			var to = pathEnd - transform.position;
 			float dist = to.magnitude;

@@ -102,11 +102,15 @@ public static partial class Player
 				tour.transform.localPosition = new Vector3(80f * t.listeTours.IndexOf(tour) - 360f, 0f, 0f);	// each at its own spot in the sector
 				tour.zoneVirt = Make<LyokoElement>("zoneVirt", tour.gameObject);	// where one is virtualised at the tower
 			}
+			t.listeEmplacements.AddRange(t.listeTours);	// the places its warriors are sent to
 			if (t is TerritoireCarthage c)
 				Carthage(c);
 			foreach (var g in t.GetComponentsInChildren<Transform>())
 				if (g.GetComponent<Tour>() == null)	// a tower carries its own parts (nothing else: no script a test asks for)
 					Host.MarkLenient(g.gameObject);
+			var sol = Make<BoxCollider>("sol", t.gameObject);	// its ground, walked on (the sector's mesh collider)
+			sol.size = new Vector3(1000f, 0f, 1000f);
+			sol.gameObject.layer = LayerMask.NameToLayer("territoireVmap");
 		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
 
@@ -169,6 +173,7 @@ public static partial class Player
 			Show("[bar] " + b.name, b.texte);	// the F-key shortcuts' labels
 		ShowTerminal(game);
 		ShowWindows(game);
+		ShowComCards(game);
 		ShowLink(game);
 	}
 
@@ -245,15 +250,19 @@ public static partial class Player
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
-		var energie = Resources.Load<FEnergieStatPrefab>("FContentPrefab/FEnergieStatPrefab");
-		foreach (var bloc in new[] { energie.blocEnergie0, energie.blocEnergie1, energie.blocEnergie2, energie.blocEnergieUse, energie.overblock })
-			bloc.jauges = Parts<GaugeVirtualObject>(bloc, 1)[0];	// each energy block's gauge
 		transition.tableauxJauges.tableauListe.AddRange(Parts<Animator>(transition.tableauxJauges, 4));	// the dashboard's gauges
 		var connexion = Resources.Load<FConnexionLyokoPrefab>("FContentPrefab/FConnexionLyokoPrefab");
 		connexion.carreaux.listeAnimsCarreaux.AddRange(Parts<Animator>(connexion.carreaux, 7));	// the connection's seven squares
 		var com = Resources.Load<FComCartePrefab>("FContentPrefab/FComCartePrefab");
 		foreach (var menu in new[] { com.menuPrincipal, com.menuSecondaire, com.menuSecondaireD, com.menuCarthage })
-			menu.btnList.AddRange(Parts<BtnCom>(menu, 8));	// a com card menu's buttons
+		{
+			menu.btnList.AddRange(Parts<BtnCom>(menu, 12));	// a com card menu's buttons (Carthage's places: 12), each its index
+			for (int i = 0; i < menu.btnList.Count; i++)
+				menu.btnList[i].index = i;
+		}
+		com.menuSecondaire.typeM = TypeMenu.secondaire;	// each menu's kind (the main one's is the first)
+		com.menuSecondaireD.typeM = TypeMenu.secondaireD;
+		com.menuCarthage.typeM = TypeMenu.maze;
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
@@ -291,6 +300,36 @@ public static partial class Player
 		var fond = ActionsF.transition?.graph?.virtFond;
 		return fond != null && fond.isActiveAndEnabled && ActionsF.transition.IsOpen(true) ? fond.nomCRD.text + " " + fond.nomCRD2.text : null;
 	});
+
+	// the com cards: a state blocking a card's menus, and the labels of the buttons shown, as they change (a
+	// button is clicked by its label)
+	static void ShowComCards(GameScene game)
+	{
+		var seen = new Dictionary<MenuCom, string>();
+		var blocs = new Dictionary<FComCartePrefab, string>();
+		Each(game, () =>
+		{
+			foreach (var card in UnityEngine.Object.FindObjectsOfType<FComCartePrefab>())
+			{
+				var bloc = card.bloc.gameObject.activeInHierarchy ? Plain(card.blocTXT.text) : "";
+				if (blocs.TryGetValue(card, out var was) ? was != bloc : bloc != "")
+				{
+					blocs[card] = bloc;
+					if (bloc != "")
+						Print("[com] " + card.af.nom + ": " + bloc.Replace("\n", " "));
+				}
+			}
+			foreach (var menu in UnityEngine.Object.FindObjectsOfType<MenuCom>())
+			{
+				var labels = string.Join(" | ", menu.btnList.Where(b => b.isActiveAndEnabled && b.txt.text != "").Select(b => Plain(b.txt.text)));
+				if (seen.TryGetValue(menu, out var was) ? was == labels : labels == "")
+					continue;
+				seen[menu] = labels;
+				if (labels != "")
+					Print("[com] " + menu.GetComponentInParent<FComCartePrefab>().af.nom + " " + menu.typeM + ": " + labels);
+			}
+		});
+	}
 
 	// the windows (Fenetre.liste) as their state changes: open, closed, minimised
 	static void ShowWindows(GameScene game)
