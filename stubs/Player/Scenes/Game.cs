@@ -305,28 +305,23 @@ public static partial class Player
 	// button is clicked by its label)
 	static void ShowComCards(GameScene game)
 	{
-		var seen = new Dictionary<MenuCom, string>();
-		var blocs = new Dictionary<FComCartePrefab, string>();
+		var seen = new Dictionary<object, string>();
+		void Changed(object key, string text, string line)
+		{
+			if (seen.TryGetValue(key, out var was) ? was == text : text == "")
+				return;
+			seen[key] = text;
+			if (text != "")
+				Print(line + text);
+		}
 		Each(game, () =>
 		{
 			foreach (var card in UnityEngine.Object.FindObjectsOfType<FComCartePrefab>())
 			{
-				var bloc = card.bloc.gameObject.activeInHierarchy ? Plain(card.blocTXT.text) : "";
-				if (blocs.TryGetValue(card, out var was) ? was != bloc : bloc != "")
-				{
-					blocs[card] = bloc;
-					if (bloc != "")
-						Print("[com] " + card.af.nom + ": " + bloc.Replace("\n", " "));
-				}
-			}
-			foreach (var menu in UnityEngine.Object.FindObjectsOfType<MenuCom>())
-			{
-				var labels = string.Join(" | ", menu.btnList.Where(b => b.isActiveAndEnabled && b.txt.text != "").Select(b => Plain(b.txt.text)));
-				if (seen.TryGetValue(menu, out var was) ? was == labels : labels == "")
-					continue;
-				seen[menu] = labels;
-				if (labels != "")
-					Print("[com] " + menu.GetComponentInParent<FComCartePrefab>().af.nom + " " + menu.typeM + ": " + labels);
+				Changed(card, card.bloc.gameObject.activeInHierarchy ? Plain(card.blocTXT.text).Replace("\n", " ") : "", "[com] " + card.af.nom + ": ");
+				foreach (var menu in new[] { card.menuPrincipal, card.menuSecondaire, card.menuSecondaireD, card.menuCarthage })
+					Changed(menu, string.Join(" | ", menu.btnList.Where(b => b.isActiveAndEnabled && b.txt.text != "").Select(b => Plain(b.txt.text))),
+						"[com] " + card.af.nom + " " + menu.typeM + ": ");
 			}
 		});
 	}
