@@ -254,7 +254,7 @@ public class AttaqueTour
         if (!recyclable && !VarG.modePause)
         {
             ActionsF.xanaTerrestre.setAttack(this);
-            ActionsF.xanaTerrestre.Execution();
+            ActionsF.xanaTerrestre.Execution(false);
             if (continousEarthDamages && TAgissements.incrementReach())
             {
                 if (Camps.getByName(tourLink.activation) == Camps.xana && supercalculateurLink.seuilDegats < 100)
