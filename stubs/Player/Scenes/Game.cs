@@ -118,6 +118,7 @@ public static partial class Player
 			stage.elevator3D.elevatorHeights.Add(floor);
 			stage.factoryDoorsList.Add(Make<FactoryDoorController>("door" + i, stage.gameObject));
 		}
+		Make<InteractiveElement>("elevatorExtBoxButton", stage.gameObject);	// the elevator's outside box: the end of the demo
 		var realCanvas = Make<RealWorldCanvas>("RealWorldCanvas", null);
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
 			Make(type.Name, null, type);
@@ -146,6 +147,7 @@ public static partial class Player
 		root.GetComponent<OptimizationManager>().RTCamLocator.GetComponent<Camera>().targetTexture = new RenderTexture(256, 256, 0);	// the locator's view
 		realCanvas.popupImpossible.gameObject.SetActive(false);
 		Show("[popup]", realCanvas.popupImpossible.TXT);
+		Show("[screen]", realCanvas.realInfoScreen.TXT);
 		foreach (var banner in subtitles.bannersOnLoad)
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
 		ShowTerminal(game);
@@ -222,6 +224,10 @@ public static partial class Player
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
+		var crypto = Resources.Load<FCryptoSmasherPrefab>("FContentPrefab/FCryptoSmasherPrefab");
+		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// a digit per figure of the code
+		var satControl = Resources.Load<FSatControlPrefab>("FContentPrefab/FSatControlPrefab");
+		satControl.CrdSats = Parts<Image>(satControl, 9).Select(i => i.transform).ToList();	// a spot per satellite (Meteore.liste)
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
