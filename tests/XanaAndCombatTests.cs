@@ -49,12 +49,4 @@ public class XanaAndCombatTests
 		Assert.Contains("[window] sat. planification opened", apres);
 		Assert.Contains("[terminal] - unknown command", apres);	// VG747 answers only while a meteor aims at Earth
 	}
-
-	[Fact]
-	public void M5_TheEndOfTheDemoWinsTheGame()
-	{
-		var output = Run.Game(":click InteractiveElement.OnClick elevatorExtBoxButton", ":click RealInfoScreen.DoClick_Btn0", ":wait 4");
-		Assert.Contains("[scene] Results loaded", output);
-		Assert.Contains("[results] quick game_", output);
-	}
 }

@@ -118,7 +118,6 @@ public static partial class Player
 			stage.elevator3D.elevatorHeights.Add(floor);
 			stage.factoryDoorsList.Add(Make<FactoryDoorController>("door" + i, stage.gameObject));
 		}
-		Make<InteractiveElement>("elevatorExtBoxButton", stage.gameObject);	// the elevator's outside box: the end of the demo
 		var realCanvas = Make<RealWorldCanvas>("RealWorldCanvas", null);
 		Make<InteractiveElement>("elevatorExtBoxButton", stage.gameObject);	// the elevator's call button, where the demo ends
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
