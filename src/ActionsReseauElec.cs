@@ -946,7 +946,7 @@ public override void  __BB_OBFUSCATOR_81 ()
                     T_decharge.Stop();
                     // The two flags are passed as they stand; their meaning belongs to
                     // GameScene.gameOver.
-                    GameScene.gameOver(MSG.GetWord("gameOver_explosion"), true, false);
+                    GameScene.gameOver(MSG.GetSentence("gameOver_explosion"), true, false);
                 }
                 else
                 {

@@ -45,7 +45,7 @@ public class ActionsXanaTerrestre : ActionsF
 						this.cR_milisecondes = 0F;
 						this.T_lastChance.Stop();
 						this.RazFrom_Restart();
-						GameScene.gameOver(MSG.GetWord("gameOver_spectre"), true, false);
+						GameScene.gameOver(MSG.GetSentence("gameOver_spectre"), true, false);
 					}
 					else
 					{

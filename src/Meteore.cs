@@ -157,7 +157,7 @@ public class Meteore
 		if (cibleID == 0)
 		{
 			ended = true;
-			GameScene.gameOver(MSG.GetWord("gameOver_meteorite"), true, false);
+			GameScene.gameOver(MSG.GetSentence("gameOver_meteorite"), true, false);
 			raz();
 		}
 		else
