@@ -122,6 +122,7 @@ public static partial class Player
 		Make<InteractiveElement>("elevatorExtBoxButton", stage.gameObject);	// the elevator's call button, where the demo ends
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
 			Make(type.Name, null, type);
+		game.flecheLaserAnmLOAD = GameObject.Find(nameof(ReloadLwAnmScript)).AddComponent<Animator>();	// the weapon reload's clip plays on the reload card
 		var maze = Make<MazeGenerator>("MazeGenerator", null);
 		for (int i = 0; i < 4; i++)
 			Make("tile" + i, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
