@@ -78,8 +78,12 @@ public static partial class Player
 			"fondDefilants", "CamLocator_parent", "DirectionalLightUHD", "PointLightingDistance2Camera", "hopper3D_sphere",
 			"guardian3D_sphere", "skidbladnir_vmap", "Marabounta" })
 			Host.MarkLenient(Make(name, null));
-		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "InterfaceBoutonsHaut", "BarreTransfert" })
+		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "BarreTransfert" })
 			Host.MarkLenient(Make(name, root));
+		// the top bar: its buttons, named as UpperButton reads them
+		var bar = Make<InterfaceBoutonsHaut>("InterfaceBoutonsHaut", root, typeof(CanvasGroup));
+		foreach (var n in new[] { "menu", "fullscreen", "search", "sound", "screen", "terminal" }.Concat(Enumerable.Range(1, 8).Select(i => "shortcut" + i)))
+			bar.buttons.Add(Make<UpperButton>(n, bar.gameObject, typeof(BoxCollider), typeof(Image), typeof(Outline)));
 		Make("EventSystem", null, typeof(EventSystem));
 		Make("A*Pathfinding", null, typeof(AstarPath));
 
@@ -91,13 +95,17 @@ public static partial class Player
 		foreach (var n in Secteurs)	// meshes: they add the renderers and colliders asked of them
 		{
 			var t = n == "carthage" ? Make<TerritoireCarthage>(n, null) : Make<Territoire>(n, null);
-			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject)).ToList();
+			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject, typeof(MeshFilter), typeof(MeshRenderer), typeof(MeshCollider), typeof(NavmeshCut))).ToList();
 			foreach (var tour in t.listeTours)
+			{
+				tour.transform.localPosition = new Vector3(80f * t.listeTours.IndexOf(tour) - 360f, 0f, 0f);	// each at its own spot in the sector
 				tour.zoneVirt = Make<LyokoElement>("zoneVirt", tour.gameObject);	// where one is virtualised at the tower
+			}
 			if (t is TerritoireCarthage c)
 				Carthage(c);
 			foreach (var g in t.GetComponentsInChildren<Transform>())
-				Host.MarkLenient(g.gameObject);
+				if (g.GetComponent<Tour>() == null)	// a tower carries its own parts (nothing else: no script a test asks for)
+					Host.MarkLenient(g.gameObject);
 		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
 
@@ -133,6 +141,8 @@ public static partial class Player
 			var o = Make<RealObjectif>("obj_" + n, null);
 			o.worldType = ObjectifsUsine.Contains(n) ? WorldType.factory : WorldType.city;
 			o.inUsine = ObjectifsUsine.Contains(n) && n != "factory" && n != "bridge";
+			if (Enum.TryParse<RoSousGroupes>(n.Split('_')[0], out var room))	// the factory room it stands in
+				o.sousGroupe = room;
 		}
 		foreach (var sg in new[] { RoSousGroupes.cathedrale, RoSousGroupes.labo, RoSousGroupes.scanners, RoSousGroupes.superc, RoSousGroupes.immusroom })
 		{
@@ -155,8 +165,11 @@ public static partial class Player
 		Show("[info]", info.TXT);
 		foreach (var banner in subtitles.bannersOnLoad)
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
+		foreach (var b in bar.buttons.Where(b => b.name.StartsWith("shortcut")))
+			Show("[bar] " + b.name, b.texte);	// the F-key shortcuts' labels
 		ShowTerminal(game);
 		ShowWindows(game);
+		ShowLink(game);
 	}
 
 	// Carthage's own elements: the tunnels to the surface sectors, the dome, the core...
@@ -225,10 +238,19 @@ public static partial class Player
 		scanners.scannersListe.AddRange(Parts<ScannerObject>(scanners, 3));
 		Parts<AudioSource>(Resources.Load<FTelephonePrefab>("FContentPrefab/FTelephonePrefab"), 1);
 		Resources.Load<FTelevisionPrefab>("FContentPrefab/FTelevisionPrefab").ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo_"));	// the news' default picture
+		var energie = Resources.Load<FEnergieStatPrefab>("FContentPrefab/FEnergieStatPrefab");	// each energy block's gauges
+		foreach (var bloc in new[] { energie.blocEnergie0, energie.blocEnergie1, energie.blocEnergie2, energie.blocEnergieUse, energie.overblock })
+			bloc.jauges = Parts<GaugeVirtualObject>(bloc, 1)[0];
 		var transition = Resources.Load<FTransitionPrefab>("FContentPrefab/FTransitionPrefab");
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
+		transition.tableauxJauges.tableauListe.AddRange(Parts<Animator>(transition.tableauxJauges, 4));	// the dashboard's gauges
+		var connexion = Resources.Load<FConnexionLyokoPrefab>("FContentPrefab/FConnexionLyokoPrefab");
+		connexion.carreaux.listeAnimsCarreaux.AddRange(Parts<Animator>(connexion.carreaux, 7));	// the connection's seven squares
+		var com = Resources.Load<FComCartePrefab>("FContentPrefab/FComCartePrefab");
+		foreach (var menu in new[] { com.menuPrincipal, com.menuSecondaire, com.menuSecondaireD, com.menuCarthage })
+			menu.btnList.AddRange(Parts<BtnCom>(menu, 8));	// a com card menu's buttons
 		var crypto = Resources.Load<FCryptoSmasherPrefab>("FContentPrefab/FCryptoSmasherPrefab");
 		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// a digit per figure of the code
 		var satControl = Resources.Load<FSatControlPrefab>("FContentPrefab/FSatControlPrefab");
@@ -264,6 +286,13 @@ public static partial class Player
 		});
 	}
 
+	// the link window's panel line: a sector's materialisation codes, a virtualisation's target
+	static void ShowLink(GameScene game) => Show("[link]", game, () =>
+	{
+		var fond = ActionsF.transition?.graph?.virtFond;
+		return fond != null && fond.isActiveAndEnabled && ActionsF.transition.IsOpen(true) ? fond.nomCRD.text + " " + fond.nomCRD2.text : null;
+	});
+
 	// the windows (Fenetre.liste) as their state changes: open, closed, minimised
 	static void ShowWindows(GameScene game)
 	{
@@ -280,7 +309,7 @@ public static partial class Player
 				known[f] = now;
 				if (now.minimized && !was.minimized)
 					Print("[window] " + f.nf + " minimised");
-				else if (now.etat == (uint)FCState.open && (was.etat != now.etat || was.minimized))
+				else if (now.etat == (uint)FCState.open && !now.minimized && (was.etat != now.etat || was.minimized))
 					Print("[window] " + f.nf + " opened");
 				else if (now.etat == (uint)FCState.closed && was.etat != now.etat)
 					Print("[window] " + f.nf + " closed");
