@@ -17,6 +17,10 @@ public class XanaAndCombatTests
 			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3" }
 		.Concat(TutorielCommandes).Concat(lignes).ToArray());
 
+	// a quick game, seeded (nobody held up in town), Xana not started (the commands tutorial quit), Aelita virtualised
+	static readonly string[] Virtualisee = { ":wait 2", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "transf", "aelita.transf",
+		":wait 3", "transf", ":wait 2", "aelita.scan", ":wait 4", "virt.foret.2", "virt.exe", ":wait 10", ":click FJournalVideoJeremiePrefab.quitYes" };
+
 	[Fact]
 	public void V13_XanaAttacksWhenItsTimeComes()
 	{
@@ -48,5 +52,16 @@ public class XanaAndCombatTests
 		Assert.Contains("[terminal] - sat selection : VG155", apres);
 		Assert.Contains("[window] sat. planification opened", apres);
 		Assert.Contains("[terminal] - unknown command", apres);	// VG747 answers only while a meteor aims at Earth
+	}
+
+	[Fact]
+	public void V20_OneWeaponReloadPerVirtualisation()
+	{
+		var output = Run.Game(1, new[] { "aelita.reload" }.Concat(Virtualisee).Concat(new[] { "aelita.reload", ":wait 6", "aelita.reload" }).ToArray());
+		Assert.Contains("[terminal] - unavailable: aelita not virtualized", output);
+		var virt = output.Substring(output.IndexOf("virt : proc. completed"));
+		Assert.Contains("[window] weapon materialization opened", virt);
+		Assert.Contains("[window] weapon materialization closed", virt);	// its clip ends: the AP are back
+		Assert.Contains("[terminal] - unavailable: only one reload per virt", virt);
 	}
 }
