@@ -1,6 +1,7 @@
 // Stand-in for the A* Pathfinding Project's movement scripts (AIBase/AIPath, AIDestinationSetter, Seeker,
 // modifiers, navmesh cuts). Plain: a searched path is the straight line to the destination; the agent moves
-// along it at maxSpeed each frame and stops within endReachedDistance (then OnTargetReached runs once).
+// along it at maxSpeed each frame and stops within endReachedDistance (then OnTargetReached runs once); above a
+// ground of its groundMask it falls onto it.
 using UnityEngine;
 
 namespace Pathfinding
@@ -20,6 +21,7 @@ namespace Pathfinding
 		bool hasPath;
 		float lastRepath = float.NegativeInfinity;
 		bool reachedEndOfPath;
+		float fallSpeed;
 
 		// the AIDestinationSetter's target
 		public Transform target
@@ -41,9 +43,25 @@ namespace Pathfinding
 
 		public virtual void OnTargetReached() { }
 
+		// gravity: above a ground (a collider of groundMask below it), the agent falls onto it
+		void Fall()
+		{
+			if (!Physics.Raycast(transform.position + Vector3.up * 5f, Vector3.down, out RaycastHit hit, Mathf.Infinity, groundMask)
+				|| hit.point.y >= transform.position.y)
+			{
+				fallSpeed = 0f;
+				return;
+			}
+			fallSpeed += 9.81f * Time.deltaTime;
+			var p = transform.position;
+			p.y = Mathf.Max(hit.point.y, p.y - fallSpeed * Time.deltaTime);
+			transform.position = p;
+		}
+
 		protected virtual void Update()
 		{
 			if (canSearch && Time.time - lastRepath >= repathRate) SearchPath();
+			if (canMove) Fall();
 			if (!canMove || !hasPath) return;
 			var to = pathEnd - transform.position;
 			float dist = to.magnitude;

@@ -101,6 +101,8 @@ public static partial class Player
 				tour.transform.localPosition = new Vector3(80f * t.listeTours.IndexOf(tour) - 360f, 0f, 0f);	// each at its own spot in the sector
 				tour.zoneVirt = Make<LyokoElement>("zoneVirt", tour.gameObject);	// where one is virtualised at the tower
 			}
+			t.gameObject.layer = LayerMask.NameToLayer("territoireVmap");	// its ground, where guides land and walk
+			t.gameObject.AddComponent<BoxCollider>().size = new Vector3(800f, 0f, 500f);
 			if (t is TerritoireCarthage c)
 				Carthage(c);
 			foreach (var g in t.GetComponentsInChildren<Transform>())
@@ -255,6 +257,10 @@ public static partial class Player
 		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// a digit per figure of the code
 		var satControl = Resources.Load<FSatControlPrefab>("FContentPrefab/FSatControlPrefab");
 		satControl.CrdSats = Parts<Image>(satControl, 9).Select(i => i.transform).ToList();	// a spot per satellite (Meteore.liste)
+		var combat = Resources.Load<GameObject>("Autres/CombatScenePrefab").GetComponent<CombatScene>();	// a battle's card spots, a side's six at most
+		combat.CartesPosJeremie = Parts<Image>(combat, 6).Select(i => i.transform).ToList();
+		combat.CartesPosXana = Parts<Image>(combat, 6).Select(i => i.transform).ToList();
+		combat.CartesPosOverV = Parts<Image>(combat, 3).Select(i => i.transform).ToList();	// an overvehicle's each
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
