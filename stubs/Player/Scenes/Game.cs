@@ -108,9 +108,9 @@ public static partial class Player
 			foreach (var g in t.GetComponentsInChildren<Transform>())
 				if (g.GetComponent<Tour>() == null)	// a tower carries its own parts (nothing else: no script a test asks for)
 					Host.MarkLenient(g.gameObject);
-			var sol = Make<BoxCollider>("sol", t.gameObject);	// its ground, walked on (the sector's mesh collider)
-			sol.size = new Vector3(1000f, 0f, 1000f);
+			var sol = Make<BoxCollider>("sol", t.gameObject);	// its ground, where guides land and walk (no lenient part: a ray hits it)
 			sol.gameObject.layer = LayerMask.NameToLayer("territoireVmap");
+			sol.size = new Vector3(800f, 0f, 500f);
 		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
 
@@ -135,6 +135,7 @@ public static partial class Player
 		Make<InteractiveElement>("elevatorExtBoxButton", stage.gameObject);	// the elevator's call button, where the demo ends
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
 			Make(type.Name, null, type);
+		game.flecheLaserAnmLOAD = GameObject.Find(nameof(ReloadLwAnmScript)).AddComponent<Animator>();	// the weapon reload's clip plays on the reload card
 		var maze = Make<MazeGenerator>("MazeGenerator", null);
 		for (int i = 0; i < 4; i++)
 			Make("tile" + i, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
@@ -263,6 +264,14 @@ public static partial class Player
 		com.menuSecondaire.typeM = TypeMenu.secondaire;	// each menu's kind (the main one's is the first)
 		com.menuSecondaireD.typeM = TypeMenu.secondaireD;
 		com.menuCarthage.typeM = TypeMenu.maze;
+		var crypto = Resources.Load<FCryptoSmasherPrefab>("FContentPrefab/FCryptoSmasherPrefab");
+		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// a digit per figure of the code
+		var satControl = Resources.Load<FSatControlPrefab>("FContentPrefab/FSatControlPrefab");
+		satControl.CrdSats = Parts<Image>(satControl, 9).Select(i => i.transform).ToList();	// a spot per satellite (Meteore.liste)
+		var combat = Resources.Load<GameObject>("Autres/CombatScenePrefab").GetComponent<CombatScene>();	// a battle's card spots, a side's six at most
+		combat.CartesPosJeremie = Parts<Image>(combat, 6).Select(i => i.transform).ToList();
+		combat.CartesPosXana = Parts<Image>(combat, 6).Select(i => i.transform).ToList();
+		combat.CartesPosOverV = Parts<Image>(combat, 3).Select(i => i.transform).ToList();	// an overvehicle's each
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
