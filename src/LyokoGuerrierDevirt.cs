@@ -195,7 +195,7 @@ public partial class LyokoGuerrier
 		if (VarG.MV_lyoko.GetExistingSurfaceSector().Count == 0 && VarG.carthage.GetStatus() != VirtualBuildStatus.created) {
 			return;
 		}
-		if (VarG.MV_lyoko.GetExistingSurfaceSector().Count == 0) {
+		if (VarG.MV_lyoko.GetExistingSurfaceSector().Count != 0) {
 			Territoire territoire = Territoire.GetRandomTerritoire (true, true);
 			Tour tour = territoire.listeTours [Random.Range (0, territoire.listeTours.Count)];
 			Debug.Log ("RandomDirectVirt" + territoire.GetBasicName () + "_" + tour.ID_universel);

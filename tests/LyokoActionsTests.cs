@@ -1,9 +1,44 @@
 // Jobs V9-V12, V21, V22, V36: acting on Lyoko from the terminal (virtual map, superscan, towers, vehicles,
 // energy, Aelita's visual and Franz), run as a player runs them.
+using System.Linq;
 using Xunit;
 
 public class LyokoActionsTests
 {
+	// a seeded quick game (nobody held up in town), the commands tutorial quit, a warrior virtualised at a forest
+	// tower, the map's tutorial quit; a com card's button is clicked by its label
+	static string OnLyoko(string warrior, int tower, params string[] lines) => Run.Game(1, new[] { ":wait 2",
+		":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "transf", warrior + ".transf", ":wait 3", "transf", ":wait 2",
+		warrior + ".scan", ":wait 4", "virt.foret." + tower, "virt.exe", ":wait 10", ":click FJournalVideoJeremiePrefab.quitYes" }.Concat(lines).ToArray());
+
+	static string Click(string label) => ":click BtnCom.Btn " + label;
+
+	static string After(string output, string line) => output.Substring(output.IndexOf(line) + line.Length);
+
+	[Fact]
+	public void V9_ComCardMenus_WalkToATowerAndClimbIt()
+	{
+		var output = OnLyoko("odd", 1, Click("locations"), Click("tower 3"), ":wait 12", Click("actions"), Click("get in (tower)"), ":wait 4",
+			Click("go up (tower)"), ":wait 4", Click("go down (tower)"), ":wait 4", Click("get out (tower)"), ":wait 4");
+		Assert.Contains("[com] odd principal: locations | lyokowarriors | monsters | overvehicles | strategies | actions", output);
+		Assert.Contains("[com] odd secondaireD: tower 1 | tower 2 | tower 3", output);
+		Assert.Contains("[com] odd principal: tower 3 | lyokowarriors", output);	// its objective
+		var tower = After(output, "[click] BtnCom.Btn get in (tower)");
+		Assert.Contains("[com] odd secondaire: get out (tower) | go up (tower) | exchange DNA", tower);
+		Assert.Contains("[com] odd secondaire: go down (tower)", After(tower, "go up (tower)\n"));
+		Assert.Contains("[com] odd principal: tower 3 | lyokowarriors", After(tower, "[click] BtnCom.Btn get out (tower)"));
+	}
+
+	// a way tower (the first and last of a sector) leads to another sector
+	[Fact]
+	public void V9_WayTowerChangesSector()
+	{
+		var output = OnLyoko("odd", 1, Click("actions"), Click("get in (tower)"), ":wait 4", Click("change sector"), ":wait 8");
+		Assert.Contains("[com] odd secondaire: get out (tower) | go up (tower) | change sector", output);
+		var change = After(output, "[click] BtnCom.Btn change sector");
+		Assert.Matches("\\[vmap\\] virtual map (desert|mountain|ice)", change);
+	}
+
 	[Fact]
 	public void V10_VirtualMap_LocatesATowerAndPrintsCoordinates()
 	{
@@ -46,11 +81,50 @@ public class LyokoActionsTests
 		Assert.Matches("cooldown inverted\\s+\\S+ - cooldown inverted unavailable\\s+\\S+ - cooldown inverted\\s", cooling);
 	}
 
+	// code Lyoko and code Earth are Aelita's, at the top of a tower; code Earth needs the materialisation program
+	[Fact]
+	public void V12_TowerTopActions_CodeLyokoAndCodeEarth()
+	{
+		var output = OnLyoko("aelita", 3, Click("actions"), Click("get in (tower)"), ":wait 4", Click("go up (tower)"), ":wait 4",
+			Click("code earth"), ":wait 2", Click("code lyoko"), ":wait 4");
+		Assert.Contains("[com] aelita secondaire: go down (tower) | code lyoko | code earth", output);
+		Assert.Contains("[terminal] - unavailable: the cdprog materialization program isn´t launched", output);
+		Assert.Contains("[com] aelita: enters the code lyoko", output);
+	}
+
+	[Fact]
+	public void V12_OnlyAelitaHasTheCodes()
+	{
+		var output = OnLyoko("odd", 1, Click("actions"), Click("get in (tower)"), ":wait 4", Click("go up (tower)"), ":wait 4");
+		Assert.Contains("[com] odd secondaire: go down (tower) | retrieve data", output);
+		Assert.DoesNotContain("| code lyoko", output);
+	}
+
+	[Fact]
+	public void V21_Overvehicles_MaterialisedRiddenAndRecompiled()
+	{
+		var output = OnLyoko("odd", 1, "overvehicles", ":wait 6", Click("actions"), Click("ride overboard"), ":wait 4",
+			Click("actions"), ":wait 1", "overboard.demater", ":wait 6", "overboard.odd", ":wait 2");
+		Assert.Contains("[terminal] - materialization overboard", output);
+		Assert.Contains("[com] odd secondaire: get in (tower) | ride overboard", output);
+		Assert.Contains("get out overboard", After(output, "[click] BtnCom.Btn ride overboard"));
+		Assert.Contains("[terminal] - dematerialisation overboard", output);
+		Assert.Contains("[terminal] - program recompilation in progress time left: 00:1", output);	// its cooldown
+	}
+
 	[Fact]
 	public void V21_Overvehicles_NeedTheirRiderVirtualised()
 	{
 		var output = Run.Game("overbike.ulrich");
 		Assert.Contains("[terminal] - ulrich not virtualized, overbike can´t be materialized", output);
+	}
+
+	[Fact]
+	public void V36_AelitasVisual()
+	{
+		var output = OnLyoko("aelita", 3, "visual", ":wait 4", Click("actions"), Click("send visual"), ":wait 2");
+		Assert.Contains("[window] aelita's visual opened", output);
+		Assert.Contains("[terminal] - aelita's visual already initialized", output);
 	}
 
 	[Fact]

@@ -7,7 +7,7 @@
 //   text          goes to the focused input field (the game's terminal) with Return pressed for one frame;
 //                 with no field focused, a button's word (Words) clicks it; an empty line is Return alone
 //   :click Class.Method [arg]   calls a button handler a scene file would wire, on the live object of that
-//                 class (arg: the method's argument, or, for a method without one, the object's name or its label;
+//                 class (arg: the method's argument, or, for a method without one, the object's name or its label, the front one;
 //                 "name value": the object of that name, with that argument, e.g. a slider dragged:
 //                 ":click Slider.set_value musicSlider 40")
 //   :press Label  clicks the displayed button whose label reads Label (the buttons the code wires itself)
@@ -142,7 +142,7 @@ public static partial class Player
 			if (named != null)
 				arg = arg.Substring(arg.IndexOf(' ') + 1);
 			target = named ?? live.FirstOrDefault(c => ps.Length > 0 || arg == null || c.gameObject.name == arg)
-				?? (ps.Length == 0 && arg != null ? live.FirstOrDefault(c => Label(c) == arg.ToLowerInvariant()) : null)
+				?? (ps.Length == 0 && arg != null ? live.Where(c => Label(c) == arg.ToLowerInvariant()).OrderBy(c => Drawn(c.transform), StringComparer.Ordinal).LastOrDefault() : null)
 				?? throw new ArgumentException("no live " + type.Name + (ps.Length == 0 && arg != null ? " named " + arg : ""));
 		}
 		var args = ps.Select((p, i) => i > 0 || arg == null ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
@@ -158,6 +158,9 @@ public static partial class Player
 		Print("[press] " + label);
 		button.onClick.Invoke();
 	}
+
+	// where an object is drawn: after its parent, over its earlier siblings (several showing a label: the front one is clicked)
+	static string Drawn(Transform t) => t == null ? "" : Drawn(t.parent) + t.GetSiblingIndex().ToString("D6") + "/";
 
 	// the label a button shows: the text of a Text on it or under it
 	static string Label(Component c) =>

@@ -176,6 +176,7 @@ public static partial class Player
 		ShowWindows(game);
 		ShowComCards(game);
 		ShowLink(game);
+		ShowMap(game);
 	}
 
 	// Carthage's own elements: the tunnels to the surface sectors, the dome, the core...
@@ -309,6 +310,13 @@ public static partial class Player
 		var fond = ActionsF.transition?.graph?.virtFond;
 		return fond != null && fond.isActiveAndEnabled && ActionsF.transition.IsOpen(true) ? fond.nomCRD.text + " " + fond.nomCRD2.text : null;
 	});
+
+	// the virtual map: the target its locator searches, and its title (the sector shown)
+	static void ShowMap(GameScene game)
+	{
+		Show("[vmap] locating", game, () => ActionsF.carteVirtuelle?.graph?.rawLocator?.nomTarget is Text t && t.isActiveAndEnabled ? t.text : null);
+		Show("[vmap]", game, () => ActionsF.carteVirtuelle is ActionsCarteVirtuelle map && map.IsOpen(true) ? map.fGameObject.GetComponent<Fenetre>().txtf.GetComponent<Text>().text : null);
+	}
 
 	// the com cards: a state blocking a card's menus, and the labels of the buttons shown, as they change (a
 	// button is clicked by its label)
