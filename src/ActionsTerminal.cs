@@ -575,7 +575,8 @@ public class ActionsTerminal : ActionsF
 				}
 				break;
 		}
-		ActionsF.elevator.StackNewMoveCall(niveau);
+		// The help numbers the floors downwards (0, -1, -2, -3); the elevator counts them from 0 up.
+		ActionsF.elevator.StackNewMoveCall(-niveau);
 		return true;
 	}
 
@@ -805,7 +806,7 @@ public class ActionsTerminal : ActionsF
 			if (guerrierUtilisable(lg) && ouvrirSiFerme(ActionsF.telephone))
 			{
 				// Same number as the quick-phone buttons dial.
-				ActionsF.telephone.autoComposer("0" + lg.telephoneNumInt);
+				GameScene.Instance.StartCoroutine(composer("0" + lg.telephoneNumInt));
 			}
 			return true;
 		}
@@ -813,11 +814,26 @@ public class ActionsTerminal : ActionsF
 		{
 			if (ouvrirSiFerme(ActionsF.telephone))
 			{
-				ActionsF.telephone.autoComposer(m[1]);
+				GameScene.Instance.StartCoroutine(composer(m[1]));
 			}
 			return true;
 		}
 		return false;
+	}
+
+	/// <summary>
+	/// Dials once the phone has finished opening: its opening stops any dial and hangs up.
+	/// </summary>
+	private System.Collections.IEnumerator composer(string numero)
+	{
+		while (ActionsF.telephone.etat == 2u)
+		{
+			yield return null;
+		}
+		if (ActionsF.telephone.etat == 1u)
+		{
+			ActionsF.telephone.autoComposer(numero);
+		}
 	}
 
 	private bool voix(string[] m)

@@ -80,6 +80,7 @@ public static partial class Player
 			Host.MarkLenient(Make(name, null));
 		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "InterfaceBoutonsHaut", "BarreTransfert" })
 			Host.MarkLenient(Make(name, root));
+		UpperButtons(GameObject.Find("InterfaceBoutonsHaut"));
 		Make("EventSystem", null, typeof(EventSystem));
 		Make("A*Pathfinding", null, typeof(AstarPath));
 
@@ -116,7 +117,9 @@ public static partial class Player
 			var floor = Make("floor" + i, stage.elevator3D.gameObject).transform;
 			floor.localPosition = new Vector3(0f, -10f * i, 0f);
 			stage.elevator3D.elevatorHeights.Add(floor);
-			stage.factoryDoorsList.Add(Make<FactoryDoorController>("door" + i, stage.gameObject));
+			var door = Make<FactoryDoorController>("door" + i, stage.gameObject);
+			door.gameObject.AddComponent<DoorEvent>().dc = door;	// its clips' events (AnimationEvents.txt)
+			stage.factoryDoorsList.Add(door);
 		}
 		var realCanvas = Make<RealWorldCanvas>("RealWorldCanvas", null);
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
@@ -150,6 +153,7 @@ public static partial class Player
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
 		ShowTerminal(game);
 		ShowWindows(game);
+		ShowEarth(game);
 	}
 
 	// Carthage's own elements: the tunnels to the surface sectors, the dome, the core...
@@ -227,6 +231,7 @@ public static partial class Player
 			var guide = Resources.Load<GameObject>(path);
 			guide.GetComponent<AIPathEnhanced>().AI_Setter = guide.AddComponent<AIDestinationSetter>();
 		}
+		EarthPrefabs();
 	}
 
 	static T[] Parts<T>(Component prefab, int n) where T : Component => Enumerable.Range(0, n).Select(i =>
