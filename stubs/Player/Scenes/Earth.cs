@@ -20,6 +20,31 @@ public static partial class Player
 		foreach (var (b, i) in destinations.button_menuS_List.Select((b, i) => (b, i)))
 			(b.index, b.name) = (i, "place" + i);
 		destinations.quickPhoneButtons_List = Parts<BtnQuickPhone>(destinations, 6);
+
+		// the kadikeon's buttons: each acts by its object's name (BtnAction)
+		var kadikeon = Resources.Load<FKadikeonPrefab>("FContentPrefab/FKadikeonPrefab");
+		foreach (var (b, i) in Parts<BtnAction>(kadikeon, 4).Select((b, i) => (b, i)))
+			Named(b, "kadikeon_btn" + i);
+
+		// the web hub's buttons, by their labels (the last one is hidden); the kiwi's help links, by their names (ButtonHelp)
+		var web = Resources.Load<FConnexionWebPrefab>("FContentPrefab/FConnexionWebPrefab");
+		foreach (var (b, i) in web.buttons.Select((b, i) => (b, i)))
+			b.name = new[] { "kiwi", "tv", "satinfo", "button3" }[i];
+		var kiwi = Resources.Load<FKiwiPrefab>("FContentPrefab/FKiwiPrefab");
+		foreach (var name in new[] { "help", "news", "changelog", "forumfr", "fb", "ask", "bugreport", "videos", "faq" })
+			kiwi.listeBTN.Add(Named(Parts<ButtonHelp>(kiwi, 1)[0], name));
+
+		// the city map's phone search: a slot per located warrior, and the portrait prefab (its script's name
+		// isn't the prefab's)
+		var carteVille = Resources.Load<FCarteVillePrefab>("FContentPrefab/FCarteVillePrefab");
+		carteVille.portraitPosList.AddRange(Parts<RectTransform>(carteVille, 5).Select(t => t.gameObject));
+		Host.Fill(Resources.Load<GameObject>("Autres/PortraitPhonePrefab").AddComponent<PortraitPhoneLoc>());
+	}
+
+	static T Named<T>(T c, string name) where T : Component
+	{
+		c.name = name;
+		return c;
 	}
 
 	// the upper bar's buttons: each acts by its object's name (UpperButton.Clic / MajName)
@@ -36,6 +61,20 @@ public static partial class Player
 	{
 		Show("[diary]", game, () => ActionsF.journalVideoJeremie?.graph is FJournalVideoJeremiePrefab g && g.isActiveAndEnabled
 			&& g.panelClick.activeSelf ? g.upperCornerText.text.Replace("\n", " - ") + ": " + g.texte.text : null);
+		// the city map: its view, the warrior its phone search locates
+		Show("[city map] view", game, () => ActionsF.carteVille?.graph != null && ActionsF.carteVille.IsOpen(false)
+			&& ActionsF.carteVille.zoomType != zoomOnType.nothing ? ActionsF.carteVille.zoomType.ToString() : null);
+		Show("[city map] located", game, () => CityMapObjects.Instance?.locOnPhone is PhoneGuide pg && pg.card.activeSelf
+			? pg.lg.nomTraduit + ": " + pg.cardText.text.Trim('<', '>') : null);
+		// the clock: its alarm, and the xana danger tile's banner
+		Show("[clock] alarm", game, () => ActionsF.horloge?.graph is FHorlogePrefab h && h.isActiveAndEnabled ? h.alarmTimeTXT.text : null);
+		Show("[clock] xana", game, () => ActionsF.horloge?.graph is FHorlogePrefab h && h.isActiveAndEnabled && h.dangerBlock[0] is ClockDanger d
+			? d.doAttack.activeSelf ? d.doAttackTxt.text : d.canAttack.activeSelf ? d.canAttackTxt.text : "" : null);
+		// the kiwi's links
+		Show("[kiwi]", game, () => ActionsF.kiwi?.graph is FKiwiPrefab k && k.isActiveAndEnabled && k.listeBTN.All(b => b.texte.text != "")
+			? string.Join(" | ", k.listeBTN.Select(b => b.texte.text)) : null);
+		// the television's news ticker
+		Show("[tv]", game, () => ActionsF.television?.graph is FTelevisionPrefab tv && tv.isActiveAndEnabled ? tv.txtBandeau1.text.Trim(' ', '/') : null);
 		// the elevator window's floor number
 		Show("[elevator] floor", game, () => ActionsF.elevator?.graph is FElevatorPrefab g && g.isActiveAndEnabled ? g.levelNum.text : null);
 	}

@@ -50,6 +50,12 @@ namespace UnityEngine.UI
 		public class ButtonClickedEvent : UnityEvent { }
 
 		public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+
+		// a click on the button: its listeners run (IPointerClickHandler)
+		public virtual void OnPointerClick(PointerEventData eventData)
+		{
+			if (IsActive() && interactable) onClick.Invoke();
+		}
 	}
 
 	public class Toggle : Selectable
