@@ -34,6 +34,15 @@ public static partial class Player
 		foreach (var name in new[] { "help", "news", "changelog", "forumfr", "fb", "ask", "bugreport", "videos", "faq" })
 			kiwi.listeBTN.Add(Named(Parts<ButtonHelp>(kiwi, 1)[0], name));
 
+		// Jeremy's files: a button per file (its animator, its label), by their place in the list
+		var fichiers = Resources.Load<FFichiersJeremiePrefab>("FContentPrefab/FFichiersJeremiePrefab");
+		foreach (var (a, i) in Parts<Animator>(fichiers, 11).Select((a, i) => (a, i)))
+		{
+			Named(a, "file" + i).gameObject.AddComponent<Button>();
+			Make<Text>("label", a.gameObject);
+			fichiers.listeFilesButtons.Add(a);
+		}
+
 		// the city map's phone search: a slot per located warrior, and the portrait prefab (its script's name
 		// isn't the prefab's)
 		var carteVille = Resources.Load<FCarteVillePrefab>("FContentPrefab/FCarteVillePrefab");
@@ -75,6 +84,11 @@ public static partial class Player
 			? string.Join(" | ", k.listeBTN.Select(b => b.texte.text)) : null);
 		// the television's news ticker
 		Show("[tv]", game, () => ActionsF.television?.graph is FTelevisionPrefab tv && tv.isActiveAndEnabled ? tv.txtBandeau1.text.Trim(' ', '/') : null);
+		// Jeremy's files as they appear, the pictures once loaded (their caption and date, if a photo)
+		Show("[files]", game, () => ActionsF.fichiersJeremie?.graph is FFichiersJeremiePrefab f && f.isActiveAndEnabled && f.indexAppear >= f.listeFilesButtons.Count
+			? string.Join(" | ", f.listeFilesButtons.Take(f.indexAppear).Select(b => b.name + " " + b.GetComponentInChildren<Text>().text)) : null);
+		Show("[picture]", game, () => string.Join("\n", ActionsPictureViewer.liste.Where(v => v.IsOpen(false) && v.graph.loadingPercentage >= 100f)
+			.Select(v => v.fileName + (v.graph.photoEnsemble.activeSelf ? ": " + v.graph.photoTitleTXT.text + " " + v.graph.photoDateTXT.text : ""))));
 		// the elevator window's floor number
 		Show("[elevator] floor", game, () => ActionsF.elevator?.graph is FElevatorPrefab g && g.isActiveAndEnabled ? g.levelNum.text : null);
 	}
