@@ -82,7 +82,8 @@ public class VarG : MonoBehaviour
 	public static List<string> xanaPocketliste = new List<string>();
 	public static List<string> perdusliste = new List<string>();
 	public static List<string> selectionliste = new List<string>();
-	public static List<bool> lockedFileStatus = new List<bool>();
+	// Fichiers du journal de Franz Hopper verrouillés, par bouton : les huit qui ont un contenu (photos, vidéos) sont ouverts.
+	public static List<bool> lockedFileStatus = new List<bool> { false, false, false, false, false, false, false, false };
 	#endregion
 
 	#region divers

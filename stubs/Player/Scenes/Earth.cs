@@ -43,6 +43,13 @@ public static partial class Player
 			fichiers.listeFilesButtons.Add(a);
 		}
 
+		// Franz Hopper's diary: its file buttons, bar by bar (FJournalFranzPrefab numbers them in that order)
+		var franz = Resources.Load<FJournalFranzPrefab>("FContentPrefab/FJournalFranzPrefab");
+		int n = 0;
+		foreach (var (bar, count) in new[] { (franz.listeFichiers0, 2), (franz.listeFichiers1, 2), (franz.listeFichiers2, 2),
+			(franz.listeFichiers3, 2), (franz.listeFichiers4, 1), (franz.listeFichiers5, 1), (franz.listeFichiers6, 1) })
+			bar.AddRange(Parts<Button>(franz, count).Select(b => Named(b, "franzFile" + n++)));
+
 		// the city map's phone search: a slot per located warrior, and the portrait prefab (its script's name
 		// isn't the prefab's)
 		var carteVille = Resources.Load<FCarteVillePrefab>("FContentPrefab/FCarteVillePrefab");
@@ -54,6 +61,15 @@ public static partial class Player
 	{
 		c.name = name;
 		return c;
+	}
+
+	// Franz Hopper's video logs: their voices (absent clips, by the names PlayVoice looks for), part 1 and 2
+	static void FranzVoices(GameObject video)
+	{
+		var voice = video.AddComponent<PlayVoice>();
+		foreach (var log in new[] { "franz_day35", "franz_day522", "franz_day2546" })
+			foreach (var clip in new[] { log + "_EN", log + "_FR", log + "_p2_EN", log + "_p2_FR" })
+				voice.AudioClipList.Add(Resources.Load<AudioClip>("Voices/" + clip));
 	}
 
 	// the upper bar's buttons: each acts by its object's name (UpperButton.Clic / MajName)
@@ -89,6 +105,8 @@ public static partial class Player
 			? string.Join(" | ", f.listeFilesButtons.Take(f.indexAppear).Select(b => b.name + " " + b.GetComponentInChildren<Text>().text)) : null);
 		Show("[picture]", game, () => string.Join("\n", ActionsPictureViewer.liste.Where(v => v.IsOpen(false) && v.graph.loadingPercentage >= 100f)
 			.Select(v => v.fileName + (v.graph.photoEnsemble.activeSelf ? ": " + v.graph.photoTitleTXT.text + " " + v.graph.photoDateTXT.text : ""))));
+		// Franz Hopper's video log: its title
+		Show("[video log]", game, () => ActionsF.journalVideoFranz?.graph is FJournalVideoFranzPrefab v && v.isActiveAndEnabled ? v.upperCornerText.text.Replace("\n", " ") : null);
 		// the elevator window's floor number
 		Show("[elevator] floor", game, () => ActionsF.elevator?.graph is FElevatorPrefab g && g.isActiveAndEnabled ? g.levelNum.text : null);
 	}

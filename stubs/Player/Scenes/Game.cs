@@ -81,6 +81,7 @@ public static partial class Player
 		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "InterfaceBoutonsHaut", "BarreTransfert" })
 			Host.MarkLenient(Make(name, root));
 		UpperButtons(GameObject.Find("InterfaceBoutonsHaut"));
+		FranzVoices(GameObject.Find("journalVideoFranz3D"));
 		Make("EventSystem", null, typeof(EventSystem));
 		Make("A*Pathfinding", null, typeof(AstarPath));
 
@@ -128,6 +129,7 @@ public static partial class Player
 		for (int i = 0; i < 4; i++)
 			Make("tile" + i, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
 		var subtitles = Make<SubtitleManager>("SubtitleManager", null);
+		subtitles.instance = subtitles;	// itself (a blank one would start with no banners and empty the list)
 		subtitles.bannersOnLoad = Enumerable.Range(0, 3).Select(i => Make<SubtitleBanner>("subtitleBanner" + i, subtitles.gameObject)).ToList();
 		foreach (var n in ObjectifsUsine.Concat(ObjectifsVille))
 		{
