@@ -128,17 +128,19 @@ public static partial class Player
 			?? throw new ArgumentException("no method " + f[0]);
 		var ps = method.GetParameters();
 		string arg = f.Length > 1 ? f[1] : null;
+		// a pointer handler's event data is no argument the player gives: arg names the object, as for none
+		bool named = ps.Length == 0 || typeof(UnityEngine.EventSystems.BaseEventData).IsAssignableFrom(ps[0].ParameterType);
 		object target = null;
 		if (!method.IsStatic)
 		{
 			var live = UnityEngine.Object.FindObjectsOfType(type).Cast<Component>().ToList();
-			var named = ps.Length > 0 && arg != null && arg.Contains(' ') ? live.FirstOrDefault(c => c.gameObject.name == arg.Split(' ')[0]) : null;
-			if (named != null)
+			var byName = !named && arg != null && arg.Contains(' ') ? live.FirstOrDefault(c => c.gameObject.name == arg.Split(' ')[0]) : null;
+			if (byName != null)
 				arg = arg.Substring(arg.IndexOf(' ') + 1);
-			target = named ?? live.FirstOrDefault(c => ps.Length > 0 || arg == null || c.gameObject.name == arg)
-				?? throw new ArgumentException("no live " + type.Name + (ps.Length == 0 && arg != null ? " named " + arg : ""));
+			target = byName ?? live.FirstOrDefault(c => !named || arg == null || c.gameObject.name == arg)
+				?? throw new ArgumentException("no live " + type.Name + (named && arg != null ? " named " + arg : ""));
 		}
-		var args = ps.Select((p, i) => i > 0 || arg == null ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
+		var args = ps.Select((p, i) => i > 0 || arg == null || named ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
 		Print("[click] " + command);
 		method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
 	}
