@@ -11,6 +11,7 @@
 //                 ":click Slider.set_value musicSlider 40")
 //   :key Name     presses a key (KeyCode name) for one frame
 //   :wait S       runs S simulated seconds
+//   :seed N       seeds the engine's random numbers (UnityEngine.Random), so what follows plays the same each run
 //   :quit         ends the run (as do Application.Quit and the end of input)
 using System;
 using System.Collections.Generic;
@@ -93,6 +94,7 @@ public static partial class Player
 				case ":key": Host.PressKey(Enum.Parse<KeyCode>(f[1], true)); break;
 				case ":wait": Run(float.Parse(f[1], CultureInfo.InvariantCulture)); return;
 				case ":quit": quit = true; return;
+				case ":seed": UnityEngine.Random.InitState(int.Parse(f[1], CultureInfo.InvariantCulture)); return;
 				case "":
 					var field = UnityEngine.Object.FindObjectsOfType<InputField>().FirstOrDefault(x => x.isFocused);
 					if (field != null)

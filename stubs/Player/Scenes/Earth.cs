@@ -10,6 +10,9 @@ public static partial class Player
 	{
 		// the phone: a key per keypad value (0-9 digits, 10-20 command keys), the destination menus (main: 4 places
 		// then the warriors to follow; secondary: a place's 4 parts) and a quick-call button per warrior
+		// the guides walk the factory at a pace its distances take in seconds
+		Resources.Load<GameObject>("Autres/FactoryGuidePrefab").GetComponent<Pathfinding.AIPathEnhanced>().maxSpeed = 20f;
+
 		var phone = Resources.Load<FTelephonePrefab>("FContentPrefab/FTelephonePrefab");
 		phone.buttonList = Parts<Button>(phone, 21).Select(b => b.gameObject).ToList();
 		var destinations = phone.phoneDestinationSystem;
@@ -72,6 +75,47 @@ public static partial class Player
 				voice.AudioClipList.Add(Resources.Load<AudioClip>("Voices/" + clip));
 	}
 
+	// the real world's places (RealObjectif, by their names): the factory's floors (y) around the elevator, whose
+	// doorway is the line x = 1432 (FactoryGuide walks through it: the stops face it from outside, the cab from
+	// inside; a floor's rooms are within reach (40) of its stop), and the city map's places in small units (the
+	// city guides go 0.1 a second), away from the factory; each place's floor and group (the phone's menus)
+	static readonly (string name, RoSousGroupes floor, string group, float x, float y, float z)[] Places =
+	{
+		("obj_Ascenseur_cathedrale", RoSousGroupes.cathedrale, "factory", 1420f, 0f, 0f), ("obj_ElevatorPos0", RoSousGroupes.cathedrale, "factory", 1440f, 0f, 0f),
+		("obj_cathedrale", RoSousGroupes.cathedrale, "factory", 1420f, 0f, -30f), ("obj_cathedrale_arrivee", RoSousGroupes.cathedrale, "factory", 1420f, 0f, -120f),
+		("obj_Ascenseur_labo", RoSousGroupes.labo, "factory", 1420f, -100f, 0f), ("obj_labo", RoSousGroupes.labo, "factory", 1420f, -100f, 30f),
+		("obj_roomj", RoSousGroupes.labo, "factory", 1390f, -100f, 30f),
+		("obj_Ascenseur_scanners", RoSousGroupes.scanners, "factory", 1420f, -200f, 0f), ("obj_AscenseurScanners", RoSousGroupes.scanners, "factory", 1420f, -200f, 0f),
+		("obj_scanners", RoSousGroupes.scanners, "factory", 1420f, -200f, 30f),
+		("obj_Ascenseur_superc", RoSousGroupes.superc, "factory", 1420f, -300f, 0f), ("obj_superc", RoSousGroupes.superc, "factory", 1420f, -300f, 30f),
+		("obj_Ascenseur_immusroom", RoSousGroupes.immusroom, "factory", 1420f, -400f, 0f),
+		("obj_factory", RoSousGroupes.nothing, "factory", 5000f, 0f, 0f), ("obj_bridge", RoSousGroupes.nothing, "city", 5000.3f, 0f, 0f),
+		("obj_city", RoSousGroupes.nothing, "city", 5000.6f, 0f, 0f), ("obj_sewers", RoSousGroupes.nothing, "city", 5000.6f, 0f, 0.3f),
+		("obj_yumishouse", RoSousGroupes.nothing, "city", 5000.9f, 0f, 0.3f),
+		("obj_kadic", RoSousGroupes.nothing, "kadic", 5001f, 0f, 0f), ("obj_classroom", RoSousGroupes.nothing, "kadic", 5001.2f, 0f, 0.1f),
+		("obj_canteen", RoSousGroupes.nothing, "kadic", 5001.2f, 0f, -0.1f), ("obj_dorm", RoSousGroupes.nothing, "kadic", 5001.3f, 0f, 0f),
+		("obj_gym", RoSousGroupes.nothing, "kadic", 5001.1f, 0f, 0.2f), ("obj_park", RoSousGroupes.nothing, "kadic", 5001.1f, 0f, -0.2f),
+		("obj_administration", RoSousGroupes.nothing, "kadic", 5001.3f, 0f, 0.2f),
+		("obj_forest", RoSousGroupes.nothing, "forest", 5000.6f, 0f, -0.6f), ("obj_forestroad", RoSousGroupes.nothing, "forest", 5000.5f, 0f, -0.4f),
+		("obj_hermitage", RoSousGroupes.nothing, "forest", 5000.8f, 0f, -0.8f), ("obj_cliffs", RoSousGroupes.nothing, "forest", 5000.4f, 0f, -0.9f),
+	};
+
+	static void RealWorldPlaces()
+	{
+		foreach (var p in Places)
+		{
+			var o = GameObject.Find(p.name).GetComponent<RealObjectif>();
+			o.transform.position = new Vector3(p.x, p.y, p.z);
+			if (p.name.StartsWith("obj_Ascenseur_") || p.name == "obj_ElevatorPos0")	// facing the doorway
+				o.transform.rotation = Quaternion.Euler(0f, p.x < 1432f ? 90f : -90f, 0f);
+			o.sousGroupe = p.floor;
+			o.subObjGroup = GameObject.Find("obj_" + p.group).GetComponent<RealObjectif>();
+		}
+		// the scanners, side by side beyond the scanner room's place
+		foreach (var (scanner, i) in UnityEngine.Object.FindObjectsOfType<Scanographe3D>().Select((s, i) => (s, i)))
+			scanner.transform.position = new Vector3(1400f + 20f * i, -200f, 60f);
+	}
+
 	// the upper bar's buttons: each acts by its object's name (UpperButton.Clic / MajName)
 	static void UpperButtons(GameObject bar)
 	{
@@ -107,6 +151,14 @@ public static partial class Player
 			.Select(v => v.fileName + (v.graph.photoEnsemble.activeSelf ? ": " + v.graph.photoTitleTXT.text + " " + v.graph.photoDateTXT.text : ""))));
 		// Franz Hopper's video log: its title
 		Show("[video log]", game, () => ActionsF.journalVideoFranz?.graph is FJournalVideoFranzPrefab v && v.isActiveAndEnabled ? v.upperCornerText.text.Replace("\n", " ") : null);
+		// the phone: who answers, what blocks them, the voice imitated, the destinations offered
+		Show("[phone] call", game, () => ActionsF.telephone?.graph != null && ActionsF.telephone.IsOpen(false) && ActionsF.telephone.appelLG is LyokoGuerrier lg
+			? ActionsF.telephone.graph.txtnumero.text + " " + lg.nomTraduit : null);
+		Show("[phone]", game, () => ActionsF.telephone?.graph?.phoneLiberationSystem is PhoneLiberation l && l.isActiveAndEnabled ? l.blocageTXT.text.Replace("\n", " ") : null);
+		Show("[phone] voice", game, () => ActionsF.telephone?.graph is FTelephonePrefab t && t.annexeMvoix.isActiveAndEnabled ? t.mvoix_nameTxt.text : null);
+		Show("[phone] destinations", game, () => ActionsF.telephone?.graph?.phoneDestinationSystem is PhoneDestinations d && d.isActiveAndEnabled
+			? string.Join(" | ", d.button_menuP_List.Concat(d.button_menuS_List).Where(b => b.isActiveAndEnabled && b.txt.text != "")
+				.Select(b => b.name + " " + b.txt.text)) : null);
 		// the elevator window's floor number
 		Show("[elevator] floor", game, () => ActionsF.elevator?.graph is FElevatorPrefab g && g.isActiveAndEnabled ? g.levelNum.text : null);
 	}

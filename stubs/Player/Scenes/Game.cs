@@ -145,6 +145,7 @@ public static partial class Player
 			o.inUsine = o.isAscenseur = true;
 			o.sousGroupe = sg;
 		}
+		RealWorldPlaces();
 
 		foreach (var g in s.GetRootGameObjects())
 			Host.Fill(g);
