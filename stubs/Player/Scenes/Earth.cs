@@ -159,6 +159,8 @@ public static partial class Player
 		Show("[phone] destinations", game, () => ActionsF.telephone?.graph?.phoneDestinationSystem is PhoneDestinations d && d.isActiveAndEnabled
 			? string.Join(" | ", d.button_menuP_List.Concat(d.button_menuS_List).Where(b => b.isActiveAndEnabled && b.txt.text != "")
 				.Select(b => b.name + " " + b.txt.text)) : null);
+		// the power plant network's overload gauge
+		Show("[power plant] overload", game, () => ActionsF.reseauElectrique?.graph is FReseauElecPrefab r && r.isActiveAndEnabled ? r.chargeTXT.text : null);
 		// the elevator window's floor number
 		Show("[elevator] floor", game, () => ActionsF.elevator?.graph is FElevatorPrefab g && g.isActiveAndEnabled ? g.levelNum.text : null);
 	}
