@@ -116,6 +116,14 @@ public static partial class Player
 			scanner.transform.position = new Vector3(1400f + 20f * i, -200f, 60f);
 	}
 
+	// the lab's objects a player clicks in the first-person view (InteractiveElement acts by the object's name): the
+	// console's box (sit, then switch to the console), the chair, a book to pick up (an inventory item)
+	static void RealWorldObjects(GameObject stage)
+	{
+		foreach (var name in new[] { "pupitreBox", "chairBox", "punicWarsT1" })
+			Make<InteractiveElement>(name, stage);
+	}
+
 	// the upper bar's buttons: each acts by its object's name (UpperButton.Clic / MajName)
 	static void UpperButtons(GameObject bar)
 	{

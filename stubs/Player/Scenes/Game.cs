@@ -124,6 +124,7 @@ public static partial class Player
 		}
 		var realCanvas = Make<RealWorldCanvas>("RealWorldCanvas", null);
 		Make<InteractiveElement>("elevatorExtBoxButton", stage.gameObject);	// the elevator's call button, where the demo ends
+		RealWorldObjects(stage.gameObject);
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
 			Make(type.Name, null, type);
 		var maze = Make<MazeGenerator>("MazeGenerator", null);
