@@ -133,9 +133,14 @@ public static partial class Player
 			buttons.buttons.Add(Make<UpperButton>(name, bar));
 	}
 
-	// Jeremy's video diary: its text once typed out (the continue panel shows)
+	// Immu's room's first enigma: the tower to click in its 3D room; then what a player reads of the Earth side
 	static void ShowEarth(GameScene game)
 	{
+		Host.Fill(Make<EasterEgg3D>("immuTower", game.room3DLOAD));
+		Show("[immu's room]", game, () => ActionsF.liaison?.graph is FLiaisonPrefab l && l.isActiveAndEnabled && l.enigma.text != ""
+			? string.Join(" | ", new[] { (l.enigmaTitle, l.enigma, ActionsF.liaison.enigma_unlocked), (l.enigmaTitle2, l.enigma2, ActionsF.liaison.enigma_2_unlocked) }
+				.Select(c => c.Item1.text + " " + c.Item2.text + (c.Item3 ? " (unlocked)" : ""))) : null);
+		// Jeremy's video diary: its text once typed out (the continue panel shows)
 		Show("[diary]", game, () => ActionsF.journalVideoJeremie?.graph is FJournalVideoJeremiePrefab g && g.isActiveAndEnabled
 			&& g.panelClick.activeSelf ? g.upperCornerText.text.Replace("\n", " - ") + ": " + g.texte.text : null);
 		// the city map: its view, the warrior its phone search locates
