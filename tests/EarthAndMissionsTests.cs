@@ -1,0 +1,257 @@
+// Earth side (E1-E9), missions and tutorials (M1-M4) and other jobs (O2, O4-O8), played as a player plays them:
+// typed commands, the buttons a window wires, simulated time. ":seed" makes the game's draws (who is held on Earth,
+// which attack Xana starts) the same each run.
+using System.IO;
+using System.Linq;
+using Xunit;
+
+public class EarthAndMissionsTests
+{
+	// the commands tutorial quit by its own button too: the camps, the meteors and the auto superscan start
+	static readonly string[] QuitCommandsTutorial = { ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3" };
+
+	// seed 1: no warrior held on Earth, all at the scanners
+	static string Play(params string[] lines) => Seeded(1, lines);
+
+	static string Seeded(int seed, params string[] lines) => Run.Game(new[] { ":seed " + seed }.Concat(QuitCommandsTutorial).Concat(lines).ToArray());
+
+	static string Fresh() => Directory.CreateTempSubdirectory("player-test-").FullName;
+
+	static readonly string[] ToTheGame = { "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton",
+		":click ButtonLine.OnPointerClick line2", "", ":wait 3" };
+
+	const string Next = ":click FJournalVideoJeremiePrefab.clicConfirmButton";
+
+	// M1: the intro, the onboarding and the commands tutorial, each step by the diary's own button; the terminal
+	// by the upper bar's button the diary points at; the diary closed by its X; both tutorials saved as finished
+	[Fact]
+	public void M1_TutorialsGoThroughWithTheDiaryButtons()
+	{
+		var data = Fresh();
+		var output = Run.Player(data, ToTheGame.Concat(new[] { ":wait 12", Next, ":wait 10", Next, ":wait 10",
+			":click UpperButton.Clic terminal", ":wait 8", Next, ":wait 10", Next, ":wait 8", Next, ":wait 8", Next, ":wait 1",
+			":click Fenetre.bhd_btn02 Fenetre_journalVideoJeremie", ":wait 4" }).ToArray());
+		Assert.Contains("[diary] automated diary - introduction: welcome to my auto diary", output);
+		Assert.Contains("click on the 'terminal' button above", output);
+		Assert.Contains("[window] terminal opened", output);
+		Assert.Contains("[diary] automated diary - commands: type 'help'", output);
+		Assert.Contains("commands: you can now close this window", output);
+		Assert.Contains("[window] video diary (jeremy) closed", output);
+		Assert.Contains("[window] superscan opened", output);	// the commands tutorial's end starts the auto superscan
+		var preferences = File.ReadAllText(Path.Combine(data, "preferences", "preferences.xml"));
+		Assert.Contains("<tutoOnboardingFinished>1<", preferences);
+		Assert.Contains("<tutoCommandsFinished>1<", preferences);
+
+		// finished tutorials aren't shown again: the next game opens on the terminal
+		var again = Run.Player(data, "start", ":click IntroScene.clickScreen", ":click IntroScene.clickButton",
+			":click ButtonLine.OnPointerClick line2", "", ":wait 3");
+		Assert.Contains("[window] terminal opened", again);
+		Assert.DoesNotContain("video diary (jeremy) opened", again);
+	}
+
+	// M1: the old x(y) syntax opens its own tutorial
+	[Fact]
+	public void M1_OldSyntaxOpensTheOldCommandsTutorial()
+	{
+		var output = Play("transf(aelita)", ":wait 8");
+		Assert.Contains("[terminal] - unknown command", output);
+		Assert.Contains("[diary] automated diary - old commands: you might be tempted to use commands like transf(aelita)", output);
+	}
+
+	// E1: a warrior called on the phone answers; sent to Kadic he walks out of the factory, called back to the
+	// scanners he is on his way, then there, ready to be transferred
+	[Fact]
+	public void E1_PhoneCallsAWarriorBackToTheFactory()
+	{
+		var output = Play("phone.odd", ":wait 8", ":click BtnComPhone.Btn destination0", ":wait 1", ":click BtnComPhone.Btn place0",
+			":wait 25", ":click BtnComPhone.Btn destination3", ":wait 1", ":click BtnComPhone.Btn place2",
+			"transf", "odd.transf", ":wait 35", "odd.transf", ":wait 3");
+		Assert.Contains("[phone] call 06-00-00-00-02 odd", output);
+		Assert.Contains("place0 classroom", output);
+		Assert.Contains("[terminal] - odd is heading to the scanners", output);
+		Assert.Contains("[terminal] - scanner enabled : odd", output);
+	}
+
+	// M4: the phone's menus show the called warrior's destination in its place group
+	[Fact]
+	public void M4_PhoneShowsTheWarriorsDestination()
+	{
+		var output = Play("phone.yumi", ":wait 8", ":click BtnComPhone.Btn destination0", ":wait 1", ":click BtnComPhone.Btn place1", ":wait 2");
+		Assert.Contains("[phone] destinations destination0 kadic | destination1 city | destination2 forest | destination3 scanners", output);
+		Assert.Contains("[phone] destinations destination0 canteen | destination1 city | destination2 forest | destination3 factory", output);
+	}
+
+	// E2: a warrior held on Earth is freed by the voice that counters his blocker; the phone's voice panel needs
+	// the phone open
+	[Fact]
+	public void E2_VoiceImitationFreesAHeldWarrior()
+	{
+		var output = Seeded(4, "phone.voicem", "phone.william", ":wait 8", "phone.voicem", "voicem.sissi", ":wait 15");
+		Assert.Contains("[terminal] - phone not open", output);
+		Assert.Contains("[phone] held by: mr delmas [meeting]", output);
+		Assert.Contains("[phone] voice sissi delmas", output);
+		Assert.Contains("[phone] destinations destination0", output);	// freed: the destinations show
+	}
+
+	// E2: a voice that isn't his blocker's counter-voice doesn't free him
+	[Fact]
+	public void E2_WrongVoiceLeavesTheWarriorHeld()
+	{
+		var output = Seeded(4, "phone.william", ":wait 8", "phone.voicem", "voicem.milly", ":wait 15");
+		Assert.Contains("[phone] held by: mr delmas", output);
+		Assert.DoesNotContain("[phone] destinations", output);
+	}
+
+	// E3: the city map's views and its phone search locating the warriors
+	[Fact]
+	public void E3_CityMapViewsAndPhoneSearch()
+	{
+		var output = Play("cmap.kadic", "cmap", ":wait 3", "cmap.global", "cmap.kadic", "cmap.phoneloc", ":wait 6",
+			":click PortraitPhoneLoc.OnClick", ":wait 2", "cmap.powerplant", ":wait 3");
+		Assert.Contains("[terminal] - carte ville : proc. not initialized", output);	// a view needs the map open
+		Assert.Contains("[city map] view global", output);
+		Assert.Contains("[city map] view kadic", output);
+		Assert.Contains("[terminal] - cmap phone research : proc. initialized", output);
+		Assert.Contains("[city map] located aelita: Factory", output);
+		Assert.Contains("[window] electricity network opened", output);
+	}
+
+	// E4: the factory cameras are greyed: a future version
+	[Fact]
+	public void E4_FactoryCamerasAreAFutureVersion()
+	{
+		var output = Play("cam", "cam.1");
+		Assert.Equal(2, output.Split('\n').Count(l => l.Contains("[terminal] - available in a future version")));
+	}
+
+	// E5: the elevator goes to a floor typed downwards and opens there; refused while open, locked or already there
+	[Fact]
+	public void E5_ElevatorMovesAndRefuses()
+	{
+		var output = Play("elevator", ":wait 2", "elevator.scanners", ":wait 10", "elevator.open", "elevator.off", "elevator.-2",
+			"elevator.close", ":wait 6", "elevator.off", "elevator.0", "elevator.on", "elevator.cathedral", ":wait 10", "elevator.-4");
+		Assert.Contains("[elevator] floor -2", output);
+		Assert.Contains("[terminal] - unavailable: door already in use", output);
+		Assert.Contains("[terminal] - unavailable: doors are opened", output);
+		Assert.Contains("[terminal] - unavailable: elevator already at this level", output);
+		Assert.Contains("[terminal] - unavailable: elevator locked", output);
+		Assert.Contains("[elevator] floor 0", output);
+		Assert.Contains("[terminal] - incorrect value", output);
+	}
+
+	// E6: the web hub's buttons open the kiwi and the television, whose ticker gives the news
+	[Fact]
+	public void E6_WebHubOpensKiwiAndTelevision()
+	{
+		var output = Seeded(4, "web", ":wait 2", ":click Button.OnPointerClick kiwi", ":click Button.OnPointerClick tv", ":wait 3");
+		Assert.Contains("[window] web connection opened", output);
+		Assert.Contains("[window] kiwi search opened", output);
+		Assert.Contains("[window] television opened", output);
+		Assert.Contains("[tv] WORRYING ENERGY OVERLOAD AT LOCAL POWER PLANT", output);	// the attack under way
+	}
+
+	// E7: the clock's alarm (set, capped at 23:59, cleared), its danger tile, and waiting refused while a tower is active
+	[Fact]
+	public void E7_ClockAlarmAndWaiting()
+	{
+		var output = Play("clock.10.30", "clock.25.10", "clock.clear", "clock.x.y", ":click FHorlogePrefab.TempWaitButtonClick");
+		Assert.Contains("[terminal] - alarm configured 10:30", output);
+		Assert.Contains("[clock] alarm 10:30:00", output);
+		Assert.Contains("[terminal] - alarm can't be set over 23h59", output);
+		Assert.Contains("[terminal] - alarm configured 23:59", output);
+		Assert.Contains("[clock] alarm --:--:--", output);
+		Assert.Contains("[terminal] - incorrect value", output);
+		Assert.Contains("[clock] xana ! ATTACK IN PROGRESS !", output);
+		Assert.Contains("[popup] unavailable: tower activated by: Xana", output);
+	}
+
+	// E8: the kadikeon's first button opens the city map, the others are a future version
+	[Fact]
+	public void E8_KadikeonButtons()
+	{
+		var output = Play(":click BtnAction.Btn kadikeon_btn2", ":click BtnAction.Btn kadikeon_btn0", ":wait 3");
+		Assert.Contains("[terminal] - available in a future version", output);
+		Assert.Contains("[window] city map opened", output);
+	}
+
+	// E9: Xana's power plant overload fills the network's gauge
+	[Fact]
+	public void E9_PowerPlantOverloadFillsTheGauge()
+	{
+		var output = Seeded(4, "cmap", ":wait 2", "cmap.powerplant", ":wait 25");
+		Assert.Contains("[window] electricity network opened", output);
+		Assert.Contains("[power plant] overload 02", output);
+	}
+
+	// M2: the story mode (missions) is a future version
+	[Fact]
+	public void M2_StoryModeIsAFutureVersion()
+	{
+		var output = Run.Player(Fresh(), "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton",
+			":click ButtonLine.OnPointerEnter line0", ":click ButtonLine.OnPointerClick line0");
+		Assert.Contains("[menu] line0 story mode", output);
+		Assert.Contains("[menu] available in a future version", output);
+		Assert.DoesNotContain("[scene] GameScene loaded", output);
+	}
+
+	// O2: the kiwi's links: a page opens in the browser, help opens the help overlay
+	[Fact]
+	public void O2_KiwiLinks()
+	{
+		var data = Fresh();
+		var output = Run.Player(data, Run.ToTheTerminal.Concat(new[] { "web.kiwi", ":wait 3", ":click ButtonHelp.OnHelpButtonClick news",
+			":click ButtonHelp.OnHelpButtonClick help", ":wait 1" }).ToArray());
+		Assert.Contains("[kiwi] help / readme | news | changelog", output);
+		Assert.Contains("[help] HELP", output);
+		Assert.Contains("Application.OpenURL: http", File.ReadAllText(Path.Combine(data, "player.log")));
+	}
+
+	// O4: Jeremy's files appear one by one in the cd player's files program; a file opens in a picture viewer
+	[Fact]
+	public void O4_JeremysFilesAndPictures()
+	{
+		var output = Play("cd.files", "cd", ":wait 3", "cd.files", ":wait 5", ":click Button.OnPointerClick file2", ":wait 4",
+			":click Button.OnPointerClick file1", ":wait 2");
+		Assert.Contains("[terminal] - cd prog : proc. not initialized", output);
+		Assert.Contains("[files] file0 S.ENCRYPT | file1 S.LYOKOCODE | file2 AE. ID", output);
+		Assert.Contains("[picture] sps_AelitaPapers_studentCard", output);
+		Assert.Contains("[window] lyoko build codes opened", output);
+	}
+
+	// O5: Franz Hopper's diary (deciphered in a quick game): a photo with its date, a video log with its voice and
+	// subtitles, a locked file
+	[Fact]
+	public void O5_FranzHoppersDiaryAndVideoLog()
+	{
+		var output = Play("diaryf", ":wait 4", ":click Button.OnPointerClick franzFile0", ":wait 3", ":click Button.OnPointerClick franzFile1",
+			":wait 3", ":click FJournalVideoFranzPrefab.OnWindowClick", ":wait 12", ":click Button.OnPointerClick franzFile9");
+		Assert.Contains("[picture] 00: Moving in our new chalet", output);
+		Assert.Contains("[video log] LOG : FRANZ June 6th, 1994, day 35", output);
+		Assert.Contains("[subtitle] Franz: June 6th, 1994, day 35.", output);
+		Assert.Contains("[subtitle] Franz: I can go back for 24 hours", output);	// the log's second part
+		Assert.Contains("[terminal] - available in a future version", output);
+	}
+
+	// O6: in the lab, the console's box tells how to change mode and switches to the console; the chair is left;
+	// a book is picked up into the inventory
+	[Fact]
+	public void O6_LabConsoleChairAndBook()
+	{
+		var data = Fresh();
+		var output = Run.Player(data, Run.ToTheTerminal.Concat(new[] { ":click InteractiveElement.OnClick pupitreBox", ":wait 1",
+			":click RealInfoScreen.DoClick_Btn0", ":click InteractiveElement.OnClick chairBox", ":click InteractiveElement.OnClick punicWarsT1" }).ToArray());
+		Assert.Contains("[info] use TAB key to change mode", output);
+		var log = File.ReadAllText(Path.Combine(data, "player.log"));
+		Assert.Contains("Inventory // AddItem: ", log);
+	}
+
+	// O8: Immu's room shows its two clues; its tower found by hand unlocks the first
+	[Fact]
+	public void O8_ImmusRoomClues()
+	{
+		var output = Play("immusroom", ":wait 3", ":click EasterEgg3D.OnMouseDownRaycast", ":wait 1");
+		Assert.Contains("[immu's room] #1: Only manually you’ll find me", output);
+		Assert.Contains("#2: Only one character can see me", output);
+		Assert.Matches(@"#1: Only manually you’ll find me -?\d+:-?\d+ \. \d \(unlocked\) \| #2", output);
+	}
+}
