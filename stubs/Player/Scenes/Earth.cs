@@ -124,15 +124,6 @@ public static partial class Player
 			Make<InteractiveElement>(name, stage);
 	}
 
-	// the upper bar's buttons: each acts by its object's name (UpperButton.Clic / MajName)
-	static void UpperButtons(GameObject bar)
-	{
-		var buttons = bar.GetComponent<InterfaceBoutonsHaut>();
-		foreach (var name in new[] { "menu", "fullscreen", "search", "sound", "screen", "terminal" }
-			.Concat(Enumerable.Range(1, 8).Select(i => "shortcut" + i)))
-			buttons.buttons.Add(Make<UpperButton>(name, bar));
-	}
-
 	// Immu's room's first enigma: the tower to click in its 3D room; then what a player reads of the Earth side
 	static void ShowEarth(GameScene game)
 	{
