@@ -1,4 +1,4 @@
-// Earth side (E1-E9), missions and tutorials (M1-M4) and other jobs (O2, O4-O8), played as a player plays them:
+// Earth side (E1-E9), missions and tutorials (M1, M2, M4) and other jobs (O2, O4-O8), played as a player plays them:
 // typed commands, the buttons a window wires, simulated time. ":seed" makes the game's draws (who is held on Earth,
 // which attack Xana starts) the same each run.
 using System.IO;
@@ -243,6 +243,22 @@ public class EarthAndMissionsTests
 		Assert.Contains("[info] use TAB key to change mode", output);
 		var log = File.ReadAllText(Path.Combine(data, "player.log"));
 		Assert.Contains("Inventory // AddItem: ", log);
+	}
+
+	// O7: a voice plays with its subtitles only while the subtitles option is on (options, from the main menu)
+	[Fact]
+	public void O7_VoicesWithoutSubtitlesWhenTheOptionIsOff()
+	{
+		var data = Fresh();
+		var output = Run.Player(data, "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton",
+			":click ButtonLine.OnPointerClick line3", ":click ButtonBloc.OnPointerClick bloc2", ":click ButtonLine.OnPointerClick line4",
+			":click ButtonLine.OnPointerClick line2", "", ":wait 3", ":seed 1", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3",
+			":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "diaryf", ":wait 4", ":click Button.OnPointerClick franzFile1", ":wait 3",
+			":click FJournalVideoFranzPrefab.OnWindowClick", ":wait 5");
+		Assert.Contains("[menu] bloc2 subtitles 0/1", output);
+		Assert.Contains("[video log] LOG : FRANZ June 6th, 1994, day 35", output);
+		Assert.DoesNotContain("[subtitle]", output);
+		Assert.Contains("PlayVoice SUITE", File.ReadAllText(Path.Combine(data, "player.log")));	// the voice plays
 	}
 
 	// O8: Immu's room shows its two clues; its tower found by hand unlocks the first
