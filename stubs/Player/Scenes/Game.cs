@@ -101,13 +101,14 @@ public static partial class Player
 				tour.transform.localPosition = new Vector3(80f * t.listeTours.IndexOf(tour) - 360f, 0f, 0f);	// each at its own spot in the sector
 				tour.zoneVirt = Make<LyokoElement>("zoneVirt", tour.gameObject);	// where one is virtualised at the tower
 			}
-			t.gameObject.layer = LayerMask.NameToLayer("territoireVmap");	// its ground, where guides land and walk
-			t.gameObject.AddComponent<BoxCollider>().size = new Vector3(800f, 0f, 500f);
 			if (t is TerritoireCarthage c)
 				Carthage(c);
 			foreach (var g in t.GetComponentsInChildren<Transform>())
 				if (g.GetComponent<Tour>() == null)	// a tower carries its own parts (nothing else: no script a test asks for)
 					Host.MarkLenient(g.gameObject);
+			var sol = Make("sol", t.gameObject, typeof(BoxCollider));	// its ground, where guides land and walk
+			sol.layer = LayerMask.NameToLayer("territoireVmap");
+			sol.GetComponent<BoxCollider>().size = new Vector3(800f, 0f, 500f);
 		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
 
