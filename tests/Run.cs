@@ -18,6 +18,8 @@ public static class Run
 
 	public static string Player(string data, params string[] lines) => Launch(data, "", lines);
 
+	public static string Player(string data, int seed, params string[] lines) => Launch(data, $" --seed {seed}", lines);
+
 	static string Launch(string data, string options, string[] lines)
 	{
 		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"" + options)

@@ -2,30 +2,45 @@
 // as a player meets them from the game's terminal.
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class XanaAndCombatTests
 {
-	// Xana starts once the commands tutorial (the second video diary) is read to its end and closed
-	static readonly string[] TutorielCommandes = { ":click FJournalVideoJeremiePrefab.clicConfirmButton", ":wait 1",
-		":click FJournalVideoJeremiePrefab.clicConfirmButton", ":wait 1", ":click FJournalVideoJeremiePrefab.clicConfirmButton", ":wait 1",
-		":click FJournalVideoJeremiePrefab.quitYes", ":wait 2" };
+	// a quick game's commands tutorial quit: Xana starts (in a quick game it takes a tower at once)
+	static readonly string[] XanaDemarre = { ":wait 2", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3" };
 
-	// a custom game (its preferences: no attack on startup) from the launcher to the terminal, Xana started
-	static string PartiePerso(params string[] lignes) => Run.Player(Directory.CreateTempSubdirectory("player-test-").FullName,
-		new[] { "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
-			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3" }
-		.Concat(TutorielCommandes).Concat(lignes).ToArray());
+	// Aelita transferred to a scanner and scanned, the virtualisation procedure open
+	static readonly string[] Scannee = { "transf", "aelita.transf", ":wait 3", "transf", ":wait 2", "aelita.scan", ":wait 4" };
 
-	// a quick game, seeded (nobody held up in town), Xana not started (the commands tutorial quit), Aelita virtualised
-	static readonly string[] Virtualisee = { ":wait 2", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "transf", "aelita.transf",
-		":wait 3", "transf", ":wait 2", "aelita.scan", ":wait 4", "virt.foret.2", "virt.exe", ":wait 10", ":click FJournalVideoJeremiePrefab.quitYes" };
+	// a quick game, seeded (nobody held up in town), Aelita virtualised
+	static readonly string[] Virtualisee = XanaDemarre.Concat(Scannee)
+		.Concat(new[] { "virt.foret.2", "virt.exe", ":wait 10", ":click FJournalVideoJeremiePrefab.quitYes" }).ToArray();
+
+	// a returning player's data folder (the first launch and the tutorials done, English) with these preferences
+	static string Dossier(params string[] preferences)
+	{
+		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
+		Run.Player(data, "start");
+		var file = Path.Combine(data, "preferences", "preferences.xml");
+		var xml = File.ReadAllText(file);
+		foreach (var p in new[] { "firstlaunchFinished=1", "tutoOnboardingFinished=1", "tutoCommandsFinished=1", "tutoCamMapFinished=1", "langageID=1" }.Concat(preferences))
+			xml = Regex.Replace(xml, "<" + p.Split('=')[0] + ">[^<]*<", "<" + p.Split('=')[0] + ">" + p.Split('=')[1] + "<");
+		File.WriteAllText(file, xml);
+		return data;
+	}
+
+	// a custom game (the saved preferences) from the launcher to the terminal, seeded; Xana is started
+	static string PartiePerso(string data, int seed, params string[] lignes) => Run.Player(data, seed,
+		new[] { "start", ":click IntroScene.clickScreen", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
+			":click ButtonLine.OnPointerClick line4", "", ":wait 3" }.Concat(lignes).ToArray());
 
 	[Fact]
 	public void V13_XanaAttacksWhenItsTimeComes()
 	{
-		// waiting at the clock runs fictional time until Xana's hour: its corrupted code shows, then it takes a tower
-		var output = PartiePerso("xana", ":click FHorlogePrefab.TempWaitButtonClick", ":wait 16");
+		// no attack on startup: waiting at the clock runs fictional time until Xana's hour; its corrupted code
+		// shows, then it takes a tower
+		var output = PartiePerso(Dossier(), 1, "xana", ":click FHorlogePrefab.TempWaitButtonClick", ":wait 16");
 		Assert.Contains("[terminal] - xana : unavailable", output);
 		Assert.Contains("[window] code corrupted opened", output);
 		Assert.Contains("[window] code corrupted closed", output);
@@ -35,8 +50,7 @@ public class XanaAndCombatTests
 	[Fact]
 	public void V14_XanaAttacksEarthFromItsTower()
 	{
-		// a quick game: Xana takes a tower as soon as it starts, and attacks Earth from it
-		var output = Run.Game(TutorielCommandes.Append(":wait 3").ToArray());
+		var output = Run.Game(XanaDemarre.Append(":wait 4").ToArray());
 		Assert.Contains("[terminal] - tower activated by xana", output);
 		Assert.Contains("[window] xana-earth link opened", output);
 		Assert.DoesNotContain("already opened", output);
@@ -45,13 +59,30 @@ public class XanaAndCombatTests
 	[Fact]
 	public void V15_TheCryptosmasherUnlocksTheSatelliteControl()
 	{
-		var output = Run.Game(TutorielCommandes.Concat(new[] { "web.satcontrol", ":wait 3", "satcontrol.vg155", "crypto", ":wait 2",
+		var output = Run.Game(XanaDemarre.Concat(new[] { "web.satcontrol", ":wait 3", "satcontrol.vg155", "crypto", ":wait 2",
 			"crypto.sat", ":wait 7", "satcontrol.vg155", ":wait 3", "satcontrol.747" }).ToArray());
 		var apres = output.Substring(output.IndexOf("cryptosmash : proc. completed"));
 		Assert.Contains("[terminal] - proc. unavailable", output.Substring(0, output.Length - apres.Length));	// locked by its password
 		Assert.Contains("[terminal] - sat selection : VG155", apres);
 		Assert.Contains("[window] sat. planification opened", apres);
 		Assert.Contains("[terminal] - unknown command", apres);	// VG747 answers only while a meteor aims at Earth
+	}
+
+	[Fact]
+	public void V16_ABattleAgainstTheTowersDefenders()
+	{
+		// Xana takes a tower on startup, defended by monsters; the same seeded game twice: first where the tower
+		// is, then Aelita virtualised beside it
+		string[] prefs = { "earthTroubles=0", "xanaAttackOnStartup=1" };
+		var tour = PartiePerso(Dossier(prefs), 2, Scannee.Concat(new[] { "virt.tsuperscan", "vmap.tsuperscan", ":wait 3", "vmap.printcrd" }).ToArray());
+		var secteur = Regex.Match(tour, @"sector (\S+) selected").Groups[1].Value;
+		var crd = Regex.Match(tour, @"coordinates (-?\d+) (-?\d+)");
+		var output = PartiePerso(Dossier(prefs), 2, Scannee.Concat(new[] { $"virt.{secteur}.{int.Parse(crd.Groups[1].Value) - 40}.{crd.Groups[2].Value}",
+			"virt.exe", ":wait 40" }).ToArray());
+		var combat = output.Substring(output.IndexOf("[window] battle opened"));
+		Assert.Contains("[terminal] - start of a new battle turn aelita", combat);
+		Assert.Matches(@"start of a new battle turn (?!aelita)", combat);	// the monsters' turns
+		Assert.Contains("[window] battle closed", combat);
 	}
 
 	[Fact]
