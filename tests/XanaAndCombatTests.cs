@@ -86,6 +86,18 @@ public class XanaAndCombatTests
 	}
 
 	[Fact]
+	public void V18_AelitaWithoutTheEarthCodeStaysInTheFrontier()
+	{
+		// the earth code not found yet (and no DNA trouble): Aelita can't come back, she waits between two worlds
+		var data = Dossier("earthCodeResolved=0", "earthTroubles=0", "dnaFusion=0", "xanaDnaManipulation=0");
+		var output = PartiePerso(data, 1, Scannee.Concat(new[] { "virt.desert.1", "virt.exe", ":wait 10", "aelita.devirt", ":wait 3",
+			"aelita.devirt", "transf", ":wait 2", "aelita.transf" }).ToArray());
+		var front = output.Substring(output.IndexOf("[terminal] - earth code unavailable: Lyokowarrior in frontier"));
+		Assert.Contains("[terminal] - unavailable: aelita in frontier", front);
+		Assert.Contains("[terminal] - transfer unavailable : aelita locked between two worlds", front);
+	}
+
+	[Fact]
 	public void V20_OneWeaponReloadPerVirtualisation()
 	{
 		var output = Run.Game(1, new[] { "aelita.reload" }.Concat(Virtualisee).Concat(new[] { "aelita.reload", ":wait 6", "aelita.reload" }).ToArray());
