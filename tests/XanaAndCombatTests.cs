@@ -98,6 +98,17 @@ public class XanaAndCombatTests
 	}
 
 	[Fact]
+	public void V19_AFusedDnaMustBeAnalysedAndMakesTheWayBackDeadly()
+	{
+		var data = Dossier("earthTroubles=0", "dnaFusion=3", "xanaDnaManipulation=0");
+		var output = PartiePerso(data, 1, Scannee.Concat(new[] { "virt.desert.1", "virt.exe", ":wait 10", "aelita.dna", ":wait 2",
+			"aelita.devirt", ":wait 3" }).ToArray());
+		var adn = output.Substring(output.IndexOf("[terminal] - Error: Lyokowarrior's DNA fused during virtualization process"));
+		Assert.Contains("[terminal] - aelita needs to be analyzed", adn);
+		Assert.Contains("[terminal] - unavailable: Lyokowarrior's DNA is glitched: Lyokowarrior in frontier", adn);
+	}
+
+	[Fact]
 	public void V20_OneWeaponReloadPerVirtualisation()
 	{
 		var output = Run.Game(1, new[] { "aelita.reload" }.Concat(Virtualisee).Concat(new[] { "aelita.reload", ":wait 6", "aelita.reload" }).ToArray());
