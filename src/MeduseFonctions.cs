@@ -65,11 +65,17 @@ public class MeduseFonctions : CreatureUnique
 		LGunderControl = lg;
 		guide.DoParalyze(true);
 		T_utilisePouvoir.Start();
+		// La fenêtre de mémoire qui montre ce guerrier passe au pouvoir (absorption ou remplissage).
+		if (ActionsF.memoireLG.IsOpen(false) && ActionsF.memoireLG.LwSelected == lg)
+			ActionsF.memoireLG.setModeM(modePouvoir);
 		MSG.affMultiple(MSG.getName("meduse") + ": " + lg.nomTraduit + " " + MSG.GetWord("blocParalysie"), MSGcolor.red);
 	}
 
 	public void UpdateTimersFast()
 	{
+		// La fenêtre de mémoire ouverte suit l'état du guerrier qu'elle montre (absorption, remplissage, perte...).
+		if (ActionsF.memoireLG.IsOpen(false))
+			ActionsF.memoireLG.maj();
 		if (LGunderControl == null || !T_utilisePouvoir.incrementReach())
 			return;
 

@@ -86,6 +86,23 @@ public class XanaAndCombatTests
 	}
 
 	[Fact]
+	public void V17_TheScyphozoaStealsAelitasMemory()
+	{
+		// Xana may send its scyphozoa (its three powers on): it takes Aelita, her memory window shows it drain her
+		// memory until she is lost, unconscious
+		var data = Dossier("earthTroubles=0", "xanaScyphozoaSteal=3", "xanaScyphozoaXanafie=3", "xanaScyphozoaDrain=3", "dnaFusion=0", "xanaDnaManipulation=0");
+		var output = PartiePerso(data, 1, new[] { "aelita.memory" }.Concat(Scannee).Concat(new[] { "virt.desert.1", "virt.exe", ":wait 10",
+			"aelita.memory", ":wait 65" }).ToArray());
+		Assert.Contains("[terminal] - aelita no virt. set", output);
+		Assert.Contains("[window] lyoko warrior memory opened", output);
+		Assert.Contains("[terminal] - scyphozoa: aelita paralyzed", output);
+		var log = File.ReadAllText(Path.Combine(data, "player.log"));
+		var vol = log.Substring(log.IndexOf("setModeM 0"));	// absorbing
+		Assert.Contains("SetInconscient aelita: 0_0", vol);
+		Assert.Contains("setModeM 4", vol.Substring(vol.IndexOf("SetInconscient aelita")));	// lost
+	}
+
+	[Fact]
 	public void V18_AelitaWithoutTheEarthCodeStaysInTheFrontier()
 	{
 		// the earth code not found yet (and no DNA trouble): Aelita can't come back, she waits between two worlds
