@@ -73,9 +73,6 @@ public class MeduseFonctions : CreatureUnique
 
 	public void UpdateTimersFast()
 	{
-		// La fenêtre de mémoire ouverte suit l'état du guerrier qu'elle montre (absorption, remplissage, perte...).
-		if (ActionsF.memoireLG.IsOpen(false))
-			ActionsF.memoireLG.maj();
 		if (LGunderControl == null || !T_utilisePouvoir.incrementReach())
 			return;
 
@@ -105,6 +102,10 @@ public class MeduseFonctions : CreatureUnique
 				lg.GetGuide().ReceiveDamages(5);
 				break;
 		}
+		// La fenêtre de mémoire qui montre ce guerrier suit sa mémoire, puis son état à la fin du pouvoir
+		// (perdu, contrôlé par Xana).
+		if (ActionsF.memoireLG.IsOpen(false) && ActionsF.memoireLG.LwSelected == lg)
+			ActionsF.memoireLG.maj();
 	}
 
 	/// <summary>
