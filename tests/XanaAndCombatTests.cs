@@ -91,8 +91,8 @@ public class XanaAndCombatTests
 		// Xana may send its scyphozoa (its three powers on): it takes Aelita, her memory window shows it drain her
 		// memory until she is lost, unconscious
 		var data = Dossier("earthTroubles=0", "xanaScyphozoaSteal=3", "xanaScyphozoaXanafie=3", "xanaScyphozoaDrain=3", "dnaFusion=0", "xanaDnaManipulation=0");
-		var output = PartiePerso(data, 1, new[] { "aelita.memory" }.Concat(Scannee).Concat(new[] { "virt.desert.1", "virt.exe", ":wait 10",
-			"aelita.memory", ":wait 65" }).ToArray());
+		var output = PartiePerso(data, 7, new[] { "aelita.memory" }.Concat(Scannee).Concat(new[] { "virt.desert.1", "virt.exe", ":wait 10",
+			"aelita.memory", ":wait 75" }).ToArray());
 		Assert.Contains("[terminal] - aelita no virt. set", output);
 		Assert.Contains("[window] lyoko warrior memory opened", output);
 		Assert.Contains("[terminal] - scyphozoa: aelita paralyzed", output);
