@@ -50,9 +50,10 @@ public class XanaAndCombatTests
 	[Fact]
 	public void V14_XanaAttacksEarthFromItsTower()
 	{
-		var output = Run.Game(XanaDemarre.Append(":wait 4").ToArray());
+		var output = Run.Game(1, XanaDemarre.Append(":wait 4").ToArray());
 		Assert.Contains("[terminal] - tower activated by xana", output);
 		Assert.Contains("[window] xana-earth link opened", output);
+		Assert.Contains("[xana-earth link] deactivate the tower", output);	// a spectre: its damages grow until the tower falls
 		Assert.DoesNotContain("already opened", output);
 	}
 

@@ -176,6 +176,8 @@ public static partial class Player
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
 		foreach (var b in bar.buttons.Where(b => b.name.StartsWith("shortcut")))
 			Show("[bar] " + b.name, b.texte);	// the F-key shortcuts' labels
+		Show("[xana-earth link]", game, () => ActionsF.xanaTerrestre?.graph is FXanaTerrestrePrefab x && ActionsF.xanaTerrestre.IsOpen(false) ?
+			(x.tooMuch.text + " " + x.objectif.text).Trim() : null);	// what the player must do about the attack on Earth
 		ShowTerminal(game);
 		ShowWindows(game);
 		ShowLink(game);
