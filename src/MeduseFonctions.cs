@@ -65,6 +65,9 @@ public class MeduseFonctions : CreatureUnique
 		LGunderControl = lg;
 		guide.DoParalyze(true);
 		T_utilisePouvoir.Start();
+		// La fenêtre de mémoire qui montre ce guerrier passe au pouvoir (absorption ou remplissage).
+		if (ActionsF.memoireLG.IsOpen(false) && ActionsF.memoireLG.LwSelected == lg)
+			ActionsF.memoireLG.setModeM(modePouvoir);
 		MSG.affMultiple(MSG.getName("meduse") + ": " + lg.nomTraduit + " " + MSG.GetWord("blocParalysie"), MSGcolor.red);
 	}
 
@@ -99,6 +102,10 @@ public class MeduseFonctions : CreatureUnique
 				lg.GetGuide().ReceiveDamages(5);
 				break;
 		}
+		// La fenêtre de mémoire qui montre ce guerrier suit sa mémoire, puis son état à la fin du pouvoir
+		// (perdu, contrôlé par Xana).
+		if (ActionsF.memoireLG.IsOpen(false) && ActionsF.memoireLG.LwSelected == lg)
+			ActionsF.memoireLG.maj();
 	}
 
 	/// <summary>

@@ -109,9 +109,9 @@ public static partial class Player
 			foreach (var g in t.GetComponentsInChildren<Transform>())
 				if (g.GetComponent<Tour>() == null)	// a tower carries its own parts (nothing else: no script a test asks for)
 					Host.MarkLenient(g.gameObject);
-			var sol = Make<BoxCollider>("sol", t.gameObject);	// its ground, where guides land and walk (no lenient part: a ray hits it)
-			sol.gameObject.layer = LayerMask.NameToLayer("territoireVmap");
-			sol.size = new Vector3(800f, 0f, 500f);
+			var sol = Make("sol", t.gameObject, typeof(BoxCollider));	// its ground, where guides land and walk
+			sol.layer = LayerMask.NameToLayer("territoireVmap");
+			sol.GetComponent<BoxCollider>().size = new Vector3(800f, 0f, 500f);
 		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
 
@@ -178,6 +178,8 @@ public static partial class Player
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
 		foreach (var b in bar.buttons.Where(b => b.name.StartsWith("shortcut")))
 			Show("[bar] " + b.name, b.texte);	// the F-key shortcuts' labels
+		Show("[xana-earth link]", game, () => ActionsF.xanaTerrestre?.graph is FXanaTerrestrePrefab x && ActionsF.xanaTerrestre.IsOpen(false) ?
+			(x.tooMuch.text + " " + x.objectif.text).Trim() : null);	// what the player must do about the attack on Earth
 		ShowTerminal(game);
 		ShowWindows(game);
 		ShowComCards(game);
