@@ -222,6 +222,11 @@ public static partial class Player
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
+		var crypto = Resources.Load<FCryptoSmasherPrefab>("FContentPrefab/FCryptoSmasherPrefab");
+		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// the cracked code's five digits
+		var inhib = Resources.Load<FInhibiteursPrefab>("FContentPrefab/FInhibiteursPrefab");	// the puzzle: its links, then its inhibitors
+		inhib.groupesLink = Enumerable.Range(0, 3).Select(i => Make<Animator>("groupesLink", inhib.gameObject)).ToList();
+		inhib.groupesObj = Enumerable.Range(0, 3).Select(i => Make<Animator>("groupesObj", inhib.gameObject)).ToList();
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
