@@ -757,8 +757,12 @@ public class ActionsTerminal : ActionsF
 			case "exe":
 				ActionsF.virtualBuilder.Confirm();
 				return true;
+			case "maze":
+				// The maze is named by its word: SubmitValue finds a build by its code.
+				ActionsF.virtualBuilder.SubmitValue(VarG.MV_lyoko.mazeManager.buildCode);
+				return true;
 		}
-		// build.maze and build.<code>: SubmitValue checks the code itself.
+		// build.<code>: SubmitValue checks the code itself.
 		ActionsF.virtualBuilder.SubmitValue(m[1]);
 		return true;
 	}

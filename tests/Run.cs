@@ -2,6 +2,8 @@
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 
 public static class Run
 {
@@ -11,6 +13,43 @@ public static class Run
 
 	public static string Game(params string[] lines) =>
 		Player(Directory.CreateTempSubdirectory("player-test-").FullName, ToTheTerminal.Concat(lines).ToArray());
+
+	// as Game, then the lines `answer` makes of the first output line matching `shown` (a player typing what the
+	// game shows, e.g. a code read in a window); nothing more if no line matches within two minutes
+	public static string Game(string shown, System.Func<Match, string[]> answer, params string[] lines)
+	{
+		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{Directory.CreateTempSubdirectory("player-test-").FullName}\"")
+		{
+			WorkingDirectory = System.AppContext.BaseDirectory,
+			RedirectStandardInput = true,
+			RedirectStandardOutput = true,
+			RedirectStandardError = true,
+		};
+		using var player = Process.Start(start);
+		player.ErrorDataReceived += (s, e) => { };
+		player.BeginErrorReadLine();
+		foreach (var line in ToTheTerminal.Concat(lines))
+			player.StandardInput.WriteLine(line);
+		var output = new StringBuilder();
+		var match = Match.Empty;
+		var next = player.StandardOutput.ReadLineAsync();
+		while (next.Wait(120_000) && next.Result is string seen)
+		{
+			output.AppendLine(seen);
+			if ((match = Regex.Match(seen, shown)).Success)
+				break;
+			next = player.StandardOutput.ReadLineAsync();
+		}
+		foreach (var line in match.Success ? answer(match) : new string[0])
+			player.StandardInput.WriteLine(line);
+		player.StandardInput.Close();
+		if (!match.Success && next.Result is string last)
+			output.AppendLine(last);
+		output.Append(player.StandardOutput.ReadToEnd());
+		if (!player.WaitForExit(300_000))
+			player.Kill(true);
+		return output.ToString();
+	}
 
 	public static string Player(string data, params string[] lines)
 	{

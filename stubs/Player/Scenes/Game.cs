@@ -150,6 +150,10 @@ public static partial class Player
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
 		ShowTerminal(game);
 		ShowWindows(game);
+		// the lyoko codes window: the build codes it shows (build.<code>), each beside its sector
+		Show("[whiteboard]", game, () => ActionsF.whiteboard.IsOpen(true) ? string.Join(", ",
+			new[] { (VarG.carthage, ActionsF.whiteboard.graph.codeMaze), (VarG.desert, ActionsF.whiteboard.graph.codeDesert), (VarG.montagne, ActionsF.whiteboard.graph.codeMontagne),
+				(VarG.banquise, ActionsF.whiteboard.graph.codeBanquise), (VarG.foret, ActionsF.whiteboard.graph.codeForet) }.Select(c => c.Item1.GetNomTraduit() + " " + c.Item2.text)) : null);
 	}
 
 	// Carthage's own elements: the tunnels to the surface sectors, the dome, the core...

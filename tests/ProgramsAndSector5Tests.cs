@@ -1,0 +1,213 @@
+// The programs (return to the past, reboot, CD programs, clone, virtual builder, cryptosmasher) and the 5th
+// sector's windows (core access, core status, transporter, sensors, tunnels), run from the terminal.
+using System.IO;
+using System.Linq;
+using Xunit;
+
+public class ProgramsAndSector5Tests
+{
+	static string Log(string output) =>
+		File.ReadAllText(Path.Combine(output.Split('\n')[0].Substring("[data] ".Length).Trim(), "player.log"));
+
+	static int At(string output, string text)
+	{
+		int i = output.IndexOf(text);
+		Assert.True(i >= 0, "not printed: " + text);
+		return i;
+	}
+
+	// ---- V23 return to the past
+
+	[Fact]
+	public void ReturnToThePast()
+	{
+		var output = Run.Game("rttp", ":wait 2", "rttp.10", "rttp.exe", ":wait 20");
+		Assert.True(At(output, "[window] code opened") < At(output, "retour temporel : proc. initialized"));
+		Assert.True(At(output, "[window] return to the past opened") < At(output, "[window] return to the past closed"));
+		Assert.Contains("RAZbyRVLP", Log(output));
+	}
+
+	[Fact]
+	public void ReturnToThePastWaitsSixHoursBeforeTheNextOne()
+	{
+		var output = Run.Game("rttp", ":wait 2", "rttp.10", "rttp.exe", ":wait 20", "rttp", ":wait 2", "rttp.10", "rttp.exe");
+		Assert.Contains("program recompilation in progress time left: 05:59", output);
+	}
+
+	[Fact]
+	public void ReturnToThePastTakesFiveToNinetyNineSeconds()
+	{
+		var output = Run.Game("rttp.10", "rttp", ":wait 2", "rttp.3", "rttp.exe");
+		Assert.Contains("retour temporel : proc. not initialized", output);
+		Assert.Equal(2, output.Split('\n').Count(l => l.Contains("incorrect value")));
+		Assert.DoesNotContain("[window] return to the past opened", output);
+	}
+
+	// ---- V24 reboot
+
+	[Fact]
+	public void SupercomputerReboot()
+	{
+		var output = Run.Game("cd", "cd.reboot", ":wait 15", "cd", "cd.reboot");
+		Assert.True(At(output, "[window] terminal closed") < At(output, "[window] reboot opened"));
+		Assert.True(At(output, "[window] reboot opened") < At(output, "[window] reboot closed"));
+		Assert.Contains("program recompilation in progress", output);
+	}
+
+	// ---- V25 CD programs
+
+	[Fact]
+	public void CdPlayerPrograms()
+	{
+		var output = Run.Game("cd", "cd.firewall", ":key Return", ":wait 1", "cd.files", ":wait 2", "cd.matertest", "matertest.exe", ":wait 5", "cd.skidboost");
+		Assert.True(At(output, "[window] firewall opened") < At(output, "[window] firewall closed"));
+		Assert.True(At(output, "[window] firewall closed") < At(output, "[window] jeremy's files opened"));
+		Assert.True(At(output, "[window] aelita's materialization opened") < At(output, "materialization failed : basic conditions are not reunited"));
+		Assert.Contains("available in a future version", output);
+	}
+
+	[Fact]
+	public void CdProgramsNeedTheCdPlayerOpen()
+	{
+		var output = Run.Game("cd.files", "matertest.exe");
+		Assert.Contains("cd prog : proc. not initialized", output);
+		Assert.Contains("unavailable: the cdprog materialization program isn´t launched", output);
+		Assert.DoesNotContain("[window] jeremy's files opened", output);
+	}
+
+	// ---- V26 clone
+
+	[Fact]
+	public void VirtualClone()
+	{
+		var output = Run.Game("clone", "odd.clone", "clone.forest.2", "clone.exe", ":wait 6", "clone.demater", ":wait 2");
+		Assert.True(At(output, "[window] indiv. scanner opened") < At(output, "clone created"));
+		Assert.True(At(output, "clone created") < At(output, "clone : proc. completed"));
+	}
+
+	[Fact]
+	public void CloneNeedsAWarriorAndItsWindow()
+	{
+		var output = Run.Game("clone.exe", "clone", ":wait 2", "clone.exe");
+		Assert.Contains("clone : proc. not initialized", output);
+		Assert.Contains("no lyokowarrior selected", output);
+		Assert.DoesNotContain("[window] indiv. scanner opened", output);
+	}
+
+	// ---- V27, V34, V35: future versions
+
+	[Fact]
+	public void MarabountaIsForAFutureVersion()
+	{
+		Assert.Contains("available in a future version", Run.Game("marabounta"));
+	}
+
+	[Fact]
+	public void SkidbladnirIsForAFutureVersion()
+	{
+		var output = Run.Game("skid", "cd.skidboost", "transmit.tskid");
+		Assert.Equal(3, output.Split('\n').Count(l => l.Contains("available in a future version")));
+	}
+
+	[Fact]
+	public void ReplikasAreForAFutureVersion()
+	{
+		var output = Run.Game("hyperscan", "crypto.replika", "web.efactory");
+		Assert.Equal(3, output.Split('\n').Count(l => l.Contains("available in a future version")));
+	}
+
+	// ---- V28 virtual builder
+
+	[Fact]
+	public void BuildAVirtualWorld()
+	{
+		var output = Run.Game(@"\[whiteboard\] .*forest (\w+)", m => new[] { "build", ":wait 2", "build." + m.Groups[1].Value.ToLower(), "build.maze", "build.compile" },
+			"whiteboard", ":wait 2");
+		Assert.Matches(@"forest \[\w+\] - already compiled", output);
+		Assert.Contains("5th sector must be created in the same time", output);
+		Assert.Contains("build codes missing", output);
+	}
+
+	[Fact]
+	public void BuildRefusesAnUnknownCodeAndValuesOfNoQueuedBuild()
+	{
+		var output = Run.Game(@"\[whiteboard\] carthage (\w+)", m => new[] { "build", ":wait 2", "build.nocode", m.Groups[1].Value + ".sealevel.300" },
+			"whiteboard", ":wait 2");
+		Assert.Contains("- error", output);
+		Assert.Contains("build codes missing", output);
+	}
+
+	// ---- V29 core access and status
+
+	[Fact]
+	public void Sector5CoreAccessAndStatus()
+	{
+		var output = Run.Game("carthage", ":wait 2", "scipio", ":wait 4", "carthage.core");
+		Assert.True(At(output, "[window] virtual heart opened") < At(output, "virtual access : proc. initialized"));
+		Assert.Contains("[window] core status opened", output);
+	}
+
+	[Fact]
+	public void AWrongCoreCodeScrollsAway()
+	{
+		var output = Run.Game("carthage", ":wait 2", "wrong", ":wait 2", ":click FVirtualHeartPrefab.OnEnterKey", "scipio", ":wait 4");
+		Assert.True(At(output, "[click] FVirtualHeartPrefab.OnEnterKey") < At(output, "virtual access : proc. initialized"));
+	}
+
+	// ---- V30 transporter, V31 sensors
+
+	[Fact]
+	public void CarthageTransporter()
+	{
+		var output = Run.Game("carthage", ":wait 2", "scipio", ":wait 4", "carthage.transp", ":wait 2", "transp.exe");
+		Assert.Contains("[window] transporter opened", output);
+		Assert.Contains("transp : proc. initialized", output);
+		Assert.Contains("no character found to SEND to TRANSPORTER", Log(output));
+	}
+
+	[Fact]
+	public void CarthageSensorsAndKeyCountdown()
+	{
+		var output = Run.Game("carthage", ":wait 2", "scipio", ":wait 4", "carthage.sensors", "sensors.key");
+		Assert.Contains("[window] 5th sector sensors opened", output);
+		Assert.Contains("[window] key chrono opened", output);
+	}
+
+	// ---- V32 tunnels
+
+	[Fact]
+	public void CarthageTunnels()
+	{
+		var output = Run.Game("carthage", ":wait 2", "scipio", ":wait 4", "carthage.tunnel", ":wait 2", "tunnel.desert", "tunnel.exe", ":wait 65");
+		Assert.True(At(output, "data flux configured on desert") < At(output, "gestion tunnel : proc. completed"));
+	}
+
+	[Fact]
+	public void TunnelsNeedTheCoreAccessAndATarget()
+	{
+		var output = Run.Game("carthage.tunnel", "tunnel.exe", "carthage", ":wait 2", "scipio", ":wait 4", "carthage.tunnel", ":wait 2", "tunnel.exe", "tunnel.stop");
+		Assert.Contains("virtual access : proc. not initialized", output);
+		Assert.Contains("gestion tunnel : proc. not initialized", output);
+		Assert.Contains("data flux not configured", output);
+	}
+
+	// ---- V37 cryptosmasher
+
+	[Fact]
+	public void CryptoSmasherReleasesTheSatelliteControl()
+	{
+		var output = Run.Game(":click FJournalVideoJeremiePrefab.quitYes", ":wait 2", "web.satcontrol", ":wait 2", "crypto", ":wait 2", "crypto.sat", ":wait 8", "crypto.sat");
+		Assert.True(At(output, "cryptosmash : proc. initialized") < At(output, "cryptosmash : proc. completed"));
+		Assert.Contains("satellite control already released", output);
+	}
+
+	[Fact]
+	public void CryptoSmasherNeedsItsTarget()
+	{
+		var output = Run.Game("crypto.sat", "crypto", ":wait 2", "crypto.sat", "crypto.inhib", "crypto.12345", "superscan", ":wait 2", "superscan.forest.2", "superscan.inhib");
+		Assert.Contains("cryptosmash : proc. not initialized", output);
+		Assert.Contains("satellite control window unopened", output);
+		Assert.Contains("inhibiteurs : proc. not initialized", output);
+		Assert.Contains("tower activation needed", output);
+	}
+}
