@@ -226,6 +226,8 @@ public static partial class Player
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
+		var files = Resources.Load<FFichiersJeremiePrefab>("FContentPrefab/FFichiersJeremiePrefab");
+		files.listeFilesButtons.AddRange(Parts<Animator>(files, 11));	// Jeremy's files: a button per file Initialisation names
 		var crypto = Resources.Load<FCryptoSmasherPrefab>("FContentPrefab/FCryptoSmasherPrefab");
 		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// the cracked code's five digits
 		var inhib = Resources.Load<FInhibiteursPrefab>("FContentPrefab/FInhibiteursPrefab");	// the puzzle: its links, then its inhibitors
