@@ -43,6 +43,13 @@ public class ProgramsAndSector5Tests
 		Assert.DoesNotContain("[window] return to the past opened", output);
 	}
 
+	[Fact]
+	public void ReturnToThePastRefusedWhenItsCountdownIsTooAdvanced()
+	{
+		var output = Run.Game("rttp", ":wait 2", "rttp.10", "rttp.exe", ":wait 4", "rttp");
+		Assert.Contains("rttp countdown is too advanced", output);
+	}
+
 	// ---- V24 reboot
 
 	[Fact]
