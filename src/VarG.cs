@@ -214,11 +214,12 @@ public class VarG : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Les coordonnées bipolaires sont tirées au hasard, comme les codes de tour de passage.
+	/// Les coordonnées bipolaires sont tirées au hasard, comme les codes de tour de passage ; celles du 5e territoire
+	/// sont 0.0 (aide de build).
 	/// </summary>
 	private static void InitTerritoire(Territoire t, string nom, int sectorID, MondeVirtuel mv, TerritoireType tType, bool withMazeManager)
 	{
-		t.Initialisation(nom, sectorID, new Vector2Int(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360)), mv, tType, withMazeManager, false);
+		t.Initialisation(nom, sectorID, tType == TerritoireType.carthage ? new Vector2Int(0, 0) : new Vector2Int(UnityEngine.Random.Range(0, 360), UnityEngine.Random.Range(0, 360)), mv, tType, withMazeManager, false);
 	}
 
 	/// <summary>

@@ -125,8 +125,28 @@ public class ProgramsAndSector5Tests
 
 	// ---- V28 virtual builder
 
+	// a custom game whose virtual world is not built at the start: the 5th sector is built from its code
 	[Fact]
 	public void BuildAVirtualWorld()
+	{
+		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
+		Run.Player(data, Run.ToTheTerminal);
+		var prefs = Path.Combine(data, "preferences", "preferences.xml");
+		File.WriteAllText(prefs, File.ReadAllText(prefs).Replace("<lyokoOnStartup>1<", "<lyokoOnStartup>0<").Replace("<xanaAttackOnStartup>1<", "<xanaAttackOnStartup>0<"));
+		var output = Run.Player(data, @"\[whiteboard\] carthage (\w+)", m =>
+		{
+			var code = m.Groups[1].Value.ToLower();
+			return new[] { "build", ":wait 2", "build." + code, code + ".bipolarcrd.0.0", code + ".sealevel.300", code + ".allocate.2200",
+				"build.compile", ":wait 2", ":click FHorlogePrefab.TempWaitButtonClick", ":wait 20", "build.exe", ":wait 5" };
+		}, "start", ":click IntroScene.clickButton", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
+			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "whiteboard", ":wait 2");
+		Assert.True(At(output, "carthage [") < At(output, "[window] structure - compiler opened"));
+		Assert.True(At(output, "[window] structure - compiler opened") < At(output, "[window] virtual builder closed"));
+		Assert.Contains("[window] mater code generator opened", output);
+	}
+
+	[Fact]
+	public void BuildRefusesWhatIsBuiltAndTheMazeWithoutThe5thSector()
 	{
 		var output = Run.Game(@"\[whiteboard\] .*forest (\w+)", m => new[] { "build", ":wait 2", "build." + m.Groups[1].Value.ToLower(), "build.maze", "build.compile" },
 			"whiteboard", ":wait 2");

@@ -16,9 +16,12 @@ public static class Run
 
 	// as Game, then the lines `answer` makes of the first output line matching `shown` (a player typing what the
 	// game shows, e.g. a code read in a window); nothing more if no line matches within two minutes
-	public static string Game(string shown, System.Func<Match, string[]> answer, params string[] lines)
+	public static string Game(string shown, System.Func<Match, string[]> answer, params string[] lines) =>
+		Player(Directory.CreateTempSubdirectory("player-test-").FullName, shown, answer, ToTheTerminal.Concat(lines).ToArray());
+
+	public static string Player(string data, string shown, System.Func<Match, string[]> answer, params string[] lines)
 	{
-		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{Directory.CreateTempSubdirectory("player-test-").FullName}\"")
+		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"")
 		{
 			WorkingDirectory = System.AppContext.BaseDirectory,
 			RedirectStandardInput = true,
@@ -28,7 +31,7 @@ public static class Run
 		using var player = Process.Start(start);
 		player.ErrorDataReceived += (s, e) => { };
 		player.BeginErrorReadLine();
-		foreach (var line in ToTheTerminal.Concat(lines))
+		foreach (var line in lines)
 			player.StandardInput.WriteLine(line);
 		var output = new StringBuilder();
 		var match = Match.Empty;
