@@ -14,6 +14,10 @@ public static class Run
 	public static string Game(params string[] lines) =>
 		Player(Directory.CreateTempSubdirectory("player-test-").FullName, ToTheTerminal.Concat(lines).ToArray());
 
+	// the same game with the engine's random generator seeded: the same draws (who is held up in town...) each run
+	public static string Game(int seed, params string[] lines) =>
+		Launch(Directory.CreateTempSubdirectory("player-test-").FullName, $" --seed {seed}", ToTheTerminal.Concat(lines).ToArray());
+
 	// as Game, then the lines `answer` makes of the first output line matching `shown` (a player typing what the
 	// game shows, e.g. a code read in a window); nothing more if no line matches within two minutes
 	public static string Game(string shown, System.Func<Match, string[]> answer, params string[] lines) =>
@@ -54,9 +58,11 @@ public static class Run
 		return output.ToString();
 	}
 
-	public static string Player(string data, params string[] lines)
+	public static string Player(string data, params string[] lines) => Launch(data, "", lines);
+
+	static string Launch(string data, string options, string[] lines)
 	{
-		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"")
+		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"" + options)
 		{
 			WorkingDirectory = System.AppContext.BaseDirectory,
 			RedirectStandardInput = true,

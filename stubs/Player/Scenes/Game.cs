@@ -95,13 +95,17 @@ public static partial class Player
 		foreach (var n in Secteurs)	// meshes: they add the renderers and colliders asked of them
 		{
 			var t = n == "carthage" ? Make<TerritoireCarthage>(n, null) : Make<Territoire>(n, null);
-			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject)).ToList();
+			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject, typeof(MeshFilter), typeof(MeshRenderer), typeof(MeshCollider), typeof(NavmeshCut))).ToList();
 			foreach (var tour in t.listeTours)
+			{
+				tour.transform.localPosition = new Vector3(80f * t.listeTours.IndexOf(tour) - 360f, 0f, 0f);	// each at its own spot in the sector
 				tour.zoneVirt = Make<LyokoElement>("zoneVirt", tour.gameObject);	// where one is virtualised at the tower
+			}
 			if (t is TerritoireCarthage c)
 				Carthage(c);
 			foreach (var g in t.GetComponentsInChildren<Transform>())
-				Host.MarkLenient(g.gameObject);
+				if (g.GetComponent<Tour>() == null)	// a tower carries its own parts (nothing else: no script a test asks for)
+					Host.MarkLenient(g.gameObject);
 		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
 
@@ -136,6 +140,8 @@ public static partial class Player
 			var o = Make<RealObjectif>("obj_" + n, null);
 			o.worldType = ObjectifsUsine.Contains(n) ? WorldType.factory : WorldType.city;
 			o.inUsine = ObjectifsUsine.Contains(n) && n != "factory" && n != "bridge";
+			if (Enum.TryParse<RoSousGroupes>(n.Split('_')[0], out var room))	// the factory room it stands in
+				o.sousGroupe = room;
 		}
 		foreach (var sg in new[] { RoSousGroupes.cathedrale, RoSousGroupes.labo, RoSousGroupes.scanners, RoSousGroupes.superc, RoSousGroupes.immusroom })
 		{
@@ -166,6 +172,7 @@ public static partial class Player
 		Show("[whiteboard]", game, () => ActionsF.whiteboard.IsOpen(true) ? string.Join(", ",
 			new[] { (VarG.carthage, ActionsF.whiteboard.graph.codeMaze), (VarG.desert, ActionsF.whiteboard.graph.codeDesert), (VarG.montagne, ActionsF.whiteboard.graph.codeMontagne),
 				(VarG.banquise, ActionsF.whiteboard.graph.codeBanquise), (VarG.foret, ActionsF.whiteboard.graph.codeForet) }.Select(c => c.Item1.GetNomTraduit() + " " + c.Item2.text)) : null);
+		ShowLink(game);
 	}
 
 	// Carthage's own elements: the tunnels to the surface sectors, the dome, the core...
@@ -248,6 +255,12 @@ public static partial class Player
 		var inhib = Resources.Load<FInhibiteursPrefab>("FContentPrefab/FInhibiteursPrefab");	// the puzzle: its links, then its inhibitors
 		inhib.groupesLink = Enumerable.Range(0, 3).Select(i => Make<Animator>("groupesLink", inhib.gameObject)).ToList();
 		inhib.groupesObj = Enumerable.Range(0, 3).Select(i => Make<Animator>("groupesObj", inhib.gameObject)).ToList();
+		transition.tableauxJauges.tableauListe.AddRange(Parts<Animator>(transition.tableauxJauges, 4));	// the dashboard's gauges
+		var connexion = Resources.Load<FConnexionLyokoPrefab>("FContentPrefab/FConnexionLyokoPrefab");
+		connexion.carreaux.listeAnimsCarreaux.AddRange(Parts<Animator>(connexion.carreaux, 7));	// the connection's seven squares
+		var com = Resources.Load<FComCartePrefab>("FContentPrefab/FComCartePrefab");
+		foreach (var menu in new[] { com.menuPrincipal, com.menuSecondaire, com.menuSecondaireD, com.menuCarthage })
+			menu.btnList.AddRange(Parts<BtnCom>(menu, 8));	// a com card menu's buttons
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
@@ -278,6 +291,13 @@ public static partial class Player
 				Print("[terminal] " + Plain(line));
 		});
 	}
+
+	// the link window's panel line: a sector's materialisation codes, a virtualisation's target
+	static void ShowLink(GameScene game) => Show("[link]", game, () =>
+	{
+		var fond = ActionsF.transition?.graph?.virtFond;
+		return fond != null && fond.isActiveAndEnabled && ActionsF.transition.IsOpen(true) ? fond.nomCRD.text + " " + fond.nomCRD2.text : null;
+	});
 
 	// the windows (Fenetre.liste) as their state changes: open, closed, minimised
 	static void ShowWindows(GameScene game)
