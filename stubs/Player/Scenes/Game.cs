@@ -80,6 +80,7 @@ public static partial class Player
 			Host.MarkLenient(Make(name, null));
 		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "BarreTransfert" })
 			Host.MarkLenient(Make(name, root));
+		FranzVoices(GameObject.Find("journalVideoFranz3D"));
 		// the top bar: its buttons, named as UpperButton reads them
 		var bar = Make<InterfaceBoutonsHaut>("InterfaceBoutonsHaut", root, typeof(CanvasGroup));
 		foreach (var n in new[] { "menu", "fullscreen", "search", "sound", "screen", "terminal" }.Concat(Enumerable.Range(1, 8).Select(i => "shortcut" + i)))
@@ -124,16 +125,20 @@ public static partial class Player
 			var floor = Make("floor" + i, stage.elevator3D.gameObject).transform;
 			floor.localPosition = new Vector3(0f, -10f * i, 0f);
 			stage.elevator3D.elevatorHeights.Add(floor);
-			stage.factoryDoorsList.Add(Make<FactoryDoorController>("door" + i, stage.gameObject));
+			var door = Make<FactoryDoorController>("door" + i, stage.gameObject);
+			door.gameObject.AddComponent<DoorEvent>().dc = door;	// its clips' events (AnimationEvents.txt)
+			stage.factoryDoorsList.Add(door);
 		}
 		var realCanvas = Make<RealWorldCanvas>("RealWorldCanvas", null);
 		Make<InteractiveElement>("elevatorExtBoxButton", stage.gameObject);	// the elevator's call button, where the demo ends
+		RealWorldObjects(stage.gameObject);
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
 			Make(type.Name, null, type);
 		var maze = Make<MazeGenerator>("MazeGenerator", null);
 		for (int i = 0; i < 4; i++)
 			Make("tile" + i, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
 		var subtitles = Make<SubtitleManager>("SubtitleManager", null);
+		subtitles.instance = subtitles;	// itself (a blank one would start with no banners and empty the list)
 		subtitles.bannersOnLoad = Enumerable.Range(0, 3).Select(i => Make<SubtitleBanner>("subtitleBanner" + i, subtitles.gameObject)).ToList();
 		foreach (var n in ObjectifsUsine.Concat(ObjectifsVille))
 		{
@@ -150,6 +155,7 @@ public static partial class Player
 			o.inUsine = o.isAscenseur = true;
 			o.sousGroupe = sg;
 		}
+		RealWorldPlaces();
 
 		foreach (var g in s.GetRootGameObjects())
 			Host.Fill(g);
@@ -173,6 +179,7 @@ public static partial class Player
 			new[] { (VarG.carthage, ActionsF.whiteboard.graph.codeMaze), (VarG.desert, ActionsF.whiteboard.graph.codeDesert), (VarG.montagne, ActionsF.whiteboard.graph.codeMontagne),
 				(VarG.banquise, ActionsF.whiteboard.graph.codeBanquise), (VarG.foret, ActionsF.whiteboard.graph.codeForet) }.Select(c => c.Item1.GetNomTraduit() + " " + c.Item2.text)) : null);
 		ShowLink(game);
+		ShowEarth(game);
 	}
 
 	// Carthage's own elements: the tunnels to the surface sectors, the dome, the core...
@@ -266,6 +273,7 @@ public static partial class Player
 			var guide = Resources.Load<GameObject>(path);
 			guide.GetComponent<AIPathEnhanced>().AI_Setter = guide.AddComponent<AIDestinationSetter>();
 		}
+		EarthPrefabs();
 	}
 
 	static T[] Parts<T>(Component prefab, int n) where T : Component => Enumerable.Range(0, n).Select(i =>
