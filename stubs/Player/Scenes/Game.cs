@@ -108,6 +108,14 @@ public static partial class Player
 				if (g.GetComponent<Tour>() == null)	// a tower carries its own parts (nothing else: no script a test asks for)
 					Host.MarkLenient(g.gameObject);
 		}
+		foreach (var t in Secteurs.Where(n => n != "carthage").Select(n => GameObject.Find(n).GetComponent<Territoire>()))
+		{
+			var limite = Make<Extremity>("limite", t.gameObject);	// the sector's end, where the transporter fetches warriors
+			limite.nom = "limite";
+			limite.transform.localPosition = new Vector3(0f, 0f, 200f);
+			t.listeEmplacements.Add(limite);
+			Host.MarkLenient(limite.gameObject);
+		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
 
 		// where grouped units and virtualisation targets stand around their centre (8 places on a circle)
@@ -201,6 +209,10 @@ public static partial class Player
 		c.carthageInterface = Part<CarthageElement>("carthageInterface");
 		c.mazeDisc = Part<CarthageElement>("mazeDisc");
 		c.towerCarthage = Part<LyokoElement>("towerCarthage");
+		var mazeEntry = Part<LyokoElement>("MazeEntry");	// where warriors get in the maze
+		mazeEntry.nom = "MazeEntry";
+		mazeEntry.transform.localPosition = new Vector3(0f, 0f, -100f);
+		c.listeEmplacements.Add(mazeEntry);
 	}
 
 	static void Offsets<T>(string name, Func<T, List<Transform>> list) where T : Component
