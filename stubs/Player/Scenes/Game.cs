@@ -107,6 +107,9 @@ public static partial class Player
 			foreach (var g in t.GetComponentsInChildren<Transform>())
 				if (g.GetComponent<Tour>() == null)	// a tower carries its own parts (nothing else: no script a test asks for)
 					Host.MarkLenient(g.gameObject);
+			var sol = Make("sol", t.gameObject, typeof(BoxCollider));	// its ground, where guides land and walk
+			sol.layer = LayerMask.NameToLayer("territoireVmap");
+			sol.GetComponent<BoxCollider>().size = new Vector3(800f, 0f, 500f);
 		}
 		foreach (var t in Secteurs.Where(n => n != "carthage").Select(n => GameObject.Find(n).GetComponent<Territoire>()))
 		{
@@ -142,6 +145,7 @@ public static partial class Player
 		RealWorldObjects(stage.gameObject);
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
 			Make(type.Name, null, type);
+		game.flecheLaserAnmLOAD = GameObject.Find(nameof(ReloadLwAnmScript)).AddComponent<Animator>();	// the weapon reload's clip plays on the reload card
 		var maze = Make<MazeGenerator>("MazeGenerator", null);
 		for (int i = 0; i < 4; i++)
 			Make("tile" + i, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
@@ -180,6 +184,8 @@ public static partial class Player
 			Show("[subtitle]", banner, () => banner.isActiveAndEnabled && banner.textfield.text != "" ? banner.namefield.text + ": " + banner.textfield.text : null);
 		foreach (var b in bar.buttons.Where(b => b.name.StartsWith("shortcut")))
 			Show("[bar] " + b.name, b.texte);	// the F-key shortcuts' labels
+		Show("[xana-earth link]", game, () => ActionsF.xanaTerrestre?.graph is FXanaTerrestrePrefab x && ActionsF.xanaTerrestre.IsOpen(false) ?
+			(x.tooMuch.text + " " + x.objectif.text).Trim() : null);	// what the player must do about the attack on Earth
 		ShowTerminal(game);
 		ShowWindows(game);
 		// the lyoko codes window: the build codes it shows (build.<code>), each beside its sector
@@ -269,8 +275,6 @@ public static partial class Player
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
 		var files = Resources.Load<FFichiersJeremiePrefab>("FContentPrefab/FFichiersJeremiePrefab");
 		files.listeFilesButtons.AddRange(Parts<Animator>(files, 11));	// Jeremy's files: a button per file Initialisation names
-		var crypto = Resources.Load<FCryptoSmasherPrefab>("FContentPrefab/FCryptoSmasherPrefab");
-		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// the cracked code's five digits
 		var inhib = Resources.Load<FInhibiteursPrefab>("FContentPrefab/FInhibiteursPrefab");	// the puzzle: its links, then its inhibitors
 		inhib.groupesLink = Enumerable.Range(0, 3).Select(i => Make<Animator>("groupesLink", inhib.gameObject)).ToList();
 		inhib.groupesObj = Enumerable.Range(0, 3).Select(i => Make<Animator>("groupesObj", inhib.gameObject)).ToList();
@@ -280,6 +284,14 @@ public static partial class Player
 		var com = Resources.Load<FComCartePrefab>("FContentPrefab/FComCartePrefab");
 		foreach (var menu in new[] { com.menuPrincipal, com.menuSecondaire, com.menuSecondaireD, com.menuCarthage })
 			menu.btnList.AddRange(Parts<BtnCom>(menu, 8));	// a com card menu's buttons
+		var crypto = Resources.Load<FCryptoSmasherPrefab>("FContentPrefab/FCryptoSmasherPrefab");
+		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// a digit per figure of the code
+		var satControl = Resources.Load<FSatControlPrefab>("FContentPrefab/FSatControlPrefab");
+		satControl.CrdSats = Parts<Image>(satControl, 9).Select(i => i.transform).ToList();	// a spot per satellite (Meteore.liste)
+		var combat = Resources.Load<GameObject>("Autres/CombatScenePrefab").GetComponent<CombatScene>();	// a battle's card spots, a side's six at most
+		combat.CartesPosJeremie = Parts<Image>(combat, 6).Select(i => i.transform).ToList();
+		combat.CartesPosXana = Parts<Image>(combat, 6).Select(i => i.transform).ToList();
+		combat.CartesPosOverV = Parts<Image>(combat, 3).Select(i => i.transform).ToList();	// an overvehicle's each
 		foreach (var path in new[] { "Autres/LyokoGuidePrefab", "Autres/FactoryGuidePrefab" })	// the guides' path follower and its target
 		{
 			var guide = Resources.Load<GameObject>(path);
