@@ -113,6 +113,14 @@ public static partial class Player
 			sol.layer = LayerMask.NameToLayer("territoireVmap");
 			sol.GetComponent<BoxCollider>().size = new Vector3(800f, 0f, 500f);
 		}
+		foreach (var t in Secteurs.Where(n => n != "carthage").Select(n => GameObject.Find(n).GetComponent<Territoire>()))
+		{
+			var limite = Make<Extremity>("limite", t.gameObject);	// the sector's end, where the transporter fetches warriors
+			limite.nom = "limite";
+			limite.transform.localPosition = new Vector3(0f, 0f, 200f);
+			t.listeEmplacements.Add(limite);
+			Host.MarkLenient(limite.gameObject);
+		}
 		Host.MarkLenient(Make<Territoire>("reseau", null).gameObject);
 
 		// where grouped units and virtualisation targets stand around their centre (8 places on a circle)
@@ -183,6 +191,10 @@ public static partial class Player
 		ShowTerminal(game);
 		ShowWindows(game);
 		ShowComCards(game);
+		// the lyoko codes window: the build codes it shows (build.<code>), each beside its sector
+		Show("[whiteboard]", game, () => ActionsF.whiteboard.IsOpen(true) ? string.Join(", ",
+			new[] { (VarG.carthage, ActionsF.whiteboard.graph.codeMaze), (VarG.desert, ActionsF.whiteboard.graph.codeDesert), (VarG.montagne, ActionsF.whiteboard.graph.codeMontagne),
+				(VarG.banquise, ActionsF.whiteboard.graph.codeBanquise), (VarG.foret, ActionsF.whiteboard.graph.codeForet) }.Select(c => c.Item1.GetNomTraduit() + " " + c.Item2.text)) : null);
 		ShowLink(game);
 		ShowMap(game);
 		ShowEarth(game);
@@ -207,6 +219,10 @@ public static partial class Player
 		c.carthageInterface = Part<CarthageElement>("carthageInterface");
 		c.mazeDisc = Part<CarthageElement>("mazeDisc");
 		c.towerCarthage = Part<LyokoElement>("towerCarthage");
+		var mazeEntry = Part<LyokoElement>("MazeEntry");	// where warriors get in the maze
+		mazeEntry.nom = "MazeEntry";
+		mazeEntry.transform.localPosition = new Vector3(0f, 0f, -100f);
+		c.listeEmplacements.Add(mazeEntry);
 	}
 
 	static void Offsets<T>(string name, Func<T, List<Transform>> list) where T : Component
@@ -261,6 +277,11 @@ public static partial class Player
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
 		transition.scanJaugesListe.AddRange(Parts<Animator>(transition, 3));
+		var files = Resources.Load<FFichiersJeremiePrefab>("FContentPrefab/FFichiersJeremiePrefab");
+		files.listeFilesButtons.AddRange(Parts<Animator>(files, 11));	// Jeremy's files: a button per file Initialisation names
+		var inhib = Resources.Load<FInhibiteursPrefab>("FContentPrefab/FInhibiteursPrefab");	// the puzzle: its links, then its inhibitors
+		inhib.groupesLink = Enumerable.Range(0, 3).Select(i => Make<Animator>("groupesLink", inhib.gameObject)).ToList();
+		inhib.groupesObj = Enumerable.Range(0, 3).Select(i => Make<Animator>("groupesObj", inhib.gameObject)).ToList();
 		transition.tableauxJauges.tableauListe.AddRange(Parts<Animator>(transition.tableauxJauges, 4));	// the dashboard's gauges
 		var connexion = Resources.Load<FConnexionLyokoPrefab>("FContentPrefab/FConnexionLyokoPrefab");
 		connexion.carreaux.listeAnimsCarreaux.AddRange(Parts<Animator>(connexion.carreaux, 7));	// the connection's seven squares
