@@ -7,7 +7,7 @@ public class LyokoActionsTests
 {
 	// a seeded quick game (nobody held up in town), the commands tutorial quit, a warrior virtualised at a forest
 	// tower, the map's tutorial quit; a com card's button is clicked by its label
-	static string OnLyoko(string warrior, int tower, params string[] lines) => Run.Game(1, new[] { ":wait 2",
+	static string OnLyoko(string warrior, int tower, params string[] lines) => Run.Game(4, new[] { ":wait 2",
 		":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "transf", warrior + ".transf", ":wait 3", "transf", ":wait 2",
 		warrior + ".scan", ":wait 4", "virt.foret." + tower, "virt.exe", ":wait 10", ":click FJournalVideoJeremiePrefab.quitYes" }.Concat(lines).ToArray());
 

@@ -5,12 +5,12 @@ using Xunit;
 
 public class LyokoPipelineTests
 {
-	// the game starts once the commands tutorial the terminal opens is quit too; seeded: nobody is held up in town
+	// the game starts once the commands tutorial the terminal opens is quit too; seeded (2): nobody is held up in town
 	static readonly string[] Start = { ":wait 2", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3" };
 	static readonly string[] Transfer = { "transf", "aelita.transf", ":wait 3", "transf", ":wait 2" };
 	static readonly string[] Virtualise = Transfer.Concat(new[] { "aelita.scan", ":wait 4", "virt.foret.2", "virt.exe", ":wait 10" }).ToArray();
 
-	static string Game(params string[] lines) => Run.Game(1, Start.Concat(lines).ToArray());
+	static string Game(params string[] lines) => Run.Game(2, Start.Concat(lines).ToArray());
 
 	static string After(string output, string line) => output.Substring(output.IndexOf(line) + line.Length);
 

@@ -16,7 +16,7 @@ public static class Run
 
 	// the same game with the engine's random generator seeded: the same draws (who is held up in town...) each run
 	public static string Game(int seed, params string[] lines) =>
-		Launch(Directory.CreateTempSubdirectory("player-test-").FullName, $" --seed {seed}", ToTheTerminal.Concat(lines).ToArray());
+		Player(Directory.CreateTempSubdirectory("player-test-").FullName, seed, ToTheTerminal.Concat(lines).ToArray());
 
 	// as Game, then the lines `answer` makes of the first output line matching `shown` (a player typing what the
 	// game shows, e.g. a code read in a window); nothing more if no line matches within two minutes
@@ -58,13 +58,13 @@ public static class Run
 		return output.ToString();
 	}
 
-	public static string Player(string data, params string[] lines) => Launch(data, "", lines);
+	public static string Player(string data, params string[] lines) => Launch(data, lines);
 
-	public static string Player(string data, int seed, params string[] lines) => Launch(data, $" --seed {seed}", lines);
+	public static string Player(string data, int seed, params string[] lines) => Player(data, lines.Prepend(":seed " + seed).ToArray());
 
-	static string Launch(string data, string options, string[] lines)
+	static string Launch(string data, string[] lines)
 	{
-		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"" + options)
+		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"")
 		{
 			WorkingDirectory = System.AppContext.BaseDirectory,
 			RedirectStandardInput = true,

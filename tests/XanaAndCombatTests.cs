@@ -57,10 +57,11 @@ public class XanaAndCombatTests
 		Assert.DoesNotContain("already opened", output);
 	}
 
+	// seeded: Xana's first attack is no meteor (VG747 answers only while one aims at Earth)
 	[Fact]
 	public void V15_TheCryptosmasherUnlocksTheSatelliteControl()
 	{
-		var output = Run.Game(XanaDemarre.Concat(new[] { "web.satcontrol", ":wait 3", "satcontrol.vg155", "crypto", ":wait 2",
+		var output = Run.Game(1, XanaDemarre.Concat(new[] { "web.satcontrol", ":wait 3", "satcontrol.vg155", "crypto", ":wait 2",
 			"crypto.sat", ":wait 7", "satcontrol.vg155", ":wait 3", "satcontrol.747" }).ToArray());
 		var apres = output.Substring(output.IndexOf("cryptosmash : proc. completed"));
 		Assert.Contains("[terminal] - proc. unavailable", output.Substring(0, output.Length - apres.Length));	// locked by its password
@@ -75,10 +76,10 @@ public class XanaAndCombatTests
 		// Xana takes a tower on startup, defended by monsters; the same seeded game twice: first where the tower
 		// is, then Aelita virtualised beside it
 		string[] prefs = { "earthTroubles=0", "xanaAttackOnStartup=1" };
-		var tour = PartiePerso(Dossier(prefs), 2, Scannee.Concat(new[] { "virt.tsuperscan", "vmap.tsuperscan", ":wait 3", "vmap.printcrd" }).ToArray());
+		var tour = PartiePerso(Dossier(prefs), 3, Scannee.Concat(new[] { "virt.tsuperscan", "vmap.tsuperscan", ":wait 3", "vmap.printcrd" }).ToArray());
 		var secteur = Regex.Match(tour, @"sector (\S+) selected").Groups[1].Value;
 		var crd = Regex.Match(tour, @"coordinates (-?\d+) (-?\d+)");
-		var output = PartiePerso(Dossier(prefs), 2, Scannee.Concat(new[] { $"virt.{secteur}.{int.Parse(crd.Groups[1].Value) - 40}.{crd.Groups[2].Value}",
+		var output = PartiePerso(Dossier(prefs), 3, Scannee.Concat(new[] { $"virt.{secteur}.{int.Parse(crd.Groups[1].Value) - 40}.{crd.Groups[2].Value}",
 			"virt.exe", ":wait 40" }).ToArray());
 		var combat = output.Substring(output.IndexOf("[window] battle opened"));
 		Assert.Contains("[terminal] - start of a new battle turn aelita", combat);

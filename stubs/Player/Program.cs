@@ -1,8 +1,7 @@
 // The stand-in for Unity's player: the program's start. The scene files are absent: a builder per scene name
 // (Scenes/*.cs) makes that scene's root objects with the game's classes, as its file would. The player loads
 // the launcher, runs frames in simulated time, passes the typed lines in and prints what a player reads.
-//   usage: Player [--data DIR] [--seed N]   (DIR: the data folder; a fresh temporary folder by default;
-//                 N seeds the engine's random generator: the same draws each run)
+//   usage: Player [--data DIR]   (DIR: the data folder; a fresh temporary folder by default)
 // Input, one line at a time (then SettleTime simulated seconds run):
 //   text          goes to the focused input field (the game's terminal) with Return pressed for one frame;
 //                 with no field focused, a button's word (Words) clicks it; an empty line is Return alone
@@ -41,9 +40,6 @@ public static partial class Player
 	public static int Main(string[] args)
 	{
 		int d = Array.IndexOf(args, "--data");
-		int r = Array.IndexOf(args, "--seed");
-		if (r >= 0 && r + 1 < args.Length)
-			UnityEngine.Random.InitState(int.Parse(args[r + 1]));
 		Start(d >= 0 && d + 1 < args.Length ? args[d + 1] : null);
 		string line;
 		while (!Host.Quit && !quit && (line = Console.ReadLine()) != null)
