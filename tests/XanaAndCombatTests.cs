@@ -116,6 +116,18 @@ public class XanaAndCombatTests
 		Assert.Contains("[terminal] - transfer unavailable : aelita locked between two worlds", front);
 	}
 
+	// M5: Aelita still in the frontier when time goes back is lost; resigning ends the game on the results
+	[Fact]
+	public void M5_AelitaLostIsGameOver()
+	{
+		var data = Dossier("earthCodeResolved=0", "earthTroubles=0", "dnaFusion=0", "xanaDnaManipulation=0");
+		var output = PartiePerso(data, 1, Scannee.Concat(new[] { "virt.desert.1", "virt.exe", ":wait 10", "aelita.devirt", ":wait 3",
+			"rttp", ":wait 2", "rttp.10", "rttp.exe", ":wait 20", ":click Popup.Confirm", ":wait 8" }).ToArray());
+		var lost = output.Substring(output.IndexOf("[popup] aelita is ko, you cannot survive this attack"));
+		Assert.Contains("resign current game?", lost);
+		Assert.Contains("[scene] Results loaded", lost);
+	}
+
 	[Fact]
 	public void V19_AFusedDnaMustBeAnalysedAndMakesTheWayBackDeadly()
 	{
