@@ -2,6 +2,7 @@
 // sector's windows (core access, core status, transporter, sensors, tunnels), run from the terminal.
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class ProgramsAndSector5Tests
@@ -216,6 +217,27 @@ public class ProgramsAndSector5Tests
 		Assert.Contains("virtual access : proc. not initialized", output);
 		Assert.Contains("gestion tunnel : proc. not initialized", output);
 		Assert.Contains("data flux not configured", output);
+	}
+
+	// ---- V33 interface
+
+	// a custom game whose maze is resolved at the start, without XANA's attacks: a warrior carried to the 5th sector
+	// takes the elevator to the dome's bridge and gets the mater codes at its interface
+	[Fact]
+	public void V33_CarthageInterface_GetsTheMaterCodes()
+	{
+		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
+		Run.Player(data, Run.ToTheTerminal);
+		var prefs = Path.Combine(data, "preferences", "preferences.xml");
+		File.WriteAllText(prefs, Regex.Replace(File.ReadAllText(prefs),
+			"<(mazeOnStartup|xanaAttackOnStartup|xanaRandomMonster|xanaPolymorphUse|dnaFusion|xanaDnaManipulation|xanaCoreAttacks)>\\d<", "<$1>0<"));
+		var output = Run.Player(data, 2, "start", ":click IntroScene.clickButton", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
+			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "carthage", ":wait 2", "scipio", ":wait 4",
+			"carthage.transp", ":wait 2", "transf", "odd.transf", ":wait 3", "transf", ":wait 2", "odd.scan", ":wait 4", "virt.desert.1", "virt.exe", ":wait 10",
+			":click BtnCom.Btn locations", ":click BtnCom.Btn sector's end", ":wait 20", "transp.exe", ":wait 30", ":click BtnCom.Btn sector's end",
+			":click BtnCom.Btn bridge", ":wait 60", ":click BtnCom.Btn actions", ":click BtnCom.Btn use interface", ":wait 4", ":click BtnCom.Btn retrieve mater codes", ":wait 40");
+		Assert.True(At(output, "[window] fifth sector data opened") < At(output, "[com] odd: retrieving materialization codes"));
+		Assert.True(At(output, "[com] odd: retrieving materialization codes") < At(output, "mater codes obtained"));
 	}
 
 	// ---- V37 cryptosmasher

@@ -223,6 +223,16 @@ public static partial class Player
 		mazeEntry.nom = "MazeEntry";
 		mazeEntry.transform.localPosition = new Vector3(0f, 0f, -100f);
 		c.listeEmplacements.Add(mazeEntry);
+		foreach (CarthageBridgeType type in Enum.GetValues(typeof(CarthageBridgeType)))
+		{
+			var bridge = Part<CarthageBridge>("carthageBridge_" + type);	// the walkways out of its rooms, each with its exit
+			bridge.bridgeType = type;
+			bridge.exit = Make("exit", bridge.gameObject).transform;
+			c.bridges.Add(bridge);
+		}
+		var elevator = Part<CarthageAscenseur>("ascenseurDome");	// the elevator up to the dome's bridge, where its interface is, away from the arena
+		elevator.elementType = ElementTypes.AscenseurDome;
+		elevator.transform.localPosition = c.domeBridge.transform.localPosition = c.carthageInterface.transform.localPosition = new Vector3(0f, 0f, 100f);
 	}
 
 	static void Offsets<T>(string name, Func<T, List<Transform>> list) where T : Component
