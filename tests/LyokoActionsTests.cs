@@ -81,7 +81,7 @@ public class LyokoActionsTests
 		Assert.Matches("cooldown inverted\\s+\\S+ - cooldown inverted unavailable\\s+\\S+ - cooldown inverted\\s", cooling);
 	}
 
-	// code Lyoko and code Earth are Aelita's, at the top of a tower; code Earth needs the materialisation program
+	// the deactivation and earth codes are Aelita's, at the top of a tower; the earth code needs the materialisation program
 	[Fact]
 	public void V12_TowerTopActions_CodeLyokoAndCodeEarth()
 	{
