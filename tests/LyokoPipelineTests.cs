@@ -101,6 +101,7 @@ public class LyokoPipelineTests
 	public void DevirtualisationEndsOnlyWithItsExecution()
 	{
 		var output = Game(Virtualise.Concat(new[] { "aelita.devirt", ":wait 9", "transf", "aelita.transf", ":wait 2" }).ToArray());
+		Assert.Contains("devirt : aelita", output);
 		var devirt = After(output, "devirt : aelita");
 		Assert.DoesNotContain("revirt currently unavailable", devirt);
 		Assert.DoesNotContain("scanner enabled : aelita", devirt);

@@ -25,18 +25,7 @@ public static class Run
 
 	public static string Player(string data, string shown, System.Func<Match, string[]> answer, params string[] lines)
 	{
-		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"")
-		{
-			WorkingDirectory = System.AppContext.BaseDirectory,
-			RedirectStandardInput = true,
-			RedirectStandardOutput = true,
-			RedirectStandardError = true,
-		};
-		using var player = Process.Start(start);
-		player.ErrorDataReceived += (s, e) => { };
-		player.BeginErrorReadLine();
-		foreach (var line in lines)
-			player.StandardInput.WriteLine(line);
+		using var player = Start(data, lines);
 		var output = new StringBuilder();
 		var match = Match.Empty;
 		var next = player.StandardOutput.ReadLineAsync();
@@ -58,11 +47,10 @@ public static class Run
 		return output.ToString();
 	}
 
-	public static string Player(string data, params string[] lines) => Launch(data, lines);
-
 	public static string Player(string data, int seed, params string[] lines) => Player(data, lines.Prepend(":seed " + seed).ToArray());
 
-	static string Launch(string data, string[] lines)
+	// the player started on the data folder, the lines typed
+	static Process Start(string data, string[] lines)
 	{
 		var start = new ProcessStartInfo("dotnet", $"Player.dll --data \"{data}\"")
 		{
@@ -71,11 +59,17 @@ public static class Run
 			RedirectStandardOutput = true,
 			RedirectStandardError = true,
 		};
-		using var player = Process.Start(start);
+		var player = Process.Start(start);
 		player.ErrorDataReceived += (s, e) => { };
 		player.BeginErrorReadLine();
 		foreach (var line in lines)
 			player.StandardInput.WriteLine(line);
+		return player;
+	}
+
+	public static string Player(string data, params string[] lines)
+	{
+		using var player = Start(data, lines);
 		player.StandardInput.Close();
 		var output = player.StandardOutput.ReadToEndAsync();
 		if (!player.WaitForExit(300_000))

@@ -137,7 +137,7 @@ public class TerminalAndWindowsTests
 	[Fact]
 	public void O1_HelpWindowAndOverlay()
 	{
-		var output = Run.Game("help", "aide", ":key F12", ":press cmd list", ":key F11");
+		var output = Run.Game("help", "aide", ":key F12", ":click Button.OnPointerClick cmd list", ":key F11");
 		Assert.Contains("[window] help opened", output);
 		Assert.Contains("[terminal] - help already opened", output);
 		Assert.Contains("[terminal] - use F12", output);

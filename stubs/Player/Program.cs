@@ -9,7 +9,6 @@
 //                 class (arg: the method's argument, or, for a method without one, the object's name or its label, the front one;
 //                 "name value": the object of that name, with that argument, e.g. a slider dragged:
 //                 ":click Slider.set_value musicSlider 40")
-//   :press Label  clicks the displayed button whose label reads Label (the buttons the code wires itself)
 //   :key Name     presses a key (KeyCode name) for one frame
 //   :wait S       runs S simulated seconds
 //   :seed N       seeds the engine's random numbers (UnityEngine.Random), so what follows plays the same each run
@@ -92,7 +91,6 @@ public static partial class Player
 			switch (line.StartsWith(":") ? f[0] : "")
 			{
 				case ":click": Click(f[1]); break;
-				case ":press": Press(f[1]); break;
 				case ":key": Host.PressKey(Enum.Parse<KeyCode>(f[1], true)); break;
 				case ":wait": Run(float.Parse(f[1], CultureInfo.InvariantCulture)); return;
 				case ":quit": quit = true; return;
@@ -148,15 +146,6 @@ public static partial class Player
 		var args = ps.Select((p, i) => i > 0 || arg == null || named ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
 		Print("[click] " + command);
 		method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
-	}
-
-	static void Press(string label)
-	{
-		var button = UnityEngine.Object.FindObjectsOfType<Button>()
-			.FirstOrDefault(b => b.GetComponentsInChildren<Text>().Any(t => t.isActiveAndEnabled && Plain(t.text) == label))
-			?? throw new ArgumentException("no displayed button " + label);
-		Print("[press] " + label);
-		button.onClick.Invoke();
 	}
 
 	// where an object is drawn: after its parent, over its earlier siblings (several showing a label: the front one is clicked)
