@@ -59,8 +59,9 @@ public class LyokoActionsTests
 	[Fact]
 	public void V11_Superscan_FindsXanasTowerThenATowerAskedFor()
 	{
-		// quitting the commands tutorial starts XANA (a tower of its own) and the automatic superscan
-		var output = Run.Game("vmap.tsuperscan", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 6", "superscan.forest.1", ":wait 4", "vmap.tsuperscan", ":wait 2");
+		// quitting the commands tutorial starts XANA (a tower of its own) and the automatic superscan; seeded: its
+		// tower is not the one asked for
+		var output = Run.Game(4, "vmap.tsuperscan", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 6", "superscan.forest.1", ":wait 4", "vmap.tsuperscan", ":wait 2");
 		Assert.Contains("[terminal] - not found", output);
 		Assert.Contains("[window] superscan opened", output);
 		Assert.Contains("[terminal] - tower activated by xana spot", output);
