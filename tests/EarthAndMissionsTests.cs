@@ -112,6 +112,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[city map] view global", output);
 		Assert.Contains("[city map] view kadic", output);
 		Assert.Contains("[terminal] - cmap phone research : proc. initialized", output);
+		Assert.Contains("[city map] phones aelita | odd | ulrich | yumi | william", output);	// each warrior's portrait in turn
 		Assert.Contains("[city map] located aelita: Factory", output);
 		Assert.Contains("[window] electricity network opened", output);
 	}

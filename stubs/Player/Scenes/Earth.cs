@@ -134,9 +134,11 @@ public static partial class Player
 		// Jeremy's video diary: its text once typed out (the continue panel shows)
 		Show("[diary]", game, () => ActionsF.journalVideoJeremie?.graph is FJournalVideoJeremiePrefab g && g.isActiveAndEnabled
 			&& g.panelClick.activeSelf ? g.upperCornerText.text.Replace("\n", " - ") + ": " + g.texte.text : null);
-		// the city map: its view, the warrior its phone search locates
+		// the city map: its view, the portraits its phone search shows, the warrior located (a portrait clicked)
 		Show("[city map] view", game, () => ActionsF.carteVille?.graph != null && ActionsF.carteVille.IsOpen(false)
 			&& ActionsF.carteVille.zoomType != zoomOnType.nothing ? ActionsF.carteVille.zoomType.ToString() : null);
+		Show("[city map] phones", game, () => ActionsF.carteVille?.graph is FCarteVillePrefab c && c.isActiveAndEnabled && c.phoneBar.gameObject.activeSelf
+			? string.Join(" | ", c.portraits_GraphListe.Where(p => p.activeSelf).Select(p => p.GetComponent<PortraitPhoneLoc>().lg.nomTraduit)) : null);
 		Show("[city map] located", game, () => CityMapObjects.Instance?.locOnPhone is PhoneGuide pg && pg.card.activeSelf
 			? pg.lg.nomTraduit + ": " + pg.cardText.text.Trim('<', '>') : null);
 		// the clock: its alarm, and the xana danger tile's banner
