@@ -151,6 +151,15 @@ public class EarthAndMissionsTests
 		Assert.Contains("[tv] WORRYING ENERGY OVERLOAD AT LOCAL POWER PLANT", output);	// the attack under way
 	}
 
+	// E6: an open television's ticker follows an attack that starts while it is open (its presenter's clip loops)
+	[Fact]
+	public void E6_AnOpenTelevisionFollowsTheAttacks()
+	{
+		var output = Run.Game(new[] { ":seed 4", "tv", ":wait 2" }.Concat(QuitCommandsTutorial).Append(":wait 12").ToArray());
+		Assert.Contains("[tv] FIREMEN ACHIEVEMENTS CELEBRATED IN NORTH DISTRICT", output);
+		Assert.Contains("[tv] METEOR VG747 INTENTIONALLY DIVERTED TO COLLIDE ON EARTH", output.Substring(output.IndexOf("[clock] xana ! ATTACK IN PROGRESS !")));
+	}
+
 	// E7: the clock's alarm (set, capped at 23:59, cleared), its danger tile, and waiting refused while a tower is active
 	[Fact]
 	public void E7_ClockAlarmAndWaiting()

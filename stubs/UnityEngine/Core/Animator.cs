@@ -2,6 +2,7 @@
 // and parameters, advances the state's time (clips last 1 s), and fires the animation events that the plain file
 // AnimationEvents.txt lists (see Host.AnimationEventsPath): when it enters a listed state (Play, CrossFade, or
 // "Entry" when it becomes active), it calls SendMessage(method[, argument]) on its GameObject at the listed time.
+// A state listed with the marker "loop" loops: at the marker's time its clip starts again.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -20,7 +21,7 @@ namespace UnityEngine
 		public float normalizedTime { get; internal set; }
 		public float length => 1f;
 		public float speed { get; internal set; }
-		public bool loop => false;
+		public bool loop { get; internal set; }
 		public int shortNameHash => Animator.StringToHash(name);
 		public int fullPathHash => Animator.StringToHash("Base Layer." + name);
 		public bool IsName(string name) => name == this.name || name == "Base Layer." + this.name;
@@ -30,6 +31,7 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		internal const string EntryState = "Entry";
+		const string LoopMarker = "loop";
 		sealed class Event
 		{
 			public float time;
@@ -44,6 +46,7 @@ namespace UnityEngine
 		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 		string state = EntryState;
 		float stateTime;
+		float loopTime;	// the looping state's length (0: it plays once)
 		List<Event> pending = new List<Event>();
 		RuntimeAnimatorController controller;
 
@@ -101,7 +104,7 @@ namespace UnityEngine
 			CrossFade(stateName, fixedTransitionDuration, layer, fixedTimeOffset);
 
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) =>
-			new AnimatorStateInfo { name = state, normalizedTime = stateTime, speed = speed };
+			new AnimatorStateInfo { name = state, normalizedTime = stateTime, speed = speed, loop = loopTime > 0f };
 		public int GetLayerIndex(string layerName) => layerName == "Base Layer" ? 0 : -1;
 
 		public void SetBool(string name, bool value) => parameters[name] = value;
@@ -114,13 +117,15 @@ namespace UnityEngine
 		public int GetInteger(string name) => parameters.TryGetValue(name, out var v) && v is int i ? i : 0;
 
 		// the state's clip has played out (its controller would have moved on): playing it again restarts it
-		bool Over => pending.Count == 0 && stateTime >= 1f;
+		bool Over => loopTime == 0f && pending.Count == 0 && stateTime >= 1f;
 
 		void Enter(string stateName, float normalizedTime)
 		{
 			state = stateName;
 			stateTime = normalizedTime;
-			pending = Events(stateName).Where(e => e.time >= normalizedTime).ToList();
+			var events = Events(stateName);
+			loopTime = events.FirstOrDefault(e => e.method == LoopMarker)?.time ?? 0f;
+			pending = events.Where(e => e.method != LoopMarker && e.time >= normalizedTime).ToList();
 		}
 
 		// the events listed for this Animator's GameObject (by its name, a component type on it,
@@ -160,6 +165,8 @@ namespace UnityEngine
 					if (list != a.pending || a.destroyed)
 						break;
 				}
+				if (a.loopTime > 0f && a.stateTime >= a.loopTime && !a.destroyed)
+					a.Enter(a.state, 0f);
 			}
 		}
 
@@ -185,7 +192,8 @@ namespace UnityEngine
 		//   owner  state  time  method  [argument]
 		// owner: the Animator's GameObject name, a component type on it, or Type.field; state "Entry" is the
 		// state an Animator starts in when it becomes active; time in seconds of the 1 s clip's time; the argument
-		// is an int, a float or else a string; method may be Type.method (see Fire). Lines starting with # are comments.
+		// is an int, a float or else a string; method may be Type.method (see Fire), or "loop": the state loops, its clip
+		// starting again at that time. Lines starting with # are comments.
 		static Dictionary<(string, string), List<Event>> Table()
 		{
 			if (table != null)
