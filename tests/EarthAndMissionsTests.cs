@@ -229,17 +229,22 @@ public class EarthAndMissionsTests
 	}
 
 	// O5: Franz Hopper's diary (deciphered in a quick game): a photo with its date, a video log with its voice and
-	// subtitles, a locked file
+	// every line of its subtitles, a locked file, a log without a second part
 	[Fact]
 	public void O5_FranzHoppersDiaryAndVideoLog()
 	{
 		var output = Play("diaryf", ":wait 4", ":click Button.OnPointerClick franzFile0", ":wait 3", ":click Button.OnPointerClick franzFile1",
-			":wait 3", ":click FJournalVideoFranzPrefab.OnWindowClick", ":wait 12", ":click Button.OnPointerClick franzFile9");
+			":wait 3", ":click FJournalVideoFranzPrefab.OnWindowClick", ":wait 12", ":click Button.OnPointerClick franzFile9",
+			":click Button.OnPointerClick franzFile3", ":click FJournalVideoFranzPrefab.OnWindowClick", ":wait 8");
 		Assert.Contains("[picture] 00: Moving in our new chalet", output);
 		Assert.Contains("[video log] LOG : FRANZ June 6th, 1994, day 35", output);
 		Assert.Contains("[subtitle] Franz: June 6th, 1994, day 35.", output);
+		Assert.Contains("[subtitle] Franz: The return to the past program has proved", output);
 		Assert.Contains("[subtitle] Franz: I can go back for 24 hours", output);	// the log's second part
+		Assert.Contains("[subtitle] Franz: And the supercomputer seems", output);
 		Assert.Contains("[terminal] - available in a future version", output);
+		Assert.Contains("[subtitle] Franz: Xana and Lyoko are ready", output);	// day 522
+		Assert.DoesNotContain("NOTFOUND", output);
 	}
 
 	// O6: in the lab, the console's box tells how to change mode and switches to the console; the chair is left;

@@ -66,12 +66,12 @@ public static partial class Player
 		return c;
 	}
 
-	// Franz Hopper's video logs: their voices (absent clips, by the names PlayVoice looks for), part 1 and 2
+	// Franz Hopper's video logs: their voices (absent clips, by the names PlayVoice looks for), part 1 and 2 (day 522 has none)
 	static void FranzVoices(GameObject video)
 	{
 		var voice = video.AddComponent<PlayVoice>();
 		foreach (var log in new[] { "franz_day35", "franz_day522", "franz_day2546" })
-			foreach (var clip in new[] { log + "_EN", log + "_FR", log + "_p2_EN", log + "_p2_FR" })
+			foreach (var clip in new[] { log + "_EN", log + "_FR", log + "_p2_EN", log + "_p2_FR" }.Where(c => !c.StartsWith("franz_day522_p2")))
 				voice.AudioClipList.Add(Resources.Load<AudioClip>("Voices/" + clip));
 	}
 
