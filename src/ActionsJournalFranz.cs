@@ -99,7 +99,7 @@ public class ActionsJournalFranz : ActionsF
                 Debloquer();
             else
             {
-                MSG.affMultiple("decryptIncomplete", MSGcolor.grey);
+                MSG.affMultiple(MSG.GetSentence("decryptIncomplete"), MSGcolor.grey);
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonJournalFH_openButLocked);
             }
         }

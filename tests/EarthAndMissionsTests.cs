@@ -247,6 +247,15 @@ public class EarthAndMissionsTests
 		Assert.DoesNotContain("NOTFOUND", output);
 	}
 
+	// O5: in a custom game (the diary not deciphered by default) the diary stays locked and says why
+	[Fact]
+	public void O5_AnUndecipheredDiarySaysWhy()
+	{
+		var output = Run.Player(Fresh(), "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
+			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "diaryf");
+		Assert.Contains("[terminal] - decyphering not complete: use aelita in a way tower", output);
+	}
+
 	// O6: in the lab, the console's box tells how to change mode and switches to the console; the chair is left;
 	// a book is picked up into the inventory
 	[Fact]
