@@ -51,6 +51,15 @@ public class ProgramsAndSector5Tests
 		Assert.Contains("rttp countdown is too advanced", output);
 	}
 
+	// a running countdown can't be set again: the console closing doesn't start its procedure anew
+	[Fact]
+	public void ReturnToThePastCountdownCantBeChangedOnceRunning()
+	{
+		var output = Run.Game("rttp", ":wait 2", "rttp.12", "rttp.exe", "rttp.60", ":wait 14");
+		Assert.Single(Regex.Matches(output, "retour temporel : proc. initialized"));
+		Assert.Contains("[window] return to the past closed", output);	// after 12 s, not 60
+	}
+
 	// ---- V24 reboot
 
 	[Fact]
