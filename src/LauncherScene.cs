@@ -174,6 +174,7 @@ public class LauncherScene : MonoBehaviour
         {
             Debug.Log("SAVEplayerPREF");
             PlayerPrefs.SetInt("prefsSaved", 1);
+            PlayerPrefs.SetInt("graphicsSelected", 1);
             PlayerPrefs.SetInt("wantedResolutionX", wantedResX);
             PlayerPrefs.SetInt("wantedResolutionY", wantedResY);
 

@@ -34,15 +34,17 @@ public class StartAndSettingsTests
 		return data;
 	}
 
-	// S1 (issue 2): a second run with the same data folder reads the saved quality back
+	// S1 (issues 2, 17): a second run with the same data folder reads the saved quality and resolution back
 	[Fact]
 	public void S1_LauncherShowsTheQualitySavedByTheLastRun()
 	{
 		var data = Fresh();
-		Run.Player(data, Click("LauncherScene.SetQuality 3"), "start");
+		Run.Player(data, Click("LauncherScene.SetQuality 3"), Click("LauncherScene.SetResolution 0"), "start");
 		var output = Run.Player(data);
 		Assert.Contains("[launcher] quality High", output);
 		Assert.DoesNotContain("[launcher] quality Low", output);
+		Assert.Contains("[launcher] resolution 1280x720", output);
+		Assert.DoesNotContain("1920x1080", output);
 	}
 
 	// S2: the first launch asks the language; it is saved and not asked again
