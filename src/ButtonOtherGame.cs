@@ -9,13 +9,17 @@ public class ButtonOtherGame : MonoBehaviour
 
     public void OnPointerClick()
     {
-        // Clicking does nothing until SetTexte has stored a non-empty link.
+        // Without a link (none stored by SetTexte), the click shows the creation's description.
         if (this.lien != string.Empty)
         {
             // The loading screen is shown before leaving fullscreen and opening the link.
             FiltresSystem.instance._fChargement.gameObject.SetActive(true);
             Screen.fullScreen = false;
             Application.OpenURL(this.lien);
+        }
+        else
+        {
+            MenuBase.SetDescription(name + "DESCR", true, false);
         }
     }
 

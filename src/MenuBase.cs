@@ -33,6 +33,8 @@ public class MenuBase : MonoBehaviour
 	public MenuCredits credits;
 
 	private List<MenuButton> boutons = new List<MenuButton>();
+	// page des autres creations : un ButtonOtherGame par creation, nomme comme elle (sa description : <nom>DESCR)
+	private List<ButtonOtherGame> autresCreations = new List<ButtonOtherGame>();
 
 	// page des controles : une ligne par touche (PlayerPrefs keyboardInput_*, lues par CustomFpsController)
 	private static readonly string[] controles = { "controlUp", "controlDown", "controlLeft", "controlRight", "controlInteract", "controlInventory", "controlLeave" };
@@ -50,6 +52,7 @@ public class MenuBase : MonoBehaviour
 		ButtonBloc.idb = 0;
 		ButtonItem.RAZ();
 		boutons.AddRange(GetComponentsInChildren<MenuButton>(true));
+		autresCreations.AddRange(GetComponentsInChildren<ButtonOtherGame>(true));
 		foreach (MenuButton b in boutons)
 		{
 			b.initFirst();
@@ -75,6 +78,12 @@ public class MenuBase : MonoBehaviour
 	// la touche pressee pendant l'attente devient celle de la ligne
 	public void Update()
 	{
+		// [ECHAP] passe les credits
+		if (currentMenuMode == MenuBaseModes.credits && Input.GetKeyDown(KeyCode.Escape))
+		{
+			Initialisation(MenuBaseModes.othergames, false);
+			return;
+		}
 		if (attenteTouche < 0 || !Input.anyKeyDown)
 		{
 			return;
@@ -94,6 +103,11 @@ public class MenuBase : MonoBehaviour
 
 	public static void Initialisation(MenuBaseModes mode, bool direct)
 	{
+		// quitter la page audio enregistre les volumes (ils valent en jeu et au prochain lancement)
+		if (currentMenuMode == MenuBaseModes.audio && mode != MenuBaseModes.audio)
+		{
+			XMLHandler.SauvegarderPreferences();
+		}
 		currentMenuMode = mode;
 		if (mode != MenuBaseModes.mapping)
 		{
@@ -106,12 +120,37 @@ public class MenuBase : MonoBehaviour
 		if (Instance.credits)
 		{
 			Instance.credits.gameObject.SetActive(mode == MenuBaseModes.credits);
+			if (mode == MenuBaseModes.credits)
+			{
+				Credits(Instance.credits);
+			}
+		}
+		foreach (ButtonOtherGame autre in Instance.autresCreations)
+		{
+			// aucun fichier ne donne de lien : le clic montre la description
+			autre.SetTexte(mode == MenuBaseModes.othergames ? autre.name : string.Empty, string.Empty, true);
+			autre.gameObject.SetActive(mode == MenuBaseModes.othergames);
 		}
 		foreach (MenuButton b in Instance.boutons)
 		{
 			b.initialiser();
 		}
 		BackOnBaseDESCR();
+	}
+
+	private static void Credits(MenuCredits c)
+	{
+		c.createdBy.text = MSG.GetWord("credits_createdBy");
+		c.productionTime.text = MSG.GetWord("credits_production");
+		c.basedOn.text = MSG.GetWord("credits_basedOn");
+		c.leadTester.text = MSG.GetWord("credits_LeadTester");
+		c.testers.text = MSG.GetWord("credits_thanksEarly");
+		c.thanksTranslators.text = MSG.GetWord("credits_thanksTranslators");
+		c.thanksAnonymous.text = MSG.GetWord("credits_thanksAnonymous");
+		c.thanksSpecial.text = MSG.GetWord("credits_thanksSpecial");
+		c.thanksSpecialContent.text = MSG.GetWord("credits_staffCL");
+		c.voiceBy.text = MSG.GetWord("credits_voice");
+		c.pressKeyToSkip.text = MSG.GetSentence("pressKeyToSkip");
 	}
 
 	private static bool EnJeu()
@@ -132,7 +171,9 @@ public class MenuBase : MonoBehaviour
 			case MenuBaseModes.partieperso:
 				return new string[] { "configurationGenerale", "configurationTeam", "configurationXanaLyoko", "configurationXanaEarth", "startGame", "retour" };
 			case MenuBaseModes.options:
-				return new string[] { "audio", "mapping", "screenFolder", "resetAll", "retour" };
+				return new string[] { "audio", "mapping", "screenFolder", "resetAll", "fullscreen", "retour" };
+			case MenuBaseModes.othergames:
+				return new string[] { "credits", "retour" };
 			case MenuBaseModes.mapping:
 				return new List<string>(controles) { "resetToDefaultMapping", "retour" }.ToArray();
 			default:
@@ -157,6 +198,12 @@ public class MenuBase : MonoBehaviour
 			default:
 				return new LevelPreference[0];
 		}
+	}
+
+	// un mot absent de la table Words s'affiche tel quel
+	private static bool AMot(string mot)
+	{
+		return Array.IndexOf(MSG.wordsInstance.rowNames, mot) >= 0;
 	}
 
 	// une description existe si la table Sentences a la ligne <mot>DESCR
@@ -189,6 +236,15 @@ public class MenuBase : MonoBehaviour
 						lp.Increase();
 					}
 					b.SetText(blAction, "difficulty", string.Empty, true, ADescription("difficulty"), string.Empty, lp);
+				}
+				else if (lp == SavedPreferences.quality)
+				{
+					// la qualite parcourt les niveaux du moteur (QualitySettings.names), du premier au dernier
+					if (blAction == BtnLineAction.Click)
+					{
+						lp.currentValue = (lp.currentValue + 1) % QualitySettings.names.Length;
+					}
+					b.SetText(blAction, lp.nom, string.Empty, true, ADescription(lp.nom), string.Empty, lp);
 				}
 				else
 				{
@@ -224,7 +280,11 @@ public class MenuBase : MonoBehaviour
 			{
 				valeur = attenteTouche == b.id ? MSG.GetWord("pressToAssign") : PlayerPrefs.GetString(touches[b.id], touchesParDefaut[b.id]);
 			}
-			b.SetText(blAction, lignes[b.id], valeur, true, ADescription(lignes[b.id]), string.Empty, null, false, null, lignes[b.id] == "campaignmode");
+			else if (lignes[b.id] == "fullscreen")
+			{
+				valeur = MSG.GetWord(Screen.fullScreen ? "oui" : "non");
+			}
+			b.SetText(blAction, lignes[b.id], valeur, AMot(lignes[b.id]), ADescription(lignes[b.id]), string.Empty, null, false, null, lignes[b.id] == "campaignmode");
 		}
 	}
 
@@ -244,6 +304,12 @@ public class MenuBase : MonoBehaviour
 				LancerPartie("quickgame");
 				break;
 			case "startGame":
+				// une partie perso demande au moins un type d'attaque terrestre de xana
+				if (!SavedPreferences.attackPrefList.Exists(attaque => attaque.currentValue > 0))
+				{
+					FiltresSystem.instance.filterPopup.Appear(TypePopup.earthAttackMin, false, string.Empty);
+					break;
+				}
 				LancerPartie("customgame");
 				break;
 			case "customgame":
@@ -257,6 +323,21 @@ public class MenuBase : MonoBehaviour
 				break;
 			case "audio":
 				Initialisation(MenuBaseModes.audio, false);
+				break;
+			case "credits":
+				Initialisation(MenuBaseModes.credits, false);
+				break;
+			case "fullscreen":
+				// comme le bouton plein ecran de la barre du haut (en jeu, il l'annonce au terminal)
+				if (EnJeu())
+				{
+					GameScene.fullscreenChange();
+				}
+				else
+				{
+					Screen.fullScreen = !Screen.fullScreen;
+				}
+				Initialisation(currentMenuMode, false);
 				break;
 			case "mapping":
 				Initialisation(MenuBaseModes.mapping, false);
@@ -309,6 +390,10 @@ public class MenuBase : MonoBehaviour
 				else if (currentMenuMode == MenuBaseModes.audio || currentMenuMode == MenuBaseModes.mapping)
 				{
 					Initialisation(MenuBaseModes.options, false);
+				}
+				else if (currentMenuMode == MenuBaseModes.credits)
+				{
+					Initialisation(MenuBaseModes.othergames, false);
 				}
 				else
 				{

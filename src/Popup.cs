@@ -74,7 +74,8 @@ public class Popup : MonoBehaviour
         {
             animator.Play("popup_disappear");
             this.activated = false;
-            if (!VarG.useInterfaceCam)
+            // the menu (earthAttackMin) has no real-world player to hold
+            if (!VarG.useInterfaceCam && RealPlayerParameters.instance)
             {
                 RealPlayerParameters.instance.fpsController.enabled = true;
             }
@@ -84,7 +85,7 @@ public class Popup : MonoBehaviour
     }
     public void Appear(TypePopup newTypePopup = TypePopup.nothing, bool hasCancel = false, string overrideText = "")
     {
-        if (!VarG.useInterfaceCam)
+        if (!VarG.useInterfaceCam && RealPlayerParameters.instance)
         {
             RealPlayerParameters.instance.fpsController.enabled = false;
         }

@@ -251,7 +251,7 @@ public class EarthAndMissionsTests
 	{
 		var data = Fresh();
 		var output = Run.Player(data, "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton",
-			":click ButtonLine.OnPointerClick line3", ":click ButtonBloc.OnPointerClick bloc2", ":click ButtonLine.OnPointerClick line4",
+			":click ButtonLine.OnPointerClick line3", ":click ButtonBloc.OnPointerClick bloc2", ":click ButtonLine.OnPointerClick line5",
 			":click ButtonLine.OnPointerClick line2", "", ":wait 3", ":seed 1", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3",
 			":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "diaryf", ":wait 4", ":click Button.OnPointerClick franzFile1", ":wait 3",
 			":click FJournalVideoFranzPrefab.OnWindowClick", ":wait 5");

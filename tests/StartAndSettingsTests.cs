@@ -2,6 +2,7 @@
 // quit, the preferences, options, custom game, language, audio and controls, played as a player plays them.
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class StartAndSettingsTests
@@ -102,6 +103,20 @@ public class StartAndSettingsTests
 		Assert.Contains("<lastDeletedNewsID>0</lastDeletedNewsID>", Preferences(data));
 	}
 
+	// S5 (issue 17): "other creations" lists the creations, each showing its description when chosen, and leads to
+	// the credits, which [ESC] skips
+	[Fact]
+	public void S5_OtherCreationsAndCredits()
+	{
+		var output = Run.Player(Fresh(), @"^\[menu\] (\w+)_$", m => new[] { Click("ButtonOtherGame.OnPointerClick " + m.Groups[1].Value),
+			Click("ButtonLine.OnPointerClick line0"), ":key Escape" }, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line4") }));
+		Assert.Equal(4, Regex.Matches(output, @"^\[menu\] \w+_$", RegexOptions.Multiline).Select(m => m.Value).Distinct().Count());
+		Assert.Contains("[menu] Play to a 3D exploration and turn based-battle game", output);
+		Assert.Contains("[credits] a fangame created by", output);
+		Assert.Contains("[credits] [ESC] to skip credits", output);
+		Assert.Contains("[menu] line0 credits_", output.Substring(output.LastIndexOf("[credits]")));
+	}
+
 	// S6: once the onboarding is done, the game boots straight to the terminal, clock and kadikeon
 	[Fact]
 	public void S6_ReturningPlayerBootsToTheTerminal()
@@ -119,6 +134,7 @@ public class StartAndSettingsTests
 	{
 		var output = Run.Game(":key Escape", "help", Click("ButtonLine.OnPointerClick line0"), "scanners");
 		var paused = output.Substring(output.LastIndexOf("[menu] line0 back to the game_"));
+		Assert.Equal(output.IndexOf("[menu] line0 back to the game_"), output.LastIndexOf("[menu] line0 back to the game_"));	// hidden until then
 		Assert.DoesNotContain("help opened", paused);
 		Assert.Contains("[window] scanners opened", paused);
 	}
@@ -212,10 +228,24 @@ public class StartAndSettingsTests
 	{
 		var output = Run.Player(Fresh(), Lines(new[] { Click("LauncherScene.SetQuality 2") }, Run.ToTheTerminal,
 			new[] { ":key Escape", Click("ButtonLine.OnPointerClick line1"), Click("ButtonBloc.OnPointerClick bloc0"),
-				Click("ButtonLine.OnPointerClick line4"), Click("ButtonLine.OnPointerClick line0"), "scanners" }));
+				Click("ButtonLine.OnPointerClick line5"), Click("ButtonLine.OnPointerClick line0"), "scanners" }));
 		Assert.Contains("[menu] bloc0 quality 3/1", output);
 		Assert.Contains("[popup] please wait", output);
 		Assert.Contains("[window] scanners opened", output);
+	}
+
+	// P2 (issue 17): the quality option goes round the engine's levels (the next launch shows the one saved); the
+	// fullscreen line toggles the screen
+	[Fact]
+	public void P2_QualityCyclesWithinTheLevelsAndFullscreenToggles()
+	{
+		var data = Fresh();
+		var output = Run.Player(data, Lines(new[] { Click("LauncherScene.SetQuality 4") }, ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"),
+			Click("ButtonBloc.OnPointerClick bloc0"), Click("ButtonBloc.OnPointerClick bloc0"), Click("ButtonLine.OnPointerClick line4") }));
+		Assert.Contains("[menu] bloc0 quality 0/1", output);
+		Assert.Contains("[menu] line4 fullscreen: no_", output);
+		Assert.Contains("[menu] line4 fullscreen: yes_", output);
+		Assert.Contains("[launcher] quality Very Low", Run.Player(data));
 	}
 
 	// P3: a custom game starts with its team: Odd set to "on Lyoko at startup" is already virtualised
@@ -240,32 +270,53 @@ public class StartAndSettingsTests
 		Assert.Contains("[menu] bloc10 monster materialized 0/3", output);
 	}
 
+	// P3 (issue 17): a custom game with no xana earth attack says so and does not start
+	[Fact]
+	public void CustomGameNeedsAnEarthAttack()
+	{
+		var output = Run.Player(Fresh(), Lines(ToTheMenu, new[] { "line1", "line3", "bloc0", "bloc0", "bloc0", "bloc1", "bloc1", "bloc1",
+			"bloc3", "bloc3", "bloc3", "line0", "line4" }.Select(b => Click((b.StartsWith("line") ? "ButtonLine" : "ButtonBloc") + ".OnPointerClick " + b)).ToArray()));
+		Assert.Contains("[menu] bloc3 power plant 0/3", output);
+		Assert.Contains("[popup] At least one xana earth-attack type must be selected", output);
+		Assert.DoesNotContain("GameScene", output);
+	}
+
 	// P4: a flag in the menu's options changes the language of the menu at once, and it is saved
 	[Fact]
 	public void P4_MenuFlagChangesTheLanguage()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("FlagButton.OnClick fr") }));
-		Assert.Contains("[menu] line4 retour_", output);
+		Assert.Contains("[menu] line5 retour_", output);
 		Assert.Contains("[menu] bloc2 sous-titres 1/1", output);
 		Assert.Contains("<langageID>0</langageID>", Preferences(data));
 	}
 
-	// P5: the music slider sets the music volume, saved with the preferences (here on quitting) and read back
+	// P5: the sliders set the volumes; leaving the audio page saves them (issue 17): the game's pause menu and the
+	// next run read them back
 	[Fact]
 	public void P5_AudioSliderSetsTheVolume()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("ButtonLine.OnPointerClick line0"),
-			Click("Slider.set_value musicSlider 40"), Click("ButtonLine.OnPointerClick line0"), Click("ButtonLine.OnPointerClick line4"),
-			Click("ButtonLine.OnPointerClick line5") }));
+			Click("Slider.set_value musicSlider 40"), Click("Slider.set_value sfxSlider 25"), Click("Slider.set_value voiceSlider 0"),
+			Click("ButtonLine.OnPointerClick line0"), Click("ButtonLine.OnPointerClick line5"), Click("ButtonLine.OnPointerClick line2") }, IntoTheGame,
+			new[] { Click("FJournalVideoJeremiePrefab.quitYes"), ":key Escape", Click("ButtonLine.OnPointerClick line1"), Click("ButtonLine.OnPointerClick line0") }));
 		Assert.Contains("[audio] music volume 100%, sfx volume 100%, voice volume 100%", output);
-		Assert.Contains("[audio] music volume 40%, sfx volume 100%, voice volume 100%", output);
+		Assert.Contains("[audio] music volume 40%, sfx volume 25%, voice volume 0%", output.Substring(output.IndexOf("[scene] GameScene loaded")));
 		Assert.Contains("<musicVolume>40</musicVolume>", Preferences(data));
 		// read back on the next run, each value into its own option (they are read in order)
 		output = Run.Player(data, Lines(BackToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("ButtonLine.OnPointerClick line0") }));
-		Assert.Contains("[audio] music volume 40%, sfx volume 100%, voice volume 100%", output);
-		Assert.DoesNotContain("100%, sfx volume 100%", output);
+		Assert.Contains("[audio] music volume 40%, sfx volume 25%, voice volume 0%", output);
+	}
+
+	// S7 (issue 17): the pause menu's inventory lists what the player holds: the phone, the book, the lab's book picked up
+	[Fact]
+	public void PauseMenuInventoryListsTheItems()
+	{
+		var output = Run.Game(Click("InteractiveElement.OnClick punicWarsT1"), ":key Escape", Click("ButtonLine.OnPointerClick line2"));
+		Assert.Contains("[menu] item0 Jeremy's Phone", output);
+		Assert.Contains("[menu] item2 punic wars V.1", output);
 	}
 
 	// P6: a control line waits for a key and takes the one pressed; "reset" restores the defaults

@@ -61,6 +61,7 @@ public static partial class Player
 		elevator2D.doors2D.AddRange(Enumerable.Range(0, 5).Select(i => Make<Animator>("door" + i, elevator2D.gameObject)));	// a door per floor
 		game.elevator2DLOAD = elevator2D.gameObject;
 		game.menuPause = Menu(root);
+		game.menuPause.gameObject.SetActive(false);	// hidden, as the scene holds it: the pause shows it
 		// prefabs: assets, not scene objects
 		game.cgPrefabLoad = Resources.Load<CarteGraph>("Autres/CarteGraph");
 		game.ObjectiveLinePrefab = Resources.Load<GameObject>("Autres/ObjectiveLine");

@@ -1,7 +1,9 @@
 // MenuScene: the filters, the sounds and MenuBase with its buttons, named as MenuButton reads its id from the
 // name: line<id> (":click ButtonLine.OnPointerClick line2" picks the menu's third line) and bloc<id> (an
 // option: ":click ButtonBloc.OnPointerClick bloc0"); the audio page's sliders (":click Slider.set_value
-// musicSlider 40"); the language flags and the news banner.
+// musicSlider 40"); the language flags and the news banner. The main menu also holds the credits and a
+// ButtonOtherGame per other creation (named by its Sentences row, ":click ButtonOtherGame.OnPointerClick <name>");
+// the pause menu, a ButtonItem per inventory item.
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -14,7 +16,17 @@ public static partial class Player
 	{
 		Filtres();
 		Sons();
-		Host.Fill(Menu(null).gameObject);
+		var menu = Menu(null);
+		menu.credits = Make<MenuCredits>("MenuCredits", menu.gameObject);
+		// the other creations: the Sentences' <name>DESCR rows before the disclaimer
+		foreach (var row in MSG.sentencesInstance.rowNames.TakeWhile(r => r != "disclaimer").Where(r => r.EndsWith("DESCR")))
+		{
+			var autre = Make<ButtonOtherGame>(row.Substring(0, row.Length - "DESCR".Length), menu.gameObject, typeof(Button));
+			Show("[menu]", autre, () => autre.isActiveAndEnabled ? autre.texte.text : null);
+		}
+		Host.Fill(menu.gameObject);
+		foreach (var text in menu.credits.GetComponentsInChildren<Text>(true))
+			Show("[credits]", text);
 		var flags = Make("langageFlags", null);
 		for (int i = 0; i < VarG.langagesListe.Count; i++)	// named by language (":click FlagButton.OnClick fr")
 			Make<FlagButton>(VarG.langagesListe[i], flags).SetupFlag(i);
@@ -37,6 +49,17 @@ public static partial class Player
 		{
 			var bloc = Make<ButtonBloc>("bloc" + i, menu.gameObject, typeof(Image));
 			Show("[menu] bloc" + i, bloc, () => bloc.isActiveAndEnabled ? bloc.TXT.text + " " + Gauge(bloc.level.sprite) : null);
+		}
+		if (parent != null)	// the pause menu's inventory: a button per item the game has, its picture read as the item
+		{
+			Host.RegisterResource("BitmapContent/Spritesheet/sps_BlocMenuItem", t => InventoryItem.liste
+				.Select(it => Resources.Load<Sprite>("sps_BlocMenuItem/sps_BlocMenuItem_" + it.visualID)).ToArray());
+			for (int i = 0; i < InventoryItem.liste.Count; i++)
+			{
+				var item = Make<ButtonItem>("bloc" + i, menu.gameObject, typeof(Image));
+				Show("[menu] item" + i, item, () => item.isActiveAndEnabled && item.visual.enabled && item.visual.sprite != null
+					? InventoryItem.liste.First(it => item.visual.sprite.name.EndsWith("_" + it.visualID)).GetNomTraduit() : null);
+			}
 		}
 		var audio = menu.audioLayout = Make<Menu_AudioLayout>("audioLayout", menu.gameObject);
 		audio.musicSlider = Make<Slider>("musicSlider", audio.gameObject);
