@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Deplacement a la premiere personne du joueur dans le monde reel : touches
-/// keyboardInput_* (PlayerPrefs), regard a la souris, bruits de pas.
+/// keyboardInput_* (PlayerPrefs), regard a la souris, bruits de pas ; les touches du
+/// telephone et de l'inventaire.
 /// </summary>
 public class CustomFpsController : MonoBehaviour
 {
@@ -12,6 +13,11 @@ public class CustomFpsController : MonoBehaviour
 	public static KeyCode toucheGauche = KeyCode.Q;
 	public static KeyCode toucheBas = KeyCode.S;
 	public static KeyCode toucheDroite = KeyCode.D;
+	// interagir : le bouton "Interact" (RealPlayerParameters) ; changer de mode : RealWorldStage
+	public static KeyCode toucheInteraction = KeyCode.E;
+	public static KeyCode toucheInventaire = KeyCode.Escape;
+	public static KeyCode toucheTelephone = KeyCode.Space;
+	public static KeyCode toucheChangerMode = KeyCode.Tab;
 
 	public Transform tete;
 	public float vitesse = 4f;
@@ -25,9 +31,14 @@ public class CustomFpsController : MonoBehaviour
 	private float rotationCorps;
 	private float rotationTete;
 
-	public void Start()
+	// les touches sauvees sont lues des le chargement, le controleur desactive (console)
+	public void Awake()
 	{
 		UpdateControlStrings();
+	}
+
+	public void Start()
+	{
 		rotationCorps = transform.localEulerAngles.y;
 	}
 
@@ -38,6 +49,10 @@ public class CustomFpsController : MonoBehaviour
 		toucheGauche = Touche("keyboardInput_Left", KeyCode.Q);
 		toucheBas = Touche("keyboardInput_Down", KeyCode.S);
 		toucheDroite = Touche("keyboardInput_Right", KeyCode.D);
+		toucheInteraction = Touche("keyboardInput_Interact", KeyCode.E);
+		toucheInventaire = Touche("keyboardInput_Inventory", KeyCode.Escape);
+		toucheTelephone = Touche("keyboardInput_Phone", KeyCode.Space);
+		toucheChangerMode = Touche("keyboardInput_Leave", KeyCode.Tab);
 	}
 
 	private static KeyCode Touche(string cle, KeyCode parDefaut)
@@ -55,11 +70,27 @@ public class CustomFpsController : MonoBehaviour
 
 	public void Update()
 	{
+		if (Input.GetKeyDown(toucheTelephone))
+		{
+			RealWorldCanvas.instance.DisplayPhoneOverlay(!RealWorldCanvas.instance.canvasPhone.activeSelf);
+		}
+		// la pause, ouverte sur l'inventaire
+		if (Input.GetKeyDown(toucheInventaire))
+		{
+			GameScene.enablePause();
+			MenuBase.Initialisation(MenuBaseModes.inventory, false);
+		}
+
 		rotationCorps += Input.GetAxis("Mouse X") * sensibilite;
 		rotationTete = Mathf.Clamp(rotationTete - Input.GetAxis("Mouse Y") * sensibilite, -80f, 80f);
 		transform.localRotation = Quaternion.Euler(0f, rotationCorps, 0f);
 		tete.localRotation = Quaternion.Euler(rotationTete, 0f, 0f);
 
+		// assis, le controleur de personnage est coupe (RealPlayerParameters.GetOntoChair) : le joueur ne marche pas
+		if (!RealPlayerParameters.instance.charaController.enabled)
+		{
+			return;
+		}
 		Vector3 direction = Vector3.zero;
 		if (Input.GetKey(toucheHaut)) direction += transform.forward;
 		if (Input.GetKey(toucheBas)) direction -= transform.forward;

@@ -50,6 +50,11 @@ public class RealWorldStage : MonoBehaviour {
 	#region MonoBehaviours
 
 	private void Update() {
+		// la touche "changer de mode" (keyboardInput_Leave) passe de la console a la vue a la premiere personne et retour
+		if (Input.GetKeyDown(CustomFpsController.toucheChangerMode) && GameScene.initEnd && !VarG.modePause
+			&& RealWorldCanvas.instance.realInfoScreen.currentScreen == RealInfoScreenType.nothing) {
+			CameraPupitreSwitch.Instance.SwitchCamera();
+		}
 	}
 
 	#endregion

@@ -9,7 +9,8 @@
 //                 class (arg: the method's argument, or, for a method without one, the object's name or its label, the front one;
 //                 "name value": the object of that name, with that argument, e.g. a slider dragged:
 //                 ":click Slider.set_value musicSlider 40")
-//   :key Name     presses a key (KeyCode name) for one frame
+//   :key Name     presses a key (KeyCode name) for one frame; ":key Name S" holds it for S simulated seconds
+//                 (e.g. ":key Z 1" walks a second in the first-person view)
 //   :wait S       runs S simulated seconds
 //   :seed N       seeds the engine's random numbers (UnityEngine.Random), so what follows plays the same each run
 //   :quit         ends the run (as do Application.Quit and the end of input)
@@ -60,6 +61,8 @@ public static partial class Player
 		Host.RegisterScene("Results", s => BuildResults(s));
 		Host.RegisterScene("ReadmeScene", s => BuildReadme(s));
 		Host.RegisterScene("DbgScene", s => BuildDbg(s));
+		// the Input Manager's buttons (project settings): "Interact" is the interact key the controls saved
+		Host.SetButtons(name => name == "Interact" ? CustomFpsController.toucheInteraction : KeyCode.None);
 		Host.LoadFirstScene("Launcher");
 		Run(SettleTime);
 	}
@@ -91,7 +94,7 @@ public static partial class Player
 			switch (line.StartsWith(":") ? f[0] : "")
 			{
 				case ":click": Click(f[1]); break;
-				case ":key": Host.PressKey(Enum.Parse<KeyCode>(f[1], true)); break;
+				case ":key": Key(f[1].Split(' ', StringSplitOptions.RemoveEmptyEntries)); break;
 				case ":wait": Run(float.Parse(f[1], CultureInfo.InvariantCulture)); return;
 				case ":quit": quit = true; return;
 				case ":seed": UnityEngine.Random.InitState(int.Parse(f[1], CultureInfo.InvariantCulture)); return;
@@ -116,6 +119,20 @@ public static partial class Player
 			Console.Error.WriteLine("[player] " + line + ": " + e);
 		}
 		Run(SettleTime);
+	}
+
+	// a key pressed for one frame, or held for S simulated seconds
+	static void Key(string[] f)
+	{
+		var key = Enum.Parse<KeyCode>(f[0], true);
+		if (f.Length == 1)
+		{
+			Host.PressKey(key);
+			return;
+		}
+		Host.HoldKey(key, true);
+		Run(float.Parse(f[1], CultureInfo.InvariantCulture));
+		Host.HoldKey(key, false);
 	}
 
 	// Class.Method [arg] on the live object of that class (a static method needs none)

@@ -124,6 +124,22 @@ public static partial class Player
 			Make<InteractiveElement>(name, stage);
 	}
 
+	// the player in the real world walks (its first-person controller is on it); the phone overlay (the phone key shows
+	// it), hidden until then: a profile per warrior
+	static void RealWorldPlayer(RealWorldStage stage, RealWorldCanvas canvas)
+	{
+		stage.playerControls.fpsController = stage.playerControls.gameObject.AddComponent<CustomFpsController>();
+		var phone = Make<RealPhoneScreen>("canvasPhone", canvas.gameObject);
+		phone.profiles = LyokoGuerrier.liste.Select((lg, i) => Make<RealPhoneProfile>("profile" + i, phone.gameObject)).ToList();
+		canvas.canvasPhone = phone.gameObject;
+		phone.gameObject.SetActive(false);
+		// the lab: the view (the console's or the room's), the player seated or where it stands; the phone overlay
+		Show("[lab]", stage, () => !GameScene.initEnd ? null : VarG.useInterfaceCam ? "console view" : "room view, " + (stage.playerControls.onChair ? "seated"
+			: "standing at " + Mathf.Round(stage.playerControls.transform.position.x) + "," + Mathf.Round(stage.playerControls.transform.position.z)));
+		Show("[phone overlay]", phone, () => phone.gameObject.activeInHierarchy && phone.profiles.Where(p => p.lg != null).All(p => p.status.text != "")
+			? string.Join(" | ", phone.profiles.Where(p => p.lg != null).Select(p => p.lg.nomTraduit + " " + p.status.text)) : null);
+	}
+
 	// Immu's room's first enigma: the tower to click in its 3D room; then what a player reads of the Earth side
 	static void ShowEarth(GameScene game)
 	{

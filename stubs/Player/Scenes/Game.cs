@@ -145,6 +145,7 @@ public static partial class Player
 		var realCanvas = Make<RealWorldCanvas>("RealWorldCanvas", null);
 		Make<InteractiveElement>("elevatorExtBoxButton", stage.gameObject);	// the elevator's call button, where the demo ends
 		RealWorldObjects(stage.gameObject);
+		RealWorldPlayer(stage, realCanvas);
 		foreach (var type in new[] { typeof(CityMapObjects), typeof(CameraPupitreSwitch), typeof(KawaPuppet), typeof(ReloadLwAnmScript), typeof(TowerInterior3D) })
 			Make(type.Name, null, type);
 		game.flecheLaserAnmLOAD = GameObject.Find(nameof(ReloadLwAnmScript)).AddComponent<Animator>();	// the weapon reload's clip plays on the reload card

@@ -113,6 +113,8 @@ namespace UnityEngine
 		// input for the next frame
 		public static void PressKey(KeyCode key) => Input.Press(key);
 		public static void HoldKey(KeyCode key, bool held) => Input.Hold(key, held);
+		// the Input Manager's buttons (project settings): the key each button name answers from
+		public static void SetButtons(Func<string, KeyCode> keyOf) => Input.buttonKey = keyOf;
 		public static void Click(int button = 0) => Input.Press(KeyCode.Mouse0 + button);
 		public static void MoveMouse(Vector3 position) => Input.mousePositionValue = position;
 		public static void Type(string text) => Input.Type(text);

@@ -1,5 +1,7 @@
 // Stand-in for Unity's engine: Input, KeyCode, Touch, TouchPhase. Key and mouse state is set by the player
-// for one frame (Host.PressKey / HoldKey / Click / MoveMouse / Type); axes and unknown buttons read 0/false.
+// for one frame or held (Host.PressKey / HoldKey / Click / MoveMouse / Type); a button (the Input Manager's,
+// e.g. "Interact") reads the key the player gives it (Host.SetButtons); axes and unknown buttons read 0/false.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -11,6 +13,7 @@ namespace UnityEngine
 		static readonly HashSet<KeyCode> releaseNext = new HashSet<KeyCode>();
 		static string typedNext = "";
 		internal static Vector3 mousePositionValue;
+		internal static Func<string, KeyCode> buttonKey = name => KeyCode.None;
 
 		internal static void Press(KeyCode key) => queued.Add((key, true, false));
 		internal static void Hold(KeyCode key, bool hold) => queued.Add((key, false, hold));
@@ -53,9 +56,9 @@ namespace UnityEngine
 		public static bool GetMouseButton(int button) => held.Contains(KeyCode.Mouse0 + button);
 		public static bool GetMouseButtonDown(int button) => down.Contains(KeyCode.Mouse0 + button);
 		public static bool GetMouseButtonUp(int button) => up.Contains(KeyCode.Mouse0 + button);
-		public static bool GetButton(string buttonName) => false;
-		public static bool GetButtonDown(string buttonName) => false;
-		public static bool GetButtonUp(string buttonName) => false;
+		public static bool GetButton(string buttonName) => GetKey(buttonKey(buttonName));
+		public static bool GetButtonDown(string buttonName) => GetKeyDown(buttonKey(buttonName));
+		public static bool GetButtonUp(string buttonName) => GetKeyUp(buttonKey(buttonName));
 		public static float GetAxis(string axisName) => 0f;
 		public static float GetAxisRaw(string axisName) => 0f;
 		public static bool anyKey => held.Count > 0;
