@@ -889,7 +889,7 @@ public class ActionsLiaison : ActionsF
 
     /// <summary>
     /// Confirm action. It does nothing until both clues are unlocked; after that it plays the
-    /// select sound and closes the window.
+    /// select sound, closes the window and leads into the room.
     /// </summary>
     public void OpenRoom()
     {
@@ -898,6 +898,11 @@ public class ActionsLiaison : ActionsF
 
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerSELECT);
         Fermer();
+        // la salle : sa transition, le joueur y entre (a l'ascenseur de son etage, a la premiere personne), puis le
+        // choix du clavier, l'aide au deplacement et la presentation (RealInfoScreen)
+        FiltresSystem.instance._fTransitionRoom.SetActive(true);
+        RealPlayerParameters.instance.TeleportTo(RealObjectif.getByName("obj_Ascenseur_" + RoSousGroupes.immusroom).gameObject);
+        RealWorldCanvas.instance.realInfoScreen.Display(RealInfoScreenType.keyboardChoice);
     }
 
     public void __BB_OBFUSCATOR_76()

@@ -153,6 +153,12 @@ public class TowerInterior3D : MonoBehaviour
 	{
 		instance.gameObject.transform.position = _tour.gameObject.transform.position;
 		SetDown(true);
+		// la 2e enigme de la salle d'Immu (ActionsLiaison) : sa tour (numero . secteur), qu'un seul personnage peut voir de
+		// l'interieur, Aelita seule dans la tour, par son visuel
+		if (!ActionsF.liaison.enigma_2_unlocked && _tour.ID_de_secteur == ActionsF.liaison.towerNum && _tour.GetTerritoire().sectorID == ActionsF.liaison.territoireID_2)
+		{
+			ActionsF.liaison.UnlockEnigma_2();
+		}
 	}
 
 	/// <summary>

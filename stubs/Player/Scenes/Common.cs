@@ -16,6 +16,7 @@ public static partial class Player
 		filtres._fTransition = transition;
 		Host.Fill(go);
 		filtres.filterPopup.gameObject.SetActive(false);	// popups show themselves (Popup.Appear)
+		filtres._fTransitionRoom.SetActive(false);	// Immu's room's transition shows when the room opens (ActionsLiaison.OpenRoom)
 		filtres.filterPopup.animator.updateMode = AnimatorUpdateMode.UnscaledTime;	// it opens over the pause menu
 		Show("[loading]", transition.confirmStartTXT);
 		Show("[hint]", transition.hintBox.Title);

@@ -147,6 +147,7 @@ public static partial class Player
 		Show("[immu's room]", game, () => ActionsF.liaison?.graph is FLiaisonPrefab l && l.isActiveAndEnabled && l.enigma.text != ""
 			? string.Join(" | ", new[] { (l.enigmaTitle, l.enigma, ActionsF.liaison.enigma_unlocked), (l.enigmaTitle2, l.enigma2, ActionsF.liaison.enigma_2_unlocked) }
 				.Select(c => c.Item1.text + " " + c.Item2.text + (c.Item3 ? " (unlocked)" : ""))) : null);
+		Show("[immu's room]", game, () => FiltresSystem.instance._fTransitionRoom.activeSelf ? "the room opens (its transition)" : null);
 		// Jeremy's video diary: its text once typed out (the continue panel shows)
 		Show("[diary]", game, () => ActionsF.journalVideoJeremie?.graph is FJournalVideoJeremiePrefab g && g.isActiveAndEnabled
 			&& g.panelClick.activeSelf ? g.upperCornerText.text.Replace("\n", " - ") + ": " + g.texte.text : null);
