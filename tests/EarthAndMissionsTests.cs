@@ -245,6 +245,56 @@ public class EarthAndMissionsTests
 		Assert.Contains("Inventory // AddItem: ", log);
 	}
 
+	// O6: the switch-mode key (TAB, saved by the controls) leaves the console for the room's first-person view and back
+	[Fact]
+	public void O6_TabSwitchesBetweenTheConsoleAndTheRoom()
+	{
+		var output = Run.Game(":key Tab", ":key Tab");
+		Assert.Matches(@"\[lab\] console view\n[\s\S]*\[lab\] room view, seated\n[\s\S]*\[lab\] console view\n", output);
+	}
+
+	// O6: in the room, the interact key (the "Interact" button) at nothing leaves the chair; a held forward key walks
+	[Fact]
+	public void O6_InteractLeavesTheChairAndAHeldKeyWalks()
+	{
+		var output = Run.Game(":key Tab", ":key E", ":key Z 1");
+		Assert.Matches(@"\[lab\] room view, seated\n[\s\S]*\[lab\] room view, standing at 0,0\n[\s\S]*\[lab\] room view, standing at 0,4\n", output);
+		Assert.DoesNotContain("standing at 0,5", output);
+	}
+
+	// O6: the phone key shows the phone overlay (each warrior's status) in the room's view, not at the console
+	[Fact]
+	public void O6_PhoneKeyShowsThePhoneOverlay()
+	{
+		var output = Play(":key Space", ":key Tab", ":key Space");
+		int room = output.IndexOf("[lab] room view");
+		Assert.DoesNotContain("[phone overlay]", output.Substring(0, room));
+		Assert.Contains("[phone overlay] aelita unknown | odd unknown | ulrich unknown | yumi unknown | william unknown", output.Substring(room));
+	}
+
+	// O8: clue #2 is a tower (number . sector) only Aelita's visual sees from inside; with both clues unlocked the room
+	// opens: the player in it, the keyboard choice (QWERTY saved, W walks), the movement help, the presentation
+	[Fact]
+	public void O8_ImmusRoomOpensOnceBothCluesAreUnlocked()
+	{
+		var data = Fresh();
+		string[] sectors = { "desert", "mountain", "ice", "forest" };
+		var output = Run.Player(data, @"#2: Only one character can see me (\d+) \. (\d)", m => new[] { ":click EasterEgg3D.OnMouseDownRaycast",
+			"transf", "aelita.transf", ":wait 3", "transf", "aelita.scan", ":wait 4", "virt." + sectors[int.Parse(m.Groups[2].Value)] + "." + m.Groups[1].Value,
+			"virt.exe", ":wait 10", ":click FJournalVideoJeremiePrefab.quitYes", ":click BtnCom.Btn actions", ":click BtnCom.Btn get in (tower)", ":wait 4",
+			"visual", ":wait 4", ":click FLiaisonPrefab.DoPressCircle", ":click RealInfoScreen.DoClick_Btn1", ":click RealInfoScreen.DoClick_Btn0",
+			":click RealInfoScreen.DoClick_Btn0", ":key W 1" },
+			new[] { ":seed 1" }.Concat(Run.ToTheTerminal).Concat(QuitCommandsTutorial).Concat(new[] { "immusroom" }).ToArray());
+		Assert.Matches(@"#1: Only manually you’ll find me [^|]+ \(unlocked\) \| #2: Only one character can see me \d+ \. \d \(unlocked\)", output);
+		var room = output.Substring(output.IndexOf("[click] FLiaisonPrefab.DoPressCircle"));
+		Assert.Contains("[immu's room] the room opens", room);
+		Assert.Contains("[info] choose your keyboard mode", room);
+		Assert.Contains("[info] to change your controls,", room);
+		Assert.Contains("[info] This is a work in progress demo", room);
+		Assert.Contains("keyboardInput_Up=W", File.ReadAllText(Path.Combine(data, "PlayerPrefs.txt")));
+		Assert.Contains("[lab] room view, standing at 1424,0", room);
+	}
+
 	// O7: a voice plays with its subtitles only while the subtitles option is on (options, from the main menu)
 	[Fact]
 	public void O7_VoicesWithoutSubtitlesWhenTheOptionIsOff()
