@@ -124,6 +124,22 @@ public static partial class Player
 			Make<InteractiveElement>(name, stage);
 	}
 
+	// the player in the real world walks (its first-person controller is on it); the phone overlay (the phone key shows
+	// it), hidden until then: a profile per warrior
+	static void RealWorldPlayer(RealWorldStage stage, RealWorldCanvas canvas)
+	{
+		stage.playerControls.fpsController = stage.playerControls.gameObject.AddComponent<CustomFpsController>();
+		var phone = Make<RealPhoneScreen>("canvasPhone", canvas.gameObject);
+		phone.profiles = LyokoGuerrier.liste.Select((lg, i) => Make<RealPhoneProfile>("profile" + i, phone.gameObject)).ToList();
+		canvas.canvasPhone = phone.gameObject;
+		phone.gameObject.SetActive(false);
+		// the lab: the view (the console's or the room's), the player seated or where it stands; the phone overlay
+		Show("[lab]", stage, () => !GameScene.initEnd ? null : VarG.useInterfaceCam ? "console view" : "room view, " + (stage.playerControls.onChair ? "seated"
+			: "standing at " + Mathf.Round(stage.playerControls.transform.position.x) + "," + Mathf.Round(stage.playerControls.transform.position.z)));
+		Show("[phone overlay]", phone, () => phone.gameObject.activeInHierarchy && phone.profiles.Where(p => p.lg != null).All(p => p.status.text != "")
+			? string.Join(" | ", phone.profiles.Where(p => p.lg != null).Select(p => p.lg.nomTraduit + " " + p.status.text)) : null);
+	}
+
 	// Immu's room's first enigma: the tower to click in its 3D room; then what a player reads of the Earth side
 	static void ShowEarth(GameScene game)
 	{
@@ -131,6 +147,7 @@ public static partial class Player
 		Show("[immu's room]", game, () => ActionsF.liaison?.graph is FLiaisonPrefab l && l.isActiveAndEnabled && l.enigma.text != ""
 			? string.Join(" | ", new[] { (l.enigmaTitle, l.enigma, ActionsF.liaison.enigma_unlocked), (l.enigmaTitle2, l.enigma2, ActionsF.liaison.enigma_2_unlocked) }
 				.Select(c => c.Item1.text + " " + c.Item2.text + (c.Item3 ? " (unlocked)" : ""))) : null);
+		Show("[immu's room]", game, () => FiltresSystem.instance._fTransitionRoom.activeSelf ? "the room opens (its transition)" : null);
 		// Jeremy's video diary: its text once typed out (the continue panel shows)
 		Show("[diary]", game, () => ActionsF.journalVideoJeremie?.graph is FJournalVideoJeremiePrefab g && g.isActiveAndEnabled
 			&& g.panelClick.activeSelf ? g.upperCornerText.text.Replace("\n", " - ") + ": " + g.texte.text : null);
