@@ -70,6 +70,14 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
+	public void T5_WindowDraggedStaysOnScreen()
+	{
+		var output = Run.Game("energystat", ":drag energy stats 100 -50", ":drag energy stats 5000 -5000");
+		Assert.Contains("[window] energy stats moved from (-200, 50) to (-100, 0)", output);
+		Assert.Contains("[window] energy stats moved from (-100, 0) to (910, -490)", output);	// clamped: a 100 x 100 window on a 1920 x 1080 screen
+	}
+
+	[Fact]
 	public void T6_RebootClosesAndReopensWindows()
 	{
 		var output = Run.Game("scanners", "cd", "cd.reboot", ":wait 25");

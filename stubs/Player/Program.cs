@@ -12,6 +12,8 @@
 //   :key Name     presses a key (KeyCode name) for one frame
 //   :wait S       runs S simulated seconds
 //   :seed N       seeds the engine's random numbers (UnityEngine.Random), so what follows plays the same each run
+//   :drag <window title> dx dy   drags an open window by its frame (its pointer handlers, as Unity's event system
+//                 calls them: press, drag by dx dy, drop) and prints where it moved
 //   :quit         ends the run (as do Application.Quit and the end of input)
 using System;
 using System.Collections.Generic;
@@ -95,6 +97,7 @@ public static partial class Player
 				case ":wait": Run(float.Parse(f[1], CultureInfo.InvariantCulture)); return;
 				case ":quit": quit = true; return;
 				case ":seed": UnityEngine.Random.InitState(int.Parse(f[1], CultureInfo.InvariantCulture)); return;
+				case ":drag": Drag(f[1]); break;
 				case "":
 					var field = UnityEngine.Object.FindObjectsOfType<InputField>().FirstOrDefault(x => x.isFocused);
 					if (field != null)
@@ -146,6 +149,30 @@ public static partial class Player
 		var args = ps.Select((p, i) => i > 0 || arg == null || named ? (p.HasDefaultValue ? p.DefaultValue : null) : Parse(arg, p.ParameterType)).ToArray();
 		Print("[click] " + command);
 		method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
+	}
+
+	// the pointer pressed on an open window (by its title), moved by dx dy, then released
+	static void Drag(string command)
+	{
+		var f = command.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		string title = string.Join(" ", f.Take(f.Length - 2));
+		var window = Fenetre.liste.Select(g => g.GetComponent<Fenetre>()).FirstOrDefault(w => w.gameObject.activeInHierarchy && w.nf == title)
+			?? throw new ArgumentException("no open window " + title);
+		var start = (Vector2)window.transform.position;
+		var data = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current) { position = start, pointerPress = window.gameObject };
+		var before = window.transform.localPosition;
+		Print("[drag] " + command);
+		foreach (var h in window.GetComponents<UnityEngine.EventSystems.IPointerDownHandler>())
+			h.OnPointerDown(data);
+		data.position = start + new Vector2(float.Parse(f[^2], CultureInfo.InvariantCulture), float.Parse(f[^1], CultureInfo.InvariantCulture));
+		foreach (var h in window.GetComponents<UnityEngine.EventSystems.IDragHandler>())
+			h.OnDrag(data);
+		foreach (var h in window.GetComponents<UnityEngine.EventSystems.IDropHandler>())
+			h.OnDrop(data);
+		foreach (var h in window.GetComponents<UnityEngine.EventSystems.IPointerUpHandler>())
+			h.OnPointerUp(data);
+		var after = window.transform.localPosition;
+		Print($"[window] {title} moved from ({before.x:0}, {before.y:0}) to ({after.x:0}, {after.y:0})");
 	}
 
 	// where an object is drawn: after its parent, over its earlier siblings (several showing a label: the front one is clicked)

@@ -81,6 +81,9 @@ public static partial class Player
 		Host.MarkLenient(Make("TargetCRD", null, typeof(LyokoElement)));	// the map's coordinates marker, a world element
 		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "BarreTransfert" })
 			Host.MarkLenient(Make(name, root));
+		((RectTransform)root.transform).sizeDelta = new Vector2(Screen.width, Screen.height);	// a screen-space canvas covers the screen
+		var fenetres = (RectTransform)GameObject.Find("fenetresContainer").transform;	// the windows' area: the whole canvas
+		(fenetres.anchorMin, fenetres.anchorMax, fenetres.sizeDelta) = (Vector2.zero, Vector2.one, Vector2.zero);
 		FranzVoices(GameObject.Find("journalVideoFranz3D"));
 		// the top bar: its buttons, named as UpperButton reads them
 		var bar = Make<InterfaceBoutonsHaut>("InterfaceBoutonsHaut", root, typeof(CanvasGroup));
@@ -279,6 +282,9 @@ public static partial class Player
 		var scanners = Resources.Load<FScannersPrefab>("FContentPrefab/FScannersPrefab");
 		scanners.scannersListe.AddRange(Parts<ScannerObject>(scanners, 3));
 		Parts<AudioSource>(Resources.Load<FTelephonePrefab>("FContentPrefab/FTelephonePrefab"), 1);
+		var fenetre = Resources.Load<Fenetre>("Autres/Fenetre");	// the window's drag panel is on the window (DragPanel.Awake finds its Fenetre there)
+		UnityEngine.Object.DestroyImmediate(fenetre.dragP.gameObject);
+		fenetre.dragP = fenetre.gameObject.AddComponent<DragPanel>();
 		Resources.Load<FTelevisionPrefab>("FContentPrefab/FTelevisionPrefab").ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo_"));	// the news' default picture
 		var energie = Resources.Load<FEnergieStatPrefab>("FContentPrefab/FEnergieStatPrefab");	// each energy block's gauges
 		foreach (var bloc in new[] { energie.blocEnergie0, energie.blocEnergie1, energie.blocEnergie2, energie.blocEnergieUse, energie.overblock })
