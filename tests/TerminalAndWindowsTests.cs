@@ -114,6 +114,15 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
+	public void T8_TransferBarSwitchesAnomaliesOff()
+	{
+		var output = Run.Game(":click BtnTransf.Activer barreTransfert_btn1", "odd.dna", ":click BtnTransf.Activer barreTransfert_btn1", "odd.dna");
+		Assert.Contains("[terminal] - anomaly windows disabled", output);
+		Assert.Equal(1, Count(output, "[window] anomaly opened"));
+		Assert.Contains("[window] anomaly opened", After(output, "anomaly windows enabled"));
+	}
+
+	[Fact]
 	public void T9_OldSyntaxStartsItsTutorial()
 	{
 		var data = Directory.CreateTempSubdirectory("player-test-").FullName;

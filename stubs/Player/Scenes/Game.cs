@@ -84,6 +84,11 @@ public static partial class Player
 		((RectTransform)root.transform).sizeDelta = new Vector2(Screen.width, Screen.height);	// a screen-space canvas covers the screen
 		var fenetres = (RectTransform)GameObject.Find("fenetresContainer").transform;	// the windows' area: the whole canvas
 		(fenetres.anchorMin, fenetres.anchorMax, fenetres.sizeDelta) = (Vector2.zero, Vector2.one, Vector2.zero);
+		foreach (var n in new[] { "", "1", "2", "3" })	// the transfer bar's buttons: each acts by its name (bar, anomalies, link auto-close, lyoko connection)
+		{
+			var b = Make<BtnTransf>("barreTransfert_btn" + n, GameObject.Find("BarreTransfert"), typeof(Image), typeof(Button));
+			b.GetComponent<Button>().onClick.AddListener(b.Activer);
+		}
 		FranzVoices(GameObject.Find("journalVideoFranz3D"));
 		// the top bar: its buttons, named as UpperButton reads them
 		var bar = Make<InterfaceBoutonsHaut>("InterfaceBoutonsHaut", root, typeof(CanvasGroup));
