@@ -608,12 +608,46 @@ public class ActionsTerminal : ActionsF
 				ActionsF.carteVille.recherche_telephones();
 				return true;
 		}
-		if (guerrierNomme(m[1]) != null)
+		LyokoGuerrier lg = guerrierNomme(m[1]);
+		if (lg == null)
 		{
-			ouvrirF(ActionsF.carteVille);
+			MSG.aff("incorrectValue", MSGcolor.grey);
 			return true;
 		}
-		return false;
+		if (guerrierUtilisable(lg) && ouvrirSiFerme(ActionsF.carteVille))
+		{
+			GameScene.Instance.StartCoroutine(localiserTelephone(lg));
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// cmap.lwName locates as the phone's locate key does: the city map's phone search (started if
+	/// it isn't running), then that warrior's portrait once the search shows it.
+	/// </summary>
+	private System.Collections.IEnumerator localiserTelephone(LyokoGuerrier lg)
+	{
+		while (ActionsF.carteVille.etat == (uint)FCState.opening)
+		{
+			yield return null;
+		}
+		if (!ActionsF.carteVille.IsOpen(true)) { yield break; }
+		if (!GameScene.gProcedures.cartevilleRecherchePhone.etat)
+		{
+			ActionsF.carteVille.recherche_telephones();
+		}
+		while (GameScene.gProcedures.cartevilleRecherchePhone.etat && ActionsF.carteVille.locateLISTE.Contains(lg))
+		{
+			foreach (PortraitPhoneLoc portrait in PortraitPhoneLoc.liste)
+			{
+				if (portrait != null && portrait.lg == lg && portrait.isActiveAndEnabled)
+				{
+					if (!portrait.selected) { portrait.OnClick(); }
+					yield break;
+				}
+			}
+			yield return null;
+		}
 	}
 
 	private bool transmettre(string[] m)

@@ -152,6 +152,14 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
+	public void E3_CityMapLocatesTheWarriorNamed()
+	{
+		var output = Run.Game(1, QuitTutorial, ":wait 2", "cmap.yumi", ":wait 6", "cmap.bob");
+		Assert.Contains("[city map] located yumi: ", output);
+		Assert.Contains("[terminal] - incorrect value", After(output, "located yumi"));
+	}
+
+	[Fact]
 	public void O1_HelpWindowAndOverlay()
 	{
 		var output = Run.Game("help", "aide", ":key F12", ":click Button.OnPointerClick cmd list", ":key F11");
