@@ -1316,7 +1316,8 @@ public class ActionsTerminal : ActionsF
 
 	/// <summary>
 	/// Destination read from m[i]: lwName, vehicleName, sectorName, sectorName.towerNum,
-	/// sectorName.crdX.crdZ, crdX.crdZ (in the sector shown on the map), tsuperscan or tskid.
+	/// sectorName.crdX.crdZ, crdX.crdZ (in the sector shown on the map) or tsuperscan; tskid is
+	/// for a future version.
 	/// </summary>
 	private CRDManager cible(string[] m, int i)
 	{
@@ -1343,7 +1344,10 @@ public class ActionsTerminal : ActionsF
 			}
 			if (m[i] == "tskid")
 			{
-				return CRDManager.c("skidbladnir");
+				// The Skid is greyed in the help table: every command answers its target the same way.
+				MSG.AffIndispoVersion();
+				messageDonne = true;
+				return null;
 			}
 			if (m[i] == "tsuperscan" || Territoire.IsATerritoire(m[i]) || Overvehicule.IsOverV(m[i]))
 			{

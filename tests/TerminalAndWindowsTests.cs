@@ -197,6 +197,14 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
+	public void SkidTargetIsAFutureVersion()
+	{
+		var output = Run.Game(QuitTutorial, "aelita.clone", "clone.tskid", "clone.exe");
+		Assert.Contains("[terminal] - available in a future version", After(output, "clone : proc. initialized"));
+		Assert.Contains("[terminal] - coordinates mismatch", output);	// no target was set: the clone has none to go to
+	}
+
+	[Fact]
 	public void ErrorPaths()
 	{
 		var output = Run.Game("help.x", "f.9.scanners", "scanners.9", "clock.x.y");
