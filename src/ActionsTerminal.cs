@@ -377,15 +377,18 @@ public class ActionsTerminal : ActionsF
 			}
 		}
 
-		// Otherwise a window name (the name each window is created with) opens that window.
-		if (m.Length == 1)
+		// Otherwise a window's own name (the one it is created with) runs the command of the help
+		// table that opens that window, with that command's checks.
+		string commandeFenetre;
+		if (m.Length == 1 && commandeDeFenetre.TryGetValue(m[0], out commandeFenetre))
 		{
-			ActionsF fenetre = fenetreNommee(m[0]);
-			if (fenetre != null)
-			{
-				ouvrirF(fenetre);
-				return true;
-			}
+			return lancer(commandeFenetre.Split('.'));
+		}
+		// The lyoko codes window, which the table's build notes name, has no command of its own.
+		if (m.Length == 1 && m[0] == "whiteboard")
+		{
+			ouvrirF(ActionsF.whiteboard);
+			return true;
 		}
 		return false;
 	}
@@ -1244,23 +1247,22 @@ public class ActionsTerminal : ActionsF
 	}
 
 	/// <summary>
-	/// Window created with that name (third argument of its constructor), as Fenetre names its
-	/// object "Fenetre_" + name. A name shared by several windows (com cards, anomalies...) names
-	/// none of them.
+	/// The windows the help table (Readme_Cmd) offers under another word than their own name (the
+	/// third argument of their constructor), and the command that opens each. A window no command
+	/// opens has no name to type.
 	/// </summary>
-	private ActionsF fenetreNommee(string mot)
+	private static readonly System.Collections.Generic.Dictionary<string, string> commandeDeFenetre = new System.Collections.Generic.Dictionary<string, string>
 	{
-		ActionsF trouvee = null;
-		foreach (GameObject g in Fenetre.liste)
-		{
-			if (g.name.ToLower() == "fenetre_" + mot)
-			{
-				if (trouvee != null) { return null; }
-				trouvee = g.GetComponent<Fenetre>().actionLink;
-			}
-		}
-		return trouvee;
-	}
+		{ "statsenergy", "energystat" }, { "visuelaelita", "visual" }, { "horloge", "clock" }, { "cloneae", "clone" },
+		{ "virtualmap", "vmap" }, { "legend", "vmap.legend" }, { "citymap", "cmap" }, { "transition", "link" },
+		{ "telephone", "phone" }, { "voicelegend", "voicem.legend" }, { "connexionweb", "web" }, { "kiwi", "web.kiwi" },
+		{ "tv", "web.tv" }, { "satweb", "web.satinfo" }, { "cdplayer", "cd" }, { "transfenergy", "transmit" },
+		{ "cryptosmasher", "crypto" }, { "elevatorlock", "elevator" }, { "transporter", "transp" }, { "virtualbuilder", "build" },
+		{ "carthagesensors", "sensors" }, { "carthagecountdown", "sensors.key" }, { "carthagetunnel", "tunnel" },
+		{ "carthagecorestatus", "carthage.core" }, { "journalvideojeremie", "diaryj" }, { "journalfranz", "diaryf" },
+		{ "mataelita", "matertest" }, { "reboot", "cd.reboot" }, { "firewall", "cd.firewall" }, { "fichiersjeremie", "cd.files" },
+		{ "consolecode", "rttp" }, { "inhibitors", "superscan.inhib" },
+	};
 
 	private LyokoGuerrier guerrierNomme(string mot)
 	{

@@ -1,4 +1,4 @@
-// Earth side (E1-E9), missions and tutorials (M1, M2, M4) and other jobs (O2, O4-O8), played as a player plays them:
+// Earth side (E1-E9), missions and tutorials (M1, M2, M4) and other jobs (O2, O4-O7), played as a player plays them:
 // typed commands, the buttons a window wires, simulated time. ":seed" makes the game's draws (who is held on Earth,
 // which attack Xana starts) the same each run.
 using System.IO;
@@ -259,15 +259,5 @@ public class EarthAndMissionsTests
 		Assert.Contains("[video log] LOG : FRANZ June 6th, 1994, day 35", output);
 		Assert.DoesNotContain("[subtitle]", output);
 		Assert.Contains("PlayVoice SUITE", File.ReadAllText(Path.Combine(data, "player.log")));	// the voice plays
-	}
-
-	// O8: Immu's room shows its two clues; its tower found by hand unlocks the first
-	[Fact]
-	public void O8_ImmusRoomClues()
-	{
-		var output = Play("immusroom", ":wait 3", ":click EasterEgg3D.OnMouseDownRaycast", ":wait 1");
-		Assert.Contains("[immu's room] #1: Only manually you’ll find me", output);
-		Assert.Contains("#2: Only one character can see me", output);
-		Assert.Matches(@"#1: Only manually you’ll find me -?\d+:-?\d+ \. \d \(unlocked\) \| #2", output);
 	}
 }

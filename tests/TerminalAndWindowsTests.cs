@@ -181,10 +181,10 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void O10_DebugWindowOpensButDebugKeysAreOff()
+	public void O10_DebugWindowAndKeysAreOff()
 	{
 		var output = Run.Game("debug", ":key F9");
-		Assert.Contains("[window] debug opened", output);
+		Assert.Contains("[terminal] - unknown command", output);	// no command opens it
 		Assert.DoesNotContain("DbgScene", output);	// a release build: no overlay
 	}
 
@@ -202,6 +202,15 @@ public class TerminalAndWindowsTests
 		var output = Run.Game(QuitTutorial, "aelita.clone", "clone.tskid", "clone.exe");
 		Assert.Contains("[terminal] - available in a future version", After(output, "clone : proc. initialized"));
 		Assert.Contains("[terminal] - coordinates mismatch", output);	// no target was set: the clone has none to go to
+	}
+
+	[Fact]
+	public void WindowNamesRunTheCommandThatOpensThem()
+	{
+		var output = Run.Game("xanat", "franzstatus", "visuelaelita", "horloge");
+		Assert.Equal(2, Count(output, "[terminal] - unknown command"));	// windows no command opens
+		Assert.Contains("[terminal] - aelita's visual: unavailable", output);	// visual's own refusal
+		Assert.Contains("[terminal] - clock already opened", output);
 	}
 
 	[Fact]
