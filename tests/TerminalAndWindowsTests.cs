@@ -162,14 +162,22 @@ public class TerminalAndWindowsTests
 	[Fact]
 	public void O1_HelpWindowAndOverlay()
 	{
-		var output = Run.Game("help", "aide", ":key F12", ":click Button.OnPointerClick cmd list", ":key F11");
+		var output = Run.Game("help", "aide", ":key F12", ":click Button.OnPointerClick command list", ":key F11");
 		Assert.Contains("[window] help opened", output);
 		Assert.Contains("[terminal] - help already opened", output);
 		Assert.Contains("[terminal] - use F12", output);
-		Assert.Contains("[help] obj | cmd list", output);
-		Assert.Contains("[help] CMD LIST", output);
-		Assert.Contains("scanners.all", After(output, "[help] CMD LIST"));
-		Assert.Contains("[help] HELP", After(output, "[help] CMD LIST"));
+		Assert.Contains("[help] objectives | command list", output);
+		Assert.Contains("[help] COMMAND LIST", output);
+		Assert.Contains("scanners.all", After(output, "[help] COMMAND LIST"));
+		Assert.Contains("[help] HELP", After(output, "[help] COMMAND LIST"));
+	}
+
+	[Fact]
+	public void O1_HelpTopicExplainsItsCommands()
+	{
+		var output = Run.Game(":key F12", ":click Button.OnPointerClick clock");
+		Assert.Contains("[help] CLOCK", output);
+		Assert.Contains("clock.clear", After(output, "[help] CLOCK"));
 	}
 
 	[Fact]
