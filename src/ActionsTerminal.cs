@@ -377,15 +377,24 @@ public class ActionsTerminal : ActionsF
 			}
 		}
 
-		// Otherwise a window name (the name each window is created with) opens that window.
-		if (m.Length == 1)
+		// Otherwise a window's own name (the one it is created with) runs the command of the help
+		// table that opens that window, with that command's checks.
+		string commandeFenetre;
+		if (m.Length == 1 && commandeDeFenetre.TryGetValue(m[0], out commandeFenetre))
 		{
-			ActionsF fenetre = fenetreNommee(m[0]);
-			if (fenetre != null)
-			{
-				ouvrirF(fenetre);
-				return true;
-			}
+			return lancer(commandeFenetre.Split('.'));
+		}
+		// The lyoko codes window, which the table's build notes name, has no command of its own.
+		if (m.Length == 1 && m[0] == "whiteboard")
+		{
+			ouvrirF(ActionsF.whiteboard);
+			return true;
+		}
+		// Immu's room, the secret room, opens by its own name alone.
+		if (m.Length == 1 && m[0] == "immusroom")
+		{
+			ouvrirF(ActionsF.liaison);
+			return true;
 		}
 		return false;
 	}
@@ -608,12 +617,46 @@ public class ActionsTerminal : ActionsF
 				ActionsF.carteVille.recherche_telephones();
 				return true;
 		}
-		if (guerrierNomme(m[1]) != null)
+		LyokoGuerrier lg = guerrierNomme(m[1]);
+		if (lg == null)
 		{
-			ouvrirF(ActionsF.carteVille);
+			MSG.aff("incorrectValue", MSGcolor.grey);
 			return true;
 		}
-		return false;
+		if (guerrierUtilisable(lg) && ouvrirSiFerme(ActionsF.carteVille))
+		{
+			GameScene.Instance.StartCoroutine(localiserTelephone(lg));
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// cmap.lwName locates as the phone's locate key does: the city map's phone search (started if
+	/// it isn't running), then that warrior's portrait once the search shows it.
+	/// </summary>
+	private System.Collections.IEnumerator localiserTelephone(LyokoGuerrier lg)
+	{
+		while (ActionsF.carteVille.etat == (uint)FCState.opening)
+		{
+			yield return null;
+		}
+		if (!ActionsF.carteVille.IsOpen(true)) { yield break; }
+		if (!GameScene.gProcedures.cartevilleRecherchePhone.etat)
+		{
+			ActionsF.carteVille.recherche_telephones();
+		}
+		while (GameScene.gProcedures.cartevilleRecherchePhone.etat && ActionsF.carteVille.locateLISTE.Contains(lg))
+		{
+			foreach (PortraitPhoneLoc portrait in PortraitPhoneLoc.liste)
+			{
+				if (portrait != null && portrait.lg == lg && portrait.isActiveAndEnabled)
+				{
+					if (!portrait.selected) { portrait.OnClick(); }
+					yield break;
+				}
+			}
+			yield return null;
+		}
 	}
 
 	private bool transmettre(string[] m)
@@ -1210,23 +1253,22 @@ public class ActionsTerminal : ActionsF
 	}
 
 	/// <summary>
-	/// Window created with that name (third argument of its constructor), as Fenetre names its
-	/// object "Fenetre_" + name. A name shared by several windows (com cards, anomalies...) names
-	/// none of them.
+	/// The windows the help table (Readme_Cmd) offers under another word than their own name (the
+	/// third argument of their constructor), and the command that opens each. A window no command
+	/// opens has no name to type.
 	/// </summary>
-	private ActionsF fenetreNommee(string mot)
+	private static readonly System.Collections.Generic.Dictionary<string, string> commandeDeFenetre = new System.Collections.Generic.Dictionary<string, string>
 	{
-		ActionsF trouvee = null;
-		foreach (GameObject g in Fenetre.liste)
-		{
-			if (g.name.ToLower() == "fenetre_" + mot)
-			{
-				if (trouvee != null) { return null; }
-				trouvee = g.GetComponent<Fenetre>().actionLink;
-			}
-		}
-		return trouvee;
-	}
+		{ "statsenergy", "energystat" }, { "visuelaelita", "visual" }, { "horloge", "clock" }, { "cloneae", "clone" },
+		{ "virtualmap", "vmap" }, { "legend", "vmap.legend" }, { "citymap", "cmap" }, { "transition", "link" },
+		{ "telephone", "phone" }, { "voicelegend", "voicem.legend" }, { "connexionweb", "web" }, { "kiwi", "web.kiwi" },
+		{ "tv", "web.tv" }, { "satweb", "web.satinfo" }, { "cdplayer", "cd" }, { "transfenergy", "transmit" },
+		{ "cryptosmasher", "crypto" }, { "elevatorlock", "elevator" }, { "transporter", "transp" }, { "virtualbuilder", "build" },
+		{ "carthagesensors", "sensors" }, { "carthagecountdown", "sensors.key" }, { "carthagetunnel", "tunnel" },
+		{ "carthagecorestatus", "carthage.core" }, { "journalvideojeremie", "diaryj" }, { "journalfranz", "diaryf" },
+		{ "mataelita", "matertest" }, { "reboot", "cd.reboot" }, { "firewall", "cd.firewall" }, { "fichiersjeremie", "cd.files" },
+		{ "consolecode", "rttp" }, { "inhibitors", "superscan.inhib" },
+	};
 
 	private LyokoGuerrier guerrierNomme(string mot)
 	{
@@ -1282,7 +1324,8 @@ public class ActionsTerminal : ActionsF
 
 	/// <summary>
 	/// Destination read from m[i]: lwName, vehicleName, sectorName, sectorName.towerNum,
-	/// sectorName.crdX.crdZ, crdX.crdZ (in the sector shown on the map), tsuperscan or tskid.
+	/// sectorName.crdX.crdZ, crdX.crdZ (in the sector shown on the map) or tsuperscan; tskid is
+	/// for a future version.
 	/// </summary>
 	private CRDManager cible(string[] m, int i)
 	{
@@ -1309,7 +1352,10 @@ public class ActionsTerminal : ActionsF
 			}
 			if (m[i] == "tskid")
 			{
-				return CRDManager.c("skidbladnir");
+				// The Skid is greyed in the help table: every command answers its target the same way.
+				MSG.AffIndispoVersion();
+				messageDonne = true;
+				return null;
 			}
 			if (m[i] == "tsuperscan" || Territoire.IsATerritoire(m[i]) || Overvehicule.IsOverV(m[i]))
 			{

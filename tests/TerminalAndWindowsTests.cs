@@ -1,4 +1,4 @@
-// Terminal and windows (jobs T1-T11, O1, O3, O10): commands typed in the game's terminal, the log it prints,
+// Terminal and windows (jobs T1-T11, O1, O3, O10, and the terminal's cmap.<warrior> of E3): commands typed in the game's terminal, the log it prints,
 // the F-key shortcuts, the top bar, the windows' title-bar buttons, focus, popups, procedures, help.
 using System.IO;
 using System.Linq;
@@ -70,6 +70,14 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
+	public void T5_WindowDraggedStaysOnScreen()
+	{
+		var output = Run.Game("energystat", ":drag energy stats 100 -50", ":drag energy stats 5000 -5000");
+		Assert.Contains("[window] energy stats moved from (-200, 50) to (-100, 0)", output);
+		Assert.Contains("[window] energy stats moved from (-100, 0) to (910, -490)", output);	// clamped: a 100 x 100 window on a 1920 x 1080 screen
+	}
+
+	[Fact]
 	public void T6_RebootClosesAndReopensWindows()
 	{
 		var output = Run.Game("scanners", "cd", "cd.reboot", ":wait 25");
@@ -106,6 +114,15 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
+	public void T8_TransferBarSwitchesAnomaliesOff()
+	{
+		var output = Run.Game(":click BtnTransf.Activer barreTransfert_btn1", "odd.dna", ":click BtnTransf.Activer barreTransfert_btn1", "odd.dna");
+		Assert.Contains("[terminal] - anomaly windows disabled", output);
+		Assert.Equal(1, Count(output, "[window] anomaly opened"));
+		Assert.Contains("[window] anomaly opened", After(output, "anomaly windows enabled"));
+	}
+
+	[Fact]
 	public void T9_OldSyntaxStartsItsTutorial()
 	{
 		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
@@ -135,16 +152,32 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
+	public void E3_CityMapLocatesTheWarriorNamed()
+	{
+		var output = Run.Game(1, QuitTutorial, ":wait 2", "cmap.yumi", ":wait 6", "cmap.bob");
+		Assert.Contains("[city map] located yumi: ", output);
+		Assert.Contains("[terminal] - incorrect value", After(output, "located yumi"));
+	}
+
+	[Fact]
 	public void O1_HelpWindowAndOverlay()
 	{
-		var output = Run.Game("help", "aide", ":key F12", ":click Button.OnPointerClick cmd list", ":key F11");
+		var output = Run.Game("help", "aide", ":key F12", ":click Button.OnPointerClick command list", ":key F11");
 		Assert.Contains("[window] help opened", output);
 		Assert.Contains("[terminal] - help already opened", output);
 		Assert.Contains("[terminal] - use F12", output);
-		Assert.Contains("[help] obj | cmd list", output);
-		Assert.Contains("[help] CMD LIST", output);
-		Assert.Contains("scanners.all", After(output, "[help] CMD LIST"));
-		Assert.Contains("[help] HELP", After(output, "[help] CMD LIST"));
+		Assert.Contains("[help] objectives | command list", output);
+		Assert.Contains("[help] COMMAND LIST", output);
+		Assert.Contains("scanners.all", After(output, "[help] COMMAND LIST"));
+		Assert.Contains("[help] HELP", After(output, "[help] COMMAND LIST"));
+	}
+
+	[Fact]
+	public void O1_HelpTopicExplainsItsCommands()
+	{
+		var output = Run.Game(":key F12", ":click Button.OnPointerClick clock");
+		Assert.Contains("[help] CLOCK", output);
+		Assert.Contains("clock.clear", After(output, "[help] CLOCK"));
 	}
 
 	[Fact]
@@ -156,10 +189,10 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void O10_DebugWindowOpensButDebugKeysAreOff()
+	public void O10_DebugWindowAndKeysAreOff()
 	{
 		var output = Run.Game("debug", ":key F9");
-		Assert.Contains("[window] debug opened", output);
+		Assert.Contains("[terminal] - unknown command", output);	// no command opens it
 		Assert.DoesNotContain("DbgScene", output);	// a release build: no overlay
 	}
 
@@ -169,6 +202,23 @@ public class TerminalAndWindowsTests
 		var output = Run.Game("cam", "crypto.factory", "xana");
 		Assert.Equal(2, Count(output, "[terminal] - available in a future version"));
 		Assert.Contains("[terminal] - xana : unavailable", output);
+	}
+
+	[Fact]
+	public void SkidTargetIsAFutureVersion()
+	{
+		var output = Run.Game(QuitTutorial, "aelita.clone", "clone.tskid", "clone.exe");
+		Assert.Contains("[terminal] - available in a future version", After(output, "clone : proc. initialized"));
+		Assert.Contains("[terminal] - coordinates mismatch", output);	// no target was set: the clone has none to go to
+	}
+
+	[Fact]
+	public void WindowNamesRunTheCommandThatOpensThem()
+	{
+		var output = Run.Game("xanat", "franzstatus", "visuelaelita", "horloge");
+		Assert.Equal(2, Count(output, "[terminal] - unknown command"));	// windows no command opens
+		Assert.Contains("[terminal] - aelita's visual: unavailable", output);	// visual's own refusal
+		Assert.Contains("[terminal] - clock already opened", output);
 	}
 
 	[Fact]
