@@ -35,12 +35,10 @@ public class DifficultyParameter
         return parametres[(int)hashMage_data.MageActionType.Atk_puissante];
     }
 
-#if DECOY
     public int getAPcost_atkMassive()
     {
         return parametres[(int)hashMage_data.MageActionType.Atk_massive];
     }
-#endif
 
     public int getAPcost_atkSpeciale()
     {
