@@ -72,6 +72,8 @@ public class Config
     public int xanaDigitalSeaRise;
     public int xanaDoubleTower;
     public int xanaReplikaQuantity;
+    // The volumes stand where SavedPreferences declares them: getIntList gives the int fields in
+    // this order and LoadPreferencesFromXML hands them to LevelPreference.liste by index.
     public int musicVolume = 80;
     public int sfxVolume = 80;
     public int voiceVolume = 80;

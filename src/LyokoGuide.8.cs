@@ -306,17 +306,12 @@ public partial class LyokoGuide : LyokoElement
 			case Order.landAelita:
 				// Franz Hopper has come for her (FranzFonctions.Apparition): Aelita leaves the sea
 				// where she waited, shown on the map again, back up to the surface; the order is
-				// done. Franz dives back into the sea, which devirtualises him at its level.
+				// done.
 				SaveOrder(Order.nothing);
 				Mcarte.Appear();
 				Mpoint_spriteRenderer.enabled = true;
 				SetupVol(false);
 				Remonter_surface();
-				if (VarG.franzFonction.currentGuide != null)
-				{
-					VarG.franzFonction.currentGuide.SaveOrder(Order.diveInSea);
-					VarG.franzFonction.currentGuide.DropDive();
-				}
 				break;
 		}
 		// A hero name saved as the string value means harassment, applied after the switch so it
