@@ -94,17 +94,6 @@ public class ActionsCarthageSensors : ActionsF
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonCarthageLabyrintheEnd);
 	}
 
-	public void OnDataScramble()
-	{
-		DisableSensors();
-	}
-
-	public void OnExpulsion()
-	{
-		DisableSensors();
-		Fermer();
-	}
-
 	public void OnCarthageDestruction()
 	{
 		DisableSensors();
