@@ -12,6 +12,7 @@ public static partial class Player
 		// then the warriors to follow; secondary: a place's 4 parts) and a quick-call button per warrior
 		// the guides walk the factory at a pace its distances take in seconds
 		Resources.Load<GameObject>("Autres/FactoryGuidePrefab").GetComponent<Pathfinding.AIPathEnhanced>().maxSpeed = 20f;
+		Resources.Load<GameObject>("Autres/FactoryGuidePrefab").GetComponent<Pathfinding.RVO.RVOController>().lockWhenNotMoving = true;	// its agent locks standing still
 
 		var phone = Resources.Load<FTelephonePrefab>("FContentPrefab/FTelephonePrefab");
 		phone.buttonList = Parts<Button>(phone, 21).Select(b => b.gameObject).ToList();
