@@ -20,26 +20,8 @@ public static partial class Player
 	static readonly string[] ObjectifsUsine = { "factory", "bridge", "scanners", "cathedrale", "cathedrale_arrivee", "labo", "superc", "ElevatorPos0", "AscenseurScanners", "roomj" };
 	static readonly string[] ObjectifsVille = { "kadic", "city", "forest", "forestroad", "park", "dorm", "classroom", "canteen", "gym", "administration", "yumishouse", "hermitage", "sewers", "cliffs" };
 
-	// Resources/DatabaseRef: a life reference per being the game names (warriors, monsters, vehicles); the
-	// assets are absent, each is a blank one
-	static readonly string[] Vies = { "aelita", "odd", "ulrich", "yumi", "william", "franz", "jeremie", "kankrelat", "krabe", "block",
-		"tarentule", "frolion", "manta", "megatank", "rampant", "clone", "clone_polymorphe", "lgXana", "gardien", "meduse", "kalamar",
-		"kongre", "rekin", "kolosse", "manta_franz", "rampant_franz", "test", "overbike", "overboard", "overwing", "skidbladnir",
-		"navskidP", "navskidR", "navskidS", "navskidY" };
-	static RefLyokoLife[] vies;
-
 	static partial void BuildGame(Scene s)
 	{
-		Host.RegisterResource("DatabaseRef", t => vies ??= Vies.Select(n =>
-		{
-			var vie = ScriptableObject.CreateInstance<RefLyokoLife>();
-			vie.name = vie.nom = n;
-			vie.defense = vie.attack = 1f;
-			vie.UhdRef = Resources.Load<GameObject>("UHD/" + n);
-			vie.model_S3_merged = Resources.Load<Mesh>("S3/" + n);
-			vie.model_S4_merged = Resources.Load<Mesh>("S4/" + n);
-			return vie;
-		}).ToArray());
 		Filtres();
 		Sons();
 		var varG = Make<VarG>("VarG", null);
@@ -69,8 +51,7 @@ public static partial class Player
 		game.guardianSpherePrefab = Resources.Load<GameObject>("Autres/guardianSphere");
 
 		// objects the game finds by name: they add the components asked of them, as the scene gives them
-		foreach (var name in new[] { "MainCameraMENU", "RTCam_IFSCL", "RTCam_LyokoMap", "RTCam_ElevatorLockMap", "RTCam_Strategic",
-			"Camera_GrilleConnexion", "PositionCamPanorama", "RTCam_LG_virt", "RTCam_LG_virtComplete", "DebugTimerSliderPrefab",
+		foreach (var name in new[] { "MainCameraMENU", "Camera_GrilleConnexion", "PositionCamPanorama", "DebugTimerSliderPrefab",
 			"SuperscanTowerField3D", "TourSuperscan", "analysisBasic3D", "analysisbugEarthCode3D",
 			"analysisExchange3D", "analysisConfusion3D", "analysisFusion3D", "SeparatedSectorElements", "3D_sectorCarthage", "3D_sectorSkid",
 			"3D_sectorMeshSeparated", "3D_sectorMeshSeparated_Dissolve", "3D_sectorCarthage_Dissolve", "transLG", "grillesConnexion3D",
@@ -78,6 +59,17 @@ public static partial class Player
 			"fondDefilants", "CamLocator_parent", "DirectionalLightUHD", "PointLightingDistance2Camera", "hopper3D_sphere",
 			"guardian3D_sphere", "skidbladnir_vmap", "Marabounta" })
 			Host.MarkLenient(Make(name, null));
+		// the render-texture cameras the game finds by name (RTCam_*): each is the scene's placeholder camera of that
+		// name, made when first asked (a camera made and since hidden is not found, as in the engine)
+		var cameras = new HashSet<string>();
+		Host.FindByRule = n =>
+		{
+			if (!n.StartsWith("RTCam_") || SceneManager.GetActiveScene() != s || !cameras.Add(n))
+				return null;
+			var cam = Make(n, null, typeof(Camera));
+			Host.MarkLenient(cam);
+			return cam;
+		};
 		Host.MarkLenient(Make("TargetCRD", null, typeof(LyokoElement)));	// the map's coordinates marker, a world element
 		foreach (var name in new[] { "fenetresContainer", "BackgroundInGame", "BarreTransfert" })
 			Host.MarkLenient(Make(name, root));

@@ -149,7 +149,7 @@ namespace UnityEngine
 		// Find by name (or by path a/b/c) among active objects; null (logged) if none
 		public static GameObject Find(string name)
 		{
-			var found = Scenes.Find(name);
+			var found = Scenes.Find(name) ?? Host.FindByRule?.Invoke(name);
 			if (found == null)
 				Debug.Log("GameObject.Find: no active object named \"" + name + "\"");
 			return found;

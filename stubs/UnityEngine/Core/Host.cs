@@ -21,28 +21,29 @@ namespace UnityEngine
 		// where Debug.Log goes (errors and exceptions also go to stderr)
 		public static TextWriter Log { get; set; } = TextWriter.Null;
 
-		// the animation events file (format in Animator.cs); by default AnimationEvents.txt beside the player,
-		// else src/AnimationEvents.txt in the current folder or a parent
+		// the animation events file (format in Animator.cs); by default AnimationEvents.txt found as DataFile finds it
 		public static string AnimationEventsPath
 		{
-			get
-			{
-				if (animationEventsPath != null)
-					return animationEventsPath;
-				var beside = Path.Combine(AppContext.BaseDirectory, "AnimationEvents.txt");
-				if (File.Exists(beside))
-					return animationEventsPath = beside;
-				for (var dir = new DirectoryInfo(Directory.GetCurrentDirectory()); dir != null; dir = dir.Parent)
-				{
-					var p = Path.Combine(dir.FullName, "src", "AnimationEvents.txt");
-					if (File.Exists(p))
-						return animationEventsPath = p;
-				}
-				return null;
-			}
+			get => animationEventsPath ??= DataFile("AnimationEvents.txt");
 			set { animationEventsPath = value; Animator.Reload(); }
 		}
 		static string animationEventsPath;
+
+		// a data file the game ships (AnimationEvents.txt, Resources data): beside the player, else src/<name> in
+		// the current folder or a parent; null when there is none
+		public static string DataFile(string name)
+		{
+			var beside = Path.Combine(AppContext.BaseDirectory, name);
+			if (File.Exists(beside))
+				return beside;
+			for (var dir = new DirectoryInfo(Directory.GetCurrentDirectory()); dir != null; dir = dir.Parent)
+			{
+				var p = Path.Combine(dir.FullName, "src", name);
+				if (File.Exists(p))
+					return p;
+			}
+			return null;
+		}
 
 		// set by Application.Quit
 		public static bool Quit { get; set; }
@@ -76,6 +77,9 @@ namespace UnityEngine
 
 		// a GameObject the player built that should add the components asked of it, as placeholders do
 		public static void MarkLenient(GameObject go) => go.lenient = true;
+
+		// the player's answer to GameObject.Find when no active object has the name (objects a scene gives by a rule)
+		public static Func<string, GameObject> FindByRule { get; set; }
 
 		internal static void Suspended(GameObject go, Action build)
 		{

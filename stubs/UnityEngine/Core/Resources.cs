@@ -1,9 +1,13 @@
 // Stand-in for Unity's engine: Resources. The assets are absent: the last path segment names a script class
 // (as written, or less a "Prefab"/"_Prefab" suffix; "FX/Fx_*" is Fx_Vmap) and a lenient placeholder prefab
 // carrying that component is made; otherwise a plain placeholder GameObject, or a blank asset of the asked type.
-// Data the player registers with Host.RegisterResource is returned as is.
+// Data the player registers with Host.RegisterResource is returned as is. A folder of data assets the game ships
+// as a plain file (src/<path>.txt, found as Host.DataFile finds it) is read by LoadAll: a line naming the fields,
+// then one asset a line (the first field is its name), of the asked ScriptableObject type.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 
 namespace UnityEngine
@@ -40,7 +44,37 @@ namespace UnityEngine
 		{
 			if (providers.TryGetValue(path, out var provide))
 				return (provide(systemTypeInstance) ?? new Object[0]).Where(systemTypeInstance.IsInstanceOfType).ToArray();
-			return new Object[0];
+			return DataAssets(path, systemTypeInstance).Where(systemTypeInstance.IsInstanceOfType).ToArray();
+		}
+
+		// the assets of src/<path>.txt, made once (an asset is one shared object): fields separated by tabs or spaces,
+		// lines starting with # are comments; a null object field gets a blank placeholder
+		static readonly Dictionary<string, Object[]> dataAssets = new Dictionary<string, Object[]>();
+		static Object[] DataAssets(string path, Type type)
+		{
+			if (dataAssets.TryGetValue(path, out var assets))
+				return assets;
+			var file = Host.DataFile(path + ".txt");
+			if (file == null || !typeof(ScriptableObject).IsAssignableFrom(type) || type.IsAbstract)
+				return new Object[0];
+			var lines = File.ReadAllLines(file).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#"))
+				.Select(l => l.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)).ToList();
+			var fields = lines.First().Select(n => type.GetField(n)).ToArray();
+			var list = new List<Object>();
+			foreach (var row in lines.Skip(1))
+			{
+				var asset = ScriptableObject.CreateInstance(type);
+				asset.name = row[0];
+				for (int i = 0; i < row.Length && i < fields.Length; i++)
+				{
+					var t = fields[i].FieldType;
+					fields[i].SetValue(asset, t.IsEnum ? Enum.Parse(t, row[i]) : Convert.ChangeType(row[i], t, CultureInfo.InvariantCulture));
+				}
+				foreach (var f in Filler.Fields(type).Where(f => Filler.Serialized(f) && typeof(Object).IsAssignableFrom(f.FieldType) && f.GetValue(asset) == null))
+					f.SetValue(asset, f.FieldType == typeof(GameObject) ? Prefab(path + "/" + row[0] + "/" + f.Name) : Filler.Blank(f.FieldType, row[0]));
+				list.Add(asset);
+			}
+			return dataAssets[path] = list.ToArray();
 		}
 
 		static GameObject Prefab(string path)
