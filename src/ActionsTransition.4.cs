@@ -148,8 +148,7 @@ public partial class ActionsTransition : ActionsF
                             if (GameScene.gVirtData.overv.IsMater())
                             {
                                 EndGameStats.nbVirt++;
-                                // This branch builds the coordinates from lg, not from overv.
-                                LyokoGuide.Create(currentLG, CRDManager.c(GameScene.gVirtData.lg), 0, true);
+                                LyokoGuide.Create(currentLG, CRDManager.c(GameScene.gVirtData.overv), 0, true);
                             }
                             else
                             {

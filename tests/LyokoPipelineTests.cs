@@ -147,4 +147,13 @@ public class LyokoPipelineTests
 		Assert.Contains("[window] virtual map opened", click);
 		Assert.Contains("localization completed", click);
 	}
+
+	// a warrior virtualised onto a materialised overvehicle lands beside it (V4)
+	[Fact]
+	public void VirtualiseAWarriorToAnOvervehicle()
+	{
+		var output = Game(Virtualise.Concat(new[] { ":click FJournalVideoJeremiePrefab.quitYes", "overboard.aelita", ":wait 4",
+			"transf", "william.transf", ":wait 3", "transf", ":wait 2", "william.scan", ":wait 4", "virt.overboard", "virt.exe", ":wait 8" }).ToArray());
+		Assert.Contains("[com] william: falling", After(output, "[link] coordinates : overboard"));
+	}
 }
