@@ -48,6 +48,14 @@ public class LyokoActionsTests
 		Assert.Contains("[terminal] - coordinates ", output);
 	}
 
+	// a tower located, the map locates the next target (the camera follows the tower)
+	[Fact]
+	public void V10_VirtualMap_LocatesAgainAfterATower()
+	{
+		var output = Run.Game("vmap.ice.7", ":wait 6", "vmap.forest.1", ":wait 6");
+		Assert.Contains("[vmap] locating forest 1", After(output, "[vmap] locating ice 7"));
+	}
+
 	[Fact]
 	public void V10_VirtualMap_CarthageWithoutItsHeartConnectedCannotBeLocated()
 	{

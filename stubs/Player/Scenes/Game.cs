@@ -97,7 +97,7 @@ public static partial class Player
 		foreach (var n in Secteurs)	// meshes: they add the renderers and colliders asked of them
 		{
 			var t = n == "carthage" ? Make<TerritoireCarthage>(n, null) : Make<Territoire>(n, null);
-			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject, typeof(MeshFilter), typeof(MeshRenderer), typeof(MeshCollider), typeof(NavmeshCut))).ToList();
+			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject, typeof(MeshFilter), typeof(MeshRenderer), typeof(MeshCollider), typeof(NavmeshCut), typeof(FollowOnClick))).ToList();
 			foreach (var tour in t.listeTours)
 			{
 				tour.transform.localPosition = new Vector3(80f * t.listeTours.IndexOf(tour) - 360f, 0f, 0f);	// each at its own spot in the sector
