@@ -54,10 +54,15 @@ public class ActionsEnergieTransfert : ActionsF
 	{
 		if (this.IsOpen(false))
 		{
-			// Dereferences cibleTransfert without a null check, so cibler must have set a target
-			// since the window opened or the mode last changed.
+			// cibler must have set a target since the window opened or the mode last changed (the
+			// terminal refuses the execution otherwise).
 			if (this.cibleTransfert.elementType == ElementTypes.Tour)
 			{
+				// Jeremy's energy comes back from his tower, which returns to neutral.
+				if (this.cibleTransfert.GetComponent<Tour>().IsActivatedBy("jeremie"))
+				{
+					this.cibleTransfert.GetComponent<Tour>().desactiver("lyoko");
+				}
 				this.pushFront(false);
 				this.graph.fondTour.Play("energieTourExtract", -1, 0f);
 				// Reverse clips start at normalized time 1 so they play back from their last
@@ -80,6 +85,8 @@ public class ActionsEnergieTransfert : ActionsF
 		{
 			if (this.cibleTransfert.elementType == ElementTypes.Tour)
 			{
+				// Jeremy's camp takes the tower at its energy cost (or refuses it, saying why).
+				Camps.jeremie.ActiverTour(this.cibleTransfert.GetComponent<Tour>().ID_universel, false, TowerTypeAttack.nothing);
 				this.pushFront(false);
 				this.graph.fondTour.Play("energieTourSend", -1, 0f);
 				this.graph.case1.Play("energieCase1Anm", -1, 0f);

@@ -634,6 +634,12 @@ public class ActionsTerminal : ActionsF
 					}
 					return true;
 				case "exe":
+					// A target must be set first.
+					if (ActionsF.energieTransfert.IsOpen(false) && ActionsF.energieTransfert.cibleTransfert == null)
+					{
+						GameScene.gProcedures.msg_pas_init_sansNom();
+						return true;
+					}
 					if (ActionsF.energieTransfert.extractionMode)
 					{
 						ActionsF.energieTransfert.extraire();

@@ -90,6 +90,20 @@ public class LyokoActionsTests
 		Assert.Matches("cooldown inverted\\s+\\S+ - cooldown inverted unavailable\\s+\\S+ - cooldown inverted\\s", cooling);
 	}
 
+	// the energy sent takes the tower for Jeremy (one tower at a time); extracted, it comes back and the tower is neutral
+	[Fact]
+	public void V22_EnergyTransfer_TakesATowerForJeremy()
+	{
+		var output = Run.Game("transmit", ":wait 2", "transmit.exe", "transmit.forest.2", "transmit.exe", ":wait 3", "superscan.jeremy", ":wait 6",
+			"transmit.forest.3", "transmit.exe", "transmit.invert", "transmit.forest.2", "transmit.exe", ":wait 3", "superscan.jeremy", ":wait 6");
+		Assert.Contains("[terminal] - proc. unavailable", output.Substring(0, output.IndexOf("target to transfer energy - tower 2")));	// no target yet
+		var envoi = After(output, "target to transfer energy - tower 2");
+		Assert.Contains("[terminal] - tower activated by jeremie spot", envoi.Substring(0, envoi.IndexOf("target to transfer energy - tower 3")));
+		var extraction = After(envoi, "target to transfer energy - tower 3");
+		Assert.Contains("[terminal] - another tower already activated", extraction);
+		Assert.DoesNotContain("tower activated by jeremie", extraction);
+	}
+
 	// the deactivation and earth codes are Aelita's, at the top of a tower; the earth code needs the materialisation program
 	[Fact]
 	public void V12_TowerTopActions_CodeLyokoAndCodeEarth()
