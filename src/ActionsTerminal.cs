@@ -877,7 +877,7 @@ public class ActionsTerminal : ActionsF
 	{
 		if (m.Length == 1)
 		{
-			if (ActionsF.rvlp.canAttack(true))
+			if (ActionsF.rvlp.canAttack(true, !rvlpDemande()))
 			{
 				ActionsF.consoleCode.Configurer(ConfigConsoleType.rvlp);
 			}
@@ -897,7 +897,7 @@ public class ActionsTerminal : ActionsF
 			{
 				MSG.aff("incorrectValue", MSGcolor.grey);
 			}
-			else if (ActionsF.rvlp.canAttack(true))
+			else if (ActionsF.rvlp.canAttack(true, !rvlpDemande()))
 			{
 				ActionsF.consoleCode.Part3();
 			}
@@ -912,6 +912,15 @@ public class ActionsTerminal : ActionsF
 		ActionsF.rvlp.graph.secondes = secondes;
 		ActionsF.consoleCode.MSGchanger();
 		return true;
+	}
+
+	/// <summary>
+	/// The xana-earth link asks for the return to the past at its last chance and where it can't
+	/// estimate the damages (a meteor, the power plant): the attack in progress doesn't block it then.
+	/// </summary>
+	private bool rvlpDemande()
+	{
+		return ActionsF.xanaTerrestre.IsOpen(false) && (ActionsF.xanaTerrestre.T_lastChance.IsRunning() || ActionsF.xanaTerrestre.graph.sbchargeXana.enabled);
 	}
 
 	private bool scanners(string[] m)

@@ -50,11 +50,22 @@ public class XanaAndCombatTests
 	[Fact]
 	public void V14_XanaAttacksEarthFromItsTower()
 	{
-		var output = Run.Game(1, XanaDemarre.Append(":wait 4").ToArray());
+		var output = Run.Game(1, XanaDemarre.Concat(new[] { ":wait 4", "rttp" }).ToArray());
 		Assert.Contains("[terminal] - tower activated by xana", output);
 		Assert.Contains("[window] xana-earth link opened", output);
 		Assert.Contains("[xana-earth link] deactivate the tower", output);	// a spectre: its damages grow until the tower falls
 		Assert.DoesNotContain("already opened", output);
+		Assert.Contains("[terminal] - unavailable: previous attack isn't completely resolved", output);	// the tower first
+	}
+
+	// seeded: an attack whose damages can't be estimated; the link asks for the return to the past, which is let through
+	[Fact]
+	public void V14_TheReturnToThePastWhereTheLinkAsksForIt()
+	{
+		var output = Run.Game(6, XanaDemarre.Concat(new[] { ":wait 4", "rttp", ":wait 3", "rttp.10", "rttp.exe", ":wait 3" }).ToArray());
+		Assert.Contains("use the return to the past", output);
+		Assert.DoesNotContain("previous attack isn't completely resolved", output);
+		Assert.Contains("[window] return to the past opened", output);
 	}
 
 	// seeded: Xana's first attack is no meteor (VG747 answers only while one aims at Earth)
