@@ -173,7 +173,7 @@ public class Meteore
 			global::Meteore.liste.Add(this);
 		}
 		nom = NOM;
-		idM = global::Meteore.liste.Count;
+		idM = global::Meteore.liste.IndexOf(this);
 		cibleID = CcibleID;
 		// Difficulty takes floor(level * 1.5) minutes off. Example: at level 3, 39:30 becomes
 		// 35:30.

@@ -78,6 +78,7 @@ public class XanaAndCombatTests
 		Assert.Contains("[terminal] - proc. unavailable", output.Substring(0, output.Length - apres.Length));	// locked by its password
 		Assert.Contains("[terminal] - sat selection : VG155", apres);
 		Assert.Contains("[window] sat. planification opened", apres);
+		Assert.Contains("[sat. planification] departure 01:59, countdown 01 min", apres);	// its countdown runs
 		Assert.Contains("[terminal] - unknown command", apres);	// VG747 answers only while a meteor aims at Earth
 	}
 

@@ -167,5 +167,8 @@ public static partial class Player
 		Show("[power plant] overload", game, () => ActionsF.reseauElectrique?.graph is FReseauElecPrefab r && r.isActiveAndEnabled ? r.chargeTXT.text : null);
 		// the elevator window's floor number
 		Show("[elevator] floor", game, () => ActionsF.elevator?.graph is FElevatorPrefab g && g.isActiveAndEnabled ? g.levelNum.text : null);
+		// the satellite planification: the selected meteor's departure and its countdown (to the minute)
+		Show("[sat. planification]", game, () => ActionsF.satPlanif?.graph is FSatPlanifPrefab p && ActionsF.satPlanif.IsOpen(false) && p.decompte.text != ""
+			? "departure " + p.heureDepart.text + ", countdown " + p.decompte.text.Split(':')[0] + " min" : null);
 	}
 }
