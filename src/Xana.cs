@@ -326,13 +326,16 @@ public class Xana : Camps
 
 	/// <summary>
 	/// Appelé à chaque xanatification: les guerriers xanatifiés virtualisés vont harceler un
-	/// guerrier libre de leur territoire.
+	/// guerrier libre de leur territoire. Aelita xanatifiée peut, selon xanaSectorAttacks (chances
+	/// sur quatre), aller détruire son territoire de surface depuis une de ses tours de passage.
 	/// </summary>
 	public void Gerer_Xanatifies()
 	{
 		foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
 		{
 			if (!lg.controleXana || !lg.IsVirt())
+				continue;
+			if (lg == VarG.aelita && lg.GetGuide().GetTerritoire() != VarG.carthage && Random.Range(0, 4) < SavedPreferences.xanaSectorAttacks.currentValue && lg.GetGuide().GiveSectorDestructionOrder())
 				continue;
 			foreach (LyokoGuerrier cible in LyokoGuerrier.liste)
 			{

@@ -116,6 +116,18 @@ public class XanaAndCombatTests
 		Assert.Contains("setModeM 4", vol.Substring(vol.IndexOf("SetInconscient aelita")));	// lost
 	}
 
+	// with sector attacks on, Aelita xanafied by the scyphozoa (seeded) climbs a way tower of her sector and destroys it
+	[Fact]
+	public void V13_XanasSectorAttacks_AXanafiedAelitaDestroysHerSector()
+	{
+		var data = Dossier("earthTroubles=0", "xanaScyphozoaSteal=3", "xanaScyphozoaXanafie=3", "xanaScyphozoaDrain=3", "dnaFusion=0", "xanaDnaManipulation=0",
+			"xanaSectorAttacks=3");
+		var output = PartiePerso(data, 4, Scannee.Concat(new[] { "virt.desert.1", "virt.exe", ":wait 200", "vmap.desert", ":wait 2" }).ToArray());
+		Assert.Contains("[com] aelita principal: tower 1 |", output);	// her objective: the way tower
+		Assert.Contains("[terminal] - localization unavailable", output);	// the sector is no more
+		Assert.Contains("destruction territoire terminée desert", File.ReadAllText(Path.Combine(data, "player.log")));
+	}
+
 	[Fact]
 	public void V18_AelitaWithoutTheEarthCodeStaysInTheFrontier()
 	{
