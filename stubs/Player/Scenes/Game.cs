@@ -149,8 +149,22 @@ public static partial class Player
 			Make(type.Name, null, type);
 		game.flecheLaserAnmLOAD = GameObject.Find(nameof(ReloadLwAnmScript)).AddComponent<Animator>();	// the weapon reload's clip plays on the reload card
 		var maze = Make<MazeGenerator>("MazeGenerator", null);
-		for (int i = 0; i < 4; i++)
-			Make("tile" + i, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
+		// the 5th sector's maze: its tiles a tile apart, just under its entry (a corridor forward, then a branch to each
+		// side), where its moves' rays look; a special tile (the key or monsters) at each of the three ends
+		var carthage = GameObject.Find("carthage").GetComponent<Territoire>();
+		var entree = carthage.GetEmplacementByName("MazeEntry").transform.position;
+		foreach (var (x, z) in new[] { (0, 0), (1, 0), (2, 0), (3, 0), (2, 1), (2, 2), (2, -1), (2, -2) })
+		{
+			var tile = Make("mazeTile" + x + "_" + z, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
+			tile.transform.position = entree + new Vector3(x * LyokoGuide.tileDistance, -1.5f, z * LyokoGuide.tileDistance);
+			tile.GetComponent<BoxCollider>().size = new Vector3(LyokoGuide.tileDistance, 1f, LyokoGuide.tileDistance);
+			if (Math.Abs(z) == 2 || x == 3)
+			{
+				var special = Make<MazeSpecialTile>("mazeSpecialTile" + x + "_" + z, carthage.gameObject);	// not the maze's: its children are its tiles
+				special.transform.position = entree + new Vector3(x, 0f, z) * LyokoGuide.tileDistance;
+				carthage.mazeSpecialTiles.Add(special);
+			}
+		}
 		var subtitles = Make<SubtitleManager>("SubtitleManager", null);
 		subtitles.instance = subtitles;	// itself (a blank one would start with no banners and empty the list)
 		subtitles.bannersOnLoad = Enumerable.Range(0, 3).Select(i => Make<SubtitleBanner>("subtitleBanner" + i, subtitles.gameObject)).ToList();
@@ -303,6 +317,10 @@ public static partial class Player
 		com.menuSecondaire.typeM = TypeMenu.secondaire;	// each menu's kind (the main one's is the first)
 		com.menuSecondaireD.typeM = TypeMenu.secondaireD;
 		com.menuCarthage.typeM = TypeMenu.maze;
+		com.mazeButtons = Parts<BtnMaze>(com, 5).ToList();	// the maze menu's moves, in MazeAction's order
+		for (int i = 0; i < com.mazeButtons.Count; i++)
+			com.mazeButtons[i].mazeAction = new[] { MazeMoveAction.forward, MazeMoveAction.back, MazeMoveAction.left, MazeMoveAction.right, MazeMoveAction.stop }[i];
+		Resources.Load<GameObject>("Autres/MazeTargetPrefab").AddComponent<LyokoElement>();	// the maze tile a warrior walks to: a world element
 		var crypto = Resources.Load<FCryptoSmasherPrefab>("FContentPrefab/FCryptoSmasherPrefab");
 		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// a digit per figure of the code
 		var satControl = Resources.Load<FSatControlPrefab>("FContentPrefab/FSatControlPrefab");

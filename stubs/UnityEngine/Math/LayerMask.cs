@@ -1,5 +1,6 @@
 // Stand-in for Unity's engine: UnityEngine.LayerMask. The project's layer table (its settings file) is absent:
-// Unity's built-in layer names are fixed, and each other name gets the next free user layer (8..31) when first asked.
+// Unity's built-in layer names are fixed, so are the two the code sets by number, and each other name gets the next free user
+// layer (8..31) when first asked.
 using System;
 using System.Collections.Generic;
 
@@ -14,6 +15,7 @@ namespace UnityEngine
 		static LayerMask()
 		{
 			names[0] = "Default"; names[1] = "TransparentFX"; names[2] = "Ignore Raycast"; names[4] = "Water"; names[5] = "UI";
+			names[9] = "terrainSurvol"; names[25] = "cryptoCube";	// the two the project's code sets by number (maze tiles), then tests by name
 		}
 
 		public int value { get => mask; set => mask = value; }
