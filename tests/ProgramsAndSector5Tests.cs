@@ -146,6 +146,36 @@ public class ProgramsAndSector5Tests
 		Assert.Contains("[window] mater code generator opened", output);
 	}
 
+	// the same custom game (no virtual world at the start, seeded: the same codes) twice: the values its windows print
+	// (lyoko codes, matertest, energy stats), then the 5th sector and the desert built from them
+	[Fact]
+	public void BuildASurfaceSectorFromThePrintedValues()
+	{
+		string[] partie = { "start", ":click IntroScene.clickButton", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
+			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3" };
+		string Dossier()
+		{
+			var data = Directory.CreateTempSubdirectory("player-test-").FullName;
+			Run.Player(data, Run.ToTheTerminal);
+			var prefs = Path.Combine(data, "preferences", "preferences.xml");
+			File.WriteAllText(prefs, File.ReadAllText(prefs).Replace("<lyokoOnStartup>1<", "<lyokoOnStartup>0<").Replace("<xanaAttackOnStartup>1<", "<xanaAttackOnStartup>0<"));
+			return data;
+		}
+		var lu = Run.Player(Dossier(), 2, partie.Concat(new[] { "whiteboard", ":wait 2", ":click FWhiteboardPrefab.DisplaySectorAngle desert", "cd", ":wait 3",
+			"cd.matertest", ":wait 4", ":click FMatAelitaPrefab.DisplayWayTowerAccess desert", "energystat", ":wait 2", ":click FEnergieStatPrefab.SwitchDisplayValues" }).ToArray());
+		var codes = Regex.Match(lu, @"\[whiteboard\] carthage (\w+), desert (\w+)");
+		var secteur = Regex.Match(lu, @"\[whiteboard\] sector bipolar coordinates (\d+) (\d+), way tower road (\d+)");
+		string c = codes.Groups[1].Value, d = codes.Groups[2].Value, acces = Regex.Match(lu, @"\[matertest\] way tower access (\w+)").Groups[1].Value;
+		string principal = Regex.Match(lu, @"sectorMain (\d+)").Groups[1].Value, surface = Regex.Match(lu, @"sectorSurf (\d+)").Groups[1].Value;
+		var output = Run.Player(Dossier(), 2, partie.Concat(new[] { "build", ":wait 2", "build." + c, c + ".bipolarcrd.0.0", c + ".sealevel.300", c + ".allocate." + principal,
+			"build." + d, $"{d}.bipolarcrd.{secteur.Groups[1].Value}.{secteur.Groups[2].Value}", d + ".waytowerroad." + secteur.Groups[3].Value, d + ".waytoweraccess." + acces,
+			d + ".sealevel.300", d + ".allocate." + surface, "build.compile", ":wait 2", ":click FHorlogePrefab.TempWaitButtonClick", ":wait 20", "build.exe", ":wait 30",
+			"vmap.desert", ":wait 3" }).ToArray());
+		Assert.Contains("] - confirmed", output);
+		Assert.DoesNotContain("incorrect value", output);
+		Assert.Contains("[vmap] virtual map desert", output.Substring(At(output, "[window] structure - compiler closed")));
+	}
+
 	[Fact]
 	public void BuildRefusesWhatIsBuiltAndTheMazeWithoutThe5thSector()
 	{

@@ -209,6 +209,12 @@ public static partial class Player
 		Show("[whiteboard]", game, () => ActionsF.whiteboard.IsOpen(true) ? string.Join(", ",
 			new[] { (VarG.carthage, ActionsF.whiteboard.graph.codeMaze), (VarG.desert, ActionsF.whiteboard.graph.codeDesert), (VarG.montagne, ActionsF.whiteboard.graph.codeMontagne),
 				(VarG.banquise, ActionsF.whiteboard.graph.codeBanquise), (VarG.foret, ActionsF.whiteboard.graph.codeForet) }.Select(c => c.Item1.GetNomTraduit() + " " + c.Item2.text)) : null);
+		// the values a surface sector's build needs, each where its window shows it: the lyoko codes window's bipolar
+		// coordinates and way tower road (of the sector picked), the matertest's way tower access, the energy stats' costs
+		Show("[whiteboard] sector", game, () => ActionsF.whiteboard.IsOpen(true) && ActionsF.whiteboard.graph.tourTxt.text != "" ? "bipolar coordinates "
+			+ ActionsF.whiteboard.graph.angleTxt.text + " " + ActionsF.whiteboard.graph.angleTxt2.text + ", way tower road " + ActionsF.whiteboard.graph.tourTxt.text : null);
+		Show("[matertest] way tower access", game, () => ActionsF.matAelita?.graph is FMatAelitaPrefab mat && mat.isActiveAndEnabled ? mat.waytowerAccess.text : null);
+		Show("[energy stats]", game, () => ActionsF.energieStat?.graph?.overblock is BlocEnergie o && o.nomsLISTEtxt.isActiveAndEnabled ? o.nomsLISTEtxt.text.Trim() : null);
 		ShowLink(game);
 		ShowMap(game);
 		ShowEarth(game);
@@ -296,7 +302,10 @@ public static partial class Player
 		Resources.Load<FTelevisionPrefab>("FContentPrefab/FTelevisionPrefab").ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo_"));	// the news' default picture
 		var energie = Resources.Load<FEnergieStatPrefab>("FContentPrefab/FEnergieStatPrefab");	// each energy block's gauges
 		foreach (var bloc in new[] { energie.blocEnergie0, energie.blocEnergie1, energie.blocEnergie2, energie.blocEnergieUse, energie.overblock })
+		{
 			bloc.jauges = Parts<GaugeVirtualObject>(bloc, 1)[0];
+			bloc.nomsLISTEtxt.transform.SetParent(bloc.nomsLISTE.transform, false);	// its names' text is in its names' list
+		}
 		var transition = Resources.Load<FTransitionPrefab>("FContentPrefab/FTransitionPrefab");
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
