@@ -163,6 +163,7 @@ public static partial class Player
 				var special = Make<MazeSpecialTile>("mazeSpecialTile" + x + "_" + z, carthage.gameObject);	// not the maze's: its children are its tiles
 				special.transform.position = entree + new Vector3(x, 0f, z) * LyokoGuide.tileDistance;
 				carthage.mazeSpecialTiles.Add(special);
+				special.gameObject.SetActive(false);	// shown when the maze opens
 			}
 		}
 		var subtitles = Make<SubtitleManager>("SubtitleManager", null);
