@@ -232,7 +232,7 @@ public class ProgramsAndSector5Tests
 	}
 
 	// a custom game without XANA's attacks: a warrior carried to the 5th sector gets in the maze and moves tile to tile
-	// (forward, then right at the second tile) to the key's tile (seeded: its draw puts it there), which resolves the maze
+	// (forward, then left at the second tile) to the key's tile (seeded: its draw puts it there), which resolves the maze
 	[Fact]
 	public void V31_TheMazeIsResolvedOnItsKeysTile()
 	{
@@ -245,9 +245,9 @@ public class ProgramsAndSector5Tests
 			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "carthage", ":wait 2", "scipio", ":wait 4",
 			"carthage.transp", ":wait 2", "transf", "ulrich.transf", ":wait 3", "transf", ":wait 2", "ulrich.scan", ":wait 4", "virt.desert.1", "virt.exe", ":wait 10",
 			":click BtnCom.Btn locations", ":click BtnCom.Btn sector's end", ":wait 20", "transp.exe", ":wait 30", ":click BtnCom.Btn get in (maze)", ":wait 5",
-			":click FComCartePrefab.MazeAction 0", ":wait 2", ":click FComCartePrefab.MazeAction 3", ":wait 10");
+			":click FComCartePrefab.MazeAction 0", ":wait 2", ":click FComCartePrefab.MazeAction 2", ":wait 10");
 		Assert.True(At(output, "[terminal] - maze started") < At(output, "[terminal] - maze resolved"));
-		Assert.Contains("newMazeTargetulrich pos: (40.0, 0.0, -120.0)", Log(output));	// the tile before the key's
+		Assert.Contains("newMazeTargetulrich pos: (40.0, 0.0, -80.0)", Log(output));	// the tile before the key's
 	}
 
 	// ---- V32 tunnels
