@@ -677,6 +677,12 @@ public class ActionsTerminal : ActionsF
 					}
 					return true;
 				case "exe":
+					// A target must be set first.
+					if (ActionsF.energieTransfert.IsOpen(false) && ActionsF.energieTransfert.cibleTransfert == null)
+					{
+						GameScene.gProcedures.msg_pas_init_sansNom();
+						return true;
+					}
 					if (ActionsF.energieTransfert.extractionMode)
 					{
 						ActionsF.energieTransfert.extraire();
@@ -914,7 +920,7 @@ public class ActionsTerminal : ActionsF
 	{
 		if (m.Length == 1)
 		{
-			if (ActionsF.rvlp.canAttack(true))
+			if (ActionsF.rvlp.canAttack(true, !rvlpDemande()))
 			{
 				ActionsF.consoleCode.Configurer(ConfigConsoleType.rvlp);
 			}
@@ -934,7 +940,7 @@ public class ActionsTerminal : ActionsF
 			{
 				MSG.aff("incorrectValue", MSGcolor.grey);
 			}
-			else if (ActionsF.rvlp.canAttack(true))
+			else if (ActionsF.rvlp.canAttack(true, !rvlpDemande()))
 			{
 				ActionsF.consoleCode.Part3();
 			}
@@ -949,6 +955,15 @@ public class ActionsTerminal : ActionsF
 		ActionsF.rvlp.graph.secondes = secondes;
 		ActionsF.consoleCode.MSGchanger();
 		return true;
+	}
+
+	/// <summary>
+	/// The xana-earth link asks for the return to the past at its last chance and where it can't
+	/// estimate the damages (a meteor, the power plant): the attack in progress doesn't block it then.
+	/// </summary>
+	private bool rvlpDemande()
+	{
+		return ActionsF.xanaTerrestre.IsOpen(false) && (ActionsF.xanaTerrestre.T_lastChance.IsRunning() || ActionsF.xanaTerrestre.graph.sbchargeXana.enabled);
 	}
 
 	private bool scanners(string[] m)

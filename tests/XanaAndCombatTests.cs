@@ -50,11 +50,22 @@ public class XanaAndCombatTests
 	[Fact]
 	public void V14_XanaAttacksEarthFromItsTower()
 	{
-		var output = Run.Game(1, XanaDemarre.Append(":wait 4").ToArray());
+		var output = Run.Game(1, XanaDemarre.Concat(new[] { ":wait 4", "rttp" }).ToArray());
 		Assert.Contains("[terminal] - tower activated by xana", output);
 		Assert.Contains("[window] xana-earth link opened", output);
 		Assert.Contains("[xana-earth link] deactivate the tower", output);	// a spectre: its damages grow until the tower falls
 		Assert.DoesNotContain("already opened", output);
+		Assert.Contains("[terminal] - unavailable: previous attack isn't completely resolved", output);	// the tower first
+	}
+
+	// seeded: an attack whose damages can't be estimated; the link asks for the return to the past, which is let through
+	[Fact]
+	public void V14_TheReturnToThePastWhereTheLinkAsksForIt()
+	{
+		var output = Run.Game(6, XanaDemarre.Concat(new[] { ":wait 4", "rttp", ":wait 3", "rttp.10", "rttp.exe", ":wait 3" }).ToArray());
+		Assert.Contains("use the return to the past", output);
+		Assert.DoesNotContain("previous attack isn't completely resolved", output);
+		Assert.Contains("[window] return to the past opened", output);
 	}
 
 	// seeded: Xana's first attack is no meteor (VG747 answers only while one aims at Earth)
@@ -67,6 +78,7 @@ public class XanaAndCombatTests
 		Assert.Contains("[terminal] - proc. unavailable", output.Substring(0, output.Length - apres.Length));	// locked by its password
 		Assert.Contains("[terminal] - sat selection : VG155", apres);
 		Assert.Contains("[window] sat. planification opened", apres);
+		Assert.Contains("[sat. planification] departure 01:59, countdown 01 min", apres);	// its countdown runs
 		Assert.Contains("[terminal] - unknown command", apres);	// VG747 answers only while a meteor aims at Earth
 	}
 
@@ -102,6 +114,18 @@ public class XanaAndCombatTests
 		var vol = log.Substring(log.IndexOf("setModeM 0"));	// absorbing
 		Assert.Contains("SetInconscient aelita: 0_0", vol);
 		Assert.Contains("setModeM 4", vol.Substring(vol.IndexOf("SetInconscient aelita")));	// lost
+	}
+
+	// with sector attacks on, Aelita xanafied by the scyphozoa (seeded) climbs a way tower of her sector and destroys it
+	[Fact]
+	public void V13_XanasSectorAttacks_AXanafiedAelitaDestroysHerSector()
+	{
+		var data = Dossier("earthTroubles=0", "xanaScyphozoaSteal=3", "xanaScyphozoaXanafie=3", "xanaScyphozoaDrain=3", "dnaFusion=0", "xanaDnaManipulation=0",
+			"xanaSectorAttacks=3");
+		var output = PartiePerso(data, 4, Scannee.Concat(new[] { "virt.desert.1", "virt.exe", ":wait 200", "vmap.desert", ":wait 2" }).ToArray());
+		Assert.Contains("[com] aelita principal: tower 1 |", output);	// her objective: the way tower
+		Assert.Contains("[terminal] - localization unavailable", output);	// the sector is no more
+		Assert.Contains("destruction territoire terminée desert", File.ReadAllText(Path.Combine(data, "player.log")));
 	}
 
 	[Fact]

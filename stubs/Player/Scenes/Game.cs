@@ -98,7 +98,7 @@ public static partial class Player
 		foreach (var n in Secteurs)	// meshes: they add the renderers and colliders asked of them
 		{
 			var t = n == "carthage" ? Make<TerritoireCarthage>(n, null) : Make<Territoire>(n, null);
-			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject, typeof(MeshFilter), typeof(MeshRenderer), typeof(MeshCollider), typeof(NavmeshCut))).ToList();
+			t.listeTours = Enumerable.Range(1, 10).Select(i => Make<Tour>("tour" + i, t.gameObject, typeof(MeshFilter), typeof(MeshRenderer), typeof(MeshCollider), typeof(NavmeshCut), typeof(FollowOnClick))).ToList();
 			foreach (var tour in t.listeTours)
 			{
 				tour.transform.localPosition = new Vector3(80f * t.listeTours.IndexOf(tour) - 360f, 0f, 0f);	// each at its own spot in the sector
@@ -151,8 +151,23 @@ public static partial class Player
 			Make(type.Name, null, type);
 		game.flecheLaserAnmLOAD = GameObject.Find(nameof(ReloadLwAnmScript)).AddComponent<Animator>();	// the weapon reload's clip plays on the reload card
 		var maze = Make<MazeGenerator>("MazeGenerator", null);
-		for (int i = 0; i < 4; i++)
-			Make("tile" + i, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
+		// the 5th sector's maze: its tiles a tile apart, just under its entry (a corridor forward, then a branch to each
+		// side), where its moves' rays look; a special tile (the key or monsters) at each of the three ends
+		var carthage = GameObject.Find("carthage").GetComponent<Territoire>();
+		var entree = carthage.GetEmplacementByName("MazeEntry").transform.position;
+		foreach (var (x, z) in new[] { (0, 0), (1, 0), (2, 0), (3, 0), (2, 1), (2, 2), (2, -1), (2, -2) })
+		{
+			var tile = Make("mazeTile" + x + "_" + z, maze.gameObject, typeof(MeshRenderer), typeof(BoxCollider));
+			tile.transform.position = entree + new Vector3(x * LyokoGuide.tileDistance, -1.5f, z * LyokoGuide.tileDistance);
+			tile.GetComponent<BoxCollider>().size = new Vector3(LyokoGuide.tileDistance, 1f, LyokoGuide.tileDistance);
+			if (Math.Abs(z) == 2 || x == 3)
+			{
+				var special = Make<MazeSpecialTile>("mazeSpecialTile" + x + "_" + z, carthage.gameObject);	// not the maze's: its children are its tiles
+				special.transform.position = entree + new Vector3(x, 0f, z) * LyokoGuide.tileDistance;
+				carthage.mazeSpecialTiles.Add(special);
+				special.gameObject.SetActive(false);	// shown when the maze opens
+			}
+		}
 		var subtitles = Make<SubtitleManager>("SubtitleManager", null);
 		subtitles.instance = subtitles;	// itself (a blank one would start with no banners and empty the list)
 		subtitles.bannersOnLoad = Enumerable.Range(0, 3).Select(i => Make<SubtitleBanner>("subtitleBanner" + i, subtitles.gameObject)).ToList();
@@ -197,6 +212,12 @@ public static partial class Player
 		Show("[whiteboard]", game, () => ActionsF.whiteboard.IsOpen(true) ? string.Join(", ",
 			new[] { (VarG.carthage, ActionsF.whiteboard.graph.codeMaze), (VarG.desert, ActionsF.whiteboard.graph.codeDesert), (VarG.montagne, ActionsF.whiteboard.graph.codeMontagne),
 				(VarG.banquise, ActionsF.whiteboard.graph.codeBanquise), (VarG.foret, ActionsF.whiteboard.graph.codeForet) }.Select(c => c.Item1.GetNomTraduit() + " " + c.Item2.text)) : null);
+		// the values a surface sector's build needs, each where its window shows it: the lyoko codes window's bipolar
+		// coordinates and way tower road (of the sector picked), the matertest's way tower access, the energy stats' costs
+		Show("[whiteboard] sector", game, () => ActionsF.whiteboard.IsOpen(true) && ActionsF.whiteboard.graph.tourTxt.text != "" ? "bipolar coordinates "
+			+ ActionsF.whiteboard.graph.angleTxt.text + " " + ActionsF.whiteboard.graph.angleTxt2.text + ", way tower road " + ActionsF.whiteboard.graph.tourTxt.text : null);
+		Show("[matertest] way tower access", game, () => ActionsF.matAelita?.graph is FMatAelitaPrefab mat && mat.isActiveAndEnabled ? mat.waytowerAccess.text : null);
+		Show("[energy stats]", game, () => ActionsF.energieStat?.graph?.overblock is BlocEnergie o && o.nomsLISTEtxt.isActiveAndEnabled ? o.nomsLISTEtxt.text.Trim() : null);
 		ShowLink(game);
 		ShowMap(game);
 		ShowEarth(game);
@@ -287,7 +308,10 @@ public static partial class Player
 		Resources.Load<FTelevisionPrefab>("FContentPrefab/FTelevisionPrefab").ImagesInfo.Add(Resources.Load<Sprite>("tvImgInfo_"));	// the news' default picture
 		var energie = Resources.Load<FEnergieStatPrefab>("FContentPrefab/FEnergieStatPrefab");	// each energy block's gauges
 		foreach (var bloc in new[] { energie.blocEnergie0, energie.blocEnergie1, energie.blocEnergie2, energie.blocEnergieUse, energie.overblock })
+		{
 			bloc.jauges = Parts<GaugeVirtualObject>(bloc, 1)[0];
+			bloc.nomsLISTEtxt.transform.SetParent(bloc.nomsLISTE.transform, false);	// its names' text is in its names' list
+		}
 		var transition = Resources.Load<FTransitionPrefab>("FContentPrefab/FTransitionPrefab");
 		transition.transfcases.AddRange(Parts<TransfCase>(transition, 9));	// the transfer cases, "sectors" the sixth
 		transition.camListe.AddRange(Parts<Animator>(transition, 3).Select(a => a.gameObject));	// a camera per scanner
@@ -308,6 +332,10 @@ public static partial class Player
 		com.menuSecondaire.typeM = TypeMenu.secondaire;	// each menu's kind (the main one's is the first)
 		com.menuSecondaireD.typeM = TypeMenu.secondaireD;
 		com.menuCarthage.typeM = TypeMenu.maze;
+		com.mazeButtons = Parts<BtnMaze>(com, 5).ToList();	// the maze menu's moves, in MazeAction's order
+		for (int i = 0; i < com.mazeButtons.Count; i++)
+			com.mazeButtons[i].mazeAction = new[] { MazeMoveAction.forward, MazeMoveAction.back, MazeMoveAction.left, MazeMoveAction.right, MazeMoveAction.stop }[i];
+		Resources.Load<GameObject>("Autres/MazeTargetPrefab").AddComponent<LyokoElement>();	// the maze tile a warrior walks to: a world element
 		var crypto = Resources.Load<FCryptoSmasherPrefab>("FContentPrefab/FCryptoSmasherPrefab");
 		crypto.listeChiffres.AddRange(Parts<Image>(crypto, 5));	// a digit per figure of the code
 		var satControl = Resources.Load<FSatControlPrefab>("FContentPrefab/FSatControlPrefab");
