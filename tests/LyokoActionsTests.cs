@@ -1,5 +1,6 @@
 // Jobs V9-V12, V21, V22, V36: acting on Lyoko from the terminal (virtual map, superscan, towers, vehicles,
 // energy, Aelita's visual and Franz), run as a player runs them.
+using System.Text.RegularExpressions;
 using System.Linq;
 using Xunit;
 
@@ -94,7 +95,7 @@ public class LyokoActionsTests
 	[Fact]
 	public void V22_EnergyTransfer_TakesATowerForJeremy()
 	{
-		var output = Run.Game("transmit", ":wait 2", "transmit.exe", "transmit.forest.2", "transmit.exe", ":wait 3", "superscan.jeremy", ":wait 6",
+		var output = Run.Game("energystat", "transmit", ":wait 2", "transmit.exe", "transmit.forest.2", "transmit.exe", ":wait 3", "superscan.jeremy", ":wait 6",
 			"transmit.forest.3", "transmit.exe", "transmit.invert", "transmit.forest.2", "transmit.exe", ":wait 3", "superscan.jeremy", ":wait 6");
 		Assert.Contains("[terminal] - proc. unavailable", output.Substring(0, output.IndexOf("target to transfer energy - tower 2")));	// no target yet
 		var envoi = After(output, "target to transfer energy - tower 2");
@@ -102,6 +103,9 @@ public class LyokoActionsTests
 		var extraction = After(envoi, "target to transfer energy - tower 3");
 		Assert.Contains("[terminal] - another tower already activated", extraction);
 		Assert.DoesNotContain("tower activated by jeremie", extraction);
+		// Jeremy's energy, as the energy stats show it: lower while the tower is his, given back by the extraction
+		var energie = Regex.Matches(output, @"\[energy stats\] energy (\d+)%").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+		Assert.True(energie.Length == 3 && energie[1] < energie[0] && energie[2] == energie[0], string.Join(" ", energie));
 	}
 
 	// the deactivation and earth codes are Aelita's, at the top of a tower; the earth code needs the materialisation program

@@ -122,7 +122,7 @@ public class XanaAndCombatTests
 	{
 		var data = Dossier("earthTroubles=0", "xanaScyphozoaSteal=3", "xanaScyphozoaXanafie=3", "xanaScyphozoaDrain=3", "dnaFusion=0", "xanaDnaManipulation=0",
 			"xanaSectorAttacks=3");
-		var output = PartiePerso(data, 4, Scannee.Concat(new[] { "virt.desert.1", "virt.exe", ":wait 200", "vmap.desert", ":wait 2" }).ToArray());
+		var output = PartiePerso(data, 13, Scannee.Concat(new[] { "virt.desert.1", "virt.exe", ":wait 200", "vmap.desert", ":wait 2" }).ToArray());
 		Assert.Contains("[com] aelita principal: tower 1 |", output);	// her objective: the way tower
 		Assert.Contains("[terminal] - localization unavailable", output);	// the sector is no more
 		Assert.Contains("destruction territoire terminée desert", File.ReadAllText(Path.Combine(data, "player.log")));

@@ -218,6 +218,9 @@ public static partial class Player
 			+ ActionsF.whiteboard.graph.angleTxt.text + " " + ActionsF.whiteboard.graph.angleTxt2.text + ", way tower road " + ActionsF.whiteboard.graph.tourTxt.text : null);
 		Show("[matertest] way tower access", game, () => ActionsF.matAelita?.graph is FMatAelitaPrefab mat && mat.isActiveAndEnabled ? mat.waytowerAccess.text : null);
 		Show("[energy stats]", game, () => ActionsF.energieStat?.graph?.overblock is BlocEnergie o && o.nomsLISTEtxt.isActiveAndEnabled ? o.nomsLISTEtxt.text.Trim() : null);
+		// and Jeremy's energy, as its first block's gauges show it (a percent of the initial rate, less the block's offset)
+		Show("[energy stats] energy", game, () => ActionsF.energieStat?.graph?.blocEnergie0 is BlocEnergie b && b.jauges.isActiveAndEnabled
+			? (b.jauges.targetPuissance + b.decalageBarres) + "%" : null);
 		ShowLink(game);
 		ShowMap(game);
 		ShowEarth(game);
