@@ -87,7 +87,7 @@ public class LyokoActionsTests
 		Assert.Contains("[terminal] - proc. unavailable", output);
 		Assert.Contains("[terminal] - target to transfer energy - tower 2", output);
 		// off, refused (already off), on again once the switch's clip has ended
-		var cooling = output.Substring(output.IndexOf("s.c. cooldown opened"));
+		var cooling = string.Concat(output.Substring(output.IndexOf("s.c. cooldown opened")).Split('\n').Where(l => l.StartsWith("[terminal]")).Select(l => l + "\n"));
 		Assert.Matches("cooldown inverted\\s+\\S+ - cooldown inverted unavailable\\s+\\S+ - cooldown inverted\\s", cooling);
 	}
 
