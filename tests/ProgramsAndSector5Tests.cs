@@ -240,21 +240,26 @@ public class ProgramsAndSector5Tests
 		Assert.Contains("[window] key chrono opened", output);
 	}
 
+	// a custom game (seeded) with these preferences off, the warrior carried by the transporter to the 5th sector, then the lines
+	static string InTheFifthSector(string off, string lg, params string[] lines)
+	{
+		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
+		Run.Player(data, Run.ToTheTerminal);
+		var prefs = Path.Combine(data, "preferences", "preferences.xml");
+		File.WriteAllText(prefs, Regex.Replace(File.ReadAllText(prefs), "<(" + off + ")>\\d<", "<$1>0<"));
+		return Run.Player(data, 2, new[] { "start", ":click IntroScene.clickButton", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
+			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "carthage", ":wait 2", "scipio", ":wait 4",
+			"carthage.transp", ":wait 2", "transf", lg + ".transf", ":wait 3", "transf", ":wait 2", lg + ".scan", ":wait 4", "virt.desert.1", "virt.exe", ":wait 10",
+			":click BtnCom.Btn locations", ":click BtnCom.Btn sector's end", ":wait 20", "transp.exe", ":wait 30" }.Concat(lines).ToArray());
+	}
+
 	// a custom game without XANA's attacks: a warrior carried to the 5th sector gets in the maze and moves tile to tile
 	// (forward, then left at the second tile) to the key's tile (seeded: its draw puts it there), which resolves the maze
 	[Fact]
 	public void V31_TheMazeIsResolvedOnItsKeysTile()
 	{
-		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
-		Run.Player(data, Run.ToTheTerminal);
-		var prefs = Path.Combine(data, "preferences", "preferences.xml");
-		File.WriteAllText(prefs, Regex.Replace(File.ReadAllText(prefs),
-			"<(xanaAttackOnStartup|xanaRandomMonster|xanaPolymorphUse|dnaFusion|xanaDnaManipulation|xanaCoreAttacks)>\\d<", "<$1>0<"));
-		var output = Run.Player(data, 2, "start", ":click IntroScene.clickButton", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
-			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "carthage", ":wait 2", "scipio", ":wait 4",
-			"carthage.transp", ":wait 2", "transf", "ulrich.transf", ":wait 3", "transf", ":wait 2", "ulrich.scan", ":wait 4", "virt.desert.1", "virt.exe", ":wait 10",
-			":click BtnCom.Btn locations", ":click BtnCom.Btn sector's end", ":wait 20", "transp.exe", ":wait 30", ":click BtnCom.Btn get in (maze)", ":wait 5",
-			":click FComCartePrefab.MazeAction 0", ":wait 2", ":click FComCartePrefab.MazeAction 2", ":wait 10");
+		var output = InTheFifthSector("xanaAttackOnStartup|xanaRandomMonster|xanaPolymorphUse|dnaFusion|xanaDnaManipulation|xanaCoreAttacks", "ulrich",
+			":click BtnCom.Btn get in (maze)", ":wait 5", ":click FComCartePrefab.MazeAction 0", ":wait 2", ":click FComCartePrefab.MazeAction 2", ":wait 10");
 		Assert.True(At(output, "[terminal] - maze started") < At(output, "[terminal] - maze resolved"));
 		Assert.Contains("newMazeTargetulrich pos: (40.0, 0.0, -80.0)", Log(output));	// the tile before the key's
 	}
@@ -284,16 +289,9 @@ public class ProgramsAndSector5Tests
 	[Fact]
 	public void V33_CarthageInterface_GetsTheMaterCodes()
 	{
-		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
-		Run.Player(data, Run.ToTheTerminal);
-		var prefs = Path.Combine(data, "preferences", "preferences.xml");
-		File.WriteAllText(prefs, Regex.Replace(File.ReadAllText(prefs),
-			"<(mazeOnStartup|xanaAttackOnStartup|xanaRandomMonster|xanaPolymorphUse|dnaFusion|xanaDnaManipulation|xanaCoreAttacks)>\\d<", "<$1>0<"));
-		var output = Run.Player(data, 2, "start", ":click IntroScene.clickButton", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
-			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "carthage", ":wait 2", "scipio", ":wait 4",
-			"carthage.transp", ":wait 2", "transf", "odd.transf", ":wait 3", "transf", ":wait 2", "odd.scan", ":wait 4", "virt.desert.1", "virt.exe", ":wait 10",
-			":click BtnCom.Btn locations", ":click BtnCom.Btn sector's end", ":wait 20", "transp.exe", ":wait 30", ":click BtnCom.Btn sector's end",
-			":click BtnCom.Btn bridge", ":wait 60", ":click BtnCom.Btn actions", ":click BtnCom.Btn use interface", ":wait 4", ":click BtnCom.Btn retrieve mater codes", ":wait 40");
+		var output = InTheFifthSector("mazeOnStartup|xanaAttackOnStartup|xanaRandomMonster|xanaPolymorphUse|dnaFusion|xanaDnaManipulation|xanaCoreAttacks", "odd",
+			":click BtnCom.Btn sector's end", ":click BtnCom.Btn bridge", ":wait 60", ":click BtnCom.Btn actions", ":click BtnCom.Btn use interface", ":wait 4",
+			":click BtnCom.Btn retrieve mater codes", ":wait 40");
 		Assert.True(At(output, "[window] fifth sector data opened") < At(output, "[com] odd: retrieving materialization codes"));
 		Assert.True(At(output, "[com] odd: retrieving materialization codes") < At(output, "mater codes obtained"));
 	}
