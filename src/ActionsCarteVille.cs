@@ -220,8 +220,8 @@ public partial class ActionsCarteVille : ActionsF
                 GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("Autres/PortraitPhonePrefab")) as GameObject;
                 gameObject.transform.SetParent(this.graph.phoneBar, false);
                 this.graph.portraits_GraphListe.Add(gameObject);
-                gameObject.GetComponent<PortraitPhoneLoc>().setPortrait(this.locateLISTE[this.currentPortraitID], this.currentPortraitID);
             }
+            this.graph.portraits_GraphListe[this.currentPortraitID].GetComponent<PortraitPhoneLoc>().setPortrait(this.locateLISTE[this.currentPortraitID], this.currentPortraitID);
             // Looks the member up by name, so nom has to match an entry that GetByName can find.
             LyokoGuerrier.GetByName(this.locateLISTE[this.currentPortraitID].nom).phoneGuide.gameObject.SetActive(true);
             this.graph.portraits_GraphListe[this.currentPortraitID].SetActive(true);
