@@ -1076,8 +1076,8 @@ public class ActionsCarteVirtuelle : ActionsF
 			}
 			UnityEngine.Debug.Log((object)"IS NOT SECONDARY");
 		}
-		// When the window is closed nothing is started, but CRDLOC_Extract stays set from above.
-		// LocRaz (called in OnCloseStarted) is what clears it.
+		// When the window is closed nothing is started and CRDLOC_Extract is cleared again below.
+		// LocRaz (called in OnCloseStarted) clears it on close.
 		if (IsOpen(false))
 		{
 			if (secondary)
@@ -1220,6 +1220,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		else
 		{
 			GameScene.gProcedures.msg_pas_init_sansNom();
+			CRDLOC_Extract = null;
 		}
 	}
 
