@@ -84,6 +84,7 @@ public class ActionsCarthageDataFlux : ActionsF{
                         return;
                         
                     }
+                    return;
                 }
                 // Clamp to exactly 1 and stop the timer before any side effect, so later ticks
                 // stop at the IsRunning check and the rewards below cannot fire twice.
