@@ -625,6 +625,7 @@ public class ActionsCarthageTunnel : ActionsF
 	/// </summary>
 	public void OnCarthageDestruction()
 	{
+		CloseTunnel(withErrorMessage: false, auto: true);
 		OpenAllTunneOnDestruction();
 		Fermer();
 	}
