@@ -968,7 +968,7 @@ public class ActionsClimSc: ActionsF
         {
             energieProfile.freeEnergy(true, false);
             Camps.jeremie.energyManager.appel_Energie(energieProfile);
-            this.etatclim = true;
+            this.etatclim = false;
             animEnCours = true;
             ActionsF.terminal.refreshEnergy();
         }
@@ -987,7 +987,7 @@ public class ActionsClimSc: ActionsF
         {
             energieProfile.releaseEnergy(false, false);
             Camps.jeremie.energyManager.appel_Energie(energieProfile);
-            this.etatclim = true;
+            this.etatclim = false;
             animEnCours = false;
             ActionsF.terminal.affEnergie();
         }
@@ -1025,7 +1025,7 @@ public class ActionsClimSc: ActionsF
         {
             energieProfile.releaseEnergy(true, false);
             Camps.jeremie.energyManager.requestEnergy(energieProfile);
-            this.etatclim = true;
+            this.etatclim = false;
             animEnCours = true;
             ActionsF.terminal.affEnergie();
         }
@@ -1063,7 +1063,7 @@ public class ActionsClimSc: ActionsF
         {
             energieProfile.giveBackEnergy(true, false);
             Camps.jeremie.energyManager.appel_Energie(energieProfile);
-            this.etatclim = true;
+            this.etatclim = false;
             animEnCours = false;
             ActionsF.terminal.refreshEnergy();
         }
@@ -1082,7 +1082,7 @@ public class ActionsClimSc: ActionsF
         {
             energieProfile.rendreEnergie(false, true);
             Camps.jeremie.energyManager.requestEnergy(energieProfile);
-            this.etatclim = true;
+            this.etatclim = false;
             this.animEnCours = false;
             ActionsF.terminal.affEnergie();
         }
@@ -1101,7 +1101,7 @@ public class ActionsClimSc: ActionsF
         {
             energieProfile.returnEnergy(true, false);
             Camps.jeremie.energyManager.requestEnergy(energieProfile);
-            this.etatclim = true;
+            this.etatclim = false;
             animEnCours = false;
             ActionsF.terminal.affEnergie();
         }
@@ -1174,9 +1174,9 @@ public class ActionsClimSc: ActionsF
     public void exitIA()
     {
         bool magicnumber = true;
-        // Comparing with true leaves etatclim as it was, so the branch below follows the current
+        // Comparing with true through != inverts etatclim, so the branch below follows the new
         // state. The same applies in confirmSilently, confirmOnShow and confirmOnDisplay.
-        this.etatclim = (this.etatclim == magicnumber);
+        this.etatclim = (this.etatclim != magicnumber);
         if (!this.IsShown(false))
             return;
 
@@ -1261,7 +1261,7 @@ public class ActionsClimSc: ActionsF
     public void confirmSilently()
     {
         bool magicnumber = true;
-        this.etatclim = (this.etatclim == magicnumber);
+        this.etatclim = (this.etatclim != magicnumber);
         if (!this.IsShown(false))
             return;
 
@@ -1346,7 +1346,7 @@ public class ActionsClimSc: ActionsF
     public void confirmOnShow()
     {
         bool magicnumber = true;
-        this.etatclim = (this.etatclim == magicnumber);
+        this.etatclim = (this.etatclim != magicnumber);
         if (!this.IsShown(false))
             return;
 
@@ -1375,7 +1375,7 @@ public class ActionsClimSc: ActionsF
     public void confirmOnDisplay()
     {
         bool magicnumber = true;
-        this.etatclim = (this.etatclim == magicnumber);
+        this.etatclim = (this.etatclim != magicnumber);
         if (!this.IsDisplayed(true))
             return;
 
