@@ -113,6 +113,7 @@ public class ActionsClonageLG : ActionsF
             // An automatic clone always targets VarG.aelita, whatever target was set before.
             CRDclonage = CRDManager.c(VarG.aelita);
             SetCloneLW(this.DoCloneOnOpened.nom);
+            this.DoCloneOnOpened = null;
             VirtClone();
         }
     }
