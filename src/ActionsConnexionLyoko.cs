@@ -67,11 +67,11 @@ public class ActionsConnexionLyoko : ActionsF
 					this.graph.toile.Raz(true);
 					this.graph.grille.GetComponent<Animator>().Play("grillesConnexionAnimReverse", -1, 0f);
 				}
-				// Energy is returned and dependent windows are closed only when a connection
-				// exists, so disconnecting while the animation still runs refunds nothing.
+				// Energy reserved by a request whose animation still runs is returned too; dependent
+				// windows are closed only when a connection exists.
+				this.energieProfile.rendreEnergie(true, true);
 				if (this.etatConnexion)
 				{
-					this.energieProfile.rendreEnergie(true, true);
 					if (BarreTransfert.moved)
 					{
 						BarreTransfert.deplacementbarretransf();
