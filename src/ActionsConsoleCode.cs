@@ -43,7 +43,7 @@ public class ActionsConsoleCode : ActionsF
 	{
 		// Closing mid-configuration (etape 1 or 2) stops the procedure and resets its step, so the
 		// next configuration starts again from step 0.
-		if (configConsole == ConfigConsoleType.rvlp && rvlp.etape >= 1)
+		if (configConsole == ConfigConsoleType.rvlp && rvlp.etape >= 1 && rvlp.etape <= 2)
 		{
 			GameScene.gProcedures.rvlp.stopper(true);
 			rvlp.etape = 0;
