@@ -323,7 +323,7 @@ public class ActionsInhibiteurs : ActionsF
 		if (!this.init)
 		{
 			this.etape = 1;
-			this.init = false;
+			this.init = true;
 		}
 		ActionsInhibiteurs.unlockInProgress = true;
 	}
@@ -435,7 +435,7 @@ public class ActionsInhibiteurs : ActionsF
 		if (!this.init)
 		{
 			this.etape = 1;
-			this.init = false;
+			this.init = true;
 		}
 		ActionsInhibiteurs.unlockInProgress = false;
 	}
