@@ -128,7 +128,14 @@ public class ActionsJournalVideoFranz : ActionsF {
         this.pushFront(false);
       }
       else
+      {
+        if (_zoomValue != 0)
+        {
+          this.currentVideoZoomValue = _zoomValue;
+          videoFranz3D.cam.fieldOfView = this.currentVideoZoomValue;
+        }
         this.Execution(false);
+      }
     }
 
     public void callNextPart()
