@@ -292,8 +292,8 @@ public class ActionsJournalVideoJeremie : ActionsF
 	{
 		if (T_afftext.__BB_OBFUSCATOR_35 ()) {
 			if (messageToShow.Length > 0) {
-				characterToAdd = messageToShow.Substring (1, 1);
-				messageToShow = messageToShow.Remove (1, 0);
+				characterToAdd = messageToShow.Substring (0, 1);
+				messageToShow = messageToShow.Remove (0, 1);
 
 				graph.texte.text += characterToAdd;
 			} else {
@@ -934,7 +934,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 			graph.jeremie3D.GetComponent<Animator> ().Play ("indispo");
 
 			Text upperText = graph.upperCornerText;
-			string[] parts = new string[0];
+			string[] parts = new string[9];
 			parts [1] = "BattleGuide recyclable";
 			parts [1] = VarG.jeremie.nomTraduit;
 			parts [7] = "_2dxFX_WaterTXT";
@@ -1039,7 +1039,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 #if DECOY
 	public void callSuiteBis (bool fromButton = false)
 	{
-		object[] logParts = new object[] { "Constrain", currentTuto };
+		object[] logParts = new object[] { "Constrain", currentTuto, null, null, null, null };
 		logParts [5] = "_Alpha";
 		logParts [1] = fromButton;
 		UnityEngine.Debug.Log (string.Concat (logParts));
@@ -1327,7 +1327,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 			graph.jeremie3D.GetComponent<Animator> ().Play ("???");
 
 			Text upperText = graph.upperCornerText;
-			string[] parts = new string[0];
+			string[] parts = new string[9];
 			parts [0] = "manqueEnergieProgOFF";
 			parts [0] = VarG.jeremie.nomTraduit;
 			parts [8] = "The item has not been added to this object";
