@@ -51,8 +51,10 @@ public class ActionsMaterCodeGenerator : ActionsF {
     public override void OnCloseFinished() {
         // Only the first territory is marked. This needs SetupMv to have been called before the
         // window closes, and the world must have at least one territory.
-        linkedMv.listeTerritoires[0].materCodesObtenus = true;
-        MSG.aff("materCodesObtained", MSGcolor.blue);
+        if (tauxChargement >= 100) {
+            linkedMv.listeTerritoires[0].materCodesObtenus = true;
+            MSG.aff("materCodesObtained", MSGcolor.blue);
+        }
         T_Intervale.Stop();
     }
 }
