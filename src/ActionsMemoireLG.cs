@@ -668,7 +668,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
         // Lost needs both memory at or below 0 and an unconscious warrior. Zero memory while still
         // conscious falls through to the other checks.
         if (LwSelected.memoire <= 0 && LwSelected.IsUnconscious()) { setModeM(4); }//DEAD
-        else if (modeMemoire != 3 && LwSelected.controleXana || LwSelected.memoire >= 9999 && modeMemoire == 1)
+        else if (LwSelected.controleXana || LwSelected.memoire >= 9999 && modeMemoire == 1)
         {
             // The checks run in order, so lost takes priority over taken over, which takes
             // priority over draining.
