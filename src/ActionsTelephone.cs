@@ -160,8 +160,8 @@ public class ActionsTelephone : ActionsF
     public void changeVoix(VoixAppel voix)
     {
         deleteImitation();
-        // A second voice is refused while voiceLoad is set. The flag is cleared only by
-        // setVoicePortrait_fromAnim at the end of the init animation.
+        // A second voice is refused while voiceLoad is set. The flag is cleared by
+        // setVoicePortrait_fromAnim at the end of the init animation, or when idle replaces it.
         if ((voix != null) && !voiceLoad)
         {
             imitationVoix = voix;
@@ -172,6 +172,7 @@ public class ActionsTelephone : ActionsF
         else
         {
             graph.mvoix_animator.Play("mvoix_idle");
+            voiceLoad = false;
         }
     }
 
