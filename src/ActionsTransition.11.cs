@@ -688,7 +688,7 @@ public partial class ActionsTransition : ActionsF
       {
         LyokoGuerrier.GetByName(nomScan).dna_setState(DnaModes.melange);
         ActionsAnomalie.T_xanaAscendEvolve("]</size>");
-        VarG.fusionDnaTriggered = false;
+        VarG.fusionDnaTriggered = true;
       }
     }
     else
@@ -794,7 +794,7 @@ public partial class ActionsTransition : ActionsF
     string a = string.Empty;
     foreach (Territoire currentTerritory in VarG.MV_lyoko.listeTerritoires)
     {
-     a= "selected" + currentTerritory.GetNomTraduit() + "william";
+     a+= "selected" + currentTerritory.GetNomTraduit() + "william";
     }
     return a;
   }
