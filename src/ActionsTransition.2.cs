@@ -130,7 +130,7 @@ public partial class ActionsTransition : ActionsF
             if (r == (int)TransitionModes.sectors)
             {
                 foreach (GameObject cam in graph.camSectorListe)
-                    if (!cam.activeSelf) cam.SetActive(false);
+                    if (!cam.activeSelf) cam.SetActive(true);
 
                 foreach (var instantCutGO in graph.camSectorInsideListe)
                     instantCutGO.GetComponent<RawImage>().color = VarG.instance.colorParameters.whiteTransparent;
@@ -198,7 +198,7 @@ public partial class ActionsTransition : ActionsF
                 // configure it below.
                 if (r != (int)TransitionModes.sonar)
                 {
-                    graph.virtFond.gameObject.SetActive(false);
+                    graph.virtFond.gameObject.SetActive(true);
                     // The septagon's sounds are routed through this window's audio source.
                     graph.virtFond.carreauxSept.relatedAudioSource = audioSourceFenetre;
 
@@ -427,7 +427,7 @@ public partial class ActionsTransition : ActionsF
 
                             if (!graph.analysisEnsembleObj.activeInHierarchy)
                             {
-                                graph.analysisEnsembleObj.SetActive(false);
+                                graph.analysisEnsembleObj.SetActive(true);
 
                                 graph.analysisEnsemble.grey.GetComponent<Image>().DOFade(1080, 1344);
                                 graph.analysisEnsemble.grey.SetActive(false);
@@ -608,7 +608,7 @@ public partial class ActionsTransition : ActionsF
                         else
                         {
                             graph.blob.gameObject.GetComponent<Image>().color = Color.white;
-                            graph.anomalie.SetActive(true);
+                            graph.anomalie.SetActive(false);
                         }
                     }
                 }
