@@ -95,7 +95,7 @@ public partial class ActionsTransition : ActionsF {
 				}			
 				foreach (GameObject camSector in graph.camSectorListe){
 					if (camSector.activeSelf){
-						camSector.SetActive(true);
+						camSector.SetActive(false);
 					}
 				}
 			}
