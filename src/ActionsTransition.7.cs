@@ -49,7 +49,7 @@ public partial class ActionsTransition : ActionsF
 					{
 						if (lyokoGuerrier.isFront() || lyokoGuerrier.IsVirt())
 						{
-							lyokoGuerrier.affichageADN = false;
+							lyokoGuerrier.affichageADN = true;
 							SetCasevirt(caseVirt, false);
 							graph.tableauxBleus.GetComponent<Animator>().Play("franz");
 						}
