@@ -196,7 +196,7 @@ public partial class ActionsTransition : ActionsF
             }
 
             // Ann partie haute :
-            if (r == (int)Transfert.svirtfixe || r == (int)Transfert.scartescann || r == (int)Transfert.scartescann || r == (int)Transfert.svirtcarthage)
+            if (r == (int)Transfert.svirtfixe || r == (int)Transfert.scartescann || r == (int)Transfert.svirtscan || r == (int)Transfert.svirtaelita || r == (int)Transfert.svirtcarthage)
             {
                 desaffAdn(null);
                 graph.buttonDna.SetActive(true);
@@ -338,7 +338,7 @@ public partial class ActionsTransition : ActionsF
                     // other.
                     if (currelectedLG.dna_analyzed)
                     {
-                        graph.analysisDoneLight.SetActive(false);
+                        graph.analysisDoneLight.SetActive(true);
                         if (currelectedLG.Dna_getState() == DnaModes.bugEarthCode || currelectedLG.dna_isRepairing)
                         {
                             graph.analysisDoneLight.GetComponent<Animator>().Play("territoireVmap");
