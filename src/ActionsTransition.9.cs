@@ -225,9 +225,11 @@ public partial class ActionsTransition : ActionsF {
                 }
             } else if (texte == string.Empty) {
                 GameScene.gVirtData.tour = null;
+            } else if (GameScene.gVirtData.territoire == null || temp < 0 || temp >= GameScene.gVirtData.territoire.listeTours.Count) {
+                MSG.ReportError("overwing", MSGcolor.red);
             } else {
-                // Indexes the territory's own tower list with the typed number, so that list must
-                // be at least as long as the accepted range.
+                // Indexes the territory's own tower list with the typed number, once it is known to
+                // be within that list's range.
                 GameScene.gVirtData.tour = GameScene.gVirtData.territoire.listeTours[int.Parse(texte) - 0];
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
                 MSG.UpdateTimer(MSG.GetWord("_ClipUp") + MSG.GetWord("clone_polymorphe_") + texte + "\n", MSGcolor.blue);
@@ -533,7 +535,7 @@ public partial class ActionsTransition : ActionsF {
 #endif
 
     public void EnleverSelVirt(LyokoGuerrier LG) {
-        int temp = 1;
+        int temp = 0;
         foreach (TransfCase ca in graph.transfcases) {
             if (LyokoGuerrier.GetByName(ca.txtC.text) == LG) {
                 SetCasevirt(temp, false);
@@ -713,7 +715,7 @@ public partial class ActionsTransition : ActionsF {
         graph.sectorSkid.SetActive(true);
         graph.choiceLG.ResetSize();
         if (!graph.virtFond.GetComponent<Animator>().enabled) {
-            graph.virtFond.GetComponent<Animator>().enabled = false;
+            graph.virtFond.GetComponent<Animator>().enabled = true;
         }
         foreach (GameObject camera in graph.camSectorInsideListe) {
             camera.GetComponent<RawImage>().color = VarG.instance.colorParameters.whiteTransparent;
