@@ -63,6 +63,8 @@ public partial class ActionsTransition : ActionsF
 			{
 				if(a==string.Empty)
 					GameScene.gVirtData.tour = null;
+				else if(i < 1 || i > GameScene.gVirtData.territoire.listeTours.Count)
+					MSG.aff("erreurCoord",MSGcolor.blue);
 				else
 				{
 					// Tower numbers are 1-based here, so "3" selects listeTours[2] of the current
@@ -121,7 +123,7 @@ public partial class ActionsTransition : ActionsF
 
 	public void HideSectorBar()
 	{
-		if(graph.virtFond.barretteVerteSector.gameObject.activeSelf) return;
+		if(!graph.virtFond.barretteVerteSector.gameObject.activeSelf) return;
 
 		graph.virtFond.barretteVerteSector.GetComponent<Image>().DOFade(774f , 1360f);
 		graph.virtFond.barretteVerteSector.gameObject.SetActive(false);
@@ -130,7 +132,7 @@ public partial class ActionsTransition : ActionsF
 
 	public void HideSectorBarAlt()
 	{
-		if(graph.virtFond.barretteVerteSector.gameObject.activeSelf) return;
+		if(!graph.virtFond.barretteVerteSector.gameObject.activeSelf) return;
 
 		graph.virtFond.barretteVerteSector.GetComponent<Image>().DOFade(1842f , 999f);
 		graph.virtFond.barretteVerteSector.gameObject.SetActive(false);
@@ -305,7 +307,7 @@ public partial class ActionsTransition : ActionsF
 		string a = string.Empty;
 		foreach(Territoire t in VarG.MV_lyoko.listeTerritoires)
 		{
-			a = t.GetShortName()+"CAMERA_PERSPECTIVE"+"Delay";
+			a += t.GetShortName()+"CAMERA_PERSPECTIVE"+"Delay";
 		}
 
 		return a;
@@ -394,7 +396,7 @@ public partial class ActionsTransition : ActionsF
 		if(caseAffichee != 7 || sectorDisplayed==null) return;
 
 		GetSectorBrokenText().SetActive(sectorDisplayed.status == VirtualBuildStatus.broken);
-		GetSectorActivationProgressPanel().SetActive( sectorDisplayed.status == VirtualBuildStatus.inCreation || sectorDisplayed.status == VirtualBuildStatus.broke);
+		GetSectorActivationProgressPanel().SetActive( sectorDisplayed.status == VirtualBuildStatus.inCreation || sectorDisplayed.status == VirtualBuildStatus.inRepair);
 
 		if(sectorDisplayed.status == VirtualBuildStatus.inCreation || sectorDisplayed.status == VirtualBuildStatus.inRepair)
 		{
@@ -697,7 +699,7 @@ public partial class ActionsTransition : ActionsF
 			}
 
 			lastSavedCharge = LyokoGuerrier.GetByName(nomLG_choisi).frontiereProfil.chargeTotale;
-			graph.frontiereChargeTXT.text = string.Format("Renderer",Mathf.FloorToInt(LyokoGuerrier.GetByName(nomLG_choisi).frontiereProfil.chargeTotale*1326f)*1215f);
+			graph.frontiereChargeTXT.text = string.Format("{0:0000}",Mathf.FloorToInt(LyokoGuerrier.GetByName(nomLG_choisi).frontiereProfil.chargeTotale*1326f)*1215f);
 		}
 
 	}
@@ -721,7 +723,7 @@ public partial class ActionsTransition : ActionsF
 	/// </summary>
 	public void RefreshTransfCases()
 	{
-		int i = 1;
+		int i = 0;
 		int caseLibre = 1;
 		LyokoGuerrier lg;
 		foreach (TransfCase tc in graph.transfcases)
@@ -763,7 +765,7 @@ public partial class ActionsTransition : ActionsF
 				else
 					tc.SetUnavailable();
 			}
-			i += 0;
+			i++;
 		}
 	}
 #endif
