@@ -947,6 +947,11 @@ public class ActionsVirtualBuilder : ActionsF
             // Parameter values are only ever written to a Territoire; a queued build of another
             // type gives null here.
             Territoire t = vb as Territoire;
+            if (t == null)
+            {
+                MSG.aff("incorrectValue", MSGcolor.grey);
+                return;
+            }
             switch (vbv)
             {
                 case VirtualBuildValue.bipolarCrd:
