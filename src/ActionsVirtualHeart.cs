@@ -114,9 +114,8 @@ public class ActionsVirtualHeart : ActionsF {
         }
         foreach (ActionsComCarte a in ActionsComCarte.liste) {
             if (a.etat == 1 || a.etat == 2) {
-                // Unlike CloseLinkedWindows, this reads guideCible without a null check and
-                // indexes liste by numero.
-                if (a.guideCible.GetTerritoire() == VarG.carthage) {
+                // Unlike CloseLinkedWindows, this reads guideCible and indexes liste by numero.
+                if (a.guideCible != null && a.guideCible.GetTerritoire() == VarG.carthage) {
                     ActionsComCarte.liste[a.numero].Fermer();
                 }
             }
