@@ -45,7 +45,7 @@ public class Animated_MatUV : MonoBehaviour {
 					if(ri.enabled)
 					{
 						Debug.Log("setRI"+uvOffset.x);
-						ri.uvRect.Set(uvOffset.x, uvOffset.y, ri_W, ri_H);
+						ri.uvRect = new Rect(uvOffset.x, uvOffset.y, ri_W, ri_H);
 					}
 					break;
 			}
