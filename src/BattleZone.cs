@@ -177,6 +177,7 @@ public class BattleZone : LyokoElement
 						// The result is in territoire-local space, not world space.
 						res = this.GetTerritoire().transform.InverseTransformPoint(hit.point);
 						removedLocations.Add(new Vector2(offset.x, offset.z));
+						return res;
 					}
 					continue;
 				}
