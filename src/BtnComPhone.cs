@@ -38,7 +38,7 @@ public class BtnComPhone : MonoBehaviour {
 
         this.setName(nom, false, false);
 
-        if (!this.gameObject.activeSelf)
+        if (!this.gameObject.activeSelf && nom != string.Empty)
         {
             this.gameObject.SetActive(true);
         }
