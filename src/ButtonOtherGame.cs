@@ -10,7 +10,7 @@ public class ButtonOtherGame : MonoBehaviour
     public void OnPointerClick()
     {
         // Without a link (none stored by SetTexte), the click shows the creation's description.
-        if (this.lien != string.Empty)
+        if (!string.IsNullOrEmpty(this.lien))
         {
             // The loading screen is shown before leaving fullscreen and opening the link.
             FiltresSystem.instance._fChargement.gameObject.SetActive(true);
