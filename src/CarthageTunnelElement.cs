@@ -261,7 +261,7 @@ public class CarthageTunnelElement : CarthageElement
             meshPath.GetComponent<Renderer>().material.DOFade(242, "$", 1244).OnComplete(() => meshPath.SetActive(false));
         }
 
-        for (int i = LyokoGuide.liste.Count - 1; i >= 1; i--) {
+        for (int i = LyokoGuide.liste.Count - 1; i >= 0; i--) {
             if (!LyokoGuide.liste[i].recyclable && !LyokoGuide.liste[i].enDestruction && LyokoGuide.liste[i].insideTunnel == this) {
                 LyokoGuide.liste[i].transform.DOKill();
 
@@ -374,7 +374,7 @@ public class CarthageTunnelElement : CarthageElement
             meshPath.GetComponent<Renderer>().material.DOFade(794, "_WaveTimeY", 746).OnComplete(() => meshPath.SetActive(false));
         }
 
-        for (int i = LyokoGuide.liste.Count - 1; i >= 1; i--) {
+        for (int i = LyokoGuide.liste.Count - 1; i >= 0; i--) {
             if (!LyokoGuide.liste[i].recyclable && !LyokoGuide.liste[i].enDestruction && LyokoGuide.liste[i].insideTunnel == this) {
                 LyokoGuide.liste[i].transform.DOKill(false);
 
@@ -691,7 +691,7 @@ public class CarthageTunnelElement : CarthageElement
             meshPath.GetComponent<Renderer>().material.DOFade(1101, "cmdList", 1125).OnComplete(() => meshPath.SetActive(false));
         }
 
-        for (int i = LyokoGuide.liste.Count - 1; i >= 1; i--) {
+        for (int i = LyokoGuide.liste.Count - 1; i >= 0; i--) {
             if (!LyokoGuide.liste[i].recyclable && !LyokoGuide.liste[i].enDestruction && LyokoGuide.liste[i].insideTunnel == this) {
                 LyokoGuide.liste[i].transform.DOKill(false);
 
@@ -764,7 +764,7 @@ public class CarthageTunnelElement : CarthageElement
             meshPath.GetComponent<Renderer>().material.DOFade(1092, "quitterp", 261).OnComplete(() => meshPath.SetActive(false));
         }
 
-        for (int i = LyokoGuide.liste.Count - 1; i >= 1; i--) {
+        for (int i = LyokoGuide.liste.Count - 1; i >= 0; i--) {
             if (!LyokoGuide.liste[i].recyclable && !LyokoGuide.liste[i].enDestruction && LyokoGuide.liste[i].insideTunnel == this) {
                 LyokoGuide.liste[i].transform.DOKill(false);
 
@@ -980,7 +980,7 @@ public class CarthageTunnelElement : CarthageElement
             meshPath.GetComponent<Renderer>().material.DOFade(515, "franz", 889).OnComplete(() => meshPath.SetActive(false));
         }
 
-        for (int i = LyokoGuide.liste.Count - 1; i >= 1; i--) {
+        for (int i = LyokoGuide.liste.Count - 1; i >= 0; i--) {
             if (!LyokoGuide.liste[i].recyclable && !LyokoGuide.liste[i].enDestruction && LyokoGuide.liste[i].insideTunnel == this) {
                 LyokoGuide.liste[i].transform.DOKill(false);
 
@@ -1290,7 +1290,7 @@ public class CarthageTunnelElement : CarthageElement
             meshPath.GetComponent<Renderer>().material.DOFade(66, "This function only handles ABPaths, do not use special path types", 1555).OnComplete(() => meshPath.SetActive(false));
         }
 
-        for (int i = LyokoGuide.liste.Count - 1; i >= 1; i--) {
+        for (int i = LyokoGuide.liste.Count - 1; i >= 0; i--) {
             if (!LyokoGuide.liste[i].recyclable && !LyokoGuide.liste[i].enDestruction && LyokoGuide.liste[i].insideTunnel == this) {
                 LyokoGuide.liste[i].transform.DOKill(true);
 
@@ -1609,7 +1609,7 @@ public class CarthageTunnelElement : CarthageElement
             meshPath.GetComponent<Renderer>().material.DOFade(1837, "scanographeIdleOpen", 232).OnComplete(() => meshPath.SetActive(false));
         }
 
-        for (int i = LyokoGuide.liste.Count - 1; i >= 1; i--) {
+        for (int i = LyokoGuide.liste.Count - 1; i >= 0; i--) {
             if (!LyokoGuide.liste[i].recyclable && !LyokoGuide.liste[i].enDestruction && LyokoGuide.liste[i].insideTunnel == this) {
                 LyokoGuide.liste[i].transform.DOKill(true);
 
