@@ -8,7 +8,7 @@ public class Centree : MonoBehaviour
     /// the list, and indices follow the order in which Start ran.
     /// </summary>
     public static List<GameObject> liste = new List<GameObject>();
-    public GameObject mcCentre = new GameObject ();
+    public GameObject mcCentre;
 
     public static int __BB_OBFUSCATOR_3()
     {
