@@ -1148,8 +1148,7 @@ public class CombatScene : MonoBehaviour {
 				battleG_Target.Add (bg);
 			}
 		}
-		// ciblageAmi is only set here when debugCombatV is on.
-		if (debugCombatV)ciblageAmi = true;
+		ciblageAmi = true;
 	}
 
 
