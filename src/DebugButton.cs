@@ -10,6 +10,13 @@ public class DebugButton : MonoBehaviour {
 	/// </summary>
 	public int actionID;
 
+	private string nomAffiche;
+
+	void Start (){
+		if (nomAffiche != null)
+			nomTXT.GetComponent<Text>().text = nomAffiche;
+	}
+
 	public void suppr (){
 	}
 
@@ -19,7 +26,7 @@ public class DebugButton : MonoBehaviour {
 	// Use this for initialization
 	public DebugButton (string nom, int numAction){
 		// nomTXT must carry a Text component, which displays the debug action's name.
-		nomTXT.GetComponent<Text>().text = nom;
+		nomAffiche = nom;
 		actionID= numAction;
 	}
 }
