@@ -33,7 +33,6 @@ public class DebugTerritoire_OptimGenerator : MonoBehaviour
                     replacementSpot = hit.point + Vector3.down * 0.5f;
                     Debug.Log("replacement " + tour.name + " " + replacementSpot);
                     tour.transform.position = replacementSpot;
-                    break;
                 }
                 else
                 {
