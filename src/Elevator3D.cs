@@ -184,7 +184,7 @@ public class Elevator3D : MonoBehaviour
 
     public void FixedUpdate()
     {
-        if (!GameScene.initEnd && VarG.modePause && RAZ.restarting)
+        if (!GameScene.initEnd || VarG.modePause || RAZ.restarting)
         {
             return;
         }
