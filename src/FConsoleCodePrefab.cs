@@ -14,6 +14,8 @@ public class FConsoleCodePrefab : FContentPrefab
     
     private bool coroutineStarted;
 
+    private Coroutine typingRoutine;
+
     /// <summary>
     /// Empties the display but leaves textToAdd and any typing in progress untouched. The next
     /// chunk appends to the empty text.
@@ -132,12 +134,12 @@ public class FConsoleCodePrefab : FContentPrefab
     /// </summary>
     public void StartCR()
     {
-        if (coroutineStarted)
+        if (typingRoutine != null)
         {
-            StopCoroutine(TypeText());
+            StopCoroutine(typingRoutine);
         }
 
-        StartCoroutine(TypeText());
+        typingRoutine = StartCoroutine(TypeText());
     }
 
     public void StopTypingE()
@@ -221,7 +223,11 @@ public class FConsoleCodePrefab : FContentPrefab
     /// </summary>
     public void StopCR()
     {
-        StopCoroutine(TypeText());
+        if (typingRoutine != null)
+        {
+            StopCoroutine(typingRoutine);
+            typingRoutine = null;
+        }
         coroutineStarted = false;
     }
 
