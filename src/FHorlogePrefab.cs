@@ -264,16 +264,16 @@ public class FHorlogePrefab : FContentPrefab
 		else
 		{
 			// isAlarmRed keeps Play from being called every frame. The animator only switches
-			// state when the match between alarmTime.Minute and
+			// state when the match between the alarm's minutes since midnight and
 			// GameScene.GetFictionalTime_TotalMinutesOver24() changes.
-			if(isAlarmRed && alarmTime.Minute != GameScene.GetFictionalTime_TotalMinutesOver24())
+			if(isAlarmRed && alarmTime.Hour * 60 + alarmTime.Minute != GameScene.GetFictionalTime_TotalMinutesOver24())
 			{
 				alarmTimeAnimator.Play("crbTXT_idle") ;
 				isAlarmRed = false ;
 			}
 			// The flash starts on the frame the compared values become equal and stops in the
 			// branch above once they differ again.
-			if(!isAlarmRed && alarmTime.Minute == GameScene.GetFictionalTime_TotalMinutesOver24())
+			if(!isAlarmRed && alarmTime.Hour * 60 + alarmTime.Minute == GameScene.GetFictionalTime_TotalMinutesOver24())
 			{
 				alarmTimeAnimator.Play("crbTXT_end") ;
 				isAlarmRed = true ;
