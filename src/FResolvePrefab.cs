@@ -35,10 +35,12 @@ public class FResolvePrefab : FContentPrefab
     }
 
     /// <summary>
-    /// Each call starts a new coroutine and overwrites myTimer without stopping the previous one.
+    /// Each call stops any previous coroutine, then starts a new one and stores it in myTimer.
     /// </summary>
     public void startTimer()
     {
+        if (myTimer != null && myTimer.IsRunning)
+            myTimer.Stop();
         myTimer = this.StartSafeCoroutine(AutoClose());
     }
     
