@@ -611,7 +611,7 @@ public void Fermer()
         // The virtual heart stops following updates during closing. SomeCoroutine and suppression
         // turn it back on.
         if (nf == "coeur virtuel") deactivateFollowMAJ = true;
-        suite();
+        if (!minimized) suite();
         if (ext || sys)
         {
             if (!mirage) GameScene.CloseApp();
