@@ -45,7 +45,7 @@ public class FiltreTransition : MonoBehaviour {
                 texteNum.text = (async.progress * 100).ToString() + "%";
 
                 //debug texte fin de chargement
-                if(texteNum.text == ((async.progress * 100).ToString() + "%"))
+                if(async.progress >= 0.9f)
                     texteNum.text = "100%";
 
                 //si le loading est arrivé à 90%
