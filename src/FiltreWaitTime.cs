@@ -88,9 +88,6 @@ public class FiltreWaitTime : MonoBehaviour
 					0
 				});
 			}
-			// Overwrites the schedule text built just above, so the panel always ends up blank
-			// after an hour change.
-			this.timeInformations.text = string.Empty;
 			// 99 is the sentinel set by Display, so the first hour seen after opening does not
 			// count as a location change.
 			if (this.LastHourDisplayed != 99)
@@ -176,9 +173,6 @@ public class FiltreWaitTime : MonoBehaviour
 			this.container.sprite = this.forestBG;
 			this.newPosition = "forest";
 		}
-		// Clears the location label set in any branch above, so it always ends up empty; only the
-		// sprite and newPosition stay.
-		this.currentLocation.text = string.Empty;
 	}
 
 	public void Display(bool onOff, bool direct = false, string endMessage = "")
@@ -206,6 +200,7 @@ public class FiltreWaitTime : MonoBehaviour
 			{
 				LyokoGuerrierUtilities.FinishMovements();
 			}
+			this.hasChangedLocation = false;
 			base.Invoke("GoOut", 0.2f);
 			return;
 		}
