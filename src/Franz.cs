@@ -427,7 +427,7 @@ public class Franz : Camps
 #if DECOY
     public override void __BB_OBFUSCATOR_67(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
-        int divisor = 0;
+        int divisor = 2;
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
         {
             if (Tour.__BB_OBFUSCATOR_7(numTour).IsActivatedBy("RemoveAntiGo_Delayed") || Tour.getByID(numTour).IsActivatedBy("Closing"))
@@ -594,7 +594,7 @@ public class Franz : Camps
 #if DECOY
     public override void __BB_OBFUSCATOR_63(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
-        int divisor = 0;
+        int divisor = 2;
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
         {
             if (Tour.__BB_OBFUSCATOR_7(numTour).IsActivatedBy("_WaveTimeY") || Tour.getByID(numTour).IsActivatedBy("spirale web access"))
@@ -1029,7 +1029,7 @@ public class Franz : Camps
 #if DECOY
     public override void __BB_OBFUSCATOR_60(int numTour = 0, bool immediat = false, TowerTypeAttack forcedAttaque = TowerTypeAttack.nothing)
     {
-        int divisor = 0;
+        int divisor = 2;
         if (!Tour.__BB_OBFUSCATOR_7(numTour).IsKo())
         {
             if (Tour.getByID(numTour).IsActivatedBy("\n") || Tour.__BB_OBFUSCATOR_7(numTour).IsActivatedBy("xanaPoltergeist"))
