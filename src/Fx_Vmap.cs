@@ -126,7 +126,10 @@ public class Fx_Vmap : MonoBehaviour
     {
         foreach (Fx_Vmap fx in liste)
         {
-            fx.EndAnim();
+            if (fx != null)
+            {
+                fx.EndAnim();
+            }
         }
     }
 
