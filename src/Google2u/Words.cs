@@ -862,7 +862,7 @@ namespace Google2u
             Rows.Add(new WordsRow("mvoice", "voix", "voice", "voz", "głos", "voz", "voce"));
             Rows.Add(new WordsRow("ouvert", "ouvert(e)", "opened", "abierto", "otwarte", "aberto", "aperto(a)"));
             Rows.Add(new WordsRow("fermé", "fermé", "closed", "cerrado", "zamknięte", "fechado", "chiuso"));
-            Rows.Add(new WordsRow("closing", "fermeture", "closing", "cerrando", "zamykane", "fechando", "aperto"));
+            Rows.Add(new WordsRow("closing", "fermeture", "closing", "cerrando", "zamykane", "fechando", "in chiusura"));
             Rows.Add(new WordsRow("deja", "déjà", "already", "ya", "już", "já", "già"));
             Rows.Add(new WordsRow("alreadyAdded", "déjà ajouté", "already added", "ya añadido", "już dodano", "já adicionado", "già aggiunto"));
             Rows.Add(new WordsRow("dejaMater", "déjà materialisé", "already materialized", "ya materializado", "już\u00A0zmaterializowano", "já materializado", "già materializzato"));
@@ -1274,7 +1274,7 @@ namespace Google2u
             Rows.Add(new WordsRow("useTunnel", "entrer (tunnel)", "get in (tunnel)", "entrar al túnel", "wejdź (tunel)", "entrar no túnel", "entra nel tunnel "));
             Rows.Add(new WordsRow("stopInterface", "arrêter interface", "shutdown interface", "detener interfaz", "wyłącz interfejs", "desligar interface", "disattivazione dell'interfaccia"));
             Rows.Add(new WordsRow("activerClef", "activer clef", "activate key", "activar llave", "aktywuj klucz", "ativar chave", "attivazione della chiave"));
-            Rows.Add(new WordsRow("extremeTerritoire", "limite", "sector's end", "límite del sector", "kraniec sektora", "limite do setor", "accesso a scansione bloccato"));
+            Rows.Add(new WordsRow("extremeTerritoire", "limite", "sector's end", "límite del sector", "kraniec sektora", "limite do setor", "limite del settore"));
             Rows.Add(new WordsRow("coreIsUnderAttack", "le coeur est attaqué", "the core is under attack", "el núcleo está siendo atacado", "rdzeń jest atakowany", "o núcleo está sob ataque", "il cuore è sotto attacco"));
             Rows.Add(new WordsRow("coreContainsMonsters", "monstres détectés dans la salle du coeur", "monsters detected in core room", "monstruos detectados en la sala del núcleo", "wykryto potwory w komorze rdzenia", "monstros detectados no coração de Lyoko", "rilevati mostri nella stanza del cuore"));
             Rows.Add(new WordsRow("noLwSelected", "aucun LyokoGuerrier selectionné", "no lyokowarrior selected", "ningún Guerrero de Lyoko seleccionado", "nie wybrano wojownika lyoko", "nenhum Guerreiro de Lyoko selecionado", "Nessun guerriero Lyoko selezionato"));
