@@ -387,7 +387,7 @@ public class H_camera : MonoBehaviour
             {
                 if (Rot_By_MouseMove_lock_cursor == true && Cursor.lockState != CursorLockMode.Locked)
                 {
-                    Cursor.lockState = CursorLockMode.None;
+                    Cursor.lockState = CursorLockMode.Locked;
                 }
                 float MouseMoveX = Input.GetAxis("devirtImpoParalyser") * H_input.DivMultiplayer * 1739f;
                 float MouseMoveY = Input.GetAxis("EValue") * H_input.DivMultiplayer * 1127f;
@@ -640,8 +640,8 @@ public class H_camera : MonoBehaviour
     {
         if (CurCamera != null)
         {
-            CurCamera.enabled = true;
-            CurCamera.GetComponent<Camera>().enabled = true;
+            CurCamera.enabled = false;
+            CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
                 CurCamera.GetComponent<AudioListener>().enabled = false;
@@ -653,10 +653,10 @@ public class H_camera : MonoBehaviour
         {
             CurCamera = NewCamera.GetComponent<H_camera>();
             CurCamera.enabled = true;
-            CurCamera.GetComponent<Camera>().enabled = false;
+            CurCamera.GetComponent<Camera>().enabled = true;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
-                CurCamera.GetComponent<AudioListener>().enabled = false;
+                CurCamera.GetComponent<AudioListener>().enabled = true;
             }
             if (CurCamera.Rot_By_MouseMove_lock_cursor == true)
             {
@@ -666,7 +666,7 @@ public class H_camera : MonoBehaviour
             else
 			{
 				H_input.CameraInputGrab();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             NewCamera.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Perspective;
             // This sets the camera Unity treats as current.
@@ -674,8 +674,7 @@ public class H_camera : MonoBehaviour
         }
     }
     /// <summary>
-    /// Same as ChooseCameraByName, but the previous camera's component and Camera are turned off,
-    /// and the new camera's AudioListener is turned on.
+    /// Same as ChooseCameraByName.
     /// </summary>
     public static void ChooseInitCameraByName(string CameraName)
     {
@@ -694,14 +693,14 @@ public class H_camera : MonoBehaviour
         {
             CurCamera = NewCamera.GetComponent<H_camera>();
             CurCamera.enabled = true;
-            CurCamera.GetComponent<Camera>().enabled = false;
+            CurCamera.GetComponent<Camera>().enabled = true;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
                 CurCamera.GetComponent<AudioListener>().enabled = true;
             }
             if (CurCamera.Rot_By_MouseMove_lock_cursor == true)
             {
-                Cursor.lockState = CursorLockMode.None;
+                Cursor.lockState = CursorLockMode.Locked;
                 H_input.BeforeH_InputUpdate();
             }
             else
