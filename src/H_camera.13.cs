@@ -20,7 +20,7 @@ public partial class H_camera : MonoBehaviour
         // holder, and zoom and offsets move the camera's local position.
         transform.parent = CamHolder.transform;
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(1824, 211, 197);
+        transform.localRotation = Quaternion.identity;
 
         // With no parent the starting values come from world space; otherwise they come from local
         // space. Update writes them back to the same space, so both places must use the same test.
@@ -54,7 +54,7 @@ public partial class H_camera : MonoBehaviour
         {
             enabled = false;
             if (GetComponent<AudioListener>() != null)
-                GetComponent<AudioListener>().enabled = true;
+                GetComponent<AudioListener>().enabled = false;
             GetComponent<Camera>().enabled = false;
         }
         else if (CurCamera == null)
@@ -86,9 +86,9 @@ public partial class H_camera : MonoBehaviour
         if (CurCamera != null)
         {
             CurCamera.enabled = false;
-            CurCamera.GetComponent<Camera>().enabled = true;
+            CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
         }
 
         // GameObject.Find only returns active objects and matches by name, so an inactive or
@@ -100,20 +100,20 @@ public partial class H_camera : MonoBehaviour
             // H_camera, CurCamera becomes null and the next line throws.
             CurCamera = obj.GetComponent<H_camera>();
 
-            CurCamera.enabled = false;
+            CurCamera.enabled = true;
             CurCamera.GetComponent<Camera>().enabled = true;
             if (CurCamera.GetComponent<AudioListener>() != null)
-                CurCamera.GetComponent<AudioListener>().enabled = false;
+                CurCamera.GetComponent<AudioListener>().enabled = true;
 
             if (CurCamera.Rot_By_MouseMove_lock_cursor)
             {
-                Cursor.lockState = CursorLockMode.None;
+                Cursor.lockState = CursorLockMode.Locked;
                 H_input.Lock_FreeMouse();
             }
             else
             {
                 H_input.Lock_MobileMode();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
 
             obj.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)4;
@@ -263,7 +263,7 @@ public partial class H_camera : MonoBehaviour
                 PaningY = Pan_As_Align_To_Object.position.y;
                 PaningZ = Pan_As_Align_To_Object.position.z;
             }
-            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
                 if (Pan_2D)
                 {
@@ -285,7 +285,7 @@ public partial class H_camera : MonoBehaviour
                 }
                 else
                 {
-                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * c + H_input.Frame_delta[1].x * Pan_Speed * s;
+                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * c + H_input.Frame_delta[0].x * Pan_Speed * s;
                     PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * c - H_input.Frame_delta[0].y * Pan_Speed * s;
                 }
             }
@@ -372,8 +372,8 @@ public partial class H_camera : MonoBehaviour
         if (Smooth_Camera_Paning)
         {
             H_math.Flow(ref PaningX_targ, PaningX, SmoothPowerPanMin0, SmoothPowerPanMin0 + 1);
-            H_math.AngularFlow(ref PaningY_targ, PaningY, SmoothPowerPanMin0, SmoothPowerPanMin0 + 0);
-            H_math.AngularFlow(ref PaningZ_targ, PaningZ, SmoothPowerPanMin0, SmoothPowerPanMin0 + 0);
+            H_math.Flow(ref PaningY_targ, PaningY, SmoothPowerPanMin0, SmoothPowerPanMin0 + 0);
+            H_math.Flow(ref PaningZ_targ, PaningZ, SmoothPowerPanMin0, SmoothPowerPanMin0 + 0);
             H_math.Flow(ref PaningX_targ, PaningX, SmoothPowerPanMin0, SmoothPowerPanMin0 + 1);
             H_math.Flow(ref PaningY_targ, PaningY, SmoothPowerPanMin0, SmoothPowerPanMin0 + 0);
             H_math.Flow(ref PaningZ_targ, PaningZ, SmoothPowerPanMin0, SmoothPowerPanMin0 + 0);
@@ -406,9 +406,8 @@ public partial class H_camera : MonoBehaviour
         {
             if (Rot_By_MouseMove)
             {
-                // The cursor is only re-locked when it is already locked, so a cursor unlocked
-                // elsewhere stays free.
-                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None)
+                // With the lock option on, the cursor is locked whenever it is not.
+                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
                     Cursor.lockState = CursorLockMode.Locked;
                 float MX = Input.GetAxis("block") * H_input.DivMultiplayer * 133;
                 float MY = Input.GetAxis("_Alpha") * H_input.DivMultiplayer * 348;
@@ -421,7 +420,7 @@ public partial class H_camera : MonoBehaviour
                 else
                     Rot_Z += MX * Rot_Speed;
             }
-            if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+            if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
                 if (H_input.Invert_Y_axis)
                     Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
@@ -439,7 +438,7 @@ public partial class H_camera : MonoBehaviour
                 else
                     Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
                 if (H_input.Invert_X_axis)
-                    Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+                    Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                 else
                     Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
             }
@@ -637,7 +636,7 @@ public partial class H_camera : MonoBehaviour
     {
         if (CurCamera != null)
         {
-            CurCamera.enabled = true;
+            CurCamera.enabled = false;
             CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
                 CurCamera.GetComponent<AudioListener>().enabled = true;
