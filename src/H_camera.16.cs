@@ -232,7 +232,20 @@ public class H_camera : MonoBehaviour
                 PaningZ = Pan_As_Align_To_Object.position.z;
             }
 
-            if (Pan_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[1])
+            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
+            {
+                if (Pan_2D)
+                {
+                    PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+                    PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+                }
+                else
+                {
+                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * mul_left + H_input.Frame_delta[0].x * Pan_Speed * mul_right;
+                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * mul_left - H_input.Frame_delta[0].y * Pan_Speed * mul_right;
+                }
+            }
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (Pan_2D)
                 {
@@ -241,21 +254,8 @@ public class H_camera : MonoBehaviour
                 }
                 else
                 {
-                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * mul_left + H_input.Frame_delta[1].x * Pan_Speed * mul_right;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * mul_left - H_input.Frame_delta[1].y * Pan_Speed * mul_right;
-                }
-            }
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
-            {
-                if (Pan_2D)
-                {
-                    PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-                    PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
-                }
-                else
-                {
                     PaningX += H_input.Frame_delta[1].y * Pan_Speed * mul_left + H_input.Frame_delta[1].x * Pan_Speed * mul_right;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * mul_left - H_input.Frame_delta[0].y * Pan_Speed * mul_right;
+                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * mul_left - H_input.Frame_delta[1].y * Pan_Speed * mul_right;
                 }
             }
 
@@ -454,15 +454,15 @@ public class H_camera : MonoBehaviour
                 }
                 else
                 {
-                    Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+                    Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
                 }
                 if (H_input.Invert_X_axis)
                 {
-                    Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+                    Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
                 }
                 else
                 {
-                    Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+                    Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
                 }
             }
             // Keyboard, stick and arrow rotation share hg/vg. Later sources overwrite earlier
