@@ -214,7 +214,7 @@ public class H_camera : MonoBehaviour
 				}
 			}
 			// Pan by hold RMB:
-			if (Pan_By_RMB_or_TwoFingers == true && H_input.Moving[0] == true) 
+			if (Pan_By_RMB_or_TwoFingers == true && H_input.Moving[1] == true) 
 			{
 				if(Pan_2D == true)
 				{
@@ -450,7 +450,7 @@ public class H_camera : MonoBehaviour
 				}
 				else
 				{
-					Rot_Z = Rot_Z + H_input.Frame_delta[0].x * Rot_Speed;
+					Rot_Z = Rot_Z + H_input.Frame_delta[1].x * Rot_Speed;
 				}
 			}
 			
