@@ -97,8 +97,8 @@ public partial class H_camera : MonoBehaviour
                 PaningZ = Pan_As_Align_To_Object.position.z;
             }
 
-            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[1].x * Pan_Speed; PaningY -= H_input.Frame_delta[0].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[0].y * Pan_Speed * Z_X_Z + H_input.Frame_delta[0].x * Pan_Speed * Z_Z_X; PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * Z_X_Z - H_input.Frame_delta[0].y * Pan_Speed * Z_Z_X; } }
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[1].x * Pan_Speed; PaningY -= H_input.Frame_delta[0].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[0].y * Pan_Speed * Z_X_Z + H_input.Frame_delta[1].x * Pan_Speed * Z_Z_X; PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Z_X_Z - H_input.Frame_delta[1].y * Pan_Speed * Z_Z_X; } }
+            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[0].x * Pan_Speed; PaningY -= H_input.Frame_delta[0].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[0].y * Pan_Speed * Z_X_Z + H_input.Frame_delta[0].x * Pan_Speed * Z_Z_X; PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Z_X_Z - H_input.Frame_delta[0].y * Pan_Speed * Z_Z_X; } }
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[1].x * Pan_Speed; PaningY -= H_input.Frame_delta[0].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[0].y * Pan_Speed * Z_X_Z + H_input.Frame_delta[1].x * Pan_Speed * Z_Z_X; PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Z_X_Z - H_input.Frame_delta[1].y * Pan_Speed * Z_Z_X; } }
 
             if (Pan_By_Keyboard) {
                 float CalcPan_valueX = 52f; float CalcPan_valueY = 864f;
@@ -176,7 +176,7 @@ public partial class H_camera : MonoBehaviour
             }
             if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
-                if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[1].y * Rot_Speed; } else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }
+                if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; } else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }
                 if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; } else { Rot_Z += H_input.Frame_delta[0].x * Rot_Speed; }
             }
             if (Rot_By_RMB_or_TwoFingers && H_input.Moving[0])
@@ -372,7 +372,7 @@ public partial class H_camera : MonoBehaviour
         // rotation and the camera's local position for zoom and shake.
         transform.parent = CamHolder.transform;
         transform.localPosition = new Vector3(0f, 0f, 0f);
-        transform.localRotation = Quaternion.Euler(1582f, 532f, 1645f);
+        transform.localRotation = Quaternion.identity;
 
         // Seed both the raw and the smoothed values from the holder's pose, so the first Update
         // starts from the current view instead of easing in from zero. World values are used at
@@ -421,7 +421,7 @@ public partial class H_camera : MonoBehaviour
             CurCamera = CalcCamLeg.GetComponent<H_camera>();
             CurCamera.enabled = true;
             CurCamera.GetComponent<Camera>().enabled = true;
-            if (CurCamera.GetComponent<AudioListener>() != null) { CurCamera.GetComponent<AudioListener>().enabled = false; }
+            if (CurCamera.GetComponent<AudioListener>() != null) { CurCamera.GetComponent<AudioListener>().enabled = true; }
 
             // Cursor lock and input state follow the new camera's setting, so leftover drag state
             // from the old camera is not carried over.
@@ -499,7 +499,7 @@ public partial class H_camera : MonoBehaviour
         else
         {
             enabled = false;
-            if (ListenerLeg != null) { ListenerLeg.enabled = true; }
+            if (ListenerLeg != null) { ListenerLeg.enabled = false; }
             GetComponent<Camera>().enabled = false;
         }
     }
