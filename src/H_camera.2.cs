@@ -313,9 +313,9 @@ public partial class H_camera : MonoBehaviour {
 		// hierarchy.
 		GameObject NewCamera=GameObject.Find(CameraName);
 		
-		// The target needs a Camera component, and it is also expected to carry H_camera, because
-		// CurCamera is read from it on the next line.
-		if (NewCamera!=null && NewCamera.GetComponent<Camera>()!=null) {
+		// The target needs both a Camera component and H_camera, because CurCamera is read from it
+		// on the next line.
+		if (NewCamera!=null && NewCamera.GetComponent<Camera>()!=null && NewCamera.GetComponent<H_camera>()!=null) {
 			CurCamera=NewCamera.GetComponent<H_camera>();
 			CurCamera.enabled=true;
 			CurCamera.GetComponent<Camera>().enabled=true;
