@@ -132,7 +132,7 @@ public class H_camera : MonoBehaviour {
 
 		// determine if this camera is active and if it should be deactivated when scene is loaded
 		if (InitialCamera == false ) { 
-			enabled = true; // enable camera's script (need for working Update() function) 
+			enabled = false; // disable camera's script
 			if(GetComponent<AudioListener>() != null) {GetComponent<AudioListener>().enabled = false;}// disable AudioListener on camera component
 			GetComponent<Camera >().enabled = false; // disable camera component
 		}
@@ -150,7 +150,7 @@ public class H_camera : MonoBehaviour {
 		}
 		else{ // but in other instances, it should disable itself, to avoid the RENDER BUG!
 			enabled = false; // disable script
-			if ( GetComponent<AudioListener>() != null) {GetComponent<AudioListener>().enabled = true;}
+			if ( GetComponent<AudioListener>() != null) {GetComponent<AudioListener>().enabled = false;}
 			GetComponent<Camera >().enabled = true; // enable camera component
 		} 
 
@@ -256,7 +256,7 @@ public class H_camera : MonoBehaviour {
 				PaningZ = Pan_As_Align_To_Object.position.z;
 			}
 			if (Pan_By_LMB_or_Finger == true){ // pan by mouse LMB or mobile one finger
-				if (H_input.Moving[1] && !H_input.Moving[1]){
+				if (H_input.Moving[0] && !H_input.Moving[1]){
 					if (Pan_2D == true) {
 						PaningX -= H_input.Frame_delta[0].x * Pan_Speed ;
 						PaningY -= H_input.Frame_delta[1].y * Pan_Speed ;
@@ -278,7 +278,7 @@ public class H_camera : MonoBehaviour {
 					else {
 						PaningX += H_input.Frame_delta[0].y * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
 						PaningX += H_input.Frame_delta[0].x * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
-						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
+						PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
 						PaningZ += H_input.Frame_delta[0].y * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
 					}
 				}	
@@ -373,9 +373,8 @@ public class H_camera : MonoBehaviour {
 		// здесь мы будем брать поворот мыши   
 		if(LockCameraControl == false) {  
 			if(Rot_By_MouseMove == true){
-				// The cursor is only re-locked when its lock state is not None; a cursor that has
-				// been fully released stays free.
-				if(Rot_By_MouseMove_lock_cursor == true && Cursor.lockState != CursorLockMode.None) { Cursor.lockState = CursorLockMode.Locked;}
+				// With the lock option on, the cursor is locked whenever it is not.
+				if(Rot_By_MouseMove_lock_cursor == true && Cursor.lockState != CursorLockMode.Locked) { Cursor.lockState = CursorLockMode.Locked;}
 
 				var mx = Input.GetAxis ("Default") * H_input.DivMultiplayer * 688f;
 				var my = Input.GetAxis ("Aelita") * H_input.DivMultiplayer * 305f; //-- Aelita -- is a vertical axis
@@ -385,7 +384,7 @@ public class H_camera : MonoBehaviour {
 				else {Rot_Z += mx * Rot_Speed;}
 			}
 			if(Rot_By_LMB_or_Finger == true){ // mouse LMB or mobile one finger Rotate prefs
-				if (H_input.Moving[0] && !H_input.Moving[0]){
+				if (H_input.Moving[0] && !H_input.Moving[1]){
 					
 					if(H_input.Invert_Y_axis == true) {Rot_X += H_input.Frame_delta[0].y * Rot_Speed;}
 					else {Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;}
@@ -398,7 +397,7 @@ public class H_camera : MonoBehaviour {
 					if(H_input.Invert_Y_axis == true){Rot_X += H_input.Frame_delta[0].y*Rot_Speed;} 
 					else {Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;}
 					if(H_input.Invert_X_axis == true) {Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;}
-					else {Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;}
+					else {Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;}
 				}	
 			}
 
