@@ -217,18 +217,18 @@ public partial class H_camera : MonoBehaviour {
 					PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
 					PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 				} else {
-					PaningX += H_input.Frame_delta[1].y * Pan_Speed * calc1 + H_input.Frame_delta[1].x * Pan_Speed * calc2;
+					PaningX += H_input.Frame_delta[0].y * Pan_Speed * calc1 + H_input.Frame_delta[0].x * Pan_Speed * calc2;
 					PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * calc1 - H_input.Frame_delta[0].y * Pan_Speed * calc2;
 				}
 			}
 			
-			if(Pan_By_RMB_or_TwoFingers && H_input.Moving[0]) {
+			if(Pan_By_RMB_or_TwoFingers && H_input.Moving[1]) {
 				if(Pan_2D) {
 					PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
 					PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
 				} else {
-					PaningX += H_input.Frame_delta[0].y * Pan_Speed * calc1 + H_input.Frame_delta[0].x * Pan_Speed * calc2;
-					PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * calc1 - H_input.Frame_delta[0].y * Pan_Speed * calc2;
+					PaningX += H_input.Frame_delta[1].y * Pan_Speed * calc1 + H_input.Frame_delta[1].x * Pan_Speed * calc2;
+					PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * calc1 - H_input.Frame_delta[1].y * Pan_Speed * calc2;
 				}
 			}
 			if(Pan_By_Keyboard) {
@@ -378,24 +378,24 @@ public partial class H_camera : MonoBehaviour {
 				if(H_input.Invert_Y_axis) {
 					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
 				} else {
-					Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
 				}
 				if(H_input.Invert_X_axis) {
 					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
 				} else {
-					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
 				}
 			}
 			
-			if(Rot_By_RMB_or_TwoFingers && H_input.Moving[0]) {
+			if(Rot_By_RMB_or_TwoFingers && H_input.Moving[1]) {
 				if(H_input.Invert_Y_axis) {
 					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
 				} else {
-					Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
 				}
 				
 				if(H_input.Invert_X_axis) {
-					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+					Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
 				} else {
 					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
 				}
@@ -421,7 +421,7 @@ public partial class H_camera : MonoBehaviour {
 				}
 			}
 			// GAME PAD
-			if(Rot_By_Gamepad_LStick) {
+			if(Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0)) {
 				Camera_ROTY = -H_Gamepad.Input_LStick_X;
 				Camera_ROTX = H_Gamepad.Input_LStick_Y;
 			}
@@ -792,9 +792,9 @@ public partial class H_camera : MonoBehaviour {
 			}
 			if(CurCamera.Rot_By_MouseMove_lock_cursor) {
 				Cursor.lockState = CursorLockMode.Locked;
-				H_input.Show_Cursor_NoReset();
-			} else {
 				H_input.Hide_Cursor();
+			} else {
+				H_input.Show_Cursor_NoReset();
 				Cursor.lockState = CursorLockMode.None;
 			}
 			
