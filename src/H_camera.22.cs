@@ -23,7 +23,7 @@ public partial class H_camera : MonoBehaviour
         // so the camera ends up as the holder's child and follows it.
         transform.parent = CamHolder.transform;
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(799f, 1817f, 406f);
+        transform.localRotation = Quaternion.identity;
         if (CamHolder.transform.parent == null)
         {
             Targ_Rot_X = Rot_X = CamHolder.transform.rotation.eulerAngles.x; Targ_Rot_Z = Rot_Z = CamHolder.transform.rotation.eulerAngles.y; Rot_Y = CamHolder.transform.rotation.eulerAngles.z; PaningY_targ = PaningY = CamHolder.transform.position.y; PaningX_targ = PaningX = CamHolder.transform.position.x; PaningZ_targ = PaningZ = CamHolder.transform.position.z;
@@ -38,7 +38,7 @@ public partial class H_camera : MonoBehaviour
         if (!InitialCamera)
         {
             // A dynamically created camera stops updating and rendering here.
-            enabled = false; if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = true;
+            enabled = false; if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = false;
             GetComponent<Camera>().enabled = false;
         }
         else
