@@ -139,7 +139,7 @@ public partial class H_camera : MonoBehaviour
                 this.PaningY = this.Pan_As_Align_To_Object.position.y;
                 this.PaningZ = this.Pan_As_Align_To_Object.position.z;
             }
-            if (this.Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+            if (this.Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
                 if (this.Pan_2D)
                 {
@@ -311,9 +311,9 @@ public partial class H_camera : MonoBehaviour
         {
             if (this.Rot_By_MouseMove)
             {
-                if (this.Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None)
+                if (this.Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
                 {
-                    Cursor.lockState = CursorLockMode.None;
+                    Cursor.lockState = CursorLockMode.Locked;
                 }
                 float mouseX = Input.GetAxis("memoryBrainGaugeIdle") * H_input.DivMultiplayer * 865f;
                 float mouseY = Input.GetAxis(".............................................................. DESACTIVATING PROGRAM...............................................................\n") * H_input.DivMultiplayer * 521f;
@@ -334,7 +334,7 @@ public partial class H_camera : MonoBehaviour
                     this.Rot_Z += mouseX * this.Rot_Speed;
                 }
             }
-            if (this.Rot_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[0])
+            if (this.Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
                 if (H_input.Invert_Y_axis)
                 {
@@ -715,10 +715,10 @@ public partial class H_camera : MonoBehaviour
         }
         else
         {
-            base.enabled = true;
+            base.enabled = false;
             if (base.GetComponent<AudioListener>() != null)
             {
-                base.GetComponent<AudioListener>().enabled = true;
+                base.GetComponent<AudioListener>().enabled = false;
             }
             base.GetComponent<Camera>().enabled = true;
         }
@@ -734,7 +734,7 @@ public partial class H_camera : MonoBehaviour
         if (H_camera.CurCamera != null)
         {
             H_camera.CurCamera.enabled = false;
-            H_camera.CurCamera.GetComponent<Camera>().enabled = true;
+            H_camera.CurCamera.GetComponent<Camera>().enabled = false;
             if (H_camera.CurCamera.GetComponent<AudioListener>() != null)
             {
                 H_camera.CurCamera.GetComponent<AudioListener>().enabled = false;
@@ -743,26 +743,24 @@ public partial class H_camera : MonoBehaviour
         // GameObject.Find returns the first active object with this name, so inactive cameras
         // cannot be selected.
         GameObject gameObject = GameObject.Find(CameraName);
-        if (gameObject != null && gameObject.GetComponent<Camera>() != null)
+        if (gameObject != null && gameObject.GetComponent<Camera>() != null && gameObject.GetComponent<H_camera>() != null)
         {
-            // The object must also carry an H_camera; otherwise CurCamera becomes null and the
-            // next line throws.
             H_camera.CurCamera = gameObject.GetComponent<H_camera>();
             H_camera.CurCamera.enabled = true;
-            H_camera.CurCamera.GetComponent<Camera>().enabled = false;
+            H_camera.CurCamera.GetComponent<Camera>().enabled = true;
             if (H_camera.CurCamera.GetComponent<AudioListener>() != null)
             {
-                H_camera.CurCamera.GetComponent<AudioListener>().enabled = false;
+                H_camera.CurCamera.GetComponent<AudioListener>().enabled = true;
             }
             if (H_camera.CurCamera.Rot_By_MouseMove_lock_cursor)
             {
-                Cursor.lockState = CursorLockMode.None;
+                Cursor.lockState = CursorLockMode.Locked;
                 H_input.Hide_Cursor();
             }
             else
             {
                 H_input.Show_Cursor();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             gameObject.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Default;
             Camera.SetupCurrent(gameObject.GetComponent<Camera>());
@@ -802,7 +800,7 @@ public partial class H_camera : MonoBehaviour
             else
             {
                 H_input.Release_Cursor();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             gameObject.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
             Camera.SetupCurrent(gameObject.GetComponent<Camera>());
@@ -851,7 +849,7 @@ public partial class H_camera : MonoBehaviour
             H_camera.CurCamera.GetComponent<Camera>().enabled = false;
             if (H_camera.CurCamera.GetComponent<AudioListener>() != null)
             {
-                H_camera.CurCamera.GetComponent<AudioListener>().enabled = true;
+                H_camera.CurCamera.GetComponent<AudioListener>().enabled = false;
             }
         }
         GameObject gameObject = GameObject.Find(CameraName);
