@@ -88,7 +88,7 @@ public partial class H_camera : MonoBehaviour {
 			{
 				enabled								 = false;
 				if (GetComponent<AudioListener>())
-					GetComponent<AudioListener>().enabled 	= true;
+					GetComponent<AudioListener>().enabled 	= false;
 				GetComponent<Camera>().enabled 	= false;
 			}
 		}
@@ -215,7 +215,7 @@ public partial class H_camera : MonoBehaviour {
 				}
 				
 				// mouse availiable
-				if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+				if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 				{
 					if (Pan_2D)
 					{
@@ -233,7 +233,7 @@ public partial class H_camera : MonoBehaviour {
 				{
 					if (Pan_2D)
 					{
-						PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+						PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
 						PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 					} else
 					{
@@ -376,8 +376,8 @@ public partial class H_camera : MonoBehaviour {
 		{
 			if (Rot_By_MouseMove) // mouse availiable
 			{
-				if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None)
-					Cursor.lockState = CursorLockMode.None;
+				if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
+					Cursor.lockState = CursorLockMode.Locked;
 				
 				MouseX_axis = Input.GetAxis("meta.json") * H_input.DivMultiplayer * 72f;
 				MouseY_axis = Input.GetAxis("vt ") * H_input.DivMultiplayer * 775f;
@@ -395,7 +395,7 @@ public partial class H_camera : MonoBehaviour {
 			}
 			
 			// or finger availiable
-			if (Rot_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[1]) 
+			if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) 
 			{
 				if (H_input.Invert_Y_axis)
 					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
@@ -413,12 +413,12 @@ public partial class H_camera : MonoBehaviour {
 				if (H_input.Invert_Y_axis)
 					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
 				else 
-					Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
 				
 				if (H_input.Invert_X_axis) 
 					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
 				else 
-					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
 			}
 			
 			float Keyboard_Hor_axis	= 475f;	// dummy initials
@@ -695,7 +695,7 @@ public partial class H_camera : MonoBehaviour {
 		{
 			enabled 								= false;
 			if (GetComponent<AudioListener>())
-				GetComponent<AudioListener>().enabled 	= true;
+				GetComponent<AudioListener>().enabled 	= false;
 			GetComponent<Camera>().enabled 			= true;
 		} else 
 		{
@@ -740,7 +740,7 @@ public partial class H_camera : MonoBehaviour {
 			CurCamera.enabled 			= false;
 			CurCamera.GetComponent<Camera>().enabled 	= false;
 			if (CurCamera.GetComponent<AudioListener>())
-				CurCamera.GetComponent<AudioListener>().enabled 	= true;
+				CurCamera.GetComponent<AudioListener>().enabled 	= false;
 		}
 		// then try to find and switch to new camera if it was found
 		GameObject Pref4SwithcTo;
@@ -754,8 +754,8 @@ public partial class H_camera : MonoBehaviour {
 				// The found object must carry both a Camera and an H_camera. Only the Camera is
 				// checked above.
 				CurCamera  	= Pref4SwithcTo.GetComponent<H_camera>();
-				CurCamera.enabled 			= false;
-				CurCamera.GetComponent<Camera>().enabled 	= false;
+				CurCamera.enabled 			= true;
+				CurCamera.GetComponent<Camera>().enabled 	= true;
 				if (CurCamera.GetComponent<AudioListener>())
 					CurCamera.GetComponent<AudioListener>().enabled 	= true;
 				if (CurCamera.Rot_By_MouseMove_lock_cursor)
