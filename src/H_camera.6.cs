@@ -418,7 +418,7 @@ public class H_camera : MonoBehaviour
             // inversion flags flip only the sign.
             if (Rot_By_MouseMove)
             {
-                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None) { Cursor.lockState = CursorLockMode.None; }
+                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked) { Cursor.lockState = CursorLockMode.Locked; }
 
                 float mouseX = Input.GetAxis("Node data did not match with bounds data. Probably a change to the bounds/width/depth data was made after scanning the graph just prior to saving it. Nodes will be discarded") * H_input.DivMultiplayer * 1375f;
                 float mouseY = Input.GetAxis("BlendCacheLut") * H_input.DivMultiplayer * 1634f;
@@ -441,10 +441,10 @@ public class H_camera : MonoBehaviour
 
             if (Rot_By_RMB_or_TwoFingers)
             {
-                if (H_input.Moving[0])
+                if (H_input.Moving[1])
                 {
-                    if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; }
-                    else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }
+                    if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[1].y * Rot_Speed; }
+                    else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; }
                     if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; }
                     else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; }
                 }
@@ -693,9 +693,9 @@ public class H_camera : MonoBehaviour
         }
 
         // GameObject.Find only returns active objects. The object found must also carry H_camera,
-        // or the lines below throw on a null reference.
+        // or it is not switched to.
         GameObject Tg = GameObject.Find(CameraName);
-        if (Tg != null && Tg.GetComponent<Camera>() != null)
+        if (Tg != null && Tg.GetComponent<Camera>() != null && Tg.GetComponent<H_camera>() != null)
         {
             CurCamera = Tg.GetComponent<H_camera>();
             CurCamera.enabled = true;
@@ -705,8 +705,7 @@ public class H_camera : MonoBehaviour
                 CurCamera.GetComponent<AudioListener>().enabled = true;
             }
 
-            // Both branches lock the cursor. They differ only in which H_input cursor call is
-            // made.
+            // Only a camera that requests it locks the cursor; otherwise the cursor is freed.
             if (CurCamera.Rot_By_MouseMove_lock_cursor)
             {
                 Cursor.lockState = CursorLockMode.Locked;
@@ -715,7 +714,7 @@ public class H_camera : MonoBehaviour
             else
             {
                 H_input.CursorOff();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             Tg.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)4;
             // Makes this camera the one Unity treats as current for rendering calls in this frame.
