@@ -147,15 +147,14 @@ public class H_camera : MonoBehaviour {
 		if (rrr>.03f)
 		{
 
-			// Accumulated shake is capped, then decays only while above 0.2. If decay overshoots
-			// below 0.1 it is set to 0.18, so it stays just under the decay threshold and fades
-			// through the 0.03 gate from there.
+			// Accumulated shake is capped, then decays toward zero, so it fades through the 0.03
+			// gate.
 			if (CamShk>MaximalShakingAccumulation)CamShk=MaximalShakingAccumulation;
 			
-			if (CamShk>.2f)
+			if (CamShk>0)
 			{
 				CamShk-=ShakingFalloffSpeed*Time.deltaTime;
-				if (CamShk<.1f) CamShk=.18f;
+				if (CamShk<0) CamShk=0;
 			}
 			
 			CamShkCnt-=15*Time.deltaTime;
@@ -367,9 +366,8 @@ public class H_camera : MonoBehaviour {
 			//-------USER INPUT-------
 			if (Rot_By_MouseMove)
 			{
-				// The cursor lock is only re-applied when the lock state is already something
-				// other than None.
-				if (Rot_By_MouseMove_lock_cursor) if (Cursor.lockState!=CursorLockMode.None)
+				// With the lock option on, the cursor is locked whenever it is not.
+				if (Rot_By_MouseMove_lock_cursor) if (Cursor.lockState!=CursorLockMode.Locked)
 				{
 					Cursor.lockState=CursorLockMode.Locked;
 				}
@@ -409,7 +407,7 @@ public class H_camera : MonoBehaviour {
 				}
 			}
 			//-------
-			if (Rot_By_Gamepad_LStick)
+			if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X!=0 || H_Gamepad.Input_LStick_Y!=0))
 			{
 				ffx=-H_Gamepad.Input_LStick_X;
 				ffy=H_Gamepad.Input_LStick_Y;
@@ -618,12 +616,12 @@ public class H_camera : MonoBehaviour {
 		
 		
 		// The first InitialCamera to wake becomes CurCamera and the current Camera, and it sets
-		// cursor locking. Later initial cameras keep their script enabled but have their Camera
-		// and AudioListener turned off.
+		// cursor locking. Later initial cameras have their script, Camera and AudioListener
+		// turned off.
 		if (!InitialCamera)
 		{
-			enabled=true;
-			if (GetComponent<AudioListener>()!=null)GetComponent<AudioListener>().enabled=true;
+			enabled=false;
+			if (GetComponent<AudioListener>()!=null)GetComponent<AudioListener>().enabled=false;
 			GetComponent<Camera>().enabled=true;
 		}
 		else
@@ -639,7 +637,7 @@ public class H_camera : MonoBehaviour {
 			}
 			else
 			{
-				enabled=true;
+				enabled=false;
 				if (GetComponent<AudioListener>()!=null)GetComponent<AudioListener>().enabled=false;
 				GetComponent<Camera>().enabled=false;
 			}
