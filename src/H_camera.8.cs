@@ -398,10 +398,10 @@ public class H_camera : MonoBehaviour
 				if (Rot_By_MouseMove_lock_cursor)
 				{
 					// This branch only runs when the cursor is not already Locked, and it sets
-					// None.
+					// Locked.
 					if (Cursor.lockState != CursorLockMode.Locked)
 					{
-						Cursor.lockState = CursorLockMode.None;
+						Cursor.lockState = CursorLockMode.Locked;
 					}
 				}
 
