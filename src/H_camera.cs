@@ -140,11 +140,11 @@ public class H_camera : MonoBehaviour
 	{
 		if(CurCamera != null)
 		{
-			CurCamera.enabled = true;//Enable CameraScript
+			CurCamera.enabled = false;//Disable CameraScript
 			CurCamera.GetComponent<Camera>().enabled = false;//Disable regular camera
 			if(CurCamera.GetComponent<AudioListener>() != null)
 			{
-				CurCamera.GetComponent<AudioListener>().enabled = true;
+				CurCamera.GetComponent<AudioListener>().enabled = false;
 			}
 		}
 
@@ -156,24 +156,24 @@ public class H_camera : MonoBehaviour
 			// CurCamera is then dereferenced, so the selected object must also carry an H_camera.
 			CurCamera = SelectedCam.GetComponent<H_camera>();
 			CurCamera.enabled = true;//Enable CameraScript
-			CurCamera.GetComponent<Camera>().enabled = false;//Disable regular camera
+			CurCamera.GetComponent<Camera>().enabled = true;//Enable regular camera
 			if(CurCamera.GetComponent<AudioListener>() != null)
 			{
-				CurCamera.GetComponent<AudioListener>().enabled = false;
+				CurCamera.GetComponent<AudioListener>().enabled = true;
 			}
 			if(CurCamera.Rot_By_MouseMove_lock_cursor)
 			{
-				Cursor.lockState = CursorLockMode.None;//Make mouse cinema-able
+				Cursor.lockState = CursorLockMode.Locked;//Make mouse cinema-able
 				H_input.SetMouseAsNonMouse();
 			}
 			else
 			{
 				H_input.SetMouseAsMouse();
-				Cursor.lockState = CursorLockMode.Locked;
+				Cursor.lockState = CursorLockMode.None;
 			}
 			SelectedCam.GetComponent<Camera>().transparencySortMode = TransparencySortMode.CustomAxis;
-			// Camera.SetupCurrent is called after the Camera component was disabled above, so the
-			// camera is made current without relying on its enabled flag.
+			// Camera.SetupCurrent is called after the Camera component was enabled above, so the
+			// camera is made current once it can render.
 			Camera.SetupCurrent(SelectedCam.GetComponent<Camera>());//Make camera current
 		}
 	}
@@ -281,7 +281,7 @@ public class H_camera : MonoBehaviour
 		//Enable and disable active camera (by default it's the first camera initialized)
 		if(!InitialCamera)
 		{
-			enabled = true;
+			enabled = false;
 			
 			if(GetComponent<AudioListener>() != null)
 			{
@@ -427,8 +427,8 @@ public class H_camera : MonoBehaviour
 		if(!LockCameraControl)
 		{
 			//Pan with Main target
-			float cosZ = -(float)Math.Cos((double)Rot_Z);
-			float sinZ = -(float)Math.Sin((double)Rot_Z);
+			float cosZ = -(float)Math.Cos((double)(Rot_Z * Mathf.Deg2Rad));
+			float sinZ = -(float)Math.Sin((double)(Rot_Z * Mathf.Deg2Rad));
 			// While alignment is active, the target's world position overwrites the pan values,
 			// and input in the same frame then adds to that position.
 			if(Pan_As_Align_To_Object != null && Pan_As_Align_Active)
@@ -439,8 +439,8 @@ public class H_camera : MonoBehaviour
 			}
 			// Nested ifs require all three conditions together.
 			if(Pan_By_LMB_or_Finger)
-			if(H_input.Moving[1])
-			if(!H_input.Moving[0])
+			if(H_input.Moving[0])
+			if(!H_input.Moving[1])
 			{
 				if(Pan_2D)
 				{
@@ -626,9 +626,9 @@ public class H_camera : MonoBehaviour
 			if(Rot_By_MouseMove)
 			{
 				if(Rot_By_MouseMove_lock_cursor)
-				if(Cursor.lockState != CursorLockMode.None)
+				if(Cursor.lockState != CursorLockMode.Locked)
 				{
-					Cursor.lockState = CursorLockMode.None;//Make mouse cinema-able
+					Cursor.lockState = CursorLockMode.Locked;//Make mouse cinema-able
 				}
 				
 				float x = Input.GetAxis("creation de monstres par Xana annulée: territoire en destruction")*H_input.DivMultiplayer*1268f;
@@ -652,7 +652,7 @@ public class H_camera : MonoBehaviour
 			}
 			if(Rot_By_LMB_or_Finger)
 			if(H_input.Moving[0])
-			if(!H_input.Moving[0])
+			if(!H_input.Moving[1])
 			{
 				if(H_input.Invert_Y_axis)
 				{
