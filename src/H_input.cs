@@ -189,9 +189,13 @@ public class H_input : MonoBehaviour
                 delta[i] = Frame_delta[i] = new Vector2(0, 0); //Zero Frame Touch Move
                 Click[i] = false;
                 Moving[i] = false;
+            }
+            else if (Downed[i])
+            {
                 delta[i] = start[i] - coord[i];
                 Frame_delta[i] = coord[i] - prevframe[i];
                 prevframe[i] = coord[i];
+                if (delta[i] != Vector2.zero) Moving[i] = true;
             }
             else if (Up[i])
             {
