@@ -36,7 +36,7 @@ public class LevelPreference
 		this.initialValue = initialChoice;
 		this.currentValue = initialChoice;
 
-		liste.AddMany (this);
+		liste.Add (this);
 	}
 
 
