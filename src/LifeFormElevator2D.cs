@@ -37,15 +37,12 @@ public class LifeFormElevator2D : MonoBehaviour
         // yellow branch.
         if (nom.Contains("player") || nom.Contains("robin"))
         {
-            // On the root object both lookups return the root renderer first, since
             // GetComponentInChildren checks the object itself before its children; a child
             // renderer is only tinted when the root has none.
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         // Sets the local position, relative to the parent, to (0, 5, 0), replacing any previous x
@@ -374,12 +371,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log("notSafeOut" + nom);
         if (nom.Contains("VolumeFogInscatteringAnisotropy") || nom.Contains("_DissolveUVScale"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         // Local position becomes (0, 494, 0).
@@ -391,12 +386,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log("UNJITTER_NEIGHBORHOOD" + nom);
         if (nom.Contains("'") || nom.Contains("NOTFOUND : "))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 451f;
@@ -407,12 +400,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log("kiwi_news" + nom);
         if (nom.Contains("</size>") || nom.Contains("Territoire.IsATerritoire(newValue as String)"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 1324f;
@@ -423,12 +414,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log("degats infligés: " + nom);
         if (nom.Contains("commencer") || nom.Contains("_source"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 1653f;
@@ -439,12 +428,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log("green" + nom);
         if (nom.Contains("sphereGuardian_Disappear") || nom.Contains("keyboardInput_Right"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 1672f;
@@ -455,12 +442,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log("2DxFX/Standard/NoiseAnimated" + nom);
         if (nom.Contains("Shadow Projector Material") || nom.Contains(" \n"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 853f;
@@ -471,12 +456,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log("yellow" + nom);
         if (nom.Contains("] ") || nom.Contains("_MainTex"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 1477f;
@@ -488,12 +471,10 @@ public class LifeFormElevator2D : MonoBehaviour
         // Any name containing a space matches here, so multi-word names always tint cyan.
         if (nom.Contains("<color=cyan>") || nom.Contains(" "))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 1332f;
@@ -506,12 +487,10 @@ public class LifeFormElevator2D : MonoBehaviour
         // 5.
         if (nom.Contains("robin") || nom.Contains("Very large detail for some collider meshes. Consider decreasing Collider Rasterize Detail (RecastGraph)"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 1690f;
@@ -522,12 +501,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log("A*Pathfinding classique non trouvé" + nom);
         if (nom.Contains("ZoomedMode") || nom.Contains("_PrimitiveCutout"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 1022f;
@@ -538,12 +515,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log("Obsolete" + nom);
         if (nom.Contains("FX/Fx_Transporter_Prefab") || nom.Contains("noLwSelected"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 535f;
@@ -554,12 +529,10 @@ public class LifeFormElevator2D : MonoBehaviour
         Debug.Log(" " + nom);
         if (nom.Contains("quickgame") || nom.Contains("_MainTex2"))
         {
-            GetComponent<SpriteRenderer>().color = Color.cyan;
             GetComponentInChildren<SpriteRenderer>().color = Color.cyan;
         }
         else
         {
-            GetComponent<SpriteRenderer>().color = Color.yellow;
             GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
         }
         transform.localPosition = Vector3.up * 1363f;
