@@ -24,7 +24,8 @@ public class LightingRoomManager : MonoBehaviour
     /// </summary>
     public Light[] lightsToDisableAfterBakingReflections; // Lumières à éteindre pendant le rendus reflections probe (onBaking)
     /// <summary>
-    /// Held for Inspector assignment; none of the methods here reads or writes it.
+    /// Held for Inspector assignment; the full capture sequence renders it while the capture
+    /// lighting is on.
     /// </summary>
     public ReflectionProbe reflectionProbe;
 
@@ -228,6 +229,9 @@ public class LightingRoomManager : MonoBehaviour
         // again.
         GameObject cameraRoot = GameObject.Find("elevatorLockMap2D");
         cameraRoot.SetActive(false);
+
+        if (reflectionProbe != null)
+            reflectionProbe.RenderProbe();
 
         // Restoring starts with the capture lights, so the normal lights below are never on at the
         // same time as them.

@@ -83,5 +83,8 @@ namespace UnityEngine
 		public Color color { get; set; } = Color.white;
 	}
 
-	public class ReflectionProbe : Behaviour { }
+	public class ReflectionProbe : Behaviour
+	{
+		public int RenderProbe() => 0;
+	}
 }
