@@ -250,7 +250,7 @@ public partial class LyokoGuerrier
 		}
 		// A city hero heading into the factory is routed through obj_bridge and then obj_factory
 		// as alternative objectives.
-		if (!alternatif && objectifAlternatif == null && world == WorldType.city && objectif.inUsine) {
+		if (!alternatif && objectifAlternatif == null && world == WorldType.city && objectif != null && objectif.inUsine) {
 			if (objectifLastReached == RealObjectif.getByName ("obj_factory")) {
 				SetObjectif (RealObjectif.getByName ("obj_factory"), true);
 			} else if (objectifLastReached == RealObjectif.getByName ("obj_bridge")) {
