@@ -534,6 +534,12 @@ public partial class LyokoGuide : LyokoElement {
     public void ChangerTerritoireSuite(bool direct = false, CarthageTunnelElement tunnel = null) {
 		// A recycled or destroyed unit never changes sector, and neither does a closed tunnel.
 		if (recyclable || enDestruction || (tunnel != null && !tunnel.isOpen)) {
+			lgTransition = LgTransitions.nothing;
+			rvoController.lastPosition = transform.localPosition;
+			triggerCollider.enabled = true;
+			EnableAI(true);
+			rvoController.SetGravity (true);
+			EnableRvoController(true);
 			return;
 		}
 		insideTunnel = null;
