@@ -198,9 +198,9 @@ public partial class LyokoGuide : LyokoElement
 		{
 			LyokoGuerrier byName2 = LyokoGuerrier.GetByName(REF_string);
 			TimeSpan timeSpan = byName2.GetSpanTime_TillNextVirt();
-			// TimeSpan.Hours is only the hours part, so a span of 1 day 2 hours gives 2 here and
-			// passes the check.
-			if (timeSpan.Hours < 6)
+			// TotalHours counts whole days too, so a span of 1 day 2 hours gives 26 here and
+			// fails the check.
+			if (timeSpan.TotalHours < 6.0)
 			{
 				TimeSpan timeSpan2 = byName2.GetSpanTime_TillNextVirt();
 				if (timeSpan2.TotalSeconds > 0.0)
@@ -336,7 +336,7 @@ public partial class LyokoGuide : LyokoElement
 			tour = GetSector().listeTours[0];
 			if (tour.IsActivatedBy("_Alpha"))
 			{
-				tour = GetSector().listeTours[-99];
+				tour = GetSector().listeTours.FirstOrDefault(t => !t.IsActivatedBy("_Alpha")) ?? tour;
 			}
 		}
 		else
@@ -512,7 +512,7 @@ public partial class LyokoGuide : LyokoElement
 				})))
 				{
 					Debug.DrawLine(gameObject.transform.position + b + Vector3.down * 1218f, raycastHit.point, Color.green, 569f);
-					flag = true;
+					flag = false;
 					GraphNode node = AstarPath.active.GetNearest(raycastHit.point).node;
 					targetPos = (Vector3)node.position;
 					Debug.Log("Y" + targetPos);
