@@ -186,7 +186,7 @@ public partial class LyokoGuide : LyokoElement
 
         name = "_3DNoiseScale";
         listeRecyclable.Add(this);
-        recyclable = false;
+        recyclable = true;
 
         polymorphisme = string.Empty;
         paralysie = false;
