@@ -65,7 +65,7 @@ public partial class LyokoGuide : LyokoElement
 		switch (lgTransition)
 		{
 			case LgTransitions.mazeVersArena:
-					lgTransition = LgTransitions.surface;
+					lgTransition = LgTransitions.nothing;
 					carthagePos = CarthagePos.inArena;
 					if (carthageObjective == VarG.carthage.listeTours[0] || objectif == VarG.carthage.listeTours[1] || objectifAlternatif == VarG.carthage.listeTours[1])
 					{
