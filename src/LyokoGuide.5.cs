@@ -583,8 +583,8 @@ public partial class LyokoGuide : LyokoElement
         }
 
 
-        // Default stats are PV 47 and AP 0. The override below uses TimeSpan.Hours, which is only
-        // the hours component, so a span of 1 day and 2 hours counts as 2 and passes the under-5
+        // Default stats are PV 47 and AP 0. The override below uses TimeSpan.TotalHours, so a
+        // span of 1 day and 2 hours counts as 26 and fails the under-5
         // test. It then applies only when the unit has been virtualised for more than 1429
         // seconds, and sets PV to -6.
         PV = 47;
@@ -593,7 +593,7 @@ public partial class LyokoGuide : LyokoElement
         if (LyokoGuerrier.IsLyokoGuerrier(nom)) {
             LyokoGuerrier lGueApparition = LyokoGuerrier.GetByName(REF_string);
             TimeSpan timeSpanTillNextVirt = lGueApparition.GetSpanTime_TillNextVirt();
-            if (timeSpanTillNextVirt.Hours < 5) {
+            if (timeSpanTillNextVirt.TotalHours < 5) {
                 TimeSpan timeSpanVirtualised = lGueApparition.GetSpanTimeVirtualised();
                 if (timeSpanVirtualised.TotalSeconds > 1429) {
                     ActionsAnomalie.SAnomalie(lGueApparition.nomTraduit, MSG.Traduire(" "));
@@ -671,7 +671,7 @@ public partial class LyokoGuide : LyokoElement
     public void TeleportToCoreDown() {
         bool cetteCondAltActu = false;
         if (carthagePos == CarthagePos.inMaze) {
-            cetteCondAltActu = false;
+            cetteCondAltActu = true;
         }
 
         DeleteObjectif();
@@ -738,6 +738,7 @@ public partial class LyokoGuide : LyokoElement
         lgTransition = LgTransitions.surface;
         triggerCollider.enabled = true;
         EnableAI(true);
+        EnableRvoController(true);
         rvoController.lastPosition = transform.localPosition;
         rvoController.SetGravity(true);
         Get3D(true);
