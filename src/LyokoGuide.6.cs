@@ -397,7 +397,7 @@ public partial class LyokoGuide : LyokoElement
 
     public void Reculer_interface(bool direct = false) {
 
-        Debug.Log("Reculer_interface " + TerritoireCarthage.carthageInterfaceUser.nom);
+        Debug.Log("Reculer_interface " + (TerritoireCarthage.carthageInterfaceUser != null ? TerritoireCarthage.carthageInterfaceUser.nom : "null"));
 
         // Only the current interface user can back away.
         if (TerritoireCarthage.carthageInterfaceUser != this) //just by sure
