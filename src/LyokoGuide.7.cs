@@ -420,9 +420,9 @@ public partial class LyokoGuide : LyokoElement
 
             if (T_AttaquerCoeur.incrementReach())
             {
-                // A depleted core ends the attack. Being too far, falling or fighting only skips
-                // the tick, and the order remains.
-                if (savedOrderType == Order.attackCore && ActionsF.carthageCoreStatus.graph.GetTotal() <= 0)
+                // A change of order or a depleted core ends the attack. Being too far, falling or
+                // fighting only skips the tick, and the order remains.
+                if (savedOrderType != Order.attackCore || ActionsF.carthageCoreStatus.graph.GetTotal() <= 0)
                 {
                     StopAttaqueCoeur();
                 }
@@ -565,11 +565,11 @@ public partial class LyokoGuide : LyokoElement
                                         if (Vector3.Distance(transform.position, combatAction.graph.battleZone.transform.position) < combatAction.graph.battleZone.transform.localScale.x)
                                         {
                                             combatAction.graph.combatScene.AddBattleGuide(this, true);
+                                            // The unit joins only the first live battle zone
+                                            // it stands in.
+                                            break;
                                         }
                                     }
-                                    // Because of this break only the first entry of
-                                    // ActionsCombat.liste is ever checked.
-                                    break;
                                 }
                             }
                         }
