@@ -858,7 +858,7 @@ public partial class LyokoGuide : LyokoElement
 				},
 				{
 					"territoire",
-					CRD_Extract.GetTerritoire().GetBasicName()
+					CRD_Extract.GetTerritoire() != null ? CRD_Extract.GetTerritoire().GetBasicName() : string.Empty
 				},
 				{
 					"NBcopies",
@@ -868,8 +868,11 @@ public partial class LyokoGuide : LyokoElement
 		if (CRD_Extract.GetTour() == null)
 		{
 			if (CRD_Extract.GetTerritoire() == null)
+			{
 				Debug.LogError("create " + REF_string +
 				                ": erreur de territoire, peut être que la référence à été supprimée entre temps (ex: aelita crève -> rttp -> hopper arrive) - creation du lyokoguide supprimé");
+				return null;
+			}
 			// Coordinates that land inside a tower are moved to the sector after that tower, so
 			// the character appears outside it.
 			foreach (Tour tour in CRD_Extract.GetTerritoire().listeTours)
