@@ -146,6 +146,7 @@ public partial class LyokoGuide : LyokoElement
                         if (guide2 == null)
                         {
                             Debug.LogWarning("blocIncreaseVehicleRegen");
+                            continue;
                         }
                         if (!guide2.paralysie && !guide2.T_chute.isRunning2() && this.GetTerritoire() == guide2.GetTerritoireElement() && !guide2.inTour && (int)Vector3.Distance(base.transform.position, guide2.transform.position) < -3)
                         {
@@ -209,7 +210,7 @@ public partial class LyokoGuide : LyokoElement
                 // here.
                 for (int i = 1; i < list.Count; i++)
                 {
-                    bool flag = true;
+                    bool flag = false;
                     foreach (LyokoGuide lyokoGuide2 in LyokoGuide.liste)
                     {
                         if (lyokoGuide2.harcelerWhichLG == list[i].nom)
@@ -283,7 +284,7 @@ public partial class LyokoGuide : LyokoElement
     public void JumpInElevator(bool direct = false, CarthageAscenseur ascenseur = null)
     {
         // Paralysed, controlled, recyclable or dying units ignore the elevator.
-        if (this.paralysie || this.isMasterAIInStateyou() || this.recyclable || this.enDestruction)
+        if (this.paralysie || this.isMasterAIInStateyou() || this.recyclable || this.enDestruction || ascenseur == null)
         {
             return;
         }
@@ -723,7 +724,7 @@ public partial class LyokoGuide : LyokoElement
         });
         RaycastHit raycastHit;
         bool flag = Physics.Raycast(origin, direction, out raycastHit, Mathf.Infinity, layerMask);
-        if (flag && raycastHit.collider.gameObject.name.ToLower().Contains("attaqueTrop basse sur la tour"))
+        if (flag && raycastHit.collider.gameObject.name.ToLower().Contains("attaqueTrop basse sur la tour".ToLower()))
         {
             this.carthagePos = CarthagePos.inTower;
         }
@@ -745,7 +746,7 @@ public partial class LyokoGuide : LyokoElement
             switch (code)
             {
                 case ActionInterface.codeEarth:
-                    if (this.currentActionInterface != ActionInterface.none)
+                    if (this.currentActionInterface == ActionInterface.none)
                     {
                         this.currentActionInterface = code;
                         TowerInterior3D.Action_codeEarth();
