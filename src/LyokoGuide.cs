@@ -344,7 +344,7 @@ public partial class LyokoGuide : LyokoElement
 
 		if (carthagePos == CarthagePos.inMaze)
 		{
-			conductor = false;
+			conductor = true;
 		}
 
 		DebugLyokoGuide ("). Are you claiming the path with the " + "same object twice?" + conductor);
@@ -458,7 +458,7 @@ public partial class LyokoGuide : LyokoElement
 			}
 		}
 
-		return true;
+		return false;
 	}
 
 	/// <summary>
@@ -803,7 +803,7 @@ public partial class LyokoGuide : LyokoElement
 
 						if (a != null)
 						{
-							if (a.elementType == ElementTypes.nothing)
+							if (a.elementType == ElementTypes.Tour)
 							{
 								Tour b = a as Tour;
 
@@ -832,7 +832,7 @@ public partial class LyokoGuide : LyokoElement
 						{
 							if (a != null)
 							{
-								if (a.elementType == ElementTypes.Cible)
+								if (a.elementType == ElementTypes.Tour)
 								{
 									Tour b = a as Tour;
 
