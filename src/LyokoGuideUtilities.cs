@@ -357,7 +357,7 @@ public class LyokoGuideUtilities
 						}
 						// Uses GetTerritoireActuel, unlike the sibling queries that use
 						// GetTerritoire.
-						if (!flag && (Object)item.GetTerritoireActuel().GetMondeV() != (Object)mondeVirtuel && item.lgType == ofType)
+						if (flag && (Object)item.GetTerritoireActuel().GetMondeV() != (Object)mondeVirtuel && item.lgType == ofType)
 						{
 							if (side != null)
 							{
@@ -418,7 +418,7 @@ public class LyokoGuideUtilities
 								flag = false;
 							}
 						}
-						if (!flag && (Object)item.GetTerritoire().GetMondeV() != (Object)mondeVirtuel && item.lgType == ofType)
+						if (flag && (Object)item.GetTerritoire().GetMondeV() != (Object)mondeVirtuel && item.lgType == ofType)
 						{
 							if (side != null)
 							{
@@ -477,7 +477,7 @@ public class LyokoGuideUtilities
 						{
 							if ((Object)item2 == (Object)item)
 							{
-								flag = false;
+								flag = true;
 							}
 						}
 						if (!flag && (Object)item.GetTerritoire().GetMondeV() != (Object)mondeVirtuel && item.lgType == ofType)
@@ -532,7 +532,7 @@ public class LyokoGuideUtilities
 				{
 					if (thisLGuide.nestedIN != item && thisLGuide.nestedIN != item.nestedIN)
 					{
-						bool flag = true;
+						bool flag = false;
 						foreach (LyokoGuide item2 in thisLGuide.nestedLG)
 						{
 							if ((Object)item2 == (Object)item)
@@ -601,7 +601,7 @@ public class LyokoGuideUtilities
 								flag = false;
 							}
 						}
-						if (!flag && (Object)item.GetTerritoire().GetMondeVirtuel() != (Object)mondeVirtuel && item.lgType == ofType)
+						if (flag && (Object)item.GetTerritoire().GetMondeVirtuel() != (Object)mondeVirtuel && item.lgType == ofType)
 						{
 							if (side != null)
 							{
@@ -669,8 +669,8 @@ public class LyokoGuideUtilities
 	}
 
 	/// <summary>
-	/// Adds only nested counts and not the leader itself. Example: two key attackers carrying 1 and
-	/// 2 units give 3.
+	/// Adds each leader plus its nested count. Example: two key attackers carrying 1 and
+	/// 2 units give 5.
 	/// </summary>
 	public static int GetTotalLG_AttaquantCle()
 	{
@@ -679,7 +679,7 @@ public class LyokoGuideUtilities
 		{
 			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackKey)
 			{
-				num = num + item.nestedLG.Count;
+				num = num + 1 + item.nestedLG.Count;
 			}
 		}
 		return num;
@@ -712,11 +712,11 @@ public class LyokoGuideUtilities
 	}
 
 	/// <summary>
-	/// Starts at 1, so with no dome-void attackers the result is 1.
+	/// Starts at 0, so with no dome-void attackers the result is 0.
 	/// </summary>
 	public static int GetTotalLG_AttaquantDomeVoid()
 	{
-		int num = 1;
+		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
 			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackDomeVoid)
@@ -741,12 +741,12 @@ public class LyokoGuideUtilities
 	}
 
 	/// <summary>
-	/// Starts at 1 and adds 1 plus nested units for each skid attacker. Example: one leader
-	/// carrying 2 units gives 4.
+	/// Starts at 0 and adds 1 plus nested units for each skid attacker. Example: one leader
+	/// carrying 2 units gives 3.
 	/// </summary>
 	public static int GetTotalLG_AttaquantSkidTotal()
 	{
-		int num = 1;
+		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
 			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackSkid)
@@ -762,8 +762,8 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			// Matches the skid order against DoDefendTowerIDuniv.
-			if ((Object)item.nestedIN == (Object)null && !item.recyclable && item.lgType == lgT && item.savedOrderType == Order.attackSkid && item.DoDefendTowerIDuniv == numTour && item.camp == side)
+			// Matches the skid order against DoTowerAttackIDuniv.
+			if ((Object)item.nestedIN == (Object)null && !item.recyclable && item.lgType == lgT && item.savedOrderType == Order.attackSkid && item.DoTowerAttackIDuniv == numTour && item.camp == side)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -855,7 +855,7 @@ public class LyokoGuideUtilities
 						{
 							if ((Object)item2 == (Object)item)
 							{
-								flag = false;
+								flag = true;
 							}
 						}
 						if (!flag && (Object)item.GetTerritoire() == (Object)territoireSearched && item.lgType == ofType)
