@@ -40,13 +40,13 @@ public class Marabounta : MonoBehaviour {
                     Vector3 d = currentParticule.transform.TransformDirection(Vector3.right * 6);
                     Vector3 e = new Vector3(0, offsetRayTest, 0);
                     //R
-                    RaycastHit hit;
+                    RaycastHit hit, hitSwarm;
                     // A probe counts only if territory lies within lengthRayTest below its start
                     // point.
                     if (Physics.Raycast(a + currentParticule.transform.position + e, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
                         // A miss on the marabounta layer means no swarm occupies that spot yet.
-                        if (!Physics.Raycast(a + currentParticule.transform.position + e, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(a + currentParticule.transform.position + e, Vector3.down, out hitSwarm, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             // Blue marks a probe that spawned a particle and red marks one that
                             // found the spot occupied. The line is always drawn 100 units long,
@@ -62,7 +62,7 @@ public class Marabounta : MonoBehaviour {
                     //B
                     if (Physics.Raycast(b + currentParticule.transform.position + e, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(b + currentParticule.transform.position + e, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(b + currentParticule.transform.position + e, Vector3.down, out hitSwarm, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(b + currentParticule.transform.position + e, b + currentParticule.transform.position + e + Vector3.down * 100, Color.blue);
                             Instantiate(g, b + currentParticule.transform.position + e + Vector3.down * hit.distance, Quaternion.identity);
@@ -75,7 +75,7 @@ public class Marabounta : MonoBehaviour {
                     //L
                     if (Physics.Raycast(c + currentParticule.transform.position + e, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(c + currentParticule.transform.position + e, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(c + currentParticule.transform.position + e, Vector3.down, out hitSwarm, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(c + currentParticule.transform.position + e, c + currentParticule.transform.position + e + Vector3.down * 100, Color.blue);
                             Instantiate(g, c + currentParticule.transform.position + e + Vector3.down * hit.distance, Quaternion.identity);
@@ -88,7 +88,7 @@ public class Marabounta : MonoBehaviour {
                     //R
                     if (Physics.Raycast(d + currentParticule.transform.position + e, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap")))
                     {
-                        if (!Physics.Raycast(d + currentParticule.transform.position + e, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(d + currentParticule.transform.position + e, Vector3.down, out hitSwarm, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(d + currentParticule.transform.position + e, d + currentParticule.transform.position + e + Vector3.down * 100, Color.blue);
                             Instantiate(g, d + currentParticule.transform.position + e + Vector3.down * hit.distance, Quaternion.identity);
