@@ -66,7 +66,7 @@ public class MiniCarte : MonoBehaviour
 	/// unselected case it reparents to the host card or to its own element.
 	/// </summary>
 	public void RevertToOriginalPos2(){
-		if (!linkedPoint.IsSelected () && !linkedGuide.inTour) {
+		if (!linkedPoint.IsSelected () && hasLinkedGuide && !linkedGuide.inTour) {
 			ResetStatusM ();
 			transform.DOKill ();
 			transform.DOLocalMove (GetBaseHeight_V3 (), speedCardTranslate);
@@ -502,7 +502,7 @@ public class MiniCarte : MonoBehaviour
 		} else {
 			RevertToOriginalPos (speedCardTranslate + 0.2f);
 		}
-		if (line != null && line.enabled) {
+		if (line != null && line.enabled && linkedPoint) {
 			// A nested card's line starts at the host's card unless the host is Overv or the card
 			// is being laid out dynamically.
 			if (!dynamicPos && hasLinkedGuide && linkedGuide.nestedIN != null && linkedGuide.nestedIN.lgType != LgTypes.Overv) {
