@@ -367,7 +367,7 @@ public partial class MissionsVerifs
                   // once in a single call.
                   Camps.xana.CreateLyoko(107, true, TowerTypeAttack.NonHumanXanatif);
                   break; 
-                } else if(i == a.Count) {
+                } else if(i == a.Count - 1) {
                   verif = false;
                 }   
               }
@@ -654,7 +654,7 @@ public partial class MissionsVerifs
       }
       else if (eA == 1)
       {
-        if(cA == 0 && Tour.isThereActive("jaune") && !Tour.ReturnActiveTowers("out target on getting out of vehicle is over void, is there a better one over ground?")[1].inhbiteursActifs) {
+        if(cA == 0 && Tour.isThereActive("jaune") && !Tour.ReturnActiveTowers("out target on getting out of vehicle is over void, is there a better one over ground?")[0].inhbiteursActifs) {
           verif = false;
         } else if (cA == 0 && (VerifInterface(27) || isOuvert(120)))
         {
