@@ -395,6 +395,8 @@ public partial class MissionsVerifs
                     tab.AddMany(null, VarG.odd);
                     for (int i = 0; i < tab.Count; i++)
                     {
+                        if (tab[i] == null)
+                            continue;
                         if (tab[i].haveGuide())
                         {
                             IDLGtest = tab[i].GetGuideID();
@@ -412,7 +414,7 @@ public partial class MissionsVerifs
                                 }
                                 else
                                 {
-                                    if (i == tab.Count)
+                                    if (i == tab.Count - 1)
                                     {
                                         verif = false;
                                     }
@@ -437,6 +439,8 @@ public partial class MissionsVerifs
                     tab.AddMany(VarG.odd, null, null, null, null);
                     for (int i = 0; i < tab.Count; i++)                                    // parcourt
                     {
+                        if (tab[i] == null)
+                            continue;
                         if (tab[i].IsVirt())
                         {
                             IDLGtest = tab[i].GetGuideID();
