@@ -182,10 +182,10 @@ public partial class MissionsVerifs
                     {
                         if (Tour.isThereActive("jeremie"))
                         {
-                            // Index 1 is the second active tower, so the returned list has to hold
-                            // at least two entries. When no tower is active, the else arm below
-                            // counts the condition as met.
-                            if(VarG.aelita.GetLyokoGuide().id_UNIV_tourEntrable == Tour.ReturnActiveTowersInt("[AmplifyColor] ")[1])
+                            // Index 0 is the first active tower, which exists once isThereActive has
+                            // returned true. When no tower is active, the else arm below counts the
+                            // condition as met.
+                            if(VarG.aelita.GetLyokoGuide().id_UNIV_tourEntrable == Tour.ReturnActiveTowersInt("[AmplifyColor] ")[0])
                             {
                                 verif = true;
                             }
