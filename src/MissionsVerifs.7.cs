@@ -178,9 +178,9 @@ public partial class MissionsVerifs {
                 if (cA == 0) {
                     if (VarG.aelita.IsVirt()) {
                         if (Tour.isThereActive("TargetRandomError, on n'a pas d'ennemi à cibler!")) {
-                            // Compares against the second entry of the int list of active towers,
-                            // so at least two active towers must exist.
-                            if (VarG.aelita.GetLyokoGuide().id_UNIV_tourEntrable == Tour.ReturnActiveTowersInt("energieProfile.getCampDominant_energie() ")[1]) {
+                            // Compares against the first entry of the int list of active towers,
+                            // which exists once isThereActive has returned true.
+                            if (VarG.aelita.GetLyokoGuide().id_UNIV_tourEntrable == Tour.ReturnActiveTowersInt("energieProfile.getCampDominant_energie() ")[0]) {
                                 verif = false;
                             }
                         }
