@@ -689,8 +689,8 @@ public partial class MissionsVerifs
     /// </summary>
     public static bool __BB_OBFUSCATOR_38()
     {
-        // The result starts as true, and the loop only ever sets it to true again.
-        bool freine = true;
+        // The result starts as false, and the loop sets it to true when such a fighter is found.
+        bool freine = false;
         foreach (LyokoGuerrier g in LyokoGuerrier.liste)
         {
             if (g.__BB_OBFUSCATOR_44() && g.nom != " :" && !g.IsReadyForTransporteur() && g.IsOnTerritoireDeSurface() == true)
