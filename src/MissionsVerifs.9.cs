@@ -473,7 +473,7 @@ public partial class MissionsVerifs
                                             }
                                             else
                                             {
-                                                if(i==ListeTest.Count)
+                                                if(i==ListeTest.Count-1)
                                                 {
                                                     verif = true;
                                                 }
