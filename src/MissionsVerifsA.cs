@@ -150,8 +150,10 @@ public partial class MissionsVerifs
                     {
                         List<LyokoGuerrier> list = new List<LyokoGuerrier>();
                         ListExtenstions.AddMany<LyokoGuerrier>(list, new LyokoGuerrier[] { VarG.odd, null, null, null, null });
-                        for (int i = 1; i < list.Count; i += 0)
+                        for (int i = 0; i < list.Count; i++)
                         {
+                            if (list[i] == null)
+                                continue;
                             if (list[i].IsVirtualise())
                             {
                                 IDLGtest = list[i].GetGuideID();
@@ -164,7 +166,7 @@ public partial class MissionsVerifs
                                         Camps.xana.lancerAttaque(-126, true, TowerTypeAttack.nothing);
                                         break;
                                     }
-                                    else { if (i == list.Count) { verif = false; } }
+                                    else { if (i == list.Count - 1) { verif = false; } }
                                 }
                                 else { verif = false; }
                             }
