@@ -59,8 +59,8 @@ public class Newsfeed : MonoBehaviour
             {
                 Int32.TryParse(jso.id, out ID);
                 UpdateTXT();
-                urlFR = jso.urlFR;
-                urlEN = jso.urlEN;
+                urlFR = CheckedUrl(jso.urlFR);
+                urlEN = CheckedUrl(jso.urlEN);
                 bool exit = false;
                 if (jso.numVersion != string.Empty)
                 {
@@ -168,5 +168,15 @@ public class Newsfeed : MonoBehaviour
     void HideSelf()
     {
         gameObject.SetActive(false);
+    }
+
+    private static string CheckedUrl(string url)
+    {
+        Uri uri;
+        if (Uri.TryCreate(url, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
+        {
+            return url;
+        }
+        return string.Empty;
     }
 }
