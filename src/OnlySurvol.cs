@@ -234,9 +234,8 @@ public class OnlySurvol : MonoBehaviour
         if (this.updateGraphsWithGUO)
         {
             GraphUpdateObject guo5 = new GraphUpdateObject(this.bounds);
-            // The tag written is 1 whether the region is open or closed, so both states produce
-            // the same graph update.
-            int survoltemp = 1;
+            // The tag written is 1 when the region is open and 0 when it is closed.
+            int survoltemp = open ? 1 : 0;
             // Pathfinding tags are limited to the range 0 to 31. A larger value is logged and the
             // update is dropped rather than sent.
             if (survoltemp > 31)
