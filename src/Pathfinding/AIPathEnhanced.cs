@@ -81,6 +81,10 @@ namespace Pathfinding
 			{
 				AI_Setter = base.gameObject.AddComponent<AIDestinationSetter>();
 			}
+			else if (AI_Setter == null)
+			{
+				AI_Setter = GetComponent<AIDestinationSetter>();
+			}
 		}
 
 		public void SetTarget2(Transform t = null)
