@@ -307,9 +307,9 @@ public class PhoneDestinations : MonoBehaviour
         int i = 0;
         foreach (BtnQuickPhone qp in quickPhoneButtons_List)
         {
-            // The last character in LyokoGuerrier.liste never gets a quick button: with 4
-            // characters, only indexes 0-2 can be assigned, and every later button is reset.
-            if (i >= LyokoGuerrier.liste.Count - 1)
+            // Each character in LyokoGuerrier.liste can get a quick button: with 4
+            // characters, indexes 0-3 can be assigned, and every later button is reset.
+            if (i >= LyokoGuerrier.liste.Count)
             {
                 quickPhoneButtons_List[i].Raz();
             }
