@@ -86,7 +86,7 @@ public class PhoneLiberation:MonoBehaviour
                         }
                         blocJaugeTxt.SetActive(true);
                         blocageInfoTXT.gameObject.SetActive(false);
-                        if (ActionsF.telephone.appelLG.liberationProgress >= 100f)
+                        if (ActionsF.telephone.appelLG.liberationProgress >= 1f)
                         {
 
                             ActionsF.telephone.mVoix(false, false);
