@@ -15,7 +15,7 @@ public class Pupitre_CamControl : MonoBehaviour
         // init les variables de rotation
         targetRotation = transformTarget.rotation;
         targetRotationY = transformTarget.localRotation.eulerAngles.y;
-        targetRotationX = transformTarget.localRotation.eulerAngles.x;
+        targetRotationX = Mathf.DeltaAngle(0, transformTarget.localRotation.eulerAngles.x);
     }
 
     // Update is called once per frame
