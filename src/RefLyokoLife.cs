@@ -106,10 +106,10 @@ public class RefLyokoLife : ScriptableObject {
                         combo4.Init(refListe[i].nom, "franz", "manta");
                         break;
                 }
-                // The order in the list follows the combo0 to combo3 variables, not the order of
+                // The order in the list follows the combo0 to combo4 variables, not the order of
                 // the Init lines. For yumi this puts the ulrich combo (combo1) before the odd
                 // combo (combo2).
-                refListe[i].comboListe.AddMany(combo0, combo1, combo2, combo3);
+                refListe[i].comboListe.AddMany(combo0, combo1, combo2, combo3, combo4);
             }
         }
     }                                           //setup REF dans prefab puis charge par code au debut de la première scene
