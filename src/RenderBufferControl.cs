@@ -48,5 +48,11 @@ public class RenderBufferControl : BaseObject {
         for (int i = 0; i < allCameras.Length; ++i) {
             allCameras[i].targetTexture = null;
         }
+
+        if (_rTex != null) {
+            _rTex.Release();
+            Destroy(_rTex);
+            _rTex = null;
+        }
     }
 }

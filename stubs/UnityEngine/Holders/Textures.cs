@@ -45,6 +45,7 @@ namespace UnityEngine
 
 		public int depth { get; set; }
 		public bool isPowerOfTwo { get; set; }
+		public void Release() { }
 	}
 
 	public class Sprite : Object
