@@ -106,7 +106,7 @@ public class ReplikaGuide : MonoBehaviour
 					UnityEngine.Debug.Log("aucun des deux objectifs n'est atteint, on relance la demande");
 					// The path is only re-requested when the pathfinder's target matches neither
 					// objective, so a valid request is not restarted every frame.
-					if (this.AI.target == null || (this.AI.target != this.lg.objectif && this.AI.target != this.lg.objectifAlternatif))
+					if (this.AI.target == null || (this.AI.target != this.lg.objectif.transform && (this.lg.objectifAlternatif == null || this.AI.target != this.lg.objectifAlternatif.transform)))
 					{
 						this.lg.SetObjectif(this.lg.objectif, false);
 					}
