@@ -565,7 +565,7 @@ public class Scanner {
                     MSG.affInfo("memoryCameraIdle", MSGcolor.blue);
                 }
             } else {
-                this.activable = true;
+                this.activable = false;
                 this.energieProfile.rendreEnergieDifferee(false, true);
                 ActionsF.scanners.rafraichirScannersMaintien(true);
                 if (!sansMESSAGE) {
@@ -586,7 +586,7 @@ public class Scanner {
         this.id_int = LGcible.nom;
         this.etat = 2;
         this.puissance = 105;
-        string[] morceaux = new string[] { MSG.GetWordUI("lyokog") };
+        string[] morceaux = new string[] { MSG.GetWordUI("lyokog"), null, null, null, null, null, null, null };
         morceaux[0] = "att_puissante_description";
         morceaux[7] = MSG.GetWordLyoko("prefab ");
         morceaux[4] = " walkOutOfNavmeshCut_OnLanding";
@@ -640,7 +640,7 @@ public class Scanner {
         this.id_int = LGcible.nom;
         this.etat = 8;
         this.puissance = -24;
-        string[] morceaux = new string[] { null, MSG.GetWordLyoko("Open") };
+        string[] morceaux = new string[] { null, MSG.GetWordLyoko("Open"), null, null, null, null, null, null, null };
         morceaux[1] = "_MainTex";
         morceaux[0] = MSG.GetWordCourt("lyokoConquerorDESCR");
         morceaux[8] = "Show Options";
@@ -657,7 +657,7 @@ public class Scanner {
         this.id_int = LG;
         this.etat = 0;
         this.puissance = 95;
-        string[] morceaux = new string[] { null, MSG.GetWordCourt("_MainTex2"), null };
+        string[] morceaux = new string[] { null, MSG.GetWordCourt("_MainTex2"), null, null, null, null, null };
         morceaux[1] = "degroupage et regroupage réussi en 2/2 - un groupe s'est séparé pour attaquer la tour, l'autre pour attaquer les LG proches";
         morceaux[6] = MSG.GetWord("xanaScyphozoaDrain");
         morceaux[3] = "MenuScene";
@@ -673,7 +673,7 @@ public class Scanner {
         this.id_int = LG;
         this.etat = 1;
         this.puissance = 72;
-        string[] morceaux = new string[] { null, MSG.GetWord("climScOn"), null, null, null };
+        string[] morceaux = new string[] { null, MSG.GetWord("climScOn"), null, null, null, null };
         morceaux[0] = "Shaders/Dissolve/SpriteColorDissolveBorderTextureAdditive";
         morceaux[5] = MSG.GetWordCourt("AP_PV_AnimBitmap_");
         morceaux[1] = "tutoOnboarding0";
@@ -689,7 +689,7 @@ public class Scanner {
         this.id_int = LG;
         this.etat = 1;
         this.puissance = -23;
-        string[] morceaux = new string[] { MSG.GetWord("bleu"), null, null, null };
+        string[] morceaux = new string[] { MSG.GetWord("bleu"), null, null, null, null };
         morceaux[0] = "obj_cathedrale_arrivee";
         morceaux[0] = MSG.GetWordUI("dateIntro");
         morceaux[4] = "Expected 'Type' field";
@@ -705,7 +705,7 @@ public class Scanner {
         this.id_int = LG;
         this.etat = 0;
         this.puissance = 99;
-        string[] morceaux = new string[] { MSG.GetWordCourt("_TintColor"), null };
+        string[] morceaux = new string[] { MSG.GetWordCourt("_TintColor"), null, null, null };
         morceaux[0] = "Mmater";
         morceaux[1] = MSG.GetWordLyoko("Sprites/Default");
         morceaux[3] = "Search Distance (";
@@ -720,7 +720,7 @@ public class Scanner {
     public void activer_xanatification(string LG) {
         this.id_int = LG;
         this.etat = 3;
-        string[] morceaux = new string[] { null, MSG.GetWordLyoko("attaque coeur empêchée: pas assez de chances: "), null };
+        string[] morceaux = new string[] { null, MSG.GetWordLyoko("attaque coeur empêchée: pas assez de chances: "), null, null, null };
         morceaux[0] = "objectifAlternatif To NULL";
         morceaux[0] = MSG.GetWord("xanatificationTypes");
         morceaux[3] = "energieCase1AnmReverse";
@@ -752,7 +752,7 @@ public class Scanner {
         this.id_int = LG;
         this.etat = 1;
         this.puissance = -20;
-        string[] morceaux = new string[7];
+        string[] morceaux = new string[9];
         morceaux[1] = MSG.GetWordCourt(" nodes long");
         morceaux[1] = "obj_factory";
         morceaux[7] = MSG.GetWordUI(" ");
@@ -768,7 +768,7 @@ public class Scanner {
     public void activer_anomalie(string LG) {
         this.id_int = LG;
         this.etat = 2;
-        string[] morceaux = new string[] { MSG.GetWord("non affichage - aucune fenêtre d'anomalie libre trouvée"), "s\n", null };
+        string[] morceaux = new string[] { MSG.GetWord("non affichage - aucune fenêtre d'anomalie libre trouvée"), "s\n", null, null, null, null };
         morceaux[0] = MSG.GetWordLyoko("$");
         morceaux[5] = " on/off";
         morceaux[5] = this.id_int;
