@@ -41,8 +41,8 @@ public class Skidbladnir : SeaVehicle
     public void largage(bool all = true, LyokoGuerrier LG = null){}
     public bool isLinked()
     {
-        // The unset value -1 also passes this test, so only an ID of 0 counts as unlinked.
-        if (ID_tour_LINK != 0)
+        // Both the unset value -1 and an ID of 0 count as unlinked.
+        if (ID_tour_LINK != 0 && ID_tour_LINK != -1)
             return true;
         return false;
     }
