@@ -63,7 +63,7 @@ namespace SpriteColorFX
 
 		private void OnDisable()
 		{
-			if(spriteRenderer != null && spriteRenderer.material != null && spriteRenderer.material.name == "Sprites/Default")
+			if(spriteRenderer != null && spriteRenderer.material != null && spriteRenderer.material.name == "Sprite/SpriteColorRamp")
 				spriteRenderer.material = new Material(Shader.Find("Sprites/Default"));
 		}
 
