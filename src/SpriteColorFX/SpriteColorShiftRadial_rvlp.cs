@@ -76,8 +76,8 @@ namespace SpriteColorFX
         /// </summary>
         private void OnDisable()
         {
-            if (imageUI != null && imageUI.material != null && String.CompareOrdinal(imageUI.material.name, "Sprite/Default") == 0)
-                imageUI.material = new Material(Shader.Find("Sprite/Default"));
+            if (imageUI != null && imageUI.material != null && String.CompareOrdinal(imageUI.material.name, "Sprite/SpriteColorShiftRadial_rvlp") == 0)
+                imageUI.material = new Material(Shader.Find("Sprites/Default"));
         }
 
         /// <summary>
