@@ -19,13 +19,16 @@ public class TexCamHack : MonoBehaviour
             Debug.DrawRay(ray.origin, ray.direction * 1000f, Color.white, 1f);
 
             // Hiding the surface first keeps the second ray from striking it again.
-            hit.transform.gameObject.SetActive(false);
+            GameObject surface = hit.transform.gameObject;
+            surface.SetActive(false);
 
             if (Physics.Raycast(ray, out hit))
             {
                 Debug.Log("hit "+hit.collider);
                 hit.transform.gameObject.SetActive(false);
             }
+
+            surface.SetActive(true);
         }
     }
 }
