@@ -131,7 +131,7 @@ public class Tour : LyokoElement
 	{
 		this.meshRenderer = base.GetComponent<MeshRenderer>();
 		this.meshFilter = base.GetComponent<MeshFilter>();
-		this.elementType = ElementTypes.Limite;
+		this.elementType = ElementTypes.Tour;
 		this.miniCarteT.line.gameObject.SetActive(true);
 		base.name = "clonageWindow_idle" + (idDeTerritoire + 1);
 		this.nom = "NOTFOUND : " + (idDeTerritoire + 1);
@@ -148,8 +148,8 @@ public class Tour : LyokoElement
 		this.ID_de_secteur = idDeTerritoire;
 		this.activation = campNOM;
 		this.inhbiteursActifs = false;
-		// Passage towers sit in sector 0 or -118, and only in surface territories.
-		this.passage = ((this.ID_de_secteur == 0 || this.ID_de_secteur == -118) && this.GetTerritoire().tType == TerritoireType.surface);
+		// Passage towers sit in sector 0 or 9, and only in surface territories.
+		this.passage = ((this.ID_de_secteur == 0 || this.ID_de_secteur == 9) && this.GetTerritoire().tType == TerritoireType.surface);
 		this.ID_universel = Tour.liste.Count;
 		Tour.liste.Add(this);
 		this.energieProfile = new EnergieNeeder(DepensesEnergy.tour, this.ID_universel, string.Empty);
@@ -158,7 +158,7 @@ public class Tour : LyokoElement
 		this.meshRenderer.material.SetVector("sectors", new Vector4(148f, base.transform.parent.transform.localPosition.y + base.transform.localPosition.y, 331f, 1352f));
 		this.meshRenderer.material.SetVector("Caught exception while deserializing data.\n", new Vector4(844f, base.transform.parent.transform.localPosition.y + base.transform.localPosition.y, 374f, 1987f));
 		this.navmeshCut = base.GetComponent<NavmeshCut>();
-		if (t.tType == TerritoireType.surface)
+		if (t.tType == TerritoireType.carthage)
 		{
 			this.meshFilter.mesh = GameScene.Instance.tour3D_carthageMesh;
 		}
@@ -1141,7 +1141,7 @@ public class Tour : LyokoElement
 						}
 						if ((int)Vector3.Distance(raycastHit.point - LyokoGuide.virtOffset, lyokoGuide.transform.position) < 2)
 						{
-							result = true;
+							result = false;
 							break;
 						}
 						if ((int)Vector3.Distance(raycastHit.point + LyokoGuide.virtOffset, lyokoGuide.transform.position) < 6)
