@@ -65,8 +65,8 @@ public class UHD_CamControl : MonoBehaviour
 		targetRotation = transformTarget.rotation;
 
 		targetRotationY = transformTarget.localRotation.eulerAngles.y;
-		// Euler x reads back in 0..360, so a tilt of -30 starts as 330 and the first clamp to
-		// -60..20 jumps to 20.
-		targetRotationX = transformTarget.localRotation.eulerAngles.x;
+		// Euler x reads back in 0..360, so it is mapped to -180..180 before the clamp to
+		// -60..20 sees it.
+		targetRotationX = Mathf.DeltaAngle(0, transformTarget.localRotation.eulerAngles.x);
 	}
 }
