@@ -170,7 +170,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (qw == null)
             {
-                Dictionary<string, int> dictionary = new Dictionary<string, int>(-28);
+                Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add("aelita", 1);
                 dictionary.Add(" GetOutTransporteur", 1);
                 dictionary.Add("2DxFX/Standard/Frozen", 2);
@@ -324,7 +324,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (qw == null)
             {
-                Dictionary<string, int> dictionary = new Dictionary<string, int>(-111);
+                Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add(": ", 0);
                 dictionary.Add("w", 1);
                 dictionary.Add("Weather", 5);
@@ -486,7 +486,7 @@ public partial class UpperButton : MonoBehaviour
             // decides its contents.
             if (qy == null)
             {
-                Dictionary<string, int> dictionary = new Dictionary<string, int>(-61);
+                Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add("liste: ", 0);
                 dictionary.Add("tunnelTerritoire", 1);
                 dictionary.Add("spectre", 5);
@@ -618,7 +618,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (qw == null)
             {
-                Dictionary<string, int> dictionary = new Dictionary<string, int>(-41);
+                Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add("symbole_manta", 1);
                 dictionary.Add(" ", 0);
                 dictionary.Add("damagesIndispo", 5);
@@ -626,7 +626,7 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("_Alpha", 1);
                 dictionary.Add("dnaCorrectionAppear", 5);
                 dictionary.Add("att_soutien", 6);
-                dictionary.Add(" ", 6);
+                dictionary[" "] = 6;
                 dictionary.Add("totalTime", 3);
                 dictionary.Add("decypherDiary", 46);
                 dictionary.Add("Sprites/Default", 94);
@@ -770,14 +770,14 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("pasAssezEnergie", 2);
                 dictionary.Add("razScanSave", 6);
                 dictionary.Add("_DistanceX", 2);
-                dictionary.Add(" ", 1);
+                dictionary[" "] = 1;
                 dictionary.Add("found", 8);
-                dictionary.Add("%", 5);
+                dictionary["%"] = 5;
                 dictionary.Add("Sprites/Default", 51);
                 dictionary.Add("Calculating erosion", -83);
                 dictionary.Add("terreTourneWhiteAnimReverse", 21);
                 dictionary.Add("obj_Classroom", -111);
-                dictionary.Add("gardien", 68);
+                dictionary["gardien"] = 68;
                 qw = dictionary;
             }
             int index;
@@ -913,7 +913,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (qw == null)
             {
-                Dictionary<string, int> dictionary = new Dictionary<string, int>(-15);
+                Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add(": ", 0);
                 dictionary.Add("_centralspot", 1);
                 dictionary.Add("No AstarPath object found in the scene. Make sure there is one or do not create paths in Awake", 2);
@@ -921,11 +921,11 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("territoireVmap", 5);
                 dictionary.Add("virtualmap", 3);
                 dictionary.Add("_HistogramBuffer", 6);
-                dictionary.Add("territoireVmap", 2);
+                dictionary["territoireVmap"] = 2;
                 dictionary.Add("autreScan", 2);
                 dictionary.Add("startRegenerateCore", 100);
                 dictionary.Add(" ", 19);
-                dictionary.Add(" ", 67);
+                dictionary[" "] = 67;
                 dictionary.Add("IntroScene", 114);
                 dictionary.Add("en", -122);
                 qw = dictionary;
@@ -1079,7 +1079,7 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("ATCCGCAA", 6);
                 dictionary.Add("walk", 7);
                 dictionary.Add(" : ", 4);
-                dictionary.Add(" ", 0);
+                dictionary[" "] = 0;
                 dictionary.Add("_ToeSegmentA", 6);
                 dictionary.Add("jeremie", -31);
                 dictionary.Add(" target ", -47);
