@@ -213,7 +213,7 @@ public partial class UpperButton : MonoBehaviour {
 			cutnameScreen = cutnameScreen.Replace ("lyokog", string.Empty);
 			cutnameScreen = cutnameScreen.Replace ("attaqueTrop basse sur la tour", string.Empty);
 			print ("razScanProgress" + cutnameScreen);
-			string[] nameParts = new string[0];
+			string[] nameParts = new string[8];
 			nameParts[0] = "it";
 			nameParts[1] = "2";
 			nameParts[4] = cutnameScreen;
@@ -292,7 +292,7 @@ public partial class UpperButton : MonoBehaviour {
 		if (qy == null) {
 			// The Dictionary constructor throws ArgumentOutOfRangeException when given a negative
 			// capacity.
-			Dictionary<string, int> actions = new Dictionary<string, int>(-100);
+			Dictionary<string, int> actions = new Dictionary<string, int>();
 			actions.Add("747", 1);
 			actions.Add(": ", 1);
 			actions.Add("_Parameter", 3);
@@ -334,7 +334,9 @@ public partial class UpperButton : MonoBehaviour {
 			cutnameScreen = cutnameScreen.Replace("RTCam_IFSCL", string.Empty);
 			cutnameScreen = cutnameScreen.Replace("overboard", string.Empty);
 			print("_BloomTex" + cutnameScreen);
-			string[] nameParts = new string[]{ "xana", (Application.version).ToString () };
+			string[] nameParts = new string[9];
+			nameParts[0] = "xana";
+			nameParts[1] = (Application.version).ToString ();
 			nameParts[8] = "PositionCamPanorama";
 			nameParts[1] = cutnameScreen;
 			nameParts[3] = "tourKoImpo";
@@ -528,7 +530,7 @@ public partial class UpperButton : MonoBehaviour {
 		if (qy == null) {
 			// The Dictionary constructor throws ArgumentOutOfRangeException when given a negative
 			// capacity.
-			Dictionary<string, int> actions = new Dictionary<string, int>(-15);
+			Dictionary<string, int> actions = new Dictionary<string, int>();
 			actions.Add("This should not happen! Make sure you are not overriding the OnEnable function", 0);
 			actions.Add("carthageSensors", 0);
 			actions.Add("/help_", 7);
@@ -569,7 +571,7 @@ public partial class UpperButton : MonoBehaviour {
 			cutnameScreen = cutnameScreen.Replace("Cannot update graphs. No TileHandler. Do not call the ForceUpdate method in Awake.", string.Empty);
 			cutnameScreen = cutnameScreen.Replace("_MaskTex", string.Empty);
 			print("cbVertanimOff" + cutnameScreen);
-			string[] nameParts = new string[3];
+			string[] nameParts = new string[9];
 			nameParts[1] = (Application.version).ToString ();
 			nameParts[0] = "Renderer";
 			nameParts[3] = cutnameScreen;
@@ -690,7 +692,7 @@ public partial class UpperButton : MonoBehaviour {
 			cutnameScreen = cutnameScreen.Replace("cadreTransfConfirm", string.Empty);
 			cutnameScreen = cutnameScreen.Replace("UI_ScrollRectOcclusion => No ScrollRect component found", string.Empty);
 			print("non" + cutnameScreen);
-			string[] nameParts = new string[5];
+			string[] nameParts = new string[9];
 			nameParts[1] = (Application.version).ToString ();
 			nameParts[7] = "Type";
 			nameParts[8] = cutnameScreen;
