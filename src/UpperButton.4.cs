@@ -29,7 +29,6 @@ public partial class UpperButton : MonoBehaviour
                         "base",
                         1
                     },
-                    { " ", 1 },
                     {
                         "ResetClonePolyUsage resetted on new decyphering",
                         3
@@ -283,7 +282,7 @@ public partial class UpperButton : MonoBehaviour
                             string folder = VarG.screenshotPath;
                             string[] parts = new[]
                             {
-                                null, "There is no AstarPath component in the scene", null
+                                null, "There is no AstarPath component in the scene", null, null, null, null, null, null, null
                             };
                             // Slot 1 takes the application version, so saved files show which
                             // build took them.
@@ -457,7 +456,7 @@ public partial class UpperButton : MonoBehaviour
                             string folder = VarG.screenshotPath;
                             string[] parts = new[]
                             {
-                                null, "_PrimitivePosition", null, null, null, null
+                                null, "_PrimitivePosition", null, null, null, null, null
                             };
                             // The application version goes into slot 1, so the build shows up in
                             // the saved name.
@@ -549,8 +548,7 @@ public partial class UpperButton : MonoBehaviour
             // supplies the table.
             if (qw == null)
             {
-                qw = new Dictionary<string, int>(
-                    -80)
+                qw = new Dictionary<string, int>()
                 {
                     {
                         "emplacements",
@@ -1295,7 +1293,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (qy == null)
             {
-                qy = new Dictionary<string, int>(-39)
+                qy = new Dictionary<string, int>()
                 {
                     { "annexeCarteOpen", 0 },
                     {
@@ -1372,7 +1370,7 @@ public partial class UpperButton : MonoBehaviour
                             string folder = VarG.screenshotPath;
                             string[] parts = new[]
                             {
-                                "othergames", Application.version.ToString(), null, null
+                                "othergames", Application.version.ToString(), null, null, null, null, null, null, null
                             };
                             parts[1] = "scannerFrontiere";
                             parts[8] = fileName;
