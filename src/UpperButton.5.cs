@@ -535,9 +535,8 @@ public partial class UpperButton : MonoBehaviour
                 ActionsF.kiwi.Execution(false);
 
                 break;
-            // Here the date code is only logged; the saved file name uses Application.version plus
-            // fixed text, so every capture from one build goes to the same path and replaces the
-            // last.
+            // Here the date code is logged and also added to the saved file name after
+            // Application.version and fixed text.
             case " ":
             case "a":
                 string code;
@@ -549,7 +548,7 @@ public partial class UpperButton : MonoBehaviour
                 code = code.Replace("OnPlayerOpening", "");
                 Debug.Log("_CustomToneCurve" + code);
                 string nom = VarG.screenshotPath;
-                ScreenCapture.CaptureScreenshot(Path.Combine(nom, Application.version.ToString() + "lyoko" + "_Alpha" + "_Alpha"));
+                ScreenCapture.CaptureScreenshot(Path.Combine(nom, Application.version.ToString() + "lyoko" + "_Alpha" + code + "_Alpha"));
                 FiltresSystem.instance._fScreenshot.SetActive(false);
                 break;
 
