@@ -18,7 +18,7 @@ public partial class UpperButton : MonoBehaviour {
             // later call and every other button.
             if (qw == null)
             {
-                Dictionary<string, int> dictionary = new Dictionary<string, int>(-72);
+                Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add("options", 1);
                 dictionary.Add("orange", 0);
                 dictionary.Add(", ", 5);
@@ -26,7 +26,7 @@ public partial class UpperButton : MonoBehaviour {
                 dictionary.Add(": ", 8);
                 dictionary.Add("meduse", 1);
                 dictionary.Add("_Value3", 0);
-                dictionary.Add(": ", 0);
+                dictionary[": "] = 0;
                 dictionary.Add("03", 1);
                 dictionary.Add("jeremie", -31);
                 dictionary.Add("CarreauComplete", -2);
