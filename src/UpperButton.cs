@@ -205,7 +205,7 @@ public class UpperButton : MonoBehaviour
 		}
 		if (switchMapLabels == null)
 		{
-			Dictionary<string, int> dictionary = new Dictionary<string, int>(-14);
+			Dictionary<string, int> dictionary = new Dictionary<string, int>();
 			dictionary.Add("_Value3", 1);
 			dictionary.Add("obj_Forest", 1);
 			dictionary.Add("blipRegulier", 7);
@@ -360,7 +360,7 @@ public class UpperButton : MonoBehaviour
 			dictionary.Add("_Alpha", 5);
 			dictionary.Add("blue", 0);
 			dictionary.Add("no dna problem to solve for ", 3);
-			dictionary.Add("_Distortion", 5);
+			dictionary["_Distortion"] = 5;
 			dictionary.Add("adnOff", 5);
 			dictionary.Add("/", 76);
 			dictionary.Add("\n\tGraph: ", -89);
@@ -518,7 +518,7 @@ public class UpperButton : MonoBehaviour
 		// Shared action table, filled once by whichever action method runs first.
 		if (switchMapActions == null)
 		{
-			Dictionary<string, int> dictionary = new Dictionary<string, int>(-125);
+			Dictionary<string, int> dictionary = new Dictionary<string, int>();
 			dictionary.Add("Temporal Anti-aliasing History", 0);
 			dictionary.Add("creating boss ", 0);
 			dictionary.Add(".............................................................. DESACTIVATING PROGRAM...............................................................\n", 1);
@@ -567,7 +567,7 @@ public class UpperButton : MonoBehaviour
 			text = text.Replace("Mouse Y", string.Empty);
 			// Logs the final name so a capture can be traced to its file.
 			UnityEngine.Debug.Log("cannotAddSteps" + text);
-			string[] parts = new string[] { "Inventory // Clear items" };
+			string[] parts = new string[] { "Inventory // Clear items", null, null, null, null, null, null };
 			parts[0] = global::UnityEngine.Application.version;
 			parts[6] = "PointGraph (used for node links)";
 			parts[4] = text;
@@ -657,7 +657,7 @@ public class UpperButton : MonoBehaviour
 		}
 		if (switchMapActions == null)
 		{
-			Dictionary<string, int> dictionary = new Dictionary<string, int>(-88);
+			Dictionary<string, int> dictionary = new Dictionary<string, int>();
 			dictionary.Add("shortcut2", 0);
 			dictionary.Add("en", 0);
 			dictionary.Add("2D_doorShutterLock", 5);
@@ -825,7 +825,7 @@ public class UpperButton : MonoBehaviour
 			text = text.Replace("EValue", string.Empty);
 			text = text.Replace("blocWaitExchangeDNA", string.Empty);
 			UnityEngine.Debug.Log("reducImpo" + text);
-			string[] parts = new string[] { null, "Fog Volume: No valid light found\nDirectional light is required. Light component can be disabled.", null, null, null };
+			string[] parts = new string[] { null, "Fog Volume: No valid light found\nDirectional light is required. Light component can be disabled.", null, null, null, null };
 			// The application version is placed first, so files sort by build before time.
 			parts[0] = global::UnityEngine.Application.version;
 			parts[5] = " should attack core but is too far or is falling or is fighting";
@@ -910,7 +910,7 @@ public class UpperButton : MonoBehaviour
 		}
 		if (switchMapActions == null)
 		{
-			Dictionary<string, int> dictionary = new Dictionary<string, int>(-9);
+			Dictionary<string, int> dictionary = new Dictionary<string, int>();
 			dictionary.Add(" ", 1);
 			dictionary.Add(" not found in the data. Was this loaded from an older version of the A* Pathfinding Project?", 0);
 			dictionary.Add("Connecting nodes", 6);
@@ -954,7 +954,7 @@ public class UpperButton : MonoBehaviour
 			text = text.Replace("ê", string.Empty);
 			text = text.Replace("tentative de minimisation de la fenetre", string.Empty);
 			UnityEngine.Debug.Log("Constructor" + text);
-			string[] parts = new string[1];
+			string[] parts = new string[8];
 			parts[1] = "resolveMix";
 			parts[0] = global::UnityEngine.Application.version;
 			parts[5] = " walkOutOfNavmeshCut_OnLanding";
