@@ -77,6 +77,8 @@ public class VirtualBuild : MonoBehaviour {
 	public static bool AreAllBuildFinished () {
 		// Finished once the last build's ready time is at or before the in-game clock; a negative
 		// span also counts as finished.
+		if (buildsCalled.Count == 0)
+			return true;
 		if (GetCalled_TotalSpanTime_TillBuilt().CompareTo(TimeSpan.Zero) > 0)
 			return false;
 		else
