@@ -5,10 +5,14 @@ using DG.Tweening;
 public class XanaSigle:MonoBehaviour
 {
     public UnityEngine.UI.Image image;
+    private bool effacement;
     public void Afficher(bool direct=false){
         Debug.Log("affichage");
-        // Does nothing if already active, so a repeat call cannot restart the fade-in.
-        if(!gameObject.activeSelf){
+        // Does nothing if already active and not fading out, so a repeat call cannot restart the fade-in.
+        if(!gameObject.activeSelf || effacement){
+            effacement=false;
+            gameObject.transform.DOKill();
+            image.DOKill();
             gameObject.SetActive(true);
             if(direct){
                 gameObject.transform.localScale=new Vector2(1f,1f);
@@ -34,6 +38,7 @@ public class XanaSigle:MonoBehaviour
                 // Snaps to full size first so the shrink always starts from 1, even mid fade-in.
                 gameObject.transform.localScale=new Vector2(1f,1f);
                 image.DOFade(0f, 0.5f);
+                effacement=true;
                 // Deactivation waits for the tween's OnComplete callback.
                 gameObject.transform.DOScale(0.75f, 0.5f).OnComplete(End);
             };
@@ -41,6 +46,7 @@ public class XanaSigle:MonoBehaviour
     }
 
     private void End(){
+        effacement=false;
         gameObject.SetActive(false);
     }
 
