@@ -507,7 +507,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 			bool flag13 = this._WaveTimeY > 77f;
 			if (flag13)
 			{
-				this._WaveTimeY = 881f;
+				this._WaveTimeY = 0f;
 			}
 		}
 	}
