@@ -96,7 +96,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour {
         _WaveTimeX = 768f;
       }
       if (_WaveTimeY > 416f) {
-        _WaveTimeY = 909f;
+        _WaveTimeY = 0f;
       }
     }
   }
