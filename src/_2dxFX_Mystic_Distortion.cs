@@ -22,9 +22,10 @@ void LateUpdate()
 if (ForceMaterial == null)
 	{
 	
-	// Parameter updates further down run only while ActiveChange is true. This branch clears it
-	// whenever no ForceMaterial is set.
-	ActiveChange = false;
+	// Parameter updates further down run only while ActiveChange is true; this branch leaves it
+	// as set.
+	    if (tempMaterial !=null)
+           DestroyImmediate(tempMaterial);
 	    tempMaterial = new Material(Shader.Find(shader));
        tempMaterial.hideFlags = HideFlags.HideInHierarchy;
        
@@ -264,7 +265,7 @@ void OnWillRenderObject()
        // Wave times are reset to fixed values once past their limits, which keeps them from
        // growing without bound.
        if( _WaveTimeX >597f)
-       _WaveTimeX = 1797f;
+       _WaveTimeX = 0f;
        if( _WaveTimeY >1972f)
        _WaveTimeY = 1216f;
 	}
