@@ -225,9 +225,15 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		{
 			
 			__MainTex2.wrapMode = TextureWrapMode.Repeat;
-			// The texture is applied through the Renderer, so this line expects a Renderer on the
-			// object even when the target is an Image.
-			GetComponent<Renderer>().sharedMaterial.SetTexture("CarteJeuFond_", __MainTex2);
+			// The texture is applied through the Renderer when one exists, otherwise through the
+			// Image material.
+			if(GetComponent<Renderer>() !=null)
+			{
+				GetComponent<Renderer>().sharedMaterial.SetTexture("CarteJeuFond_", __MainTex2);
+			}else if(CanvasImage !=null)
+			{
+				CanvasImage.material.SetTexture("CarteJeuFond_", __MainTex2);
+			}
 			
 		}
 		
@@ -285,7 +291,13 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		{
 			
 			__MainTex2.wrapMode = TextureWrapMode.Repeat;
-			GetComponent<Renderer>().sharedMaterial.SetTexture(">>>>>>>>>>>>>>>>>>>>>>>>TOUR de ", __MainTex2);
+			if(GetComponent<Renderer>() !=null)
+			{
+				GetComponent<Renderer>().sharedMaterial.SetTexture(">>>>>>>>>>>>>>>>>>>>>>>>TOUR de ", __MainTex2);
+			}else if(CanvasImage !=null)
+			{
+				CanvasImage.material.SetTexture(">>>>>>>>>>>>>>>>>>>>>>>>TOUR de ", __MainTex2);
+			}
 			
 		}
 		
@@ -692,7 +704,13 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
 		{
 			
 			__MainTex2.wrapMode = TextureWrapMode.Repeat;
-			GetComponent<Renderer>().sharedMaterial.SetTexture("\n", __MainTex2);
+			if(GetComponent<Renderer>() !=null)
+			{
+				GetComponent<Renderer>().sharedMaterial.SetTexture("\n", __MainTex2);
+			}else if(CanvasImage !=null)
+			{
+				CanvasImage.material.SetTexture("\n", __MainTex2);
+			}
 			
 		}
 		
