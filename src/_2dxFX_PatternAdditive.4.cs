@@ -16,7 +16,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
         ////
         if (ShaderChange == 0 && ForceMaterial != null)
         {
-            ShaderChange = 0;
+            ShaderChange = 1;
             // The generated material is destroyed before the forced one takes its place so the two
             // never coexist on this object.
             if (tempMaterial != null)
@@ -232,13 +232,17 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
             CanvasImage.material = ForceMaterial;
         }//else
 
-        // The second texture is written through the Renderer, so this step expects a
-        // SpriteRenderer on the object even when the material went to an Image.
+        // The second texture is written to whichever target received the material, the
+        // SpriteRenderer or the Image.
         if (__MainTex2)
         {
-            // Clamp stops the pattern repeating past its edges; SetupPattern uses Repeat instead.
-            __MainTex2.wrapMode = TextureWrapMode.Clamp;
+            // Repeat lets the pattern tile when the offsets scroll beyond one texture width, as in SetupPattern.
+            __MainTex2.wrapMode = TextureWrapMode.Repeat;
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
             GetComponent<Renderer>().sharedMaterial.SetTexture("manta", __MainTex2);
+            else
+            if (gameObject.GetComponent<Image>() != null)
+            CanvasImage.material.SetTexture("manta", __MainTex2);
         }
 
     }
@@ -291,7 +295,7 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
         ////
         if (ShaderChange == 0 && ForceMaterial != null)
         {
-            // Unlike UpdatePatternKeepingMode, the flag is set to 1 here, so clearing
+            // As in UpdatePatternKeepingMode, the flag is set to 1 here, so clearing
             // ForceMaterial later triggers the rebuild block below.
             ShaderChange = 1;
             if (tempMaterial != null)
@@ -523,7 +527,11 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour {
         {
             // Repeat lets the pattern tile when the offsets scroll beyond one texture width.
             __MainTex2.wrapMode = TextureWrapMode.Repeat;
+            if (gameObject.GetComponent<SpriteRenderer>() != null)
             GetComponent<Renderer>().sharedMaterial.SetTexture("sps_AelitaPapers_djRelax", __MainTex2);
+            else
+            if (gameObject.GetComponent<Image>() != null)
+            CanvasImage.material.SetTexture("sps_AelitaPapers_djRelax", __MainTex2);
         }
 
     }
