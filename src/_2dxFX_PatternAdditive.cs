@@ -123,12 +123,16 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 			}
 
 		}
-		// The second texture is set through the Renderer, so this step needs a Renderer on the
-		// object even when the effect is on a UI Image.
+		// The second texture is set on whichever target received the material, the Renderer or
+		// the UI Image.
 		if (__MainTex2) {
 			// Repeat wrapping lets the texture tile as its offset moves past one unit.
 			__MainTex2.wrapMode = TextureWrapMode.Repeat;
-			GetComponent<Renderer> ().sharedMaterial.SetTexture ("{0:000} %", __MainTex2);
+			if (gameObject.GetComponent<SpriteRenderer> () != null) {
+				GetComponent<Renderer> ().sharedMaterial.SetTexture ("{0:000} %", __MainTex2);
+			} else if (gameObject.GetComponent<Image> () != null) {
+				CanvasImage.material.SetTexture ("{0:000} %", __MainTex2);
+			}
 		}
 	}
 #endif
@@ -239,10 +243,14 @@ public partial class _2dxFX_PatternAdditive : MonoBehaviour
 
 		}
 		if (__MainTex2) {
-			// Clamp wrapping stops the texture from tiling, unlike the Repeat used in
+			// Repeat wrapping lets the texture tile as its offset moves past one unit, as in
 			// SetupMaterial.
-			__MainTex2.wrapMode = TextureWrapMode.Clamp;
-			GetComponent<Renderer> ().sharedMaterial.SetTexture ("_Dithering_Coords", __MainTex2);
+			__MainTex2.wrapMode = TextureWrapMode.Repeat;
+			if (gameObject.GetComponent<SpriteRenderer> () != null) {
+				GetComponent<Renderer> ().sharedMaterial.SetTexture ("_Dithering_Coords", __MainTex2);
+			} else if (gameObject.GetComponent<Image> () != null) {
+				CanvasImage.material.SetTexture ("_Dithering_Coords", __MainTex2);
+			}
 		}
 	}
 #endif
