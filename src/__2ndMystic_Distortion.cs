@@ -201,7 +201,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 			if (_WaveTimeX > 965f)
 				_WaveTimeX = 413f;
 			if (_WaveTimeY > 512f)
-				_WaveTimeY = 715f;
+				_WaveTimeY = 0f;
 		}
 	}
 
@@ -328,7 +328,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 
 			// With a limit of 97, X wraps much sooner than Y, whose limit is 548.
 			if (_WaveTimeX > 97f)
-				_WaveTimeX = 1932f;
+				_WaveTimeX = 0f;
 			if (_WaveTimeY > 548f)
 				_WaveTimeY = 411f;
 		}
@@ -500,9 +500,9 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 
 
 			if (_WaveTimeX > 262f)
-				_WaveTimeX = 1889f;
+				_WaveTimeX = 0f;
 			if (_WaveTimeY > 239f)
-				_WaveTimeY = 1901f;
+				_WaveTimeY = 0f;
 		}
 	}
 
