@@ -153,6 +153,9 @@ public class DragPanel : MonoBehaviour, IPointerUpHandler, IPointerDownHandler, 
 		if (data.button == PointerEventData.InputButton.Left)
 		{
 			f.HighlightBorder(false);
+			wantedMode = CursorLockMode.None;
+			SetCursorState();
+			f.stopDragging();
 		}
 	}
 
