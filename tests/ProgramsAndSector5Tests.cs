@@ -296,6 +296,17 @@ public class ProgramsAndSector5Tests
 		Assert.True(At(output, "[com] odd: retrieving materialization codes") < At(output, "mater codes obtained"));
 	}
 
+	// retrieving data waits for the bar to fill: the interface's connection ends after the energy stats typed 5 s later
+	[Fact]
+	public void V33_CarthageInterface_RetrievingDataWaitsForTheBar()
+	{
+		var output = InTheFifthSector("mazeOnStartup|xanaAttackOnStartup|xanaRandomMonster|xanaPolymorphUse|dnaFusion|xanaDnaManipulation|xanaCoreAttacks", "odd",
+			":click BtnCom.Btn sector's end", ":click BtnCom.Btn bridge", ":wait 60", ":click BtnCom.Btn actions", ":click BtnCom.Btn use interface", ":wait 4",
+			":click BtnCom.Btn retrieve data", ":wait 5", "energystat", ":wait 45");
+		Assert.True(At(output, "[com] odd: retrieves data") < At(output, "[window] energy stats opened"));
+		Assert.True(At(output, "[window] energy stats opened") < At(output, "carthage's interface: connection terminated"));
+	}
+
 	// ---- V37 cryptosmasher
 
 	[Fact]
