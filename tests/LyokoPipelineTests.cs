@@ -1,6 +1,7 @@
 // The Lyoko pipeline (jobs V1-V8): connection, scanners, transfer, scan and virtualisation, devirtualisation,
 // deferred virtualisation, sector status and link tabs, com cards; typed in the terminal of a quick game.
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class LyokoPipelineTests
@@ -24,6 +25,15 @@ public class LyokoPipelineTests
 		Assert.Contains("lyoko connexion needed", whileOff);
 		Assert.DoesNotContain("[window] link opened", whileOff);
 		Assert.Contains("[window] link opened", After(off, "lyoko connection completed"));
+	}
+
+	// a connection cancelled before its animation ends gives its energy back
+	[Fact]
+	public void LyokoConnectionCancelledGivesItsEnergyBack()
+	{
+		var output = Game("lyokoconnect", ":wait 3", "lyokoconnect.off", ":wait 2", "energystat", ":wait 2", "lyokoconnect.on", "lyokoconnect.off", ":wait 6");
+		var before = Regex.Matches(output.Substring(0, output.IndexOf("lyoko connection enabled")), @"\[energy stats\] energy \d+%").Last().Value;
+		Assert.Equal(before, Regex.Matches(output, @"\[energy stats\] energy \d+%").Last().Value);
 	}
 
 	[Fact]
