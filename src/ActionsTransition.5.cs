@@ -241,8 +241,8 @@ public partial class ActionsTransition : ActionsF
 
     public void check_monoColor_for_DissovBar()
     {
-        // Returns at once if the bar is already active; only an inactive bar gets the fades.
-        if (this.graph.virtFond.barretteVerteSector.gameObject.activeSelf)
+        // Returns at once if the bar is already hidden; only an active bar gets the fades.
+        if (!this.graph.virtFond.barretteVerteSector.gameObject.activeSelf)
         {
             return;
         }
