@@ -97,6 +97,15 @@ public class LyokoPipelineTests
 	}
 
 	[Fact]
+	public void VirtualisationRefusesATowerTheSectorLacks()
+	{
+		var output = Game(Transfer.Concat(new[] { "aelita.scan", ":wait 4", "virt.foret.0", "virt.foret.11", "virt.foret.2" }).ToArray());
+		var virt = After(output, "virt : proc. initialized");
+		Assert.Equal(2, virt.Split("coordinates mismatch").Length - 1);
+		Assert.Contains("tower 2 selected", virt);
+	}
+
+	[Fact]
 	public void DevirtualiseAWarrior()
 	{
 		var output = Game(Virtualise.Concat(new[] { "odd.devirt", "aelita.devirt", ":wait 3", "devirt.exe", ":wait 6", "transf", "aelita.transf", ":wait 2" }).ToArray());
