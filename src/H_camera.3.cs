@@ -252,7 +252,7 @@ public class H_camera : MonoBehaviour
 
             //Pan input detection
 
-            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
                 if (Pan_2D)
                 {
@@ -446,9 +446,9 @@ public class H_camera : MonoBehaviour
         {
             if (Rot_By_MouseMove)
             {
-                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None)
+                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
                 {
-                    Cursor.lockState = CursorLockMode.None;
+                    Cursor.lockState = CursorLockMode.Locked;
                 }
 
                 // DivMultiplayer and the factor of 100 scale the axis reading into the same units
@@ -474,7 +474,7 @@ public class H_camera : MonoBehaviour
                     Rot_Z += MouseMoveX * Rot_Speed;
                 }
             }
-            if (Rot_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[1])
+            if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
                 if (H_input.Invert_Y_axis)
                 {
