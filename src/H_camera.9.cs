@@ -115,7 +115,7 @@ public partial class H_camera : MonoBehaviour {
                 }
                    
                 //Mouse//
-                if (Pan_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[0])
+                if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
                 {
                     if (Pan_2D)
                     {
@@ -308,11 +308,10 @@ public partial class H_camera : MonoBehaviour {
                 //MOUSE//      
                 if (Rot_By_MouseMove)
                 {
-                    // Mouse-move rotation switches the cursor lock back to None whenever it is
-                    // anything else.
-                    if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None)
+                    // With the lock option on, the cursor is locked whenever it is not.
+                    if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
                     {
-                        Cursor.lockState = CursorLockMode.None;
+                        Cursor.lockState = CursorLockMode.Locked;
                     }
                     
                     tmpv_x_axis = Input.GetAxis("scannerIndiv_Idle") * H_input.DivMultiplayer * 140f;
@@ -338,7 +337,7 @@ public partial class H_camera : MonoBehaviour {
                 
                 // This is the same button rule as mouse panning, so with both pan and rotate
                 // enabled on this button one drag does both.
-                if (Rot_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[0])
+                if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
                 {
                     if (H_input.Invert_Y_axis)
                     {                      
