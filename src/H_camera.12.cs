@@ -335,7 +335,7 @@ public partial class H_camera : MonoBehaviour
 				//Note: MouseXYonly after MOUSE КЛИК and mouse move not simple Mouse move
 				if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
 				{
-					Cursor.lockState = CursorLockMode.None;
+					Cursor.lockState = CursorLockMode.Locked;
 				}
 
 				//Оба варианта я задал тут - блин после сингл тапов в русской раскладке это работает как замороженное =)
