@@ -366,7 +366,7 @@ public class H_camera : MonoBehaviour
                 // This only changes the lock state when it is not already Locked.
                 if (Rot_By_MouseMove_lock_cursor == true && Cursor.lockState != CursorLockMode.Locked)
                 {
-                    Cursor.lockState = CursorLockMode.None;
+                    Cursor.lockState = CursorLockMode.Locked;
                 }
                 // Mouse axis deltas are scaled by H_input.DivMultiplayer and by 30 before
                 // Rot_Speed is applied.
@@ -379,7 +379,7 @@ public class H_camera : MonoBehaviour
                 if (H_input.Invert_X_axis == true) { Rot_Z -= ChangeX * Rot_Speed; }
                 else { Rot_Z += ChangeX * Rot_Speed; }
             }
-            if (Rot_By_LMB_or_Finger == true && H_input.Moving[1] == true && H_input.Moving[0] == false)
+            if (Rot_By_LMB_or_Finger == true && H_input.Moving[0] == true && H_input.Moving[1] == false)
             {
                 if (H_input.Invert_Y_axis == true) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; }
                 else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }
