@@ -764,12 +764,12 @@ public partial class H_camera : MonoBehaviour {
         if (CurCamera != null)//deactoivate from previous camera
         {
             
-                CurCamera.enabled = true;
-                CurCamera.GetComponent<Camera>().enabled = true;
+                CurCamera.enabled = false;
+                CurCamera.GetComponent<Camera>().enabled = false;
                 
                 if (CurCamera.GetComponent<AudioListener>() != null)
                 {
-                    CurCamera.GetComponent<AudioListener>().enabled = true;
+                    CurCamera.GetComponent<AudioListener>().enabled = false;
                 }
             
         }
@@ -786,8 +786,8 @@ public partial class H_camera : MonoBehaviour {
                 CurCamera = nextCam.GetComponent<H_camera>();//to get access to script ang camera componet
                                                             // guts to previous owner object
             
-                CurCamera.enabled = false;
-                CurCamera.GetComponent<Camera>().enabled = false;
+                CurCamera.enabled = true;
+                CurCamera.GetComponent<Camera>().enabled = true;
 
                 if (CurCamera.GetComponent<AudioListener>() != null)
                 {
@@ -796,7 +796,7 @@ public partial class H_camera : MonoBehaviour {
 
                 if (CurCamera.Rot_By_MouseMove_lock_cursor)
                 {
-                    Cursor.lockState = CursorLockMode.None; //layer for camera-cursor lock
+                    Cursor.lockState = CursorLockMode.Locked; //layer for camera-cursor lock
                     H_input.Capture_Cursor();
                 }
                 else
@@ -908,7 +908,7 @@ public partial class H_camera : MonoBehaviour {
         if (CurCamera != null)//deactoivate from previous camera
         {
                 CurCamera.enabled = false;
-            CurCamera.GetComponent<Camera>().enabled = true;
+            CurCamera.GetComponent<Camera>().enabled = false;
 
                 if (CurCamera.GetComponent<AudioListener>() != null)
                 {
@@ -928,11 +928,11 @@ public partial class H_camera : MonoBehaviour {
                                                             // guts to previous owner object
 
                 CurCamera.enabled = true;
-                CurCamera.GetComponent<Camera>().enabled = false;
+                CurCamera.GetComponent<Camera>().enabled = true;
 
                 if (CurCamera.GetComponent<AudioListener>() != null)
                 {
-                    CurCamera.GetComponent<AudioListener>().enabled = false;
+                    CurCamera.GetComponent<AudioListener>().enabled = true;
                 }
 
                 if (CurCamera.Rot_By_MouseMove_lock_cursor)
@@ -943,7 +943,7 @@ public partial class H_camera : MonoBehaviour {
                 else
                 {
                     H_input.Show_Cursor();
-                    Cursor.lockState = CursorLockMode.Locked;
+                    Cursor.lockState = CursorLockMode.None;
                 }
                 nextCam.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)5;
                 Camera.SetupCurrent(nextCam.GetComponent<Camera>());
