@@ -732,8 +732,8 @@ public partial class H_camera : MonoBehaviour
 		//>Выключили текущую камеру:
 		if (CurCamera != null)
 		{
-			CurCamera.enabled = true;
-			CurCamera.GetComponent<Camera>().enabled = true;
+			CurCamera.enabled = false;
+			CurCamera.GetComponent<Camera>().enabled = false;
 			if (CurCamera.GetComponent<AudioListener>() != null)
 			{
 				CurCamera.GetComponent<AudioListener>().enabled = false;
@@ -747,19 +747,19 @@ public partial class H_camera : MonoBehaviour
 			// Assumes the found object also carries H_camera; a Camera without it leaves CurCamera
 			// null here.
 			CurCamera = CamHoldertemp.GetComponent<H_camera>();
-			CurCamera.enabled = false;
-			CurCamera.GetComponent<Camera>().enabled = false;
+			CurCamera.enabled = true;
+			CurCamera.GetComponent<Camera>().enabled = true;
 
 			if (CurCamera.GetComponent<AudioListener>() != null)
 			{
-				CurCamera.GetComponent<AudioListener>().enabled = false;
+				CurCamera.GetComponent<AudioListener>().enabled = true;
 
 			}
 
 
 			if (CurCamera.Rot_By_MouseMove_lock_cursor)
 			{
-				Cursor.lockState = CursorLockMode.None;
+				Cursor.lockState = CursorLockMode.Locked;
 				H_input.Hide_Cursor();
 			}
 			else
