@@ -609,11 +609,11 @@ public class H_camera : MonoBehaviour
     {
         if (CurCamera != null)
         {
-            CurCamera.enabled = true;
-            CurCamera.GetComponent<Camera>().enabled = true;
+            CurCamera.enabled = false;
+            CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
             }
         }
         // GameObject.Find returns only active objects, so an inactive camera cannot be reached by
@@ -623,21 +623,21 @@ public class H_camera : MonoBehaviour
         {
             CurCamera = Cur1.GetComponent<H_camera>();
 
-            CurCamera.enabled = false;
-            CurCamera.GetComponent<Camera>().enabled = false;
+            CurCamera.enabled = true;
+            CurCamera.GetComponent<Camera>().enabled = true;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
-                CurCamera.GetComponent<AudioListener>().enabled = false;
+                CurCamera.GetComponent<AudioListener>().enabled = true;
             }
             if (CurCamera.Rot_By_MouseMove_lock_cursor == true)
             {
-                Cursor.lockState = CursorLockMode.None;
+                Cursor.lockState = CursorLockMode.Locked;
                 H_input.Cursor_Hide_Pause();
             }
             else
             {
                 H_input.Show_Cursor();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             Cur1.GetComponent<Camera>().transparencySortMode = TransparencySortMode.CustomAxis;
             // Camera.SetupCurrent marks this camera as the current one for rendering.
