@@ -623,10 +623,9 @@ public class H_camera : MonoBehaviour {
 	}
 	//Select Camera
 	public static void SelectCamera(string CameraName) {
-		// The previous camera is turned off by disabling its Camera and AudioListener, while the
-		// script itself stays enabled.
+		// The previous camera is turned off: its script, Camera and AudioListener.
 		if (CurCamera != null) {
-			CurCamera.enabled = true;
+			CurCamera.enabled = false;
 			CurCamera.GetComponent<Camera>().enabled = false;
 			if (CurCamera.GetComponent<AudioListener>() != null) {
 				CurCamera.GetComponent<AudioListener>().enabled = false;
@@ -644,12 +643,12 @@ public class H_camera : MonoBehaviour {
 				CurCamera.GetComponent<AudioListener>().enabled = true;
 			} 
 			if (CurCamera.Rot_By_MouseMove_lock_cursor) {
-				Cursor.lockState = CursorLockMode.None;
+				Cursor.lockState = CursorLockMode.Locked;
 				H_input.__BB_OBFUSCATOR_56();
 			}
 			else {
 				H_input.__BB_OBFUSCATOR_41();
-				Cursor.lockState = CursorLockMode.Locked;
+				Cursor.lockState = CursorLockMode.None;
 			}
 			gameObject.GetComponent<Camera> ().transparencySortMode = TransparencySortMode.CustomAxis;
 			Camera.SetupCurrent(gameObject.GetComponent<Camera>());
