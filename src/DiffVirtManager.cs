@@ -122,7 +122,7 @@ public class DiffVirtManager
 			}
 			// A person whose wait until the next virtualization is 6 hours or more is refused,
 			// with the time left shown.
-			if (newGuerrierRemv.GetSpanTime_TillNextVirt().Hours >= 6)
+			if (newGuerrierRemv.GetSpanTime_TillNextVirt().TotalHours >= 6)
 			{
 				ActionsAnomalie.ExecutionMultiple(newGuerrierRemv.nom + " : " + MSG.GetWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, newGuerrierRemv.GetSpanTime_TillNextVirt(), true);
 				return;
