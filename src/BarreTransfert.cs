@@ -390,7 +390,7 @@ public class BarreTransfert
 
             // A character whose time until the next virtualization is 6 hours or more is refused
             // with a time-left anomaly. A shorter wait lets the transfer go on.
-            if (LGrecherche.GetSpanTime_TillNextVirt().Hours >= 6)
+            if (LGrecherche.GetSpanTime_TillNextVirt().TotalHours >= 6)
             {
                 ActionsAnomalie.ExecutionMultiple(LGrecherche.nom + " : " + MSG.GetWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, LGrecherche.GetSpanTime_TillNextVirt(), true);
                 return;
