@@ -58,10 +58,9 @@ public class ClockPortrait : MonoBehaviour
 			}
 			else
 			{
-				// Hours and Minutes drop the day part, so a wait of 1 day 2 hours shows 02:00 and
-				// is coloured orange, not red.
-				timeTXT.text = $"{tempsTilNextVirt.Hours:00}:{tempsTilNextVirt.Minutes:00}";
-				if (tempsTilNextVirt.Hours >= 6)
+				// TotalHours keeps the day part, so a wait of 1 day 2 hours shows 26:00 in red.
+				timeTXT.text = $"{(int)tempsTilNextVirt.TotalHours:00}:{tempsTilNextVirt.Minutes:00}";
+				if (tempsTilNextVirt.TotalHours >= 6)
 				{
 					bgTimer.color = ActionsF.horloge.graph.bgTimer_red;
 					timeTXT.color = ActionsF.horloge.graph.timer_red;
@@ -70,7 +69,7 @@ public class ClockPortrait : MonoBehaviour
 				{
 					// Reached only for spans of zero or more; an exactly zero span fails both
 					// checks and falls through to green.
-					if (tempsTilNextVirt.Hours < 6 && (tempsTilNextVirt.TotalMinutes > 0.0 || tempsTilNextVirt.TotalSeconds > 0.0))
+					if (tempsTilNextVirt.TotalHours < 6 && (tempsTilNextVirt.TotalMinutes > 0.0 || tempsTilNextVirt.TotalSeconds > 0.0))
 					{
 						bgTimer.color = ActionsF.horloge.graph.bgTimer_orange;
 						timeTXT.color = ActionsF.horloge.graph.timer_orange;
