@@ -93,6 +93,14 @@ public class EarthAndMissionsTests
 		Assert.Contains("[phone] destinations destination0", output);	// freed: the destinations show
 	}
 
+	// E2: once the warrior is freed (the gauge full), the voice imitation ends
+	[Fact]
+	public void E2_FreeingAWarriorEndsTheVoiceImitation()
+	{
+		var output = Seeded(4, "phone.voicem", "phone.william", ":wait 8", "phone.voicem", "voicem.sissi", ":wait 15");
+		Assert.Contains("[terminal] - modif voix : proc. completed", output);
+	}
+
 	// E2: a voice that isn't his blocker's counter-voice doesn't free him
 	[Fact]
 	public void E2_WrongVoiceLeavesTheWarriorHeld()
