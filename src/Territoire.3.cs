@@ -720,6 +720,8 @@ public class Territoire : VirtualBuild
             }
         }
 
+        if (terrRes.Count == 0)
+            return null;
         int randomN = UnityEngine.Random.Range(0, terrRes.Count);
         return terrRes[randomN];
     }
