@@ -8,7 +8,7 @@ public partial class UpperButton : MonoBehaviour
 {
     /// <summary>
     /// Sets this button's label from its GameObject name. The name-to-case table is built once into
-    /// the shared field qw and reused by every later call and by the other StartN methods.
+    /// the shared field labelIndexByName and reused by every later call and by the other StartN methods.
     /// </summary>
     public void Start1()
     {
@@ -17,9 +17,9 @@ public partial class UpperButton : MonoBehaviour
         // throws on a null key.
         if (name != null)
         {
-            // The table is built only when qw is still null. Whichever StartN runs first decides
+            // The table is built only when labelIndexByName is still null. Whichever StartN runs first decides
             // the table that all of them use afterwards.
-            if (qw == null)
+            if (labelIndexByName == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>(78);
                 dictionary.Add("france", 1);
@@ -36,12 +36,12 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("Hidden/Upsample", 14);
                 dictionary.Add("No active AstarPath object to bind to", 2);
                 dictionary.Add("transfCaseAnmIdle", -122);
-                qw = dictionary;
+                labelIndexByName = dictionary;
             }
             int index;
             // A name that is not in the table leaves texte.text as it was. So does a mapped value
             // outside 0 to 13, because no case matches it.
-            if (qw.TryGetValue(name, out index))
+            if (labelIndexByName.TryGetValue(name, out index))
             {
                 switch (index)
                 {
@@ -160,7 +160,7 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Start2 follows the same pattern as Start1. It fills qw only if no earlier StartN has already
+    /// Start2 follows the same pattern as Start1. It fills labelIndexByName only if no earlier StartN has already
     /// filled it.
     /// </summary>
     public void Start2()
@@ -168,7 +168,7 @@ public partial class UpperButton : MonoBehaviour
         string name = base.name;
         if (name != null)
         {
-            if (qw == null)
+            if (labelIndexByName == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add("aelita", 1);
@@ -185,11 +185,11 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("_SelfShadowSteps", 104);
                 dictionary.Add("erreurCoord", -4);
                 dictionary.Add("CombatScenePrefab", 35);
-                qw = dictionary;
+                labelIndexByName = dictionary;
             }
             int index;
             // When the name is not in the table, the label keeps its current text.
-            if (qw.TryGetValue(name, out index))
+            if (labelIndexByName.TryGetValue(name, out index))
             {
                 switch (index)
                 {
@@ -315,14 +315,14 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Start3 follows the same pattern as Start1. It relies on the shared qw cache.
+    /// Start3 follows the same pattern as Start1. It relies on the shared labelIndexByName cache.
     /// </summary>
     public void Start3()
     {
         string name = base.name;
         if (name != null)
         {
-            if (qw == null)
+            if (labelIndexByName == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add(": ", 0);
@@ -339,12 +339,12 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("jeremie", -89);
                 dictionary.Add("aelita", -61);
                 dictionary.Add("_MainTex2", 82);
-                qw = dictionary;
+                labelIndexByName = dictionary;
             }
             int index;
             // Names that are not in the table, and values without a matching case, leave the label
             // unchanged.
-            if (qw.TryGetValue(name, out index))
+            if (labelIndexByName.TryGetValue(name, out index))
             {
                 switch (index)
                 {
@@ -463,7 +463,7 @@ public partial class UpperButton : MonoBehaviour
 
     /// <summary>
     /// Click handler. It plays a sound first, then dispatches on the object name through the shared
-    /// qy table.
+    /// clickIndexByName table.
     /// </summary>
     public void OnButtonClick()
     {
@@ -482,9 +482,9 @@ public partial class UpperButton : MonoBehaviour
         // sound but no action.
         if (name != null)
         {
-            // qy is built once and then shared with OnButtonClick2. Whichever handler runs first
+            // clickIndexByName is built once and then shared with OnButtonClick2. Whichever handler runs first
             // decides its contents.
-            if (qy == null)
+            if (clickIndexByName == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add("liste: ", 0);
@@ -500,11 +500,11 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("coreNotFound", 88);
                 dictionary.Add("anomaly", 111);
                 dictionary.Add(") maximum is ", 115);
-                qy = dictionary;
+                clickIndexByName = dictionary;
             }
             int index;
             // A name that is not mapped produces only the sound. It has no other effect.
-            if (qy.TryGetValue(name, out index))
+            if (clickIndexByName.TryGetValue(name, out index))
             {
                 switch (index)
                 {
@@ -609,14 +609,14 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Start5 follows the same pattern as Start1. It uses the shared qw cache.
+    /// Start5 follows the same pattern as Start1. It uses the shared labelIndexByName cache.
     /// </summary>
     public void Start5()
     {
         string name = base.name;
         if (name != null)
         {
-            if (qw == null)
+            if (labelIndexByName == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add("symbole_manta", 1);
@@ -633,11 +633,11 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("You need to set a tag!", -122);
                 dictionary.Add("dna_exchange", 3);
                 dictionary.Add("ATTEN_METHOD_1", 100);
-                qw = dictionary;
+                labelIndexByName = dictionary;
             }
             int index;
             // Names that are not found, and values outside 0 to 13, leave the label unchanged.
-            if (qw.TryGetValue(name, out index))
+            if (labelIndexByName.TryGetValue(name, out index))
             {
                 switch (index)
                 {
@@ -754,14 +754,14 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Start6 follows the same pattern as Start1. It fills qw only when it is still null.
+    /// Start6 follows the same pattern as Start1. It fills labelIndexByName only when it is still null.
     /// </summary>
     public void Start6()
     {
         string name = base.name;
         if (name != null)
         {
-            if (qw == null)
+            if (labelIndexByName == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>(18);
                 dictionary.Add(" ", 1);
@@ -778,11 +778,11 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add("terreTourneWhiteAnimReverse", 21);
                 dictionary.Add("obj_Classroom", -111);
                 dictionary["gardien"] = 68;
-                qw = dictionary;
+                labelIndexByName = dictionary;
             }
             int index;
             // When there is no match, the current label is kept.
-            if (qw.TryGetValue(name, out index))
+            if (labelIndexByName.TryGetValue(name, out index))
             {
                 switch (index)
                 {
@@ -904,14 +904,14 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Start4 follows the same pattern as Start1. It uses the shared qw cache.
+    /// Start4 follows the same pattern as Start1. It uses the shared labelIndexByName cache.
     /// </summary>
     public void Start4()
     {
         string name = base.name;
         if (name != null)
         {
-            if (qw == null)
+            if (labelIndexByName == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add(": ", 0);
@@ -928,12 +928,12 @@ public partial class UpperButton : MonoBehaviour
                 dictionary[" "] = 67;
                 dictionary.Add("IntroScene", 114);
                 dictionary.Add("en", -122);
-                qw = dictionary;
+                labelIndexByName = dictionary;
             }
             int index;
             // Names that are not in the table, or values without a case, leave the label as it
             // was.
-            if (qw.TryGetValue(name, out index))
+            if (labelIndexByName.TryGetValue(name, out index))
             {
                 switch (index)
                 {
@@ -1050,7 +1050,7 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// This is the second click handler. It shares qy with OnButtonClick, so it dispatches using
+    /// This is the second click handler. It shares clickIndexByName with OnButtonClick, so it dispatches using
     /// whichever table was built first.
     /// </summary>
     public void OnButtonClick2()
@@ -1067,9 +1067,9 @@ public partial class UpperButton : MonoBehaviour
         string name = base.name;
         if (name != null)
         {
-            // The table is built only when qy is null. An earlier call to OnButtonClick prevents
+            // The table is built only when clickIndexByName is null. An earlier call to OnButtonClick prevents
             // this one from being built.
-            if (qy == null)
+            if (clickIndexByName == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>(21);
                 dictionary.Add("Shaders/Shift/SpriteColorShiftRadial_rvlp", 0);
@@ -1085,10 +1085,10 @@ public partial class UpperButton : MonoBehaviour
                 dictionary.Add(" target ", -47);
                 dictionary.Add("OuverturePorte", -50);
                 dictionary.Add("Vsync Off", 7);
-                qy = dictionary;
+                clickIndexByName = dictionary;
             }
             int index;
-            if (qy.TryGetValue(name, out index))
+            if (clickIndexByName.TryGetValue(name, out index))
             {
                 switch (index)
                 {

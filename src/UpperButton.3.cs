@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public partial class UpperButton : MonoBehaviour {
 
 	/// <summary>
-	/// Plays a click sound, then looks up this GameObject's name in the cached map qy and runs the
+	/// Plays a click sound, then looks up this GameObject's name in the cached map clickIndexByName and runs the
 	/// numbered action it maps to.
 	/// </summary>
 	public void OnUpperButtonClick(){
@@ -26,10 +26,10 @@ public partial class UpperButton : MonoBehaviour {
 		if (buttonName == null) {
 			return;
 		}
-		// qy is built only once, when it is still null, and is then reused on every later click.
-		// Any click handler in this class that runs first fills qy, and the other handlers reuse
+		// clickIndexByName is built only once, when it is still null, and is then reused on every later click.
+		// Any click handler in this class that runs first fills clickIndexByName, and the other handlers reuse
 		// that same map instead of building their own.
-		if (qy == null) {
+		if (clickIndexByName == null) {
 			// The number passed in is only an initial capacity hint. Dictionary.Add throws on a
 			// duplicate key, so each name may appear only once in a single map.
 			Dictionary<string, int> actions = new Dictionary<string, int>(70);
@@ -46,11 +46,11 @@ public partial class UpperButton : MonoBehaviour {
 			actions.Add("_Val", 94);
 			actions.Add("connexionLyoko", -71);
 			actions.Add("lyoko", 34);
-			qy = actions;
+			clickIndexByName = actions;
 		}
 		int action;
 		// Names missing from the map do nothing beyond the sound that has already played.
-		if (!qy.TryGetValue(buttonName, out action)) {
+		if (!clickIndexByName.TryGetValue(buttonName, out action)) {
 			return;
 		}
 
@@ -150,7 +150,7 @@ public partial class UpperButton : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Same pattern as OnUpperButtonClick. This method also relies on the shared qy map, so the map
+	/// Same pattern as OnUpperButtonClick. This method also relies on the shared clickIndexByName map, so the map
 	/// built here is used only if this handler runs first.
 	/// </summary>
 	public void OnTerrainButtonClick(){
@@ -168,8 +168,8 @@ public partial class UpperButton : MonoBehaviour {
 		if (buttonName == null) {
 			return;
 		}
-		// This block builds the map only if no other handler has filled qy first.
-		if (qy == null) {
+		// This block builds the map only if no other handler has filled clickIndexByName first.
+		if (clickIndexByName == null) {
 			Dictionary<string, int> actions = new Dictionary<string, int>(68);
 			actions.Add("upVcalibrage", 0);
 			actions.Add("FogVolume", 0);
@@ -184,10 +184,10 @@ public partial class UpperButton : MonoBehaviour {
 			actions.Add("_OffsetX", 103);
 			actions.Add(" ", 18);
 			actions.Add("decryptage", 82);
-			qy = actions;
+			clickIndexByName = actions;
 		}
 		int action;
-		if (!qy.TryGetValue(buttonName, out action)) {
+		if (!clickIndexByName.TryGetValue(buttonName, out action)) {
 			return;
 		}
 
@@ -288,8 +288,8 @@ public partial class UpperButton : MonoBehaviour {
 		if (buttonName == null) {
 			return;
 		}
-		// The map is built here only when no earlier handler has already filled qy.
-		if (qy == null) {
+		// The map is built here only when no earlier handler has already filled clickIndexByName.
+		if (clickIndexByName == null) {
 			// The Dictionary constructor throws ArgumentOutOfRangeException when given a negative
 			// capacity.
 			Dictionary<string, int> actions = new Dictionary<string, int>();
@@ -306,10 +306,10 @@ public partial class UpperButton : MonoBehaviour {
 			actions.Add("BarreTransfert", -42);
 			actions.Add("obj_Cathedrale", -112);
 			actions.Add("FRANZ DO REGAIN PV", -12);
-			qy = actions;
+			clickIndexByName = actions;
 		}
 		int action;
-		if (!qy.TryGetValue(buttonName, out action)) {
+		if (!clickIndexByName.TryGetValue(buttonName, out action)) {
 			return;
 		}
 
@@ -413,8 +413,8 @@ public partial class UpperButton : MonoBehaviour {
 		if (buttonName == null) {
 			return;
 		}
-		// The map is built only while qy is still null, and is shared with the other handlers.
-		if (qy == null) {
+		// The map is built only while clickIndexByName is still null, and is shared with the other handlers.
+		if (clickIndexByName == null) {
 			Dictionary<string, int> actions = new Dictionary<string, int>(27);
 			actions.Add("extremeTerritoire", 0);
 			actions.Add("Fog Volume Surrogate", 1);
@@ -429,10 +429,10 @@ public partial class UpperButton : MonoBehaviour {
 			actions.Add("Complete", 120);
 			actions.Add(" != ", -104);
 			actions.Add("_PosX", -123);
-			qy = actions;
+			clickIndexByName = actions;
 		}
 		int action;
-		if (!qy.TryGetValue(buttonName, out action)) {
+		if (!clickIndexByName.TryGetValue(buttonName, out action)) {
 			return;
 		}
 
@@ -527,7 +527,7 @@ public partial class UpperButton : MonoBehaviour {
 		if (buttonName == null) {
 			return;
 		}
-		if (qy == null) {
+		if (clickIndexByName == null) {
 			// The Dictionary constructor throws ArgumentOutOfRangeException when given a negative
 			// capacity.
 			Dictionary<string, int> actions = new Dictionary<string, int>();
@@ -544,10 +544,10 @@ public partial class UpperButton : MonoBehaviour {
 			actions.Add("climsc", 125);
 			actions.Add("cloneDoCreate", 70);
 			actions.Add("left and right lists must have equal length", 44);
-			qy = actions;
+			clickIndexByName = actions;
 		}
 		int action;
-		if (!qy.TryGetValue(buttonName, out action)) {
+		if (!clickIndexByName.TryGetValue(buttonName, out action)) {
 			return;
 		}
 
@@ -649,8 +649,8 @@ public partial class UpperButton : MonoBehaviour {
 		if (buttonName == null) {
 			return;
 		}
-		// The map is built only while qy is still null, and is shared with the other handlers.
-		if (qy == null) {
+		// The map is built only while clickIndexByName is still null, and is shared with the other handlers.
+		if (clickIndexByName == null) {
 			Dictionary<string, int> actions = new Dictionary<string, int>(76);
 			actions.Add("Init", 0);
 			actions.Add("aelita", 0);
@@ -665,10 +665,10 @@ public partial class UpperButton : MonoBehaviour {
 			actions.Add("Autres/FactoryGuidePrefab", 41);
 			actions.Add("_rouge", 62);
 			actions.Add("odd", 106);
-			qy = actions;
+			clickIndexByName = actions;
 		}
 		int action;
-		if (!qy.TryGetValue(buttonName, out action)) {
+		if (!clickIndexByName.TryGetValue(buttonName, out action)) {
 			return;
 		}
 
@@ -753,8 +753,8 @@ public partial class UpperButton : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Sets the tooltip text for the hovered object. It uses a separate cached map, qw, so hover
-	/// lookups never share entries with the click map qy.
+	/// Sets the tooltip text for the hovered object. It uses a separate cached map, labelIndexByName, so hover
+	/// lookups never share entries with the click map clickIndexByName.
 	/// </summary>
 	public void OnUpperButtonHover(){
 
@@ -762,9 +762,9 @@ public partial class UpperButton : MonoBehaviour {
 		if (buttonName == null) {
 			return;
 		}
-		// qw is filled once, on the first hover, and reused afterwards. Dictionary.Add throws if
+		// labelIndexByName is filled once, on the first hover, and reused afterwards. Dictionary.Add throws if
 		// the same name is added twice.
-		if (qw == null) {
+		if (labelIndexByName == null) {
 			Dictionary<string, int> texts = new Dictionary<string, int>(78);
 			texts.Add("http://www.facebook.com/pages/IFSCL-Code-Lyoko-Game/262783280482370", 0);
 			texts.Add("aucun", 0);
@@ -780,11 +780,11 @@ public partial class UpperButton : MonoBehaviour {
 			texts.Add(" ", -119);
 			texts.Add("coreContainsMonsters", -55);
 			texts.Add("_RgbTex", -122);
-			qw = texts;
+			labelIndexByName = texts;
 		}
 		int textIndex;
 		// Names missing from the map leave the tooltip text unchanged.
-		if (!qw.TryGetValue(buttonName, out textIndex)) {
+		if (!labelIndexByName.TryGetValue(buttonName, out textIndex)) {
 			return;
 		}
 

@@ -8,7 +8,7 @@ public partial class UpperButton : MonoBehaviour
 {
     /// <summary>
     /// Sets this button's caption from its GameObject name. The name is mapped to a case number
-    /// through the qw table, and the switch writes the matching text into texte.
+    /// through the labelIndexByName table, and the switch writes the matching text into texte.
     /// </summary>
     public void SetCaptionPrimary()
     {
@@ -17,12 +17,12 @@ public partial class UpperButton : MonoBehaviour
         // A null name skips all caption work, so texte keeps whatever text it already had.
         if (buttonName != null)
         {
-            // The table is built on the first call and then reused. qw is shared with the other
+            // The table is built on the first call and then reused. labelIndexByName is shared with the other
             // SetCaption methods, so whichever of them runs first fills it, and the others reuse
             // that table as it is.
-            if (qw == null)
+            if (labelIndexByName == null)
             {
-                qw = new Dictionary<string, int>(100)
+                labelIndexByName = new Dictionary<string, int>(100)
                 {
                     { "SomeCoroutineX", 0 },
                     {
@@ -49,7 +49,7 @@ public partial class UpperButton : MonoBehaviour
             // Names missing from the table leave index unset and change nothing. Mapped numbers
             // that no case handles also fall through the switch without touching the caption.
             int index;
-            if (qw.TryGetValue(buttonName, out index))
+            if (labelIndexByName.TryGetValue(buttonName, out index))
             {
                 // Cases 0, 3 and 5 use a fixed text. Cases 1 and 4 use translated text. Case 2 and
                 // cases 6 to 13 depend on VarG.isFl.
@@ -182,7 +182,7 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Handles a press. It always plays one sound first, then looks up the button's name in qy and
+    /// Handles a press. It always plays one sound first, then looks up the button's name in clickIndexByName and
     /// runs the mapped action.
     /// </summary>
     public void HandlePressPrimary()
@@ -202,11 +202,11 @@ public partial class UpperButton : MonoBehaviour
         string buttonName = base.name;
         if (buttonName != null)
         {
-            // qy is built on the first press and reused afterwards. It is shared with the other
+            // clickIndexByName is built on the first press and reused afterwards. It is shared with the other
             // HandlePress methods, so the first one to run decides what the table contains.
-            if (qy == null)
+            if (clickIndexByName == null)
             {
-                qy = new Dictionary<string, int>(110)
+                clickIndexByName = new Dictionary<string, int>(110)
                 {
                     { "BloomPyramid", 0 },
                     { "_OffsetY", 1 },
@@ -241,7 +241,7 @@ public partial class UpperButton : MonoBehaviour
 
             int index;
             // A name that is not in the table gets the sound but no action.
-            if (qy.TryGetValue(buttonName, out index))
+            if (clickIndexByName.TryGetValue(buttonName, out index))
             {
                 switch (index)
                 {
@@ -365,8 +365,8 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Another press handler with the same layout: it plays a sound, looks up the name in qy, and
-    /// runs the matching action. It shares the cached qy table with the other press handlers.
+    /// Another press handler with the same layout: it plays a sound, looks up the name in clickIndexByName, and
+    /// runs the matching action. It shares the cached clickIndexByName table with the other press handlers.
     /// </summary>
     public void HandlePressSecondary()
     {
@@ -383,11 +383,11 @@ public partial class UpperButton : MonoBehaviour
         string buttonName = base.name;
         if (buttonName != null)
         {
-            // The table is built only when qy is still null. If another handler filled it first,
+            // The table is built only when clickIndexByName is still null. If another handler filled it first,
             // this method's list is never used.
-            if (qy == null)
+            if (clickIndexByName == null)
             {
-                qy = new Dictionary<string, int>(24)
+                clickIndexByName = new Dictionary<string, int>(24)
                 {
                     { "tutoCommandesName", 0 },
                     {
@@ -424,7 +424,7 @@ public partial class UpperButton : MonoBehaviour
             }
 
             int index;
-            if (qy.TryGetValue(buttonName, out index))
+            if (clickIndexByName.TryGetValue(buttonName, out index))
             {
                 switch (index)
                 {
@@ -537,18 +537,18 @@ public partial class UpperButton : MonoBehaviour
 
     /// <summary>
     /// A caption setter with the same layout as the first one. It reads the button name, looks it
-    /// up in the shared qw table, and writes the matching text.
+    /// up in the shared labelIndexByName table, and writes the matching text.
     /// </summary>
     public void SetCaptionSecondary()
     {
         string buttonName = base.name;
         if (buttonName != null)
         {
-            // qw is filled only when it is still null. Whichever caption setter runs first
+            // labelIndexByName is filled only when it is still null. Whichever caption setter runs first
             // supplies the table.
-            if (qw == null)
+            if (labelIndexByName == null)
             {
-                qw = new Dictionary<string, int>()
+                labelIndexByName = new Dictionary<string, int>()
                 {
                     {
                         "emplacements",
@@ -602,7 +602,7 @@ public partial class UpperButton : MonoBehaviour
 
             int index;
             // Names missing from the table leave the caption unchanged.
-            if (qw.TryGetValue(buttonName, out index))
+            if (labelIndexByName.TryGetValue(buttonName, out index))
             {
                 switch (index)
                 {
@@ -732,16 +732,16 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// A caption setter that works like the others and shares the cached qw table with them.
+    /// A caption setter that works like the others and shares the cached labelIndexByName table with them.
     /// </summary>
     public void SetCaptionTertiary()
     {
         string buttonName = base.name;
         if (buttonName != null)
         {
-            if (qw == null)
+            if (labelIndexByName == null)
             {
-                qw = new Dictionary<string, int>(123)
+                labelIndexByName = new Dictionary<string, int>(123)
                 {
                     {
                         "aelita",
@@ -786,7 +786,7 @@ public partial class UpperButton : MonoBehaviour
 
             int index;
             // A name with no entry, or with a number no case handles, leaves texte unchanged.
-            if (qw.TryGetValue(buttonName, out index))
+            if (labelIndexByName.TryGetValue(buttonName, out index))
             {
                 switch (index)
                 {
@@ -915,16 +915,16 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// A caption setter that works like the others, using the same shared qw cache.
+    /// A caption setter that works like the others, using the same shared labelIndexByName cache.
     /// </summary>
     public void SetCaptionQuaternary()
     {
         string buttonName = base.name;
         if (buttonName != null)
         {
-            if (qw == null)
+            if (labelIndexByName == null)
             {
-                qw = new Dictionary<string, int>(89)
+                labelIndexByName = new Dictionary<string, int>(89)
                 {
                     { "_DistanceY", 1 },
                     { "_VerticalGradientParams", 1 },
@@ -966,7 +966,7 @@ public partial class UpperButton : MonoBehaviour
 
             int index;
             // Unmatched names change nothing.
-            if (qw.TryGetValue(buttonName, out index))
+            if (labelIndexByName.TryGetValue(buttonName, out index))
             {
                 switch (index)
                 {
@@ -1096,16 +1096,16 @@ public partial class UpperButton : MonoBehaviour
     }
 
     /// <summary>
-    /// A caption setter that works like the others, with the same lazy, shared qw table.
+    /// A caption setter that works like the others, with the same lazy, shared labelIndexByName table.
     /// </summary>
     public void SetCaptionQuinary()
     {
         string buttonName = base.name;
         if (buttonName != null)
         {
-            if (qw == null)
+            if (labelIndexByName == null)
             {
-                qw = new Dictionary<string, int>(100)
+                labelIndexByName = new Dictionary<string, int>(100)
                 {
                     {
                         "territoireVmap",
@@ -1144,7 +1144,7 @@ public partial class UpperButton : MonoBehaviour
 
             int index;
             // Unmatched names leave the current caption as it is.
-            if (qw.TryGetValue(buttonName, out index))
+            if (labelIndexByName.TryGetValue(buttonName, out index))
             {
                 switch (index)
                 {
@@ -1274,7 +1274,7 @@ public partial class UpperButton : MonoBehaviour
 
     /// <summary>
     /// A press handler that plays a sound first, then runs the action mapped to the button name
-    /// through the shared qy table.
+    /// through the shared clickIndexByName table.
     /// </summary>
     public void HandlePressTertiary()
     {
@@ -1291,9 +1291,9 @@ public partial class UpperButton : MonoBehaviour
         string buttonName = base.name;
         if (buttonName != null)
         {
-            if (qy == null)
+            if (clickIndexByName == null)
             {
-                qy = new Dictionary<string, int>()
+                clickIndexByName = new Dictionary<string, int>()
                 {
                     { "annexeCarteOpen", 0 },
                     {
@@ -1336,7 +1336,7 @@ public partial class UpperButton : MonoBehaviour
             }
 
             int index;
-            if (qy.TryGetValue(buttonName, out index))
+            if (clickIndexByName.TryGetValue(buttonName, out index))
             {
                 switch (index)
                 {

@@ -24,10 +24,10 @@ public partial class UpperButton : MonoBehaviour
 		if (text != null)
 		{
 			int num;
-			// The name-to-case table is built once and cached in qy. OnClick, OnClick2, OnClick2_
-			// and OnClick3 all share qy, so whichever runs first fills it and the others reuse
+			// The name-to-case table is built once and cached in clickIndexByName. OnClick, OnClick2, OnClick2_
+			// and OnClick3 all share clickIndexByName, so whichever runs first fills it and the others reuse
 			// that same table instead of their own.
-			if (qy == null)
+			if (clickIndexByName == null)
 			{
 				// The constructor argument is only an initial capacity, not a limit; the table
 				// holds just the listed entries. Several names map to the same case, so those
@@ -48,11 +48,11 @@ public partial class UpperButton : MonoBehaviour
 					{ "Prefab", 30 },
 					{ "AfterJournalCloses", -26 }
 				};
-				qy = dictionary;
+				clickIndexByName = dictionary;
 			}
 			// A name with no entry, or one whose value matches no case label, ends the click
 			// silently.
-			if (!qy.TryGetValue(text, out num))
+			if (!clickIndexByName.TryGetValue(text, out num))
 			{
 				return;
 			}
@@ -170,9 +170,9 @@ public partial class UpperButton : MonoBehaviour
 		if (text != null)
 		{
 			int num;
-			// This reuses qy if another click handler has already filled it, so the table below
+			// This reuses clickIndexByName if another click handler has already filled it, so the table below
 			// only applies when this method runs first.
-			if (qy == null)
+			if (clickIndexByName == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(125)
 				{
@@ -193,9 +193,9 @@ public partial class UpperButton : MonoBehaviour
 					{ "DOWNSAMPLE_DEPTH_MODE_CHESSBOARD", -75 },
 					{ "\n", 118 }
 				};
-				qy = dictionary;
+				clickIndexByName = dictionary;
 			}
-			if (!qy.TryGetValue(text, out num))
+			if (!clickIndexByName.TryGetValue(text, out num))
 			{
 				return;
 			}
@@ -305,7 +305,7 @@ public partial class UpperButton : MonoBehaviour
 		if (text != null)
 		{
 			int num;
-			if (qy == null)
+			if (clickIndexByName == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(82)
 				{
@@ -323,9 +323,9 @@ public partial class UpperButton : MonoBehaviour
 					{ "skidbladnir", 35 },
 					{ "KGenLut3D_NeutralTonemap", -31 }
 				};
-				qy = dictionary;
+				clickIndexByName = dictionary;
 			}
-			if (!qy.TryGetValue(text, out num))
+			if (!clickIndexByName.TryGetValue(text, out num))
 			{
 				return;
 			}
@@ -431,7 +431,7 @@ public partial class UpperButton : MonoBehaviour
 		if (text != null)
 		{
 			int num;
-			if (qy == null)
+			if (clickIndexByName == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(25)
 				{
@@ -449,9 +449,9 @@ public partial class UpperButton : MonoBehaviour
 					{ "<color=magenta>", 1 },
 					{ "_Speed", -9 }
 				};
-				qy = dictionary;
+				clickIndexByName = dictionary;
 			}
-			if (!qy.TryGetValue(text, out num))
+			if (!clickIndexByName.TryGetValue(text, out num))
 			{
 				return;
 			}
@@ -561,7 +561,7 @@ public partial class UpperButton : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sets this button's label after the journal closes. The name table is cached in qw, which is
+	/// Sets this button's label after the journal closes. The name table is cached in labelIndexByName, which is
 	/// shared with WhenJournalOpens, RefreshLabel and RefreshLabel2, so only the first table built
 	/// is ever used.
 	/// </summary>
@@ -571,7 +571,7 @@ public partial class UpperButton : MonoBehaviour
 		if (text != null)
 		{
 			int num;
-			if (qw == null)
+			if (labelIndexByName == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(41)
 				{
@@ -590,10 +590,10 @@ public partial class UpperButton : MonoBehaviour
 					{ " and confirmed", -20 },
 					{ "Control numbers do not match ", -100 }
 				};
-				qw = dictionary;
+				labelIndexByName = dictionary;
 			}
 			// A name that is not listed leaves the current label unchanged.
-			if (!qw.TryGetValue(text, out num))
+			if (!labelIndexByName.TryGetValue(text, out num))
 			{
 				return;
 			}
@@ -712,7 +712,7 @@ public partial class UpperButton : MonoBehaviour
 	}
 
 	/// <summary>
-	/// This uses the same qw cache as AfterJournalCloses, so its own table applies only if it runs
+	/// This uses the same labelIndexByName cache as AfterJournalCloses, so its own table applies only if it runs
 	/// first.
 	/// </summary>
 	public void WhenJournalOpens()
@@ -721,7 +721,7 @@ public partial class UpperButton : MonoBehaviour
 		if (text != null)
 		{
 			int num;
-			if (qw == null)
+			if (labelIndexByName == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(14)
 				{
@@ -740,9 +740,9 @@ public partial class UpperButton : MonoBehaviour
 					{ "tour random définie pour la virtualisation du monstre : ", -67 },
 					{ "creerPar", 42 }
 				};
-				qw = dictionary;
+				labelIndexByName = dictionary;
 			}
-			if (!qw.TryGetValue(text, out num))
+			if (!labelIndexByName.TryGetValue(text, out num))
 			{
 				return;
 			}
@@ -869,7 +869,7 @@ public partial class UpperButton : MonoBehaviour
 		if (text != null)
 		{
 			int num;
-			if (qw == null)
+			if (labelIndexByName == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(41)
 				{
@@ -888,9 +888,9 @@ public partial class UpperButton : MonoBehaviour
 					{ ")", -4 },
 					{ "xanaReplikaQuantity", 74 }
 				};
-				qw = dictionary;
+				labelIndexByName = dictionary;
 			}
-			if (!qw.TryGetValue(text, out num))
+			if (!labelIndexByName.TryGetValue(text, out num))
 			{
 				return;
 			}
@@ -1007,7 +1007,7 @@ public partial class UpperButton : MonoBehaviour
 	}
 
 	/// <summary>
-	/// This reads qw as well, and its table is used only when it is the first to fill qw.
+	/// This reads labelIndexByName as well, and its table is used only when it is the first to fill labelIndexByName.
 	/// </summary>
 	public void RefreshLabel2()
 	{
@@ -1015,7 +1015,7 @@ public partial class UpperButton : MonoBehaviour
 		if (text != null)
 		{
 			int num;
-			if (qw == null)
+			if (labelIndexByName == null)
 			{
 				Dictionary<string, int> dictionary = new Dictionary<string, int>(14)
 				{
@@ -1034,9 +1034,9 @@ public partial class UpperButton : MonoBehaviour
 					{ "_TileVRT", -113 },
 					{ "xanaCoreAttacks", 64 }
 				};
-				qw = dictionary;
+				labelIndexByName = dictionary;
 			}
-			if (!qw.TryGetValue(text, out num))
+			if (!labelIndexByName.TryGetValue(text, out num))
 			{
 				return;
 			}

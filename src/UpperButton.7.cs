@@ -12,9 +12,9 @@ using DG.Tweening;
 
 public partial class UpperButton : MonoBehaviour
 {
-	// Name-to-index tables of Clic (qy) and MajName (qw), each built on its first use.
-	private static Dictionary<string, int> qy;
-	private static Dictionary<string, int> qw;
+	// Name-to-index tables of Clic and MajName, each built on its first use.
+	private static Dictionary<string, int> clickIndexByName;
+	private static Dictionary<string, int> labelIndexByName;
 
 	/// <summary>
 	/// Clicking dispatches on the GameObject's name, so renaming a button in the scene changes or
@@ -37,8 +37,8 @@ public partial class UpperButton : MonoBehaviour
 		{
 			Dictionary<string, int> dictionary;
 			// The name-to-index table is built lazily on the first click and then reused by every
-			// later click through qy.
-			if (qy == null)
+			// later click through clickIndexByName.
+			if (clickIndexByName == null)
 			{
 				dictionary = new Dictionary<string, int>(13);
 				dictionary.Add("menu", 0);
@@ -54,12 +54,12 @@ public partial class UpperButton : MonoBehaviour
 				dictionary.Add("shortcut6", 10);
 				dictionary.Add("shortcut7", 11);
 				dictionary.Add("shortcut8", 12);
-				qy = dictionary;
+				clickIndexByName = dictionary;
 			}
 			int value;
 			// Names missing from the table fall through silently after the sound has played.
 			// "sound" is one such name: it gets a label in MajName but no click action here.
-			if (qy.TryGetValue(text, out value))
+			if (clickIndexByName.TryGetValue(text, out value))
 			{
 				switch (value)
 				{
@@ -161,9 +161,9 @@ public partial class UpperButton : MonoBehaviour
 		if (text != null)
 		{
 			Dictionary<string, int> dictionary;
-			// qw is separate from qy because its indices differ: "sound" takes index 3 and shifts
+			// labelIndexByName is separate from clickIndexByName because its indices differ: "sound" takes index 3 and shifts
 			// every later entry up by one.
-			if (qw == null)
+			if (labelIndexByName == null)
 			{
 				dictionary = new Dictionary<string, int>(14);
 				dictionary.Add("menu", 0);
@@ -180,10 +180,10 @@ public partial class UpperButton : MonoBehaviour
 				dictionary.Add("shortcut6", 11);
 				dictionary.Add("shortcut7", 12);
 				dictionary.Add("shortcut8", 13);
-				qw = dictionary;
+				labelIndexByName = dictionary;
 			}
 			int value;
-			if (qw.TryGetValue(text, out value))
+			if (labelIndexByName.TryGetValue(text, out value))
 			{
 				switch (value)
 				{

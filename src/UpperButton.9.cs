@@ -14,9 +14,9 @@ public partial class UpperButton : MonoBehaviour {
         string buttonName = name;
         if (buttonName != null)
         {
-            // The name-to-case table is built on the first call only and kept in qw for every
+            // The name-to-case table is built on the first call only and kept in labelIndexByName for every
             // later call and every other button.
-            if (qw == null)
+            if (labelIndexByName == null)
             {
                 Dictionary<string, int> dictionary = new Dictionary<string, int>();
                 dictionary.Add("options", 1);
@@ -33,12 +33,12 @@ public partial class UpperButton : MonoBehaviour {
                 dictionary.Add("g is not a NavGraph", 93);
                 dictionary.Add("Ambient Occlusion", -58);
                 dictionary.Add("xana_spectreAnmLoop", 103);
-                qw = dictionary;
+                labelIndexByName = dictionary;
             }
             int value;
             // The lookup is exact and case-sensitive, so renaming a button in the scene changes
             // which label it gets or drops it from the table.
-            if (qw.TryGetValue(buttonName, out value))
+            if (labelIndexByName.TryGetValue(buttonName, out value))
             {
                 switch (value)
                 {
