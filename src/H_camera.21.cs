@@ -262,43 +262,43 @@ public partial class H_camera : MonoBehaviour {
 			}
 			
 			// гейм пад
-			float Camera_MOVEue1 = 0f;
-			float Camera_MOVEue2 = 0f;
+			float GamepadX = 0f;
+			float GamepadY = 0f;
 			if(Pan_By_Gamepad_LStick) {
-				Camera_MOVEue1 = H_Gamepad.Input_LStick_X;
-				Camera_MOVEue2 = -H_Gamepad.Input_LStick_Y;
+				GamepadX = H_Gamepad.Input_LStick_X;
+				GamepadY = -H_Gamepad.Input_LStick_Y;
 			}
 			// The right stick is read only when the left stick gives exactly zero, so both sticks
 			// together never add up.
-			if(Pan_By_Gamepad_RStick && Camera_MOVEue1 == 0 && Camera_MOVEue2 == 0) {
-				Camera_MOVEue1 = H_Gamepad.Input_RStick_X;
-				Camera_MOVEue2 = -H_Gamepad.Input_RStick_Y;
+			if(Pan_By_Gamepad_RStick && GamepadX == 0 && GamepadY == 0) {
+				GamepadX = H_Gamepad.Input_RStick_X;
+				GamepadY = -H_Gamepad.Input_RStick_Y;
 			}
 			if(Pan_By_Gamepad_Arrows) {
 				if(H_Gamepad.L_Up_KeyDowned) {
-					Camera_MOVEue2 = 1f;
+					GamepadY = 1f;
 				}
 				if(H_Gamepad.L_Down_KeyDowned) {
-					Camera_MOVEue2 = -1f;
+					GamepadY = -1f;
 				}
 				if(H_Gamepad.L_Left_KeyDowned) {
-					Camera_MOVEue1 = -1f;
+					GamepadX = -1f;
 				}
 				if(H_Gamepad.L_Right_KeyDowned) {
-					Camera_MOVEue1 = 1f;
+					GamepadX = 1f;
 				}
-				if(Camera_MOVEue1 != 0 && Camera_MOVEue2 != 0) {
-					Camera_MOVEue2 *= 0.707f;
-					Camera_MOVEue1 *= 0.707f;
+				if(GamepadX != 0 && GamepadY != 0) {
+					GamepadY *= 0.707f;
+					GamepadX *= 0.707f;
 				}
 			}
 			
 			if(Pan_2D) {
-				PaningX += Camera_MOVEue1 * Pan_Speed;
-				PaningY += Camera_MOVEue2 * Pan_Speed;
+				PaningX += GamepadX * Pan_Speed;
+				PaningY += GamepadY * Pan_Speed;
 			} else {
-				PaningX -= Camera_MOVEue2 * Pan_Speed * calc1 + Camera_MOVEue1 * Pan_Speed * calc2;
-				PaningZ += Camera_MOVEue1 * Pan_Speed * calc1 - Camera_MOVEue2 * Pan_Speed * calc2;
+				PaningX -= GamepadY * Pan_Speed * calc1 + GamepadX * Pan_Speed * calc2;
+				PaningZ += GamepadX * Pan_Speed * calc1 - GamepadY * Pan_Speed * calc2;
 			}
 		}
 			
