@@ -257,7 +257,7 @@ public class ActionsVirtualHeart : ActionsF {
         GameScene.focusOn = this;
     }
 
-    public void GiveFocus2() {
+    public void MoveCaretToEnd() {
         if (!IsOpen(true) || isScrolling) { return; }
         graph.inputField.DeactivateInputField();
         graph.inputField.MoveTextEnd(false);

@@ -1428,27 +1428,27 @@ public class GameScene : MonoBehaviour
 			if (ActionsF.virtualHeart0.IsOpen(false) && !ActionsF.virtualHeart0.isConnected)
 			{
 				ActionsF.virtualHeart0.GiveFocus();
-				ActionsF.virtualHeart0.GiveFocus2();
+				ActionsF.virtualHeart0.MoveCaretToEnd();
 			}
 			else if (ActionsF.virtualHeart1.IsOpen(false) && !ActionsF.virtualHeart1.isConnected)
 			{
 				ActionsF.virtualHeart1.GiveFocus();
-				ActionsF.virtualHeart1.GiveFocus2();
+				ActionsF.virtualHeart1.MoveCaretToEnd();
 			}
 			else if (ActionsF.virtualHeart2.IsOpen(false) && !ActionsF.virtualHeart2.isConnected)
 			{
 				ActionsF.virtualHeart2.GiveFocus();
-				ActionsF.virtualHeart2.GiveFocus2();
+				ActionsF.virtualHeart2.MoveCaretToEnd();
 			}
 			else if (ActionsF.virtualHeart3.IsOpen(false) && !ActionsF.virtualHeart3.isConnected)
 			{
 				ActionsF.virtualHeart3.GiveFocus();
-				ActionsF.virtualHeart3.GiveFocus2();
+				ActionsF.virtualHeart3.MoveCaretToEnd();
 			}
 			else if (ActionsF.virtualHeart4.IsOpen(false) && !ActionsF.virtualHeart4.isConnected)
 			{
 				ActionsF.virtualHeart4.GiveFocus();
-				ActionsF.virtualHeart4.GiveFocus2();
+				ActionsF.virtualHeart4.MoveCaretToEnd();
 			}
 			else if (ActionsF.terminal.IsOpen(false))
 			{
