@@ -674,7 +674,7 @@ public partial class LyokoGuide : LyokoElement
         // The map marker is reset only when leaving outside a tower, since entering a tower
         // handles its own display.
         if (!inTower)
-            Mcarte.RevertToOriginalPos2();
+            Mcarte.ReturnToBaseAndReparent();
 
         EnableRvoController(true);
         rvoController.SetGravity(true);

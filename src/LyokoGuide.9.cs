@@ -895,7 +895,7 @@ public partial class LyokoGuide : LyokoElement
         Debug.Log(this.nom + " sort de la tour");
         // The map marker is restored, and its line fades from its current colours to the opaque
         // colour.
-        this.Mcarte.RevertToOriginalPos2();
+        this.Mcarte.ReturnToBaseAndReparent();
         Color2 fromValue = new Color2(this.Mcarte.line.startColor, this.Mcarte.line.endColor);
         Color2 toValue = new Color2(this.Mcarte.opaqueColor, this.Mcarte.opaqueColor);
         this.Mcarte.line.DOColor(fromValue, toValue, 0.4f);

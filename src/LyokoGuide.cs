@@ -488,7 +488,7 @@ public partial class LyokoGuide : LyokoElement
 		if (!direct)
 		{
 			Mpoint_spriteRenderer.DOFade(1, 1);
-			Mcarte.RevertToOriginalPos2();
+			Mcarte.ReturnToBaseAndReparent();
 			FadeAll(1, 1);
 		}
 

@@ -65,7 +65,7 @@ public class MiniCarte : MonoBehaviour
 	/// Drops the card back to its base only when neither selected nor parked in a tower. In every
 	/// unselected case it reparents to the host card or to its own element.
 	/// </summary>
-	public void RevertToOriginalPos2(){
+	public void ReturnToBaseAndReparent(){
 		if (!linkedPoint.IsSelected () && hasLinkedGuide && !linkedGuide.inTour) {
 			ResetStatusM ();
 			transform.DOKill ();
