@@ -149,7 +149,7 @@ public class BarreTransfert
         }
     }
 
-    public static void transfbtn3()
+    public static void ToggleLinkAutoClose()
     {
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonBarreTransfertButton);
 
@@ -169,13 +169,13 @@ public class BarreTransfert
 
     }
 
-    public static void transfbtn4()
+    public static void ToggleLyokoConnection()
     {
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonBarreTransfertButton);
         ActionsF.connexionLyoko.ExecuteOrClose();
     }
 
-    public static void transfbtn1()
+    public static void ToggleBar()
     {
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonBarreTransfertButton);
 
@@ -193,7 +193,7 @@ public class BarreTransfert
 
     }
 
-    public static void transfbtn2()
+    public static void ToggleAnomalyWindows()
     {
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonBarreTransfertButton);
 

@@ -5,25 +5,25 @@ using UnityEngine;
 /// </summary>
 public class BtnTransf : MonoBehaviour {
     public void Activer () {
-        // Names are off by one: "barreTransfert_btn" runs transfbtn1. Any other name does nothing.
+        // A name not listed below does nothing.
         switch(name) {
             case "barreTransfert_btn": {
-                    BarreTransfert.transfbtn1();
+                    BarreTransfert.ToggleBar();
 
                     break;
                 }
             case "barreTransfert_btn1": {
-                    BarreTransfert.transfbtn2();
+                    BarreTransfert.ToggleAnomalyWindows();
 
                     break;
                 }
             case "barreTransfert_btn2": {
-                    BarreTransfert.transfbtn3();
+                    BarreTransfert.ToggleLinkAutoClose();
 
                     break;
                 }
             case "barreTransfert_btn3": {
-                    BarreTransfert.transfbtn4();
+                    BarreTransfert.ToggleLyokoConnection();
 
                     break;
                 }
