@@ -234,8 +234,8 @@ public partial class ActionsTransition : ActionsF
 			}
 			else if (dnaModes == DnaModes.fusion)
 			{
-				LyokoGuerrier byName2 = LyokoGuerrier.GetByName(this.nomLG_choisi);
-				this.graph.analysisEnsemble.fusion_adnFill.fillAmount = byName2.fusionDNA_quantity / 100f;
+				LyokoGuerrier guerrier = LyokoGuerrier.GetByName(this.nomLG_choisi);
+				this.graph.analysisEnsemble.fusion_adnFill.fillAmount = guerrier.fusionDNA_quantity / 100f;
 				return;
 			}
 			else

@@ -196,16 +196,16 @@ public partial class LyokoGuide : LyokoElement
 		AP = 8;
 		if (LyokoGuerrier.IsLyokoGuerrier(nom))
 		{
-			LyokoGuerrier byName2 = LyokoGuerrier.GetByName(REF_string);
-			TimeSpan timeSpan = byName2.GetSpanTime_TillNextVirt();
+			LyokoGuerrier guerrier = LyokoGuerrier.GetByName(REF_string);
+			TimeSpan timeSpan = guerrier.GetSpanTime_TillNextVirt();
 			// TotalHours counts whole days too, so a span of 1 day 2 hours gives 26 here and
 			// fails the check.
 			if (timeSpan.TotalHours < 6.0)
 			{
-				TimeSpan timeSpan2 = byName2.GetSpanTime_TillNextVirt();
+				TimeSpan timeSpan2 = guerrier.GetSpanTime_TillNextVirt();
 				if (timeSpan2.TotalSeconds > 0.0)
 				{
-					ActionsAnomalie.ExecutionMultiple(byName2.nomTraduit, MSG.GetWord("virtWithIssues"));
+					ActionsAnomalie.ExecutionMultiple(guerrier.nomTraduit, MSG.GetWord("virtWithIssues"));
 					PV = 10;
 					AP = 1;
 				}
