@@ -522,7 +522,7 @@ public class ActionsOvervehicule : ActionsF
 		// on it.
 		if (guide.T_chute.IsRunning())
 		{
-			LyokoGuide lyokoGuide = LyokoGuide.Create(nom, CRDManager.c(guide.GetTerritoire(), guide.transform.localPosition + Vector3.down * 10f), 0, true);
+			LyokoGuide vehicule = LyokoGuide.Create(nom, CRDManager.c(guide.GetTerritoire(), guide.transform.localPosition + Vector3.down * 10f), 0, true);
 			// If that point is at or below the digital sea level, the vehicle is still created but
 			// the driver is not seated on it.
 			if (guide.transform.localPosition.y - 10f <= guide.GetTerritoire().GetDigitalSeaLevel())
@@ -530,28 +530,28 @@ public class ActionsOvervehicule : ActionsF
 				Debug.Log("vehicle is virted inside digital sea (below sea line), so the lyokowarrior cannot go on it");
 				return;
 			}
-			guide.SetObjectif(lyokoGuide);
+			guide.SetObjectif(vehicule);
 			guide.Monter_vehicule();
-			lyokoGuide.AI.DoFreezeInMidAir(true);
+			vehicule.AI.DoFreezeInMidAir(true);
 		}
 		else if (guide.carthagePos == CarthagePos.onDomeBridge)
 		{
 			Debug.Log("Checking Appear points - onDomeBridge");
 			// From the dome bridge the vehicle appears at the non-core appear point and is placed
 			// in the dome void.
-			LyokoGuide lyokoGuide2 = LyokoGuide.Create(nom, CRDManager.c(VarG.carthage, CarthageAppearPointElement.Get_VehicleAppearPoint(false).transform.localPosition), 0, true);
-			lyokoGuide2.carthagePos = CarthagePos.inDomeVoid;
+			LyokoGuide vehicule = LyokoGuide.Create(nom, CRDManager.c(VarG.carthage, CarthageAppearPointElement.Get_VehicleAppearPoint(false).transform.localPosition), 0, true);
+			vehicule.carthagePos = CarthagePos.inDomeVoid;
 		}
 		else if (guide.carthagePos == CarthagePos.inCoreRoom)
 		{
 			Debug.Log("Checking Appear points - inCoreRoom");
-			LyokoGuide lyokoGuide3 = LyokoGuide.Create(nom, CRDManager.c(VarG.carthage, CarthageAppearPointElement.Get_VehicleAppearPoint(true).transform.localPosition), 0, true);
-			lyokoGuide3.carthagePos = CarthagePos.inCoreRoom;
+			LyokoGuide vehicule = LyokoGuide.Create(nom, CRDManager.c(VarG.carthage, CarthageAppearPointElement.Get_VehicleAppearPoint(true).transform.localPosition), 0, true);
+			vehicule.carthagePos = CarthagePos.inCoreRoom;
 		}
 		else
 		{
 			Debug.Log("Checking Appear points - none");
-			LyokoGuide lyokoGuide4 = LyokoGuide.Create(nom, CRDManager.c(guide), 0, true);
+			LyokoGuide.Create(nom, CRDManager.c(guide), 0, true);
 		}
 	}
 }
