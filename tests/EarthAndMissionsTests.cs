@@ -25,7 +25,7 @@ public class EarthAndMissionsTests
 	// M1: the intro, the onboarding and the commands tutorial, each step by the diary's own button; the terminal
 	// by the upper bar's button the diary points at; the diary closed by its X; both tutorials saved as finished
 	[Fact]
-	public void M1_TutorialsGoThroughWithTheDiaryButtons()
+	public void TutorialsGoThroughWithTheDiaryButtons()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, ToTheGame.Concat(new[] { ":wait 12", Next, ":wait 10", Next, ":wait 10",
@@ -51,7 +51,7 @@ public class EarthAndMissionsTests
 
 	// M1: the old x(y) syntax opens its own tutorial
 	[Fact]
-	public void M1_OldSyntaxOpensTheOldCommandsTutorial()
+	public void OldSyntaxOpensTheOldCommandsTutorial()
 	{
 		var output = Play("transf(aelita)", ":wait 8");
 		Assert.Contains("[terminal] - unknown command", output);
@@ -61,7 +61,7 @@ public class EarthAndMissionsTests
 	// E1: a warrior called on the phone answers; sent to Kadic he walks out of the factory, called back to the
 	// scanners he is on his way, then there, ready to be transferred
 	[Fact]
-	public void E1_PhoneCallsAWarriorBackToTheFactory()
+	public void PhoneCallsAWarriorBackToTheFactory()
 	{
 		var output = Play("phone.odd", ":wait 8", ":click BtnComPhone.Btn destination0", ":wait 1", ":click BtnComPhone.Btn place0",
 			":wait 25", ":click BtnComPhone.Btn destination3", ":wait 1", ":click BtnComPhone.Btn place2",
@@ -74,7 +74,7 @@ public class EarthAndMissionsTests
 
 	// M4: the phone's menus show the called warrior's destination in its place group
 	[Fact]
-	public void M4_PhoneShowsTheWarriorsDestination()
+	public void PhoneShowsTheWarriorsDestination()
 	{
 		var output = Play("phone.yumi", ":wait 8", ":click BtnComPhone.Btn destination0", ":wait 1", ":click BtnComPhone.Btn place1", ":wait 2");
 		Assert.Contains("[phone] destinations destination0 kadic | destination1 city | destination2 forest | destination3 scanners", output);
@@ -84,7 +84,7 @@ public class EarthAndMissionsTests
 	// E2: a warrior held on Earth is freed by the voice that counters his blocker; the phone's voice panel needs
 	// the phone open
 	[Fact]
-	public void E2_VoiceImitationFreesAHeldWarrior()
+	public void VoiceImitationFreesAHeldWarrior()
 	{
 		var output = Seeded(4, "phone.voicem", "phone.william", ":wait 8", "phone.voicem", "voicem.sissi", ":wait 15");
 		Assert.Contains("[terminal] - phone not open", output);
@@ -95,7 +95,7 @@ public class EarthAndMissionsTests
 
 	// E2: once the warrior is freed (the gauge full), the voice imitation ends
 	[Fact]
-	public void E2_FreeingAWarriorEndsTheVoiceImitation()
+	public void FreeingAWarriorEndsTheVoiceImitation()
 	{
 		var output = Seeded(4, "phone.voicem", "phone.william", ":wait 8", "phone.voicem", "voicem.sissi", ":wait 15");
 		Assert.Contains("[terminal] - modif voix : proc. completed", output);
@@ -103,7 +103,7 @@ public class EarthAndMissionsTests
 
 	// E2: a voice that isn't his blocker's counter-voice doesn't free him
 	[Fact]
-	public void E2_WrongVoiceLeavesTheWarriorHeld()
+	public void WrongVoiceLeavesTheWarriorHeld()
 	{
 		var output = Seeded(4, "phone.william", ":wait 8", "phone.voicem", "voicem.milly", ":wait 15");
 		Assert.Contains("[phone] held by: mr delmas", output);
@@ -112,7 +112,7 @@ public class EarthAndMissionsTests
 
 	// E3: the city map's views and its phone search locating the warriors
 	[Fact]
-	public void E3_CityMapViewsAndPhoneSearch()
+	public void CityMapViewsAndPhoneSearch()
 	{
 		var output = Play("cmap.kadic", "cmap", ":wait 3", "cmap.global", "cmap.kadic", "cmap.phoneloc", ":wait 6",
 			":click PortraitPhoneLoc.OnClick", ":wait 2", "cmap.powerplant", ":wait 3");
@@ -127,7 +127,7 @@ public class EarthAndMissionsTests
 
 	// E4: the factory cameras are greyed: a future version
 	[Fact]
-	public void E4_FactoryCamerasAreAFutureVersion()
+	public void FactoryCamerasAreAFutureVersion()
 	{
 		var output = Play("cam", "cam.1");
 		Assert.Equal(2, output.Split('\n').Count(l => l.Contains("[terminal] - available in a future version")));
@@ -135,7 +135,7 @@ public class EarthAndMissionsTests
 
 	// E5: the elevator goes to a floor typed downwards and opens there; refused while open, locked or already there
 	[Fact]
-	public void E5_ElevatorMovesAndRefuses()
+	public void ElevatorMovesAndRefuses()
 	{
 		var output = Play("elevator", ":wait 2", "elevator.scanners", ":wait 10", "elevator.open", "elevator.off", "elevator.-2",
 			"elevator.close", ":wait 6", "elevator.off", "elevator.0", "elevator.on", "elevator.cathedral", ":wait 10", "elevator.-4");
@@ -150,7 +150,7 @@ public class EarthAndMissionsTests
 
 	// E6: the web hub's buttons open the kiwi and the television, whose ticker gives the news
 	[Fact]
-	public void E6_WebHubOpensKiwiAndTelevision()
+	public void WebHubOpensKiwiAndTelevision()
 	{
 		var output = Seeded(4, "web", ":wait 2", ":click Button.OnPointerClick kiwi", ":click Button.OnPointerClick tv", ":wait 3");
 		Assert.Contains("[window] web connection opened", output);
@@ -161,7 +161,7 @@ public class EarthAndMissionsTests
 
 	// E6: an open television's ticker follows an attack that starts while it is open (its presenter's clip loops)
 	[Fact]
-	public void E6_AnOpenTelevisionFollowsTheAttacks()
+	public void AnOpenTelevisionFollowsTheAttacks()
 	{
 		var output = Run.Game(new[] { ":seed 4", "tv", ":wait 2" }.Concat(QuitCommandsTutorial).Append(":wait 12").ToArray());
 		Assert.Contains("[tv] FIREMEN ACHIEVEMENTS CELEBRATED IN NORTH DISTRICT", output);
@@ -170,7 +170,7 @@ public class EarthAndMissionsTests
 
 	// E7: the clock's alarm (set, capped at 23:59, cleared), its danger tile, and waiting refused while a tower is active
 	[Fact]
-	public void E7_ClockAlarmAndWaiting()
+	public void ClockAlarmAndWaiting()
 	{
 		var output = Play("clock.10.30", "clock.25.10", "clock.clear", "clock.x.y", ":click FHorlogePrefab.TempWaitButtonClick");
 		Assert.Contains("[terminal] - alarm configured 10:30", output);
@@ -185,7 +185,7 @@ public class EarthAndMissionsTests
 
 	// E8: the kadikeon's first button opens the city map, the others are a future version
 	[Fact]
-	public void E8_KadikeonButtons()
+	public void KadikeonButtons()
 	{
 		var output = Play(":click BtnAction.Btn kadikeon_btn2", ":click BtnAction.Btn kadikeon_btn0", ":wait 3");
 		Assert.Contains("[terminal] - available in a future version", output);
@@ -194,7 +194,7 @@ public class EarthAndMissionsTests
 
 	// E9: Xana's power plant overload fills the network's gauge
 	[Fact]
-	public void E9_PowerPlantOverloadFillsTheGauge()
+	public void PowerPlantOverloadFillsTheGauge()
 	{
 		var output = Seeded(4, "cmap", ":wait 2", "cmap.powerplant", ":wait 25");
 		Assert.Contains("[window] electricity network opened", output);
@@ -203,7 +203,7 @@ public class EarthAndMissionsTests
 
 	// M2: the story mode (missions) is a future version
 	[Fact]
-	public void M2_StoryModeIsAFutureVersion()
+	public void StoryModeIsAFutureVersion()
 	{
 		var output = Run.Player(Fresh(), "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton",
 			":click ButtonLine.OnPointerEnter line0", ":click ButtonLine.OnPointerClick line0");
@@ -214,7 +214,7 @@ public class EarthAndMissionsTests
 
 	// O2: the kiwi's links: a page opens in the browser, help opens the help overlay
 	[Fact]
-	public void O2_KiwiLinks()
+	public void KiwiLinks()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Run.ToTheTerminal.Concat(new[] { "web.kiwi", ":wait 3", ":click ButtonHelp.OnHelpButtonClick news",
@@ -226,7 +226,7 @@ public class EarthAndMissionsTests
 
 	// O4: Jeremy's files appear one by one in the cd player's files program; a file opens in a picture viewer
 	[Fact]
-	public void O4_JeremysFilesAndPictures()
+	public void JeremysFilesAndPictures()
 	{
 		var output = Play("cd.files", "cd", ":wait 3", "cd.files", ":wait 5", ":click Button.OnPointerClick file2", ":wait 4",
 			":click Button.OnPointerClick file1", ":wait 2");
@@ -239,7 +239,7 @@ public class EarthAndMissionsTests
 	// O5: Franz Hopper's diary (deciphered in a quick game): a photo with its date, a video log with its voice and
 	// every line of its subtitles, a locked file, a log without a second part
 	[Fact]
-	public void O5_FranzHoppersDiaryAndVideoLog()
+	public void FranzHoppersDiaryAndVideoLog()
 	{
 		var output = Play("diaryf", ":wait 4", ":click Button.OnPointerClick franzFile0", ":wait 3", ":click Button.OnPointerClick franzFile1",
 			":wait 3", ":click FJournalVideoFranzPrefab.OnWindowClick", ":wait 12", ":click Button.OnPointerClick franzFile9",
@@ -257,7 +257,7 @@ public class EarthAndMissionsTests
 
 	// O5: in a custom game (the diary not deciphered by default) the diary stays locked and says why
 	[Fact]
-	public void O5_AnUndecipheredDiarySaysWhy()
+	public void AnUndecipheredDiarySaysWhy()
 	{
 		var output = Run.Player(Fresh(), "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton", ":click ButtonLine.OnPointerClick line1",
 			":click ButtonLine.OnPointerClick line4", "", ":wait 3", ":click FJournalVideoJeremiePrefab.quitYes", ":wait 3", "diaryf");
@@ -267,7 +267,7 @@ public class EarthAndMissionsTests
 	// O6: in the lab, the console's box tells how to change mode and switches to the console; the chair is left;
 	// a book is picked up into the inventory
 	[Fact]
-	public void O6_LabConsoleChairAndBook()
+	public void LabConsoleChairAndBook()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Run.ToTheTerminal.Concat(new[] { ":click InteractiveElement.OnClick pupitreBox", ":wait 1",
@@ -279,7 +279,7 @@ public class EarthAndMissionsTests
 
 	// O6: the switch-mode key (TAB, saved by the controls) leaves the console for the room's first-person view and back
 	[Fact]
-	public void O6_TabSwitchesBetweenTheConsoleAndTheRoom()
+	public void TabSwitchesBetweenTheConsoleAndTheRoom()
 	{
 		var output = Run.Game(":key Tab", ":key Tab");
 		Assert.Matches(@"\[lab\] console view\n[\s\S]*\[lab\] room view, seated\n[\s\S]*\[lab\] console view\n", output);
@@ -287,7 +287,7 @@ public class EarthAndMissionsTests
 
 	// O6: in the room, the interact key (the "Interact" button) at nothing leaves the chair; a held forward key walks
 	[Fact]
-	public void O6_InteractLeavesTheChairAndAHeldKeyWalks()
+	public void InteractLeavesTheChairAndAHeldKeyWalks()
 	{
 		var output = Run.Game(":key Tab", ":key E", ":key Z 1");
 		Assert.Matches(@"\[lab\] room view, seated\n[\s\S]*\[lab\] room view, standing at 0,0\n[\s\S]*\[lab\] room view, standing at 0,4\n", output);
@@ -296,7 +296,7 @@ public class EarthAndMissionsTests
 
 	// O6: the phone key shows the phone overlay (each warrior's status) in the room's view, not at the console
 	[Fact]
-	public void O6_PhoneKeyShowsThePhoneOverlay()
+	public void PhoneKeyShowsThePhoneOverlay()
 	{
 		var output = Play(":key Space", ":key Tab", ":key Space");
 		int room = output.IndexOf("[lab] room view");
@@ -307,7 +307,7 @@ public class EarthAndMissionsTests
 	// O8: clue #2 is a tower (number . sector) only Aelita's visual sees from inside; with both clues unlocked the room
 	// opens: the player in it, the keyboard choice (QWERTY saved, W walks), the movement help, the presentation
 	[Fact]
-	public void O8_ImmusRoomOpensOnceBothCluesAreUnlocked()
+	public void ImmusRoomOpensOnceBothCluesAreUnlocked()
 	{
 		var data = Fresh();
 		string[] sectors = { "desert", "mountain", "ice", "forest" };
@@ -329,7 +329,7 @@ public class EarthAndMissionsTests
 
 	// O7: a voice plays with its subtitles only while the subtitles option is on (options, from the main menu)
 	[Fact]
-	public void O7_VoicesWithoutSubtitlesWhenTheOptionIsOff()
+	public void VoicesWithoutSubtitlesWhenTheOptionIsOff()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, "start", ":click FlagButton.OnClick en", ":click IntroScene.clickButton",

@@ -17,7 +17,7 @@ public class LyokoActionsTests
 	static string After(string output, string line) => output.Substring(output.IndexOf(line) + line.Length);
 
 	[Fact]
-	public void V9_ComCardMenus_WalkToATowerAndClimbIt()
+	public void ComCardMenus_WalkToATowerAndClimbIt()
 	{
 		var output = OnLyoko("odd", 1, Click("locations"), Click("tower 3"), ":wait 12", Click("actions"), Click("get in (tower)"), ":wait 4",
 			Click("go up (tower)"), ":wait 4", Click("go down (tower)"), ":wait 4", Click("get out (tower)"), ":wait 4");
@@ -32,7 +32,7 @@ public class LyokoActionsTests
 
 	// a way tower (the first and last of a sector) leads to another sector
 	[Fact]
-	public void V9_WayTowerChangesSector()
+	public void WayTowerChangesSector()
 	{
 		var output = OnLyoko("odd", 1, Click("actions"), Click("get in (tower)"), ":wait 4", Click("change sector"), ":wait 8");
 		Assert.Contains("[com] odd secondaire: get out (tower) | go up (tower) | change sector", output);
@@ -41,7 +41,7 @@ public class LyokoActionsTests
 	}
 
 	[Fact]
-	public void V10_VirtualMap_LocatesATowerAndPrintsCoordinates()
+	public void VirtualMap_LocatesATowerAndPrintsCoordinates()
 	{
 		var output = Run.Game("vmap.forest.1", ":wait 2", "vmap.printcrd");
 		Assert.Contains("[window] virtual map opened", output);
@@ -51,14 +51,14 @@ public class LyokoActionsTests
 
 	// a tower located, the map locates the next target (the camera follows the tower)
 	[Fact]
-	public void V10_VirtualMap_LocatesAgainAfterATower()
+	public void VirtualMap_LocatesAgainAfterATower()
 	{
 		var output = Run.Game("vmap.ice.7", ":wait 6", "vmap.forest.1", ":wait 6");
 		Assert.Contains("[vmap] locating forest 1", After(output, "[vmap] locating ice 7"));
 	}
 
 	[Fact]
-	public void V10_VirtualMap_CarthageWithoutItsHeartConnectedCannotBeLocated()
+	public void VirtualMap_CarthageWithoutItsHeartConnectedCannotBeLocated()
 	{
 		var output = Run.Game("vmap.arena", ":wait 2");
 		Assert.Contains("[terminal] - localization unavailable", output);
@@ -66,7 +66,7 @@ public class LyokoActionsTests
 	}
 
 	[Fact]
-	public void V11_Superscan_FindsXanasTowerThenATowerAskedFor()
+	public void Superscan_FindsXanasTowerThenATowerAskedFor()
 	{
 		// quitting the commands tutorial starts XANA (a tower of its own) and the automatic superscan; seeded: its
 		// tower is not the one asked for
@@ -79,7 +79,7 @@ public class LyokoActionsTests
 	}
 
 	[Fact]
-	public void V22_EnergyManagement_StatsTransferAndCooling()
+	public void EnergyManagement_StatsTransferAndCooling()
 	{
 		var output = Run.Game("energystat", "transmit.forest.2", "transmit", "transmit.forest.2", "cooldown", "cooldown.off", "cooldown.off", "cooldown.on");
 		Assert.Contains("[window] energy stats opened", output);
@@ -93,7 +93,7 @@ public class LyokoActionsTests
 
 	// the energy sent takes the tower for Jeremy (one tower at a time); extracted, it comes back and the tower is neutral
 	[Fact]
-	public void V22_EnergyTransfer_TakesATowerForJeremy()
+	public void EnergyTransfer_TakesATowerForJeremy()
 	{
 		var output = Run.Game("energystat", "transmit", ":wait 2", "transmit.exe", "transmit.forest.2", "transmit.exe", ":wait 3", "superscan.jeremy", ":wait 6",
 			"transmit.forest.3", "transmit.exe", "transmit.invert", "transmit.forest.2", "transmit.exe", ":wait 3", "superscan.jeremy", ":wait 6");
@@ -110,7 +110,7 @@ public class LyokoActionsTests
 
 	// the deactivation and earth codes are Aelita's, at the top of a tower; the earth code needs the materialisation program
 	[Fact]
-	public void V12_TowerTopActions_CodeLyokoAndCodeEarth()
+	public void TowerTopActions_CodeLyokoAndCodeEarth()
 	{
 		var output = OnLyoko("aelita", 3, Click("actions"), Click("get in (tower)"), ":wait 4", Click("go up (tower)"), ":wait 4",
 			Click("code earth"), ":wait 2", Click("code lyoko"), ":wait 4");
@@ -120,7 +120,7 @@ public class LyokoActionsTests
 	}
 
 	[Fact]
-	public void V12_OnlyAelitaHasTheCodes()
+	public void OnlyAelitaHasTheCodes()
 	{
 		var output = OnLyoko("odd", 1, Click("actions"), Click("get in (tower)"), ":wait 4", Click("go up (tower)"), ":wait 4");
 		Assert.Contains("[com] odd secondaire: go down (tower) | retrieve data", output);
@@ -128,7 +128,7 @@ public class LyokoActionsTests
 	}
 
 	[Fact]
-	public void V21_Overvehicles_MaterialisedRiddenAndRecompiled()
+	public void Overvehicles_MaterialisedRiddenAndRecompiled()
 	{
 		var output = OnLyoko("odd", 1, "overvehicles", ":wait 6", Click("actions"), Click("ride overboard"), ":wait 4",
 			Click("actions"), ":wait 1", "overboard.demater", ":wait 6", "overboard.odd", ":wait 2");
@@ -140,14 +140,14 @@ public class LyokoActionsTests
 	}
 
 	[Fact]
-	public void V21_Overvehicles_NeedTheirRiderVirtualised()
+	public void Overvehicles_NeedTheirRiderVirtualised()
 	{
 		var output = Run.Game("overbike.ulrich");
 		Assert.Contains("[terminal] - ulrich not virtualized, overbike can´t be materialized", output);
 	}
 
 	[Fact]
-	public void V36_AelitasVisual()
+	public void AelitasVisual()
 	{
 		var output = OnLyoko("aelita", 3, "visual", ":wait 4", Click("actions"), Click("send visual"), ":wait 2");
 		Assert.Contains("[window] aelita's visual opened", output);
@@ -155,7 +155,7 @@ public class LyokoActionsTests
 	}
 
 	[Fact]
-	public void V36_AelitasVisual_NeedsAelitaOnLyoko()
+	public void AelitasVisual_NeedsAelitaOnLyoko()
 	{
 		var output = Run.Game("visual");
 		Assert.Contains("[terminal] - aelita's visual: unavailable", output);

@@ -256,7 +256,7 @@ public class ProgramsAndSector5Tests
 	// a custom game without XANA's attacks: a warrior carried to the 5th sector gets in the maze and moves tile to tile
 	// (forward, then left at the second tile) to the key's tile (seeded: its draw puts it there), which resolves the maze
 	[Fact]
-	public void V31_TheMazeIsResolvedOnItsKeysTile()
+	public void TheMazeIsResolvedOnItsKeysTile()
 	{
 		var output = InTheFifthSector("xanaAttackOnStartup|xanaRandomMonster|xanaPolymorphUse|dnaFusion|xanaDnaManipulation|xanaCoreAttacks", "ulrich",
 			":click BtnCom.Btn get in (maze)", ":wait 5", ":click FComCartePrefab.MazeAction 0", ":wait 2", ":click FComCartePrefab.MazeAction 2", ":wait 10");
@@ -287,7 +287,7 @@ public class ProgramsAndSector5Tests
 	// a custom game whose maze is resolved at the start, without XANA's attacks: a warrior carried to the 5th sector
 	// takes the elevator to the dome's bridge and gets the mater codes at its interface
 	[Fact]
-	public void V33_CarthageInterface_GetsTheMaterCodes()
+	public void CarthageInterface_GetsTheMaterCodes()
 	{
 		var output = InTheFifthSector("mazeOnStartup|xanaAttackOnStartup|xanaRandomMonster|xanaPolymorphUse|dnaFusion|xanaDnaManipulation|xanaCoreAttacks", "odd",
 			":click BtnCom.Btn sector's end", ":click BtnCom.Btn bridge", ":wait 60", ":click BtnCom.Btn actions", ":click BtnCom.Btn use interface", ":wait 4",
@@ -298,7 +298,7 @@ public class ProgramsAndSector5Tests
 
 	// retrieving data waits for the bar to fill: the interface's connection ends after the energy stats typed 5 s later
 	[Fact]
-	public void V33_CarthageInterface_RetrievingDataWaitsForTheBar()
+	public void CarthageInterface_RetrievingDataWaitsForTheBar()
 	{
 		var output = InTheFifthSector("mazeOnStartup|xanaAttackOnStartup|xanaRandomMonster|xanaPolymorphUse|dnaFusion|xanaDnaManipulation|xanaCoreAttacks", "odd",
 			":click BtnCom.Btn sector's end", ":click BtnCom.Btn bridge", ":wait 60", ":click BtnCom.Btn actions", ":click BtnCom.Btn use interface", ":wait 4",

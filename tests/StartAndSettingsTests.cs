@@ -37,7 +37,7 @@ public class StartAndSettingsTests
 
 	// S1 (issues 2, 17): a second run with the same data folder reads the saved quality and resolution back
 	[Fact]
-	public void S1_LauncherShowsTheQualitySavedByTheLastRun()
+	public void LauncherShowsTheQualitySavedByTheLastRun()
 	{
 		var data = Fresh();
 		Run.Player(data, Click("LauncherScene.SetQuality 3"), Click("LauncherScene.SetResolution 0"), "start");
@@ -50,7 +50,7 @@ public class StartAndSettingsTests
 
 	// S2: the first launch asks the language; it is saved and not asked again
 	[Fact]
-	public void S2_FirstLaunchAsksTheLanguageOnce()
+	public void FirstLaunchAsksTheLanguageOnce()
 	{
 		var data = Fresh();
 		var first = Run.Player(data, "start", Click("FlagButton.OnClick pl"), Click("IntroScene.clickButton"));
@@ -63,7 +63,7 @@ public class StartAndSettingsTests
 
 	// S3: "click to start", the disclaimer and the legal notice, then the menu
 	[Fact]
-	public void S3_IntroShowsTheDisclaimerThenTheMenu()
+	public void IntroShowsTheDisclaimerThenTheMenu()
 	{
 		var output = Run.Player(Returning(), "start", Click("IntroScene.clickScreen"), Click("IntroScene.clickButton"));
 		Assert.Contains("[intro] Click on the screen to start", output);
@@ -74,7 +74,7 @@ public class StartAndSettingsTests
 
 	// S4: custom game → its page → start: the game scene loads and boots
 	[Fact]
-	public void S4_CustomGameStartsFromTheMenu()
+	public void CustomGameStartsFromTheMenu()
 	{
 		var output = Run.Player(Fresh(), Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line1") },
 			new[] { Click("ButtonLine.OnPointerClick line4") }, IntoTheGame));
@@ -95,7 +95,7 @@ public class StartAndSettingsTests
 
 	// S5: the news banner without a network says so; dismissing it keeps the news id
 	[Fact]
-	public void S5_NewsBannerIsDismissed()
+	public void NewsBannerIsDismissed()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("Newsfeed.Supprimer") }));
@@ -106,7 +106,7 @@ public class StartAndSettingsTests
 	// S5 (issue 17): "other creations" lists the creations, each showing its description when chosen, and leads to
 	// the credits, which [ESC] skips
 	[Fact]
-	public void S5_OtherCreationsAndCredits()
+	public void OtherCreationsAndCredits()
 	{
 		var output = Run.Player(Fresh(), @"^\[menu\] (\w+)_$", m => new[] { Click("ButtonOtherGame.OnPointerClick " + m.Groups[1].Value),
 			Click("ButtonLine.OnPointerClick line0"), ":key Escape" }, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line4") }));
@@ -119,7 +119,7 @@ public class StartAndSettingsTests
 
 	// S6: once the onboarding is done, the game boots straight to the terminal, clock and kadikeon
 	[Fact]
-	public void S6_ReturningPlayerBootsToTheTerminal()
+	public void ReturningPlayerBootsToTheTerminal()
 	{
 		var output = Run.Player(Returning(), Lines(BackToTheMenu, new[] { Click("ButtonLine.OnPointerClick line2") }, IntoTheGame));
 		Assert.Contains("[window] terminal opened", output);
@@ -130,7 +130,7 @@ public class StartAndSettingsTests
 
 	// S7: Escape pauses (the pause menu, typed commands wait), "back to the game" resumes
 	[Fact]
-	public void S7_PauseMenuHoldsTheGameUntilResumed()
+	public void PauseMenuHoldsTheGameUntilResumed()
 	{
 		var output = Run.Game(":key Escape", "help", Click("ButtonLine.OnPointerClick line0"), "scanners");
 		var paused = output.Substring(output.LastIndexOf("[menu] line0 back to the game_"));
@@ -150,7 +150,7 @@ public class StartAndSettingsTests
 
 	// S8: the end of the demo (the elevator's call button, "yes") shows the results; "main menu" leaves them
 	[Fact]
-	public void S8_EndOfGameShowsTheResults()
+	public void EndOfGameShowsTheResults()
 	{
 		var output = Run.Game(Click("InteractiveElement.OnClick elevatorExtBoxButton"), Click("RealInfoScreen.DoClick_Btn0"),
 			Click("Results.btnToMenu"));
@@ -174,7 +174,7 @@ public class StartAndSettingsTests
 
 	// S9: "quit" asks for confirmation, then the game saves and quits
 	[Fact]
-	public void S9_QuitCommandAsksThenQuits()
+	public void QuitCommandAsksThenQuits()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(Run.ToTheTerminal, new[] { "quit", Click("Popup.Confirm"), "scanners" }));
@@ -196,7 +196,7 @@ public class StartAndSettingsTests
 
 	// P1, P2: an option clicked in the options page is saved and shown so on the next run
 	[Fact]
-	public void P1_P2_OptionIsSavedAndReadBack()
+	public void OptionIsSavedAndReadBack()
 	{
 		var data = Fresh();
 		var first = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("ButtonBloc.OnPointerClick bloc1") }));
@@ -224,7 +224,7 @@ public class StartAndSettingsTests
 
 	// P2: a quality changed in the pause menu is applied behind a "please wait" popup, then the game resumes
 	[Fact]
-	public void P2_QualityChangedInGameIsAppliedOnResume()
+	public void QualityChangedInGameIsAppliedOnResume()
 	{
 		var output = Run.Player(Fresh(), Lines(new[] { Click("LauncherScene.SetQuality 2") }, Run.ToTheTerminal,
 			new[] { ":key Escape", Click("ButtonLine.OnPointerClick line1"), Click("ButtonBloc.OnPointerClick bloc0"),
@@ -237,7 +237,7 @@ public class StartAndSettingsTests
 	// P2 (issue 17): the quality option goes round the engine's levels (the next launch shows the one saved); the
 	// fullscreen line toggles the screen
 	[Fact]
-	public void P2_QualityCyclesWithinTheLevelsAndFullscreenToggles()
+	public void QualityCyclesWithinTheLevelsAndFullscreenToggles()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(new[] { Click("LauncherScene.SetQuality 4") }, ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"),
@@ -250,7 +250,7 @@ public class StartAndSettingsTests
 
 	// P3: a custom game starts with its team: Odd set to "on Lyoko at startup" is already virtualised
 	[Fact]
-	public void P3_CustomGameStartsWithTheChosenTeam()
+	public void CustomGameStartsWithTheChosenTeam()
 	{
 		var data = Returning();
 		var output = Run.Player(data, Lines(BackToTheMenu, new[] { Click("ButtonLine.OnPointerClick line1"),
@@ -283,7 +283,7 @@ public class StartAndSettingsTests
 
 	// P4: a flag in the menu's options changes the language of the menu at once, and it is saved
 	[Fact]
-	public void P4_MenuFlagChangesTheLanguage()
+	public void MenuFlagChangesTheLanguage()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("FlagButton.OnClick fr") }));
@@ -295,7 +295,7 @@ public class StartAndSettingsTests
 	// P5: the sliders set the volumes; leaving the audio page saves them (issue 17): the game's pause menu and the
 	// next run read them back
 	[Fact]
-	public void P5_AudioSliderSetsTheVolume()
+	public void AudioSliderSetsTheVolume()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("ButtonLine.OnPointerClick line0"),
@@ -321,7 +321,7 @@ public class StartAndSettingsTests
 
 	// P6: a control line waits for a key and takes the one pressed; "reset" restores the defaults
 	[Fact]
-	public void P6_ControlsPageAssignsThePressedKey()
+	public void ControlsPageAssignsThePressedKey()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("ButtonLine.OnPointerClick line1"),

@@ -14,7 +14,7 @@ public class TerminalAndWindowsTests
 	static int Count(string output, string text) => Regex.Matches(output, Regex.Escape(text)).Count;
 
 	[Fact]
-	public void T1_TerminalRunsTypedCommands()
+	public void TerminalRunsTypedCommands()
 	{
 		var output = Run.Game("scanners", "scanners.all", "", "nosuchcommand");
 		Assert.Contains("[terminal] - scanners opened", output);
@@ -25,7 +25,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T2_LogReportsXanaAttackOnce()
+	public void LogReportsXanaAttackOnce()
 	{
 		var output = Run.Game(QuitTutorial, ":wait 20");
 		Assert.Contains("[window] xana-earth link opened", output);
@@ -34,7 +34,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T3_FKeyShortcutRunsStoredCommand()
+	public void FKeyShortcutRunsStoredCommand()
 	{
 		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
 		var output = Run.Player(data, Run.ToTheTerminal.Concat(new[] { "f.1.scanners", ":key F1", ":click UpperButton.Clic shortcut1" }).ToArray());
@@ -46,7 +46,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T4_UpperBarButtons()
+	public void UpperBarButtons()
 	{
 		var output = Run.Game(":click UpperButton.Clic fullscreen", ":click UpperButton.Clic fullscreen", ":click UpperButton.Clic search", ":click UpperButton.Clic terminal", ":click UpperButton.Clic menu");
 		Assert.Contains("[terminal] - fullscreen enabled", output);	// toggled one way, then back
@@ -58,7 +58,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T5_WindowTitleBarButtons()
+	public void WindowTitleBarButtons()
 	{
 		var output = Run.Game("statsenergy", "scanners", ":click Fenetre.bhg_btn01 Fenetre_scanners", ":click Fenetre.bhg_btn01 Fenetre_scanners",
 			":click Fenetre.bhd_btn02 Fenetre_scanners", "scanners", "scanners");
@@ -70,7 +70,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T5_WindowDraggedStaysOnScreen()
+	public void WindowDraggedStaysOnScreen()
 	{
 		var output = Run.Game("energystat", ":drag energy stats 100 -50", ":drag energy stats 5000 -5000");
 		Assert.Contains("[window] energy stats moved from (-200, 50) to (-100, 0)", output);
@@ -78,7 +78,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T6_RebootClosesAndReopensWindows()
+	public void RebootClosesAndReopensWindows()
 	{
 		var output = Run.Game("scanners", "cd", "cd.reboot", ":wait 25");
 		var reboot = After(output, "[window] reboot opened");
@@ -88,7 +88,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T6_LyokoDisconnectionClosesItsWindows()
+	public void LyokoDisconnectionClosesItsWindows()
 	{
 		var output = Run.Game("superscan", "lyokoconnect", "lyokoconnect.off", ":wait 3", "superscan");
 		Assert.Contains("[window] superscan closed", After(output, "lyoko connection disabled"));
@@ -96,7 +96,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T7_VirtualHeartTakesFocusUntilConnected()
+	public void VirtualHeartTakesFocusUntilConnected()
 	{
 		var output = Run.Game("carthage", ":wait 2", "nosuch", ":wait 2", "scipio", "scanners");
 		Assert.Contains("[window] virtual heart opened", output);
@@ -105,7 +105,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T8_AnomalyPopups()
+	public void AnomalyPopups()
 	{
 		var output = Run.Game("aelita.dna", "aelita.dna", ":wait 15");
 		Assert.Equal(2, Count(output, "[window] anomaly opened"));
@@ -114,7 +114,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T8_TransferBarSwitchesAnomaliesOff()
+	public void TransferBarSwitchesAnomaliesOff()
 	{
 		var output = Run.Game(":click BtnTransf.Activer barreTransfert_btn1", "odd.dna", ":click BtnTransf.Activer barreTransfert_btn1", "odd.dna");
 		Assert.Contains("[terminal] - anomaly windows disabled", output);
@@ -123,7 +123,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T9_OldSyntaxStartsItsTutorial()
+	public void OldSyntaxStartsItsTutorial()
 	{
 		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
 		var confirm = ":click FJournalVideoJeremiePrefab.clicConfirmButton";
@@ -133,7 +133,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T10_Procedures()
+	public void Procedures()
 	{
 		var output = Run.Game("phone", "phone", ":click Fenetre.bhd_btn02 Fenetre_telephone", "voicem.x", "virt.exe");
 		Assert.Contains("[terminal] - phone : proc. initialized", output);
@@ -144,7 +144,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void T11_EnergyAndDnaButtons()
+	public void EnergyAndDnaButtons()
 	{
 		var output = Run.Game(":click FTerminalPrefab.touchInputEnergie", ":click FTerminalPrefab.touchInputAdn");
 		Assert.Contains("[window] energy stats opened", output);
@@ -152,7 +152,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void E3_CityMapLocatesTheWarriorNamed()
+	public void CityMapLocatesTheWarriorNamed()
 	{
 		var output = Run.Game(1, QuitTutorial, ":wait 2", "cmap.yumi", ":wait 6", "cmap.bob");
 		Assert.Contains("[city map] located yumi: ", output);
@@ -160,7 +160,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void O1_HelpWindowAndOverlay()
+	public void HelpWindowAndOverlay()
 	{
 		var output = Run.Game("help", "aide", ":key F12", ":click Button.OnPointerClick command list", ":key F11");
 		Assert.Contains("[window] help opened", output);
@@ -173,7 +173,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void O1_HelpTopicExplainsItsCommands()
+	public void HelpTopicExplainsItsCommands()
 	{
 		var output = Run.Game(":key F12", ":click Button.OnPointerClick clock");
 		Assert.Contains("[help] CLOCK", output);
@@ -181,7 +181,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void O3_ScreenshotButtonWritesPicture()
+	public void ScreenshotButtonWritesPicture()
 	{
 		var data = Directory.CreateTempSubdirectory("player-test-").FullName;
 		Run.Player(data, Run.ToTheTerminal.Append(":click UpperButton.Clic screen").ToArray());
@@ -189,7 +189,7 @@ public class TerminalAndWindowsTests
 	}
 
 	[Fact]
-	public void O10_DebugWindowAndKeysAreOff()
+	public void DebugWindowAndKeysAreOff()
 	{
 		var output = Run.Game("debug", ":key F9");
 		Assert.Contains("[terminal] - unknown command", output);	// no command opens it

@@ -36,7 +36,7 @@ public class XanaAndCombatTests
 			":click ButtonLine.OnPointerClick line4", "", ":wait 3" }.Concat(lignes).ToArray());
 
 	[Fact]
-	public void V13_XanaAttacksWhenItsTimeComes()
+	public void XanaAttacksWhenItsTimeComes()
 	{
 		// no attack on startup: waiting at the clock runs fictional time until Xana's hour; its corrupted code
 		// shows, then it takes a tower
@@ -48,7 +48,7 @@ public class XanaAndCombatTests
 	}
 
 	[Fact]
-	public void V14_XanaAttacksEarthFromItsTower()
+	public void XanaAttacksEarthFromItsTower()
 	{
 		var output = Run.Game(1, XanaDemarre.Concat(new[] { ":wait 4", "rttp" }).ToArray());
 		Assert.Contains("[terminal] - tower activated by xana", output);
@@ -60,7 +60,7 @@ public class XanaAndCombatTests
 
 	// seeded: an attack whose damages can't be estimated; the link asks for the return to the past, which is let through
 	[Fact]
-	public void V14_TheReturnToThePastWhereTheLinkAsksForIt()
+	public void TheReturnToThePastWhereTheLinkAsksForIt()
 	{
 		var output = Run.Game(6, XanaDemarre.Concat(new[] { ":wait 4", "rttp", ":wait 3", "rttp.10", "rttp.exe", ":wait 3" }).ToArray());
 		Assert.Contains("use the return to the past", output);
@@ -70,7 +70,7 @@ public class XanaAndCombatTests
 
 	// seeded: Xana's first attack is no meteor (VG747 answers only while one aims at Earth)
 	[Fact]
-	public void V15_TheCryptosmasherUnlocksTheSatelliteControl()
+	public void TheCryptosmasherUnlocksTheSatelliteControl()
 	{
 		var output = Run.Game(1, XanaDemarre.Concat(new[] { "web.satcontrol", ":wait 3", "satcontrol.vg155", "crypto", ":wait 2",
 			"crypto.sat", ":wait 7", "satcontrol.vg155", ":wait 3", "satcontrol.747" }).ToArray());
@@ -83,7 +83,7 @@ public class XanaAndCombatTests
 	}
 
 	[Fact]
-	public void V16_ABattleAgainstTheTowersDefenders()
+	public void ABattleAgainstTheTowersDefenders()
 	{
 		// Xana takes a tower on startup, defended by monsters; the same seeded game twice: first where the tower
 		// is, then Aelita virtualised beside it
@@ -100,7 +100,7 @@ public class XanaAndCombatTests
 	}
 
 	[Fact]
-	public void V17_TheScyphozoaStealsAelitasMemory()
+	public void TheScyphozoaStealsAelitasMemory()
 	{
 		// Xana may send its scyphozoa (its three powers on): it takes Aelita, her memory window shows it drain her
 		// memory until she is lost, unconscious
@@ -118,7 +118,7 @@ public class XanaAndCombatTests
 
 	// with sector attacks on, Aelita xanafied by the scyphozoa (seeded) climbs a way tower of her sector and destroys it
 	[Fact]
-	public void V13_XanasSectorAttacks_AXanafiedAelitaDestroysHerSector()
+	public void XanasSectorAttacks_AXanafiedAelitaDestroysHerSector()
 	{
 		var data = Dossier("earthTroubles=0", "xanaScyphozoaSteal=3", "xanaScyphozoaXanafie=3", "xanaScyphozoaDrain=3", "dnaFusion=0", "xanaDnaManipulation=0",
 			"xanaSectorAttacks=3");
@@ -129,7 +129,7 @@ public class XanaAndCombatTests
 	}
 
 	[Fact]
-	public void V18_AelitaWithoutTheEarthCodeStaysInTheFrontier()
+	public void AelitaWithoutTheEarthCodeStaysInTheFrontier()
 	{
 		// the earth code not found yet (and no DNA trouble): Aelita can't come back, she waits between two worlds
 		var data = Dossier("earthCodeResolved=0", "earthTroubles=0", "dnaFusion=0", "xanaDnaManipulation=0");
@@ -142,7 +142,7 @@ public class XanaAndCombatTests
 
 	// M5: Aelita still in the frontier when time goes back is lost; resigning ends the game on the results
 	[Fact]
-	public void M5_AelitaLostIsGameOver()
+	public void AelitaLostIsGameOver()
 	{
 		var data = Dossier("earthCodeResolved=0", "earthTroubles=0", "dnaFusion=0", "xanaDnaManipulation=0");
 		var output = PartiePerso(data, 1, Scannee.Concat(new[] { "virt.desert.1", "virt.exe", ":wait 10", "aelita.devirt", ":wait 3",
@@ -153,7 +153,7 @@ public class XanaAndCombatTests
 	}
 
 	[Fact]
-	public void V19_AFusedDnaMustBeAnalysedAndMakesTheWayBackDeadly()
+	public void AFusedDnaMustBeAnalysedAndMakesTheWayBackDeadly()
 	{
 		var data = Dossier("earthTroubles=0", "dnaFusion=3", "xanaDnaManipulation=0");
 		var output = PartiePerso(data, 1, Scannee.Concat(new[] { "virt.desert.1", "virt.exe", ":wait 10", "aelita.dna", ":wait 2",
@@ -164,7 +164,7 @@ public class XanaAndCombatTests
 	}
 
 	[Fact]
-	public void V20_OneWeaponReloadPerVirtualisation()
+	public void OneWeaponReloadPerVirtualisation()
 	{
 		var output = Run.Game(1, new[] { "aelita.reload" }.Concat(Virtualisee).Concat(new[] { "aelita.reload", ":wait 6", "aelita.reload" }).ToArray());
 		Assert.Contains("[terminal] - unavailable: aelita not virtualized", output);
