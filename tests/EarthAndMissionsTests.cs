@@ -1,4 +1,4 @@
-// Earth side (E1-E9), missions and tutorials (M1, M2, M4) and other jobs (O2, O4-O7), played as a player plays them:
+// Earth side, missions and tutorials and other jobs, played as a player plays them:
 // typed commands, the buttons a window wires, simulated time. ":seed" makes the game's draws (who is held on Earth,
 // which attack Xana starts) the same each run.
 using System.IO;
@@ -22,7 +22,7 @@ public class EarthAndMissionsTests
 
 	const string Next = ":click FJournalVideoJeremiePrefab.clicConfirmButton";
 
-	// M1: the intro, the onboarding and the commands tutorial, each step by the diary's own button; the terminal
+	// the intro, the onboarding and the commands tutorial, each step by the diary's own button; the terminal
 	// by the upper bar's button the diary points at; the diary closed by its X; both tutorials saved as finished
 	[Fact]
 	public void TutorialsGoThroughWithTheDiaryButtons()
@@ -49,7 +49,7 @@ public class EarthAndMissionsTests
 		Assert.DoesNotContain("video diary (jeremy) opened", again);
 	}
 
-	// M1: the old x(y) syntax opens its own tutorial
+	// the old x(y) syntax opens its own tutorial
 	[Fact]
 	public void OldSyntaxOpensTheOldCommandsTutorial()
 	{
@@ -58,7 +58,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[diary] automated diary - old commands: you might be tempted to use commands like transf(aelita)", output);
 	}
 
-	// E1: a warrior called on the phone answers; sent to Kadic he walks out of the factory, called back to the
+	// a warrior called on the phone answers; sent to Kadic he walks out of the factory, called back to the
 	// scanners he is on his way, then there, ready to be transferred
 	[Fact]
 	public void PhoneCallsAWarriorBackToTheFactory()
@@ -72,7 +72,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[terminal] - scanner enabled : odd", output);
 	}
 
-	// M4: the phone's menus show the called warrior's destination in its place group
+	// the phone's menus show the called warrior's destination in its place group
 	[Fact]
 	public void PhoneShowsTheWarriorsDestination()
 	{
@@ -81,7 +81,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[phone] destinations destination0 canteen | destination1 city | destination2 forest | destination3 factory", output);
 	}
 
-	// E2: a warrior held on Earth is freed by the voice that counters his blocker; the phone's voice panel needs
+	// a warrior held on Earth is freed by the voice that counters his blocker; the phone's voice panel needs
 	// the phone open
 	[Fact]
 	public void VoiceImitationFreesAHeldWarrior()
@@ -93,7 +93,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[phone] destinations destination0", output);	// freed: the destinations show
 	}
 
-	// E2: once the warrior is freed (the gauge full), the voice imitation ends
+	// once the warrior is freed (the gauge full), the voice imitation ends
 	[Fact]
 	public void FreeingAWarriorEndsTheVoiceImitation()
 	{
@@ -101,7 +101,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[terminal] - modif voix : proc. completed", output);
 	}
 
-	// E2: a voice that isn't his blocker's counter-voice doesn't free him
+	// a voice that isn't his blocker's counter-voice doesn't free him
 	[Fact]
 	public void WrongVoiceLeavesTheWarriorHeld()
 	{
@@ -110,7 +110,7 @@ public class EarthAndMissionsTests
 		Assert.DoesNotContain("[phone] destinations", output);
 	}
 
-	// E3: the city map's views and its phone search locating the warriors
+	// the city map's views and its phone search locating the warriors
 	[Fact]
 	public void CityMapViewsAndPhoneSearch()
 	{
@@ -125,7 +125,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[window] electricity network opened", output);
 	}
 
-	// E4: the factory cameras are greyed: a future version
+	// the factory cameras are greyed: a future version
 	[Fact]
 	public void FactoryCamerasAreAFutureVersion()
 	{
@@ -133,7 +133,7 @@ public class EarthAndMissionsTests
 		Assert.Equal(2, output.Split('\n').Count(l => l.Contains("[terminal] - available in a future version")));
 	}
 
-	// E5: the elevator goes to a floor typed downwards and opens there; refused while open, locked or already there
+	// the elevator goes to a floor typed downwards and opens there; refused while open, locked or already there
 	[Fact]
 	public void ElevatorMovesAndRefuses()
 	{
@@ -148,7 +148,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[terminal] - incorrect value", output);
 	}
 
-	// E6: the web hub's buttons open the kiwi and the television, whose ticker gives the news
+	// the web hub's buttons open the kiwi and the television, whose ticker gives the news
 	[Fact]
 	public void WebHubOpensKiwiAndTelevision()
 	{
@@ -159,7 +159,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[tv] WORRYING ENERGY OVERLOAD AT LOCAL POWER PLANT", output);	// the attack under way
 	}
 
-	// E6: an open television's ticker follows an attack that starts while it is open (its presenter's clip loops)
+	// an open television's ticker follows an attack that starts while it is open (its presenter's clip loops)
 	[Fact]
 	public void AnOpenTelevisionFollowsTheAttacks()
 	{
@@ -168,7 +168,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[tv] METEOR VG747 INTENTIONALLY DIVERTED TO COLLIDE ON EARTH", output.Substring(output.IndexOf("[clock] xana ! ATTACK IN PROGRESS !")));
 	}
 
-	// E7: the clock's alarm (set, capped at 23:59, cleared), its danger tile, and waiting refused while a tower is active
+	// the clock's alarm (set, capped at 23:59, cleared), its danger tile, and waiting refused while a tower is active
 	[Fact]
 	public void ClockAlarmAndWaiting()
 	{
@@ -183,7 +183,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[popup] unavailable: tower activated by: Xana", output);
 	}
 
-	// E8: the kadikeon's first button opens the city map, the others are a future version
+	// the kadikeon's first button opens the city map, the others are a future version
 	[Fact]
 	public void KadikeonButtons()
 	{
@@ -192,7 +192,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[window] city map opened", output);
 	}
 
-	// E9: Xana's power plant overload fills the network's gauge
+	// Xana's power plant overload fills the network's gauge
 	[Fact]
 	public void PowerPlantOverloadFillsTheGauge()
 	{
@@ -201,7 +201,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[power plant] overload 02", output);
 	}
 
-	// M2: the story mode (missions) is a future version
+	// the story mode (missions) is a future version
 	[Fact]
 	public void StoryModeIsAFutureVersion()
 	{
@@ -212,7 +212,7 @@ public class EarthAndMissionsTests
 		Assert.DoesNotContain("[scene] GameScene loaded", output);
 	}
 
-	// O2: the kiwi's links: a page opens in the browser, help opens the help overlay
+	// the kiwi's links: a page opens in the browser, help opens the help overlay
 	[Fact]
 	public void KiwiLinks()
 	{
@@ -224,7 +224,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("Application.OpenURL: http", File.ReadAllText(Path.Combine(data, "player.log")));
 	}
 
-	// O4: Jeremy's files appear one by one in the cd player's files program; a file opens in a picture viewer
+	// Jeremy's files appear one by one in the cd player's files program; a file opens in a picture viewer
 	[Fact]
 	public void JeremysFilesAndPictures()
 	{
@@ -236,7 +236,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[window] lyoko build codes opened", output);
 	}
 
-	// O5: Franz Hopper's diary (deciphered in a quick game): a photo with its date, a video log with its voice and
+	// Franz Hopper's diary (deciphered in a quick game): a photo with its date, a video log with its voice and
 	// every line of its subtitles, a locked file, a log without a second part
 	[Fact]
 	public void FranzHoppersDiaryAndVideoLog()
@@ -255,7 +255,7 @@ public class EarthAndMissionsTests
 		Assert.DoesNotContain("NOTFOUND", output);
 	}
 
-	// O5: in a custom game (the diary not deciphered by default) the diary stays locked and says why
+	// in a custom game (the diary not deciphered by default) the diary stays locked and says why
 	[Fact]
 	public void AnUndecipheredDiarySaysWhy()
 	{
@@ -264,7 +264,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[terminal] - decyphering not complete: use aelita in a way tower", output);
 	}
 
-	// O6: in the lab, the console's box tells how to change mode and switches to the console; the chair is left;
+	// in the lab, the console's box tells how to change mode and switches to the console; the chair is left;
 	// a book is picked up into the inventory
 	[Fact]
 	public void LabConsoleChairAndBook()
@@ -277,7 +277,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("Inventory // AddItem: ", log);
 	}
 
-	// O6: the switch-mode key (TAB, saved by the controls) leaves the console for the room's first-person view and back
+	// the switch-mode key (TAB, saved by the controls) leaves the console for the room's first-person view and back
 	[Fact]
 	public void TabSwitchesBetweenTheConsoleAndTheRoom()
 	{
@@ -285,7 +285,7 @@ public class EarthAndMissionsTests
 		Assert.Matches(@"\[lab\] console view\n[\s\S]*\[lab\] room view, seated\n[\s\S]*\[lab\] console view\n", output);
 	}
 
-	// O6: in the room, the interact key (the "Interact" button) at nothing leaves the chair; a held forward key walks
+	// in the room, the interact key (the "Interact" button) at nothing leaves the chair; a held forward key walks
 	[Fact]
 	public void InteractLeavesTheChairAndAHeldKeyWalks()
 	{
@@ -294,7 +294,7 @@ public class EarthAndMissionsTests
 		Assert.DoesNotContain("standing at 0,5", output);
 	}
 
-	// O6: the phone key shows the phone overlay (each warrior's status) in the room's view, not at the console
+	// the phone key shows the phone overlay (each warrior's status) in the room's view, not at the console
 	[Fact]
 	public void PhoneKeyShowsThePhoneOverlay()
 	{
@@ -304,7 +304,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[phone overlay] aelita unknown | odd unknown | ulrich unknown | yumi unknown | william unknown", output.Substring(room));
 	}
 
-	// O8: clue #2 is a tower (number . sector) only Aelita's visual sees from inside; with both clues unlocked the room
+	// clue #2 is a tower (number . sector) only Aelita's visual sees from inside; with both clues unlocked the room
 	// opens: the player in it, the keyboard choice (QWERTY saved, W walks), the movement help, the presentation
 	[Fact]
 	public void ImmusRoomOpensOnceBothCluesAreUnlocked()
@@ -327,7 +327,7 @@ public class EarthAndMissionsTests
 		Assert.Contains("[lab] room view, standing at 1424,0", room);
 	}
 
-	// O7: a voice plays with its subtitles only while the subtitles option is on (options, from the main menu)
+	// a voice plays with its subtitles only while the subtitles option is on (options, from the main menu)
 	[Fact]
 	public void VoicesWithoutSubtitlesWhenTheOptionIsOff()
 	{

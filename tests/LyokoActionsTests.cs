@@ -1,4 +1,4 @@
-// Jobs V9-V12, V21, V22, V36: acting on Lyoko from the terminal (virtual map, superscan, towers, vehicles,
+// Acting on Lyoko from the terminal (virtual map, superscan, towers, vehicles,
 // energy, Aelita's visual and Franz), run as a player runs them.
 using System.Text.RegularExpressions;
 using System.Linq;

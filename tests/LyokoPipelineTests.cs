@@ -1,4 +1,4 @@
-// The Lyoko pipeline (jobs V1-V8): connection, scanners, transfer, scan and virtualisation, devirtualisation,
+// The Lyoko pipeline: connection, scanners, transfer, scan and virtualisation, devirtualisation,
 // deferred virtualisation, sector status and link tabs, com cards; typed in the terminal of a quick game.
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -167,7 +167,7 @@ public class LyokoPipelineTests
 		Assert.Contains("localization completed", click);
 	}
 
-	// a warrior virtualised onto a materialised overvehicle lands beside it (V4)
+	// a warrior virtualised onto a materialised overvehicle lands beside it
 	[Fact]
 	public void VirtualiseAWarriorToAnOvervehicle()
 	{

@@ -17,7 +17,7 @@ public class ProgramsAndSector5Tests
 		return i;
 	}
 
-	// ---- V23 return to the past
+	// ---- return to the past
 
 	[Fact]
 	public void ReturnToThePast()
@@ -60,7 +60,7 @@ public class ProgramsAndSector5Tests
 		Assert.Contains("[window] return to the past closed", output);	// after 12 s, not 60
 	}
 
-	// ---- V24 reboot
+	// ---- reboot
 
 	[Fact]
 	public void SupercomputerReboot()
@@ -71,7 +71,7 @@ public class ProgramsAndSector5Tests
 		Assert.Contains("program recompilation in progress", output);
 	}
 
-	// ---- V25 CD programs
+	// ---- CD programs
 
 	[Fact]
 	public void CdPlayerPrograms()
@@ -92,7 +92,7 @@ public class ProgramsAndSector5Tests
 		Assert.DoesNotContain("[window] jeremy's files opened", output);
 	}
 
-	// ---- V26 clone
+	// ---- clone
 
 	[Fact]
 	public void VirtualClone()
@@ -111,7 +111,7 @@ public class ProgramsAndSector5Tests
 		Assert.DoesNotContain("[window] indiv. scanner opened", output);
 	}
 
-	// ---- V27, V34, V35: future versions
+	// ---- future versions
 
 	[Fact]
 	public void MarabountaIsForAFutureVersion()
@@ -133,7 +133,7 @@ public class ProgramsAndSector5Tests
 		Assert.Equal(3, output.Split('\n').Count(l => l.Contains("available in a future version")));
 	}
 
-	// ---- V28 virtual builder
+	// ---- virtual builder
 
 	// a custom game whose virtual world is not built at the start: the 5th sector is built from its code
 	[Fact]
@@ -204,7 +204,7 @@ public class ProgramsAndSector5Tests
 		Assert.Contains("build codes missing", output);
 	}
 
-	// ---- V29 core access and status
+	// ---- core access and status
 
 	[Fact]
 	public void Sector5CoreAccessAndStatus()
@@ -221,7 +221,7 @@ public class ProgramsAndSector5Tests
 		Assert.True(At(output, "[click] FVirtualHeartPrefab.OnEnterKey") < At(output, "virtual access : proc. initialized"));
 	}
 
-	// ---- V30 transporter, V31 sensors
+	// ---- transporter, sensors
 
 	[Fact]
 	public void CarthageTransporter()
@@ -264,7 +264,7 @@ public class ProgramsAndSector5Tests
 		Assert.Contains("newMazeTargetulrich pos: (40.0, 0.0, -80.0)", Log(output));	// the tile before the key's
 	}
 
-	// ---- V32 tunnels
+	// ---- tunnels
 
 	[Fact]
 	public void CarthageTunnels()
@@ -282,7 +282,7 @@ public class ProgramsAndSector5Tests
 		Assert.Contains("data flux not configured", output);
 	}
 
-	// ---- V33 interface
+	// ---- interface
 
 	// a custom game whose maze is resolved at the start, without XANA's attacks: a warrior carried to the 5th sector
 	// takes the elevator to the dome's bridge and gets the mater codes at its interface
@@ -307,7 +307,7 @@ public class ProgramsAndSector5Tests
 		Assert.True(At(output, "[window] energy stats opened") < At(output, "carthage's interface: connection terminated"));
 	}
 
-	// ---- V37 cryptosmasher
+	// ---- cryptosmasher
 
 	[Fact]
 	public void CryptoSmasherReleasesTheSatelliteControl()

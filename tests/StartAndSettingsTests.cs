@@ -1,4 +1,4 @@
-// Start & scenes (S1-S10) and save & settings (P1-P6): the launcher, the intro, the menus, pause, end of game and
+// Start & scenes and save & settings: the launcher, the intro, the menus, pause, end of game and
 // quit, the preferences, options, custom game, language, audio and controls, played as a player plays them.
 using System.IO;
 using System.Linq;
@@ -35,7 +35,7 @@ public class StartAndSettingsTests
 		return data;
 	}
 
-	// S1 (issues 2, 17): a second run with the same data folder reads the saved quality and resolution back
+	// a second run with the same data folder reads the saved quality and resolution back
 	[Fact]
 	public void LauncherShowsTheQualitySavedByTheLastRun()
 	{
@@ -48,7 +48,7 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("1920x1080", output);
 	}
 
-	// S2: the first launch asks the language; it is saved and not asked again
+	// the first launch asks the language; it is saved and not asked again
 	[Fact]
 	public void FirstLaunchAsksTheLanguageOnce()
 	{
@@ -61,7 +61,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[intro] Kliknij w ekran aby rozpocząć", second);
 	}
 
-	// S3: "click to start", the disclaimer and the legal notice, then the menu
+	// "click to start", the disclaimer and the legal notice, then the menu
 	[Fact]
 	public void IntroShowsTheDisclaimerThenTheMenu()
 	{
@@ -72,7 +72,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[scene] MenuScene loaded", output);
 	}
 
-	// S4: custom game → its page → start: the game scene loads and boots
+	// custom game → its page → start: the game scene loads and boots
 	[Fact]
 	public void CustomGameStartsFromTheMenu()
 	{
@@ -93,7 +93,7 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("GameScene", output);
 	}
 
-	// S5: the news banner without a network says so; dismissing it keeps the news id
+	// the news banner without a network says so; dismissing it keeps the news id
 	[Fact]
 	public void NewsBannerIsDismissed()
 	{
@@ -103,7 +103,7 @@ public class StartAndSettingsTests
 		Assert.Contains("<lastDeletedNewsID>0</lastDeletedNewsID>", Preferences(data));
 	}
 
-	// S5 (issue 17): "other creations" lists the creations, each showing its description when chosen, and leads to
+	// "other creations" lists the creations, each showing its description when chosen, and leads to
 	// the credits, which [ESC] skips
 	[Fact]
 	public void OtherCreationsAndCredits()
@@ -117,7 +117,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[menu] line0 credits_", output.Substring(output.LastIndexOf("[credits]")));
 	}
 
-	// S6: once the onboarding is done, the game boots straight to the terminal, clock and kadikeon
+	// once the onboarding is done, the game boots straight to the terminal, clock and kadikeon
 	[Fact]
 	public void ReturningPlayerBootsToTheTerminal()
 	{
@@ -128,7 +128,7 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("video diary", output);
 	}
 
-	// S7: Escape pauses (the pause menu, typed commands wait), "back to the game" resumes
+	// Escape pauses (the pause menu, typed commands wait), "back to the game" resumes
 	[Fact]
 	public void PauseMenuHoldsTheGameUntilResumed()
 	{
@@ -139,7 +139,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[window] scanners opened", paused);
 	}
 
-	// S7: "quit game" in the pause menu ends the game and goes back to the main menu, without results
+	// "quit game" in the pause menu ends the game and goes back to the main menu, without results
 	[Fact]
 	public void PauseMenuQuitGameGoesBackToTheMenu()
 	{
@@ -148,7 +148,7 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("Results", output);
 	}
 
-	// S8: the end of the demo (the elevator's call button, "yes") shows the results; "main menu" leaves them
+	// the end of the demo (the elevator's call button, "yes") shows the results; "main menu" leaves them
 	[Fact]
 	public void EndOfGameShowsTheResults()
 	{
@@ -161,7 +161,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[scene] MenuScene loaded", output.Substring(output.IndexOf("[scene] Results loaded")));
 	}
 
-	// S8: "restart" from the results boots a new game
+	// "restart" from the results boots a new game
 	[Fact]
 	public void ResultsRestartBootsANewGame()
 	{
@@ -172,7 +172,7 @@ public class StartAndSettingsTests
 		Assert.Contains("initialization completed", restarted);
 	}
 
-	// S9: "quit" asks for confirmation, then the game saves and quits
+	// "quit" asks for confirmation, then the game saves and quits
 	[Fact]
 	public void QuitCommandAsksThenQuits()
 	{
@@ -183,7 +183,7 @@ public class StartAndSettingsTests
 		Assert.Contains("Application.Quit", File.ReadAllText(Path.Combine(data, "player.log")));
 	}
 
-	// S9: "no" keeps the game going; the menu's "quit" quits at once
+	// "no" keeps the game going; the menu's "quit" quits at once
 	[Fact]
 	public void QuitCanBeCancelledAndTheMenuQuits()
 	{
@@ -194,7 +194,7 @@ public class StartAndSettingsTests
 		Assert.Contains("Application.Quit", File.ReadAllText(Path.Combine(data, "player.log")));
 	}
 
-	// P1, P2: an option clicked in the options page is saved and shown so on the next run
+	// an option clicked in the options page is saved and shown so on the next run
 	[Fact]
 	public void OptionIsSavedAndReadBack()
 	{
@@ -222,7 +222,7 @@ public class StartAndSettingsTests
 		Assert.Contains("<subtitles>1</subtitles>", Preferences(data));
 	}
 
-	// P2: a quality changed in the pause menu is applied behind a "please wait" popup, then the game resumes
+	// a quality changed in the pause menu is applied behind a "please wait" popup, then the game resumes
 	[Fact]
 	public void QualityChangedInGameIsAppliedOnResume()
 	{
@@ -234,7 +234,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[window] scanners opened", output);
 	}
 
-	// P2 (issue 17): the quality option goes round the engine's levels (the next launch shows the one saved); the
+	// the quality option goes round the engine's levels (the next launch shows the one saved); the
 	// fullscreen line toggles the screen
 	[Fact]
 	public void QualityCyclesWithinTheLevelsAndFullscreenToggles()
@@ -248,7 +248,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[launcher] quality Very Low", Run.Player(data));
 	}
 
-	// P3: a custom game starts with its team: Odd set to "on Lyoko at startup" is already virtualised
+	// a custom game starts with its team: Odd set to "on Lyoko at startup" is already virtualised
 	[Fact]
 	public void CustomGameStartsWithTheChosenTeam()
 	{
@@ -261,7 +261,7 @@ public class StartAndSettingsTests
 		Assert.Contains("odd already scanned and virtualized", output);
 	}
 
-	// P3: the xana-earth page lists the attacks the preferences hold
+	// the xana-earth page lists the attacks the preferences hold
 	[Fact]
 	public void CustomGameXanaEarthPageListsTheAttacks()
 	{
@@ -270,7 +270,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[menu] bloc10 monster materialized 0/3", output);
 	}
 
-	// P3 (issue 17): a custom game with no xana earth attack says so and does not start
+	// a custom game with no xana earth attack says so and does not start
 	[Fact]
 	public void CustomGameNeedsAnEarthAttack()
 	{
@@ -281,7 +281,7 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("GameScene", output);
 	}
 
-	// P4: a flag in the menu's options changes the language of the menu at once, and it is saved
+	// a flag in the menu's options changes the language of the menu at once, and it is saved
 	[Fact]
 	public void MenuFlagChangesTheLanguage()
 	{
@@ -292,7 +292,7 @@ public class StartAndSettingsTests
 		Assert.Contains("<langageID>0</langageID>", Preferences(data));
 	}
 
-	// P5: the sliders set the volumes; leaving the audio page saves them (issue 17): the game's pause menu and the
+	// the sliders set the volumes; leaving the audio page saves them: the game's pause menu and the
 	// next run read them back
 	[Fact]
 	public void AudioSliderSetsTheVolume()
@@ -310,7 +310,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[audio] music volume 40%, sfx volume 25%, voice volume 0%", output);
 	}
 
-	// S7 (issue 17): the pause menu's inventory lists what the player holds: the phone, the book, the lab's book picked up
+	// the pause menu's inventory lists what the player holds: the phone, the book, the lab's book picked up
 	[Fact]
 	public void PauseMenuInventoryListsTheItems()
 	{
@@ -319,7 +319,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[menu] item2 punic wars V.1", output);
 	}
 
-	// P6: a control line waits for a key and takes the one pressed; "reset" restores the defaults
+	// a control line waits for a key and takes the one pressed; "reset" restores the defaults
 	[Fact]
 	public void ControlsPageAssignsThePressedKey()
 	{

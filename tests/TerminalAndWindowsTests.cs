@@ -1,4 +1,4 @@
-// Terminal and windows (jobs T1-T11, O1, O3, O10, and the terminal's cmap.<warrior> of E3): commands typed in the game's terminal, the log it prints,
+// Terminal and windows (and the terminal's cmap.<warrior>): commands typed in the game's terminal, the log it prints,
 // the F-key shortcuts, the top bar, the windows' title-bar buttons, focus, popups, procedures, help.
 using System.IO;
 using System.Linq;

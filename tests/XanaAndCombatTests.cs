@@ -140,7 +140,7 @@ public class XanaAndCombatTests
 		Assert.Contains("[terminal] - transfer unavailable : aelita locked between two worlds", front);
 	}
 
-	// M5: Aelita still in the frontier when time goes back is lost; resigning ends the game on the results
+	// Aelita still in the frontier when time goes back is lost; resigning ends the game on the results
 	[Fact]
 	public void AelitaLostIsGameOver()
 	{

@@ -1,4 +1,4 @@
-// GameScene (host.md §1.3): the filters and sounds, VarG, the GameScene root with its scene references, the
+// GameScene: the filters and sounds, VarG, the GameScene root with its scene references, the
 // objects the game finds by name, the virtual world (sectors and their towers, the 3D miniature), the real
 // world (stage, canvas, subtitle banners, the objectives named obj_*). Everything else the scene file would
 // hold is a blank placeholder (Host.Fill). Prints the terminal as it grows and the windows opening and closing.
