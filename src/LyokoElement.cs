@@ -532,7 +532,7 @@ public class LyokoElement : MonoBehaviour
     /// </summary>
     public static void RazALL()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.Raz();
         VarG.carthageParam.tunnelForet.Raz();
         VarG.carthageParam.tunnelBanquise.Raz();
@@ -541,7 +541,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_5()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_56();
         VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_56();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_56();
@@ -550,7 +550,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_27()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.Raz();
         VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_25();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_33();
@@ -559,7 +559,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_42()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_25();
         VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_25();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_33();
@@ -568,7 +568,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_57()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_61();
         VarG.carthageParam.tunnelForet.Raz();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_25();
@@ -577,7 +577,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_81()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.Raz();
         VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_33();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_25();
