@@ -910,7 +910,7 @@ public class ActionsCarteVirtuelle : ActionsF
 	{
 		if (((Component)followTransform).gameObject.GetComponent<Tour>() != null)
 		{
-			((Component)followTransform).gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: false);
+			followTransform.gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: false);
 		}
 	}
 
@@ -976,7 +976,7 @@ public class ActionsCarteVirtuelle : ActionsF
 				camStrategicRTS.LookAtHeightOffset = 10f;
 				if (((Component)gb).gameObject.GetComponent<Tour>().IsActivatedBy("xana"))
 				{
-					((Component)gb).gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: true);
+					gb.gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: true);
 				}
 			}
 			else
