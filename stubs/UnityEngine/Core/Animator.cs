@@ -221,7 +221,7 @@ namespace UnityEngine
 				{
 					var a = f[4].Trim();
 					arg = int.TryParse(a, NumberStyles.Integer, CultureInfo.InvariantCulture, out var i) ? i
-						: float.TryParse(a, NumberStyles.Float, CultureInfo.InvariantCulture, out var x) ? x : (object)a;
+						: float.TryParse(a, NumberStyles.Float, CultureInfo.InvariantCulture, out var x) ? x : a;
 				}
 				var key = (f[0], f[1]);
 				if (!table.TryGetValue(key, out var events))
