@@ -150,8 +150,7 @@ namespace DG.Tweening
 
 		public static Tweener DOColor(this LineRenderer target, Color2 startValue, Color2 endValue, float duration)
 		{
-			var t = new TweenerCore<Color2>(target, () => startValue, x => { target.startColor = x.ca; target.endColor = x.cb; }, endValue, duration, Color2.Lerp);
-			return t;
+			return new TweenerCore<Color2>(target, () => startValue, x => { target.startColor = x.ca; target.endColor = x.cb; }, endValue, duration, Color2.Lerp);
 		}
 
 		public static Tweener DOSetFloat(this AudioMixer target, string floatName, float endValue, float duration) =>
