@@ -24,8 +24,7 @@ public static partial class Player
 	{
 		Filtres();
 		Sons();
-		var varG = Make<VarG>("VarG", null);
-		Host.Fill(varG);
+		Host.Fill(Make<VarG>("VarG", null));
 
 		// the root: the interface canvas and its controller
 		var root = Make("GameScene", null, typeof(Canvas), typeof(OptimizationManager));
