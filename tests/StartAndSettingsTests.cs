@@ -1,4 +1,4 @@
-// Start & scenes (S1-S10) and save & settings (P1-P6): the launcher, the intro, the menus, pause, end of game and
+// Start & scenes and save & settings: the launcher, the intro, the menus, pause, end of game and
 // quit, the preferences, options, custom game, language, audio and controls, played as a player plays them.
 using System.IO;
 using System.Linq;
@@ -35,9 +35,9 @@ public class StartAndSettingsTests
 		return data;
 	}
 
-	// S1 (issues 2, 17): a second run with the same data folder reads the saved quality and resolution back
+	// a second run with the same data folder reads the saved quality and resolution back
 	[Fact]
-	public void S1_LauncherShowsTheQualitySavedByTheLastRun()
+	public void LauncherShowsTheQualitySavedByTheLastRun()
 	{
 		var data = Fresh();
 		Run.Player(data, Click("LauncherScene.SetQuality 3"), Click("LauncherScene.SetResolution 0"), "start");
@@ -48,9 +48,9 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("1920x1080", output);
 	}
 
-	// S2: the first launch asks the language; it is saved and not asked again
+	// the first launch asks the language; it is saved and not asked again
 	[Fact]
-	public void S2_FirstLaunchAsksTheLanguageOnce()
+	public void FirstLaunchAsksTheLanguageOnce()
 	{
 		var data = Fresh();
 		var first = Run.Player(data, "start", Click("FlagButton.OnClick pl"), Click("IntroScene.clickButton"));
@@ -61,9 +61,9 @@ public class StartAndSettingsTests
 		Assert.Contains("[intro] Kliknij w ekran aby rozpocząć", second);
 	}
 
-	// S3: "click to start", the disclaimer and the legal notice, then the menu
+	// "click to start", the disclaimer and the legal notice, then the menu
 	[Fact]
-	public void S3_IntroShowsTheDisclaimerThenTheMenu()
+	public void IntroShowsTheDisclaimerThenTheMenu()
 	{
 		var output = Run.Player(Returning(), "start", Click("IntroScene.clickScreen"), Click("IntroScene.clickButton"));
 		Assert.Contains("[intro] Click on the screen to start", output);
@@ -72,9 +72,9 @@ public class StartAndSettingsTests
 		Assert.Contains("[scene] MenuScene loaded", output);
 	}
 
-	// S4: custom game → its page → start: the game scene loads and boots
+	// custom game → its page → start: the game scene loads and boots
 	[Fact]
-	public void S4_CustomGameStartsFromTheMenu()
+	public void CustomGameStartsFromTheMenu()
 	{
 		var output = Run.Player(Fresh(), Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line1") },
 			new[] { Click("ButtonLine.OnPointerClick line4") }, IntoTheGame));
@@ -93,9 +93,9 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("GameScene", output);
 	}
 
-	// S5: the news banner without a network says so; dismissing it keeps the news id
+	// the news banner without a network says so; dismissing it keeps the news id
 	[Fact]
-	public void S5_NewsBannerIsDismissed()
+	public void NewsBannerIsDismissed()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("Newsfeed.Supprimer") }));
@@ -103,10 +103,10 @@ public class StartAndSettingsTests
 		Assert.Contains("<lastDeletedNewsID>0</lastDeletedNewsID>", Preferences(data));
 	}
 
-	// S5 (issue 17): "other creations" lists the creations, each showing its description when chosen, and leads to
+	// "other creations" lists the creations, each showing its description when chosen, and leads to
 	// the credits, which [ESC] skips
 	[Fact]
-	public void S5_OtherCreationsAndCredits()
+	public void OtherCreationsAndCredits()
 	{
 		var output = Run.Player(Fresh(), @"^\[menu\] (\w+)_$", m => new[] { Click("ButtonOtherGame.OnPointerClick " + m.Groups[1].Value),
 			Click("ButtonLine.OnPointerClick line0"), ":key Escape" }, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line4") }));
@@ -117,9 +117,9 @@ public class StartAndSettingsTests
 		Assert.Contains("[menu] line0 credits_", output.Substring(output.LastIndexOf("[credits]")));
 	}
 
-	// S6: once the onboarding is done, the game boots straight to the terminal, clock and kadikeon
+	// once the onboarding is done, the game boots straight to the terminal, clock and kadikeon
 	[Fact]
-	public void S6_ReturningPlayerBootsToTheTerminal()
+	public void ReturningPlayerBootsToTheTerminal()
 	{
 		var output = Run.Player(Returning(), Lines(BackToTheMenu, new[] { Click("ButtonLine.OnPointerClick line2") }, IntoTheGame));
 		Assert.Contains("[window] terminal opened", output);
@@ -128,9 +128,9 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("video diary", output);
 	}
 
-	// S7: Escape pauses (the pause menu, typed commands wait), "back to the game" resumes
+	// Escape pauses (the pause menu, typed commands wait), "back to the game" resumes
 	[Fact]
-	public void S7_PauseMenuHoldsTheGameUntilResumed()
+	public void PauseMenuHoldsTheGameUntilResumed()
 	{
 		var output = Run.Game(":key Escape", "help", Click("ButtonLine.OnPointerClick line0"), "scanners");
 		var paused = output.Substring(output.LastIndexOf("[menu] line0 back to the game_"));
@@ -139,7 +139,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[window] scanners opened", paused);
 	}
 
-	// S7: "quit game" in the pause menu ends the game and goes back to the main menu, without results
+	// "quit game" in the pause menu ends the game and goes back to the main menu, without results
 	[Fact]
 	public void PauseMenuQuitGameGoesBackToTheMenu()
 	{
@@ -148,9 +148,9 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("Results", output);
 	}
 
-	// S8: the end of the demo (the elevator's call button, "yes") shows the results; "main menu" leaves them
+	// the end of the demo (the elevator's call button, "yes") shows the results; "main menu" leaves them
 	[Fact]
-	public void S8_EndOfGameShowsTheResults()
+	public void EndOfGameShowsTheResults()
 	{
 		var output = Run.Game(Click("InteractiveElement.OnClick elevatorExtBoxButton"), Click("RealInfoScreen.DoClick_Btn0"),
 			Click("Results.btnToMenu"));
@@ -161,7 +161,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[scene] MenuScene loaded", output.Substring(output.IndexOf("[scene] Results loaded")));
 	}
 
-	// S8: "restart" from the results boots a new game
+	// "restart" from the results boots a new game
 	[Fact]
 	public void ResultsRestartBootsANewGame()
 	{
@@ -172,9 +172,9 @@ public class StartAndSettingsTests
 		Assert.Contains("initialization completed", restarted);
 	}
 
-	// S9: "quit" asks for confirmation, then the game saves and quits
+	// "quit" asks for confirmation, then the game saves and quits
 	[Fact]
-	public void S9_QuitCommandAsksThenQuits()
+	public void QuitCommandAsksThenQuits()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(Run.ToTheTerminal, new[] { "quit", Click("Popup.Confirm"), "scanners" }));
@@ -183,7 +183,7 @@ public class StartAndSettingsTests
 		Assert.Contains("Application.Quit", File.ReadAllText(Path.Combine(data, "player.log")));
 	}
 
-	// S9: "no" keeps the game going; the menu's "quit" quits at once
+	// "no" keeps the game going; the menu's "quit" quits at once
 	[Fact]
 	public void QuitCanBeCancelledAndTheMenuQuits()
 	{
@@ -194,9 +194,9 @@ public class StartAndSettingsTests
 		Assert.Contains("Application.Quit", File.ReadAllText(Path.Combine(data, "player.log")));
 	}
 
-	// P1, P2: an option clicked in the options page is saved and shown so on the next run
+	// an option clicked in the options page is saved and shown so on the next run
 	[Fact]
-	public void P1_P2_OptionIsSavedAndReadBack()
+	public void OptionIsSavedAndReadBack()
 	{
 		var data = Fresh();
 		var first = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("ButtonBloc.OnPointerClick bloc1") }));
@@ -222,9 +222,9 @@ public class StartAndSettingsTests
 		Assert.Contains("<subtitles>1</subtitles>", Preferences(data));
 	}
 
-	// P2: a quality changed in the pause menu is applied behind a "please wait" popup, then the game resumes
+	// a quality changed in the pause menu is applied behind a "please wait" popup, then the game resumes
 	[Fact]
-	public void P2_QualityChangedInGameIsAppliedOnResume()
+	public void QualityChangedInGameIsAppliedOnResume()
 	{
 		var output = Run.Player(Fresh(), Lines(new[] { Click("LauncherScene.SetQuality 2") }, Run.ToTheTerminal,
 			new[] { ":key Escape", Click("ButtonLine.OnPointerClick line1"), Click("ButtonBloc.OnPointerClick bloc0"),
@@ -234,10 +234,10 @@ public class StartAndSettingsTests
 		Assert.Contains("[window] scanners opened", output);
 	}
 
-	// P2 (issue 17): the quality option goes round the engine's levels (the next launch shows the one saved); the
+	// the quality option goes round the engine's levels (the next launch shows the one saved); the
 	// fullscreen line toggles the screen
 	[Fact]
-	public void P2_QualityCyclesWithinTheLevelsAndFullscreenToggles()
+	public void QualityCyclesWithinTheLevelsAndFullscreenToggles()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(new[] { Click("LauncherScene.SetQuality 4") }, ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"),
@@ -248,9 +248,9 @@ public class StartAndSettingsTests
 		Assert.Contains("[launcher] quality Very Low", Run.Player(data));
 	}
 
-	// P3: a custom game starts with its team: Odd set to "on Lyoko at startup" is already virtualised
+	// a custom game starts with its team: Odd set to "on Lyoko at startup" is already virtualised
 	[Fact]
-	public void P3_CustomGameStartsWithTheChosenTeam()
+	public void CustomGameStartsWithTheChosenTeam()
 	{
 		var data = Returning();
 		var output = Run.Player(data, Lines(BackToTheMenu, new[] { Click("ButtonLine.OnPointerClick line1"),
@@ -261,7 +261,7 @@ public class StartAndSettingsTests
 		Assert.Contains("odd already scanned and virtualized", output);
 	}
 
-	// P3: the xana-earth page lists the attacks the preferences hold
+	// the xana-earth page lists the attacks the preferences hold
 	[Fact]
 	public void CustomGameXanaEarthPageListsTheAttacks()
 	{
@@ -270,7 +270,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[menu] bloc10 monster materialized 0/3", output);
 	}
 
-	// P3 (issue 17): a custom game with no xana earth attack says so and does not start
+	// a custom game with no xana earth attack says so and does not start
 	[Fact]
 	public void CustomGameNeedsAnEarthAttack()
 	{
@@ -281,9 +281,9 @@ public class StartAndSettingsTests
 		Assert.DoesNotContain("GameScene", output);
 	}
 
-	// P4: a flag in the menu's options changes the language of the menu at once, and it is saved
+	// a flag in the menu's options changes the language of the menu at once, and it is saved
 	[Fact]
-	public void P4_MenuFlagChangesTheLanguage()
+	public void MenuFlagChangesTheLanguage()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("FlagButton.OnClick fr") }));
@@ -292,10 +292,10 @@ public class StartAndSettingsTests
 		Assert.Contains("<langageID>0</langageID>", Preferences(data));
 	}
 
-	// P5: the sliders set the volumes; leaving the audio page saves them (issue 17): the game's pause menu and the
+	// the sliders set the volumes; leaving the audio page saves them: the game's pause menu and the
 	// next run read them back
 	[Fact]
-	public void P5_AudioSliderSetsTheVolume()
+	public void AudioSliderSetsTheVolume()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("ButtonLine.OnPointerClick line0"),
@@ -310,7 +310,7 @@ public class StartAndSettingsTests
 		Assert.Contains("[audio] music volume 40%, sfx volume 25%, voice volume 0%", output);
 	}
 
-	// S7 (issue 17): the pause menu's inventory lists what the player holds: the phone, the book, the lab's book picked up
+	// the pause menu's inventory lists what the player holds: the phone, the book, the lab's book picked up
 	[Fact]
 	public void PauseMenuInventoryListsTheItems()
 	{
@@ -319,9 +319,9 @@ public class StartAndSettingsTests
 		Assert.Contains("[menu] item2 punic wars V.1", output);
 	}
 
-	// P6: a control line waits for a key and takes the one pressed; "reset" restores the defaults
+	// a control line waits for a key and takes the one pressed; "reset" restores the defaults
 	[Fact]
-	public void P6_ControlsPageAssignsThePressedKey()
+	public void ControlsPageAssignsThePressedKey()
 	{
 		var data = Fresh();
 		var output = Run.Player(data, Lines(ToTheMenu, new[] { Click("ButtonLine.OnPointerClick line3"), Click("ButtonLine.OnPointerClick line1"),
