@@ -197,7 +197,7 @@ public partial class ActionsCarteVille : ActionsF
         }
         // Kills any running fade-in from recherche_telephones so it cannot fight this fade-out.
         this.graph.phoneBar.gameObject.GetComponent<Image>().DOKill(false);
-        this.graph.phoneBar.gameObject.GetComponent<Image>().DOFade(0f, (float)num).OnComplete(delegate
+        this.graph.phoneBar.gameObject.GetComponent<Image>().DOFade(0f, num).OnComplete(delegate
         {
             this.graph.phoneBar.gameObject.SetActive(false);
         });

@@ -396,7 +396,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		localisateurCRD.GetComponent<LyokoElement>().elementType = ElementTypes.Cible;
 		FXtarget = GameObject.Find("FXtarget").GetComponent<TargetFX>();
 		localisateurCRD.AddComponent<FollowOnClick>();
-		graph = ((Component)fenetreGameObject).GetComponent<FCarteVirtuellePrefab>();
+		graph = fenetreGameObject.GetComponent<FCarteVirtuellePrefab>();
 		dezoomCompletActif = false;
 		camPanorama = GameObject.Find("PositionCamPanorama").GetComponent<Camera>();
 		graph.rawLocator.camLocator = GameScene.Instance.camLocatorLOAD;
@@ -406,15 +406,15 @@ public class ActionsCarteVirtuelle : ActionsF
 		// The map starts with the coordinate target hidden, the strategy camera off and the
 		// locator overlay visible, which matches locateMode's initial true.
 		targetCrd.SetActive(false);
-		((Component)GameScene.Instance.strategyCam).gameObject.SetActive(false);
+		GameScene.Instance.strategyCam.gameObject.SetActive(false);
 		cibleOver.desaff(null);
 		graph.rawLocator.camLocator.GetComponent<Camera>().enabled = true;
 		GameScene.Instance.camLocatorParentLOAD.GetComponent<Animator>().Play("CamLocatorLoop", -1, 0f);
 		graph.rawCollider.SetActive(false);
 		graph.rawLocator.gameObject.SetActive(true);
 		camPanorama.enabled = false;
-		camStrategicRTS = ((Component)GameScene.Instance.strategyCam).GetComponent<RtsCamera>();
-		camStrategicRTSmouse = ((Component)GameScene.Instance.strategyCam).GetComponent<RtsCameraMouse>();
+		camStrategicRTS = GameScene.Instance.strategyCam.GetComponent<RtsCamera>();
+		camStrategicRTSmouse = GameScene.Instance.strategyCam.GetComponent<RtsCameraMouse>();
 		// When a follow ends on a tower, EndCenter hides that tower's no-virt zone, which Centrer
 		// showed for towers activated by "xana".
 		camStrategicRTS.OnEndFollow = delegate(Transform t)
@@ -422,9 +422,9 @@ public class ActionsCarteVirtuelle : ActionsF
 			EndCenter(t);
 		};
 		graph.rawLocator.nomTarget.text = string.Empty;
-		sunshafts = ((Component)GameScene.Instance.strategyCam).GetComponent<SunShafts>();
+		sunshafts = GameScene.Instance.strategyCam.GetComponent<SunShafts>();
 		sunshafts.enabled = false;
-		camRTS_component = ((Component)camStrategicRTS).gameObject.GetComponent<Camera>();
+		camRTS_component = camStrategicRTS.gameObject.GetComponent<Camera>();
 		// Called while locateMode is still true, so this call changes nothing.
 		LockCamControl(true);
 	}
@@ -463,7 +463,7 @@ public class ActionsCarteVirtuelle : ActionsF
 				{
 					// A tower's long-distance trigger is on only when the strategy camera is
 					// enabled and more than 200 units away.
-					if (Vector3.Distance(((Component)listeTour).transform.position, GameScene.Instance.strategyCam.gameObject.transform.position) > 200f)
+					if (Vector3.Distance(listeTour.transform.position, GameScene.Instance.strategyCam.gameObject.transform.position) > 200f)
 					{
 						listeTour.longDistanceTrigger.SetActive(value: true);
 					}
@@ -481,7 +481,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		// Speeds are reapplied only when the saved sensitivity differs from the last value
 		// applied. Starting at -99 forces the first application. Values outside 0 to 3 set no
 		// speeds but are still recorded.
-		if (SavedPreferences.camSensibility.currentValue == currentCamSensibility || !(camStrategicRTSmouse != null) || !((Behaviour)camStrategicRTSmouse).isActiveAndEnabled)
+		if (SavedPreferences.camSensibility.currentValue == currentCamSensibility || !(camStrategicRTSmouse != null) || !camStrategicRTSmouse.isActiveAndEnabled)
 		{
 			return;
 		}
@@ -655,7 +655,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		secteurAff = null;
 		AfficherRawLocator(true);
 		graph.rawLocator.nomTarget.text = string.Empty;
-		((Component)GameScene.Instance.strategyCam).gameObject.SetActive(false);
+		GameScene.Instance.strategyCam.gameObject.SetActive(false);
 	}
 
 #if DECOY
@@ -789,7 +789,7 @@ public class ActionsCarteVirtuelle : ActionsF
 
 	public override void OnOpenStarted()
 	{
-		((Component)GameScene.Instance.strategyCam).gameObject.SetActive(true);
+		GameScene.Instance.strategyCam.gameObject.SetActive(true);
 	}
 
 	public void LocRaz()
@@ -807,7 +807,7 @@ public class ActionsCarteVirtuelle : ActionsF
 
 	private void DesaffComplete()
 	{
-		if (((Behaviour)graph).isActiveAndEnabled && (bool)graph.rawLocator)
+		if (graph.isActiveAndEnabled && (bool)graph.rawLocator)
 		{
 			ActionsF.journalVideoJeremie.executerTuto("vmap");
 			locateMode = false;
@@ -856,7 +856,7 @@ public class ActionsCarteVirtuelle : ActionsF
 			graph.rawLocator.nomTarget.text = string.Empty;
 			return;
 		}
-		UnityEngine.Debug.Log((object)("FinLoc: CRDLOC_Extract " + CRDLOC_Extract));
+		UnityEngine.Debug.Log("FinLoc: CRDLOC_Extract " + CRDLOC_Extract);
 		// The overlay must start fading out before Afficher_secteur, because Afficher_secteur can
 		// already move the camera onto the new sector.
 		AfficherRawLocator(false);
@@ -885,7 +885,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		}
 		else
 		{
-			UnityEngine.Debug.Log((object)("FinLoc2 : CRDLOC_Extract " + CRDLOC_Extract));
+			UnityEngine.Debug.Log("FinLoc2 : CRDLOC_Extract " + CRDLOC_Extract);
 			// Coordinates alone: any current follow is dropped and the camera looks at the height
 			// of the invisible localisateurCRD marker, not at the sector's default height.
 			camStrategicRTS.EndFollow();
@@ -908,9 +908,9 @@ public class ActionsCarteVirtuelle : ActionsF
 
 	public void EndCenter(Transform followTransform)
 	{
-		if (((Component)followTransform).gameObject.GetComponent<Tour>() != null)
+		if (followTransform.gameObject.GetComponent<Tour>() != null)
 		{
-			((Component)followTransform).gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: false);
+			followTransform.gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: false);
 		}
 	}
 
@@ -966,17 +966,17 @@ public class ActionsCarteVirtuelle : ActionsF
 		}
 		// Sound, FX and height offset are applied only when the follow target changes. The card
 		// handling below runs on every call.
-		if (camStrategicRTS.FollowTarget != ((Component)gb).gameObject.transform)
+		if (camStrategicRTS.FollowTarget != gb.gameObject.transform)
 		{
 			GameScene.objectiveLine.SetNull();
-			((Component)gb).gameObject.GetComponent<FollowOnClick>().OnMouseDown();
+			gb.gameObject.GetComponent<FollowOnClick>().OnMouseDown();
 			if (gb.elementType == ElementTypes.Tour)
 			{
 				// Towers are looked at 10 units above their pivot, other elements 1.5 units above.
 				camStrategicRTS.LookAtHeightOffset = 10f;
-				if (((Component)gb).gameObject.GetComponent<Tour>().IsActivatedBy("xana"))
+				if (gb.gameObject.GetComponent<Tour>().IsActivatedBy("xana"))
 				{
-					((Component)gb).gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: true);
+					gb.gameObject.GetComponent<Tour>().noVirtZone.AnmDisplay(onOff: true);
 				}
 			}
 			else
@@ -992,7 +992,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		{
 			foreach (LyokoGuide inTourLyokoGuide in LyokoGuide.liste)
 			{
-				if (!inTourLyokoGuide.inTour || inTourLyokoGuide.id_UNIV_tourEntrable != ((Component)gb).gameObject.GetComponent<Tour>().ID_universel)
+				if (!inTourLyokoGuide.inTour || inTourLyokoGuide.id_UNIV_tourEntrable != gb.gameObject.GetComponent<Tour>().ID_universel)
 				{
 					continue;
 				}
@@ -1024,10 +1024,10 @@ public class ActionsCarteVirtuelle : ActionsF
 		{
 			return;
 		}
-		LyokoGuide component = ((Component)gb).gameObject.GetComponent<LyokoGuide>();
+		LyokoGuide component = gb.gameObject.GetComponent<LyokoGuide>();
 		GameScene.objectiveLine.SetTarget(component);
-		((Component)component.Mcarte).gameObject.SetActive(false);
-		((Component)component.Mcarte).gameObject.SetActive(true);
+		component.Mcarte.gameObject.SetActive(false);
+		component.Mcarte.gameObject.SetActive(true);
 		if (component.lgType == LgTypes.LyokoGuerrier)
 		{
 			if (component.HasComCard())
@@ -1060,7 +1060,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		if (CRDLOC_Extract != null)
 		{
 			secondary = true;
-			UnityEngine.Debug.Log((object)"IS SECONDARY");
+			UnityEngine.Debug.Log("IS SECONDARY");
 		}
 		else
 		{
@@ -1072,9 +1072,9 @@ public class ActionsCarteVirtuelle : ActionsF
 			CRDLOC_Extract = CRDv;
 			if ((bool)CRDv.GetTerritoire())
 			{
-				UnityEngine.Debug.Log((object)("CRDv " + CRDv.GetTerritoire().name));
+				UnityEngine.Debug.Log("CRDv " + CRDv.GetTerritoire().name);
 			}
-			UnityEngine.Debug.Log((object)"IS NOT SECONDARY");
+			UnityEngine.Debug.Log("IS NOT SECONDARY");
 		}
 		// When the window is closed nothing is started and CRDLOC_Extract is cleared again below.
 		// LocRaz (called in OnCloseStarted) clears it on close.
@@ -1112,7 +1112,7 @@ public class ActionsCarteVirtuelle : ActionsF
 				}
 				else if (CRDLOC_Extract.GetTour() == null)
 				{
-					UnityEngine.Debug.Log((object)"coordonnées seules ou territoire + coordonnées");
+					UnityEngine.Debug.Log("coordonnées seules ou territoire + coordonnées");
 					if ((bool)CRDLOC_Extract.GetTerritoire())
 					{
 						localisateurCRD.transform.SetParent(CRDLOC_Extract.GetTerritoire().graph.transform);
@@ -1124,7 +1124,7 @@ public class ActionsCarteVirtuelle : ActionsF
 						// without the end message.
 						if (IsOpen(false) && secteurAff != null && secteurAff == CRDLOC_Extract.GetTerritoire() && !locateMode)
 						{
-							UnityEngine.Debug.Log((object)"FIN LOC DDC");
+							UnityEngine.Debug.Log("FIN LOC DDC");
 							FinLOC(withEndMessage: false);
 							return;
 						}
@@ -1175,18 +1175,18 @@ public class ActionsCarteVirtuelle : ActionsF
 				}
 				else if (CRDLOC_Extract.GetTour() == null)
 				{
-					UnityEngine.Debug.Log((object)"coordonnées seules ou territoire + coordonnées");
+					UnityEngine.Debug.Log("coordonnées seules ou territoire + coordonnées");
 					if ((bool)CRDLOC_Extract.GetTerritoire())
 					{
 						localisateurCRD.transform.SetParent(CRDLOC_Extract.GetTerritoire().graph.transform);
 						localisateurCRD.transform.localPosition = CRDLOC_Extract.GetXYZloc();
 						localisateurCRD.GetComponent<LyokoElement>().SetTerritoire(CRDLOC_Extract.GetTerritoire());
-						UnityEngine.Debug.Log((object)("LOCALISATION GetXYZloc: " + CRDLOC_Extract.GetXYZloc()));
+						UnityEngine.Debug.Log("LOCALISATION GetXYZloc: " + CRDLOC_Extract.GetXYZloc());
 						graph.rawLocator.nomTarget.text = CRDLOC_Extract.GetTerritoire().GetNomTraduit();
 					}
 					else
 					{
-						UnityEngine.Debug.Log((object)("résultat de CRDLOC_Extract.GetTerritoire(): " + CRDLOC_Extract.GetTerritoire()));
+						UnityEngine.Debug.Log("résultat de CRDLOC_Extract.GetTerritoire(): " + CRDLOC_Extract.GetTerritoire());
 					}
 				}
 				else
@@ -1199,12 +1199,12 @@ public class ActionsCarteVirtuelle : ActionsF
 				// the map is in free-camera mode, so it is centred directly.
 				if (IsOpen(false) && secteurAff == CRDLOC_Extract.GetTerritoire() && secteurAff != null && !locateMode)
 				{
-					UnityEngine.Debug.Log((object)"FIN LOC");
+					UnityEngine.Debug.Log("FIN LOC");
 					FinLOC(withEndMessage: false);
 				}
 				else
 				{
-					UnityEngine.Debug.Log((object)"no fin LOC");
+					UnityEngine.Debug.Log("no fin LOC");
 					Execution(false);
 					if (!locateMode)
 					{

@@ -267,7 +267,7 @@ public class ActionsCarthageTunnel : ActionsF
 		{
 			return;
 		}
-		if ((bool)GameScene.gProcedures.virtualAccess.etat)
+		if (GameScene.gProcedures.virtualAccess.etat)
 		{
 			// auto: true lets the close run even when called from here, and withErrorMessage:
 			// false keeps it silent when nothing was selected yet.
@@ -727,7 +727,7 @@ public class ActionsCarthageTunnel : ActionsF
 	{
 		if (etat == 0)
 		{
-			if ((bool)GameScene.gProcedures.virtualAccess.etat)
+			if (GameScene.gProcedures.virtualAccess.etat)
 			{
 				ouvrir(false);
 			}

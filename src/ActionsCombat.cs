@@ -59,8 +59,8 @@ public class ActionsCombat : ActionsF
   {
     this.graph.combatScene.camCards.gameObject.SetActive(false);
     this.graph.combatScene.camPivotObj.gameObject.SetActive(false);
-    this.graph.combatScene.camCards.targetTexture = (RenderTexture) null;
-    this.graph.combatScene.camPivotObj.camN.targetTexture = (RenderTexture) null;
+    this.graph.combatScene.camCards.targetTexture = null;
+    this.graph.combatScene.camPivotObj.camN.targetTexture = null;
   }
 
   /// <summary>
@@ -69,7 +69,7 @@ public class ActionsCombat : ActionsF
   /// </summary>
   public override void updateTimers()
   {
-    if ((bool) VarG.dbgVisible)
+    if (VarG.dbgVisible)
     {
       if (!this.graph.buttonFinish.gameObject.activeSelf)
         this.graph.buttonFinish.gameObject.SetActive(true);
@@ -229,17 +229,17 @@ public class ActionsCombat : ActionsF
   {
     // Whoever is using the Carthage interface is pushed back out of it before the battle logic
     // runs. Both checks run, so either fighter can be the one affected.
-    if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
+    if (TerritoireCarthage.carthageInterfaceUser == executant)
       executant.Reculer_interface(true);
-    if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) opposant)
+    if (TerritoireCarthage.carthageInterfaceUser == opposant)
       opposant.Reculer_interface(true);
-    Debug.Log((object) ("BattleCollide / executant:" + executant.nom + " opposant:" + opposant.nom));
+    Debug.Log("BattleCollide / executant:" + executant.nom + " opposant:" + opposant.nom);
     // Exactly one fighter already in a battle: the other joins that battle instead of starting a
     // new one. A fighter who is driving also brings the vehicle into the battle as a separate
     // guide.
     if (executant.inBattle && !opposant.inBattle)
     {
-      Debug.Log((object) "executant.inBattle && !opposant.inBattle");
+      Debug.Log("executant.inBattle && !opposant.inBattle");
       executant.GetCurrentBattle().AddBattleGuide(opposant, true);
       // The vehicle is added right after its driver, so both land in the same battle.
       if (opposant.IsDriver())
@@ -247,7 +247,7 @@ public class ActionsCombat : ActionsF
     }
     else if (opposant.inBattle && !executant.inBattle)
     {
-      Debug.Log((object) "opposant.inBattle && !executant.inBattle");
+      Debug.Log("opposant.inBattle && !executant.inBattle");
       opposant.GetCurrentBattle().AddBattleGuide(executant, true);
       if (executant.IsDriver())
         opposant.GetCurrentBattle().AddBattleGuide(executant._currentVehicule, true);
@@ -256,7 +256,7 @@ public class ActionsCombat : ActionsF
     {
       if (opposant.inBattle && executant.inBattle)
         return;
-      Debug.Log((object) "nouveauCombat");
+      Debug.Log("nouveauCombat");
       ActionsCombat.CreateNewBattle(executant, opposant);
     }
   }
@@ -474,7 +474,7 @@ public class ActionsCombat : ActionsF
     this.numero = ActionsCombat.liste.Count;
     ActionsCombat.liste.Add(this);
     this.graph.Initialisation(this, this.numero);
-    if (!(bool) VarG.dbgVisible)
+    if (!VarG.dbgVisible)
     {
       this.graph.buttonFinish.gameObject.SetActive(false);
       this.graph.buttonPause.gameObject.SetActive(false);
@@ -564,7 +564,7 @@ public class ActionsCombat : ActionsF
 
   public virtual void __BB_OBFUSCATOR_1()
   {
-    if ((bool) VarG.dbgVisible)
+    if (VarG.dbgVisible)
     {
       if (!this.graph.buttonFinish.gameObject.activeSelf)
         this.graph.buttonFinish.gameObject.SetActive(false);
@@ -695,21 +695,21 @@ public class ActionsCombat : ActionsF
 
   public static void __BB_OBFUSCATOR_18(LyokoGuide executant, LyokoGuide opposant)
   {
-    if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
+    if (TerritoireCarthage.carthageInterfaceUser == executant)
       executant.Reculer_interface(false);
-    if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) opposant)
+    if (TerritoireCarthage.carthageInterfaceUser == opposant)
       opposant.Reculer_interface(true);
-    Debug.Log((object) (" areas had to share IDs. This usually doesn't affect pathfinding in any significant way (you might get 'Searched whole area but could not find target' as a reason for path failure) however some path requests may take longer to calculate (specifically those that fail with the 'Searched whole area' error).The maximum number of areas is " + executant.nom + "connexionLyoko" + opposant.nom));
+    Debug.Log(" areas had to share IDs. This usually doesn't affect pathfinding in any significant way (you might get 'Searched whole area but could not find target' as a reason for path failure) however some path requests may take longer to calculate (specifically those that fail with the 'Searched whole area' error).The maximum number of areas is " + executant.nom + "connexionLyoko" + opposant.nom);
     if (executant.inBattle && !opposant.inBattle)
     {
-      Debug.Log((object) "memoryWindowAppear");
+      Debug.Log("memoryWindowAppear");
       executant.GetCurrentBattle().AddBattleGuide(opposant, false);
       if (opposant.IsDriver())
         executant.GetCurrentBattle().AddBattleGuide(opposant._currentVehicule, true);
     }
     else if (opposant.inBattle && !executant.inBattle)
     {
-      Debug.Log((object) "flag");
+      Debug.Log("flag");
       opposant.GetCurrentBattle().AddBattleGuide(executant, true);
       if (executant.IsDriver())
         opposant.GetCurrentBattle().AddBattleGuide(executant._currentVehicule, false);
@@ -718,7 +718,7 @@ public class ActionsCombat : ActionsF
     {
       if (opposant.inBattle && executant.inBattle)
         return;
-      Debug.Log((object) "_RampGreenIdx");
+      Debug.Log("_RampGreenIdx");
       ActionsCombat.CreateNewBattle(executant, opposant);
     }
   }
@@ -786,7 +786,7 @@ public class ActionsCombat : ActionsF
 
   public static void CreateNewBattle(LyokoGuide executant, LyokoGuide opposant)
   {
-    MazeSpecialTile maze = (MazeSpecialTile) null;
+    MazeSpecialTile maze = null;
     // The maze tile is only searched when both fighters are inMaze. Any other mix of positions
     // starts a plain battle with a null tile.
     if (executant.carthagePos == CarthagePos.inMaze && opposant.carthagePos == CarthagePos.inMaze)
@@ -794,14 +794,14 @@ public class ActionsCombat : ActionsF
       // The executant's side is tried first. Its lookup runs twice, once in the test and once in
       // the assignment, so GetSpecialTile_IfClose must return the same result for the same
       // position.
-      if ((Object) executant.territoire.GetMaze() != (Object) null && (Object) executant.mazeTarget != (Object) null && (Object) executant.territoire.GetMaze().GetSpecialTile_IfClose(executant.mazeTarget.transform.position) != (Object) null)
+      if (executant.territoire.GetMaze() != null && executant.mazeTarget != null && executant.territoire.GetMaze().GetSpecialTile_IfClose(executant.mazeTarget.transform.position) != null)
         maze = executant.territoire.GetMaze().GetSpecialTile_IfClose(executant.mazeTarget.transform.position);
-      else if ((Object) opposant.territoire.GetMaze() != (Object) null && (Object) opposant.mazeTarget != (Object) null && (Object) maze == (Object) null)
+      else if (opposant.territoire.GetMaze() != null && opposant.mazeTarget != null && maze == null)
         maze = opposant.territoire.GetMaze().GetSpecialTile_IfClose(opposant.mazeTarget.transform.position);
-      Debug.Log((object) "IS MAZE BATTLE");
+      Debug.Log("IS MAZE BATTLE");
     }
     else
-      Debug.Log((object) "IS NOT MAZE BATTLE");
+      Debug.Log("IS NOT MAZE BATTLE");
     // The first window that is both recyclable and closed takes the battle, and the loop stops
     // there. If none qualifies, nothing happens: no battle starts and no error is logged.
     foreach (ActionsCombat actionsCombat in ActionsCombat.liste)
@@ -854,21 +854,21 @@ public class ActionsCombat : ActionsF
 
   public static void __BB_OBFUSCATOR_24(LyokoGuide executant, LyokoGuide opposant)
   {
-    if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) executant)
+    if (TerritoireCarthage.carthageInterfaceUser == executant)
       executant.Reculer_interface(false);
-    if ((Object) TerritoireCarthage.carthageInterfaceUser == (Object) opposant)
+    if (TerritoireCarthage.carthageInterfaceUser == opposant)
       opposant.Reculer_interface(true);
-    Debug.Log((object) ("Pills" + executant.nom + "arena" + opposant.nom));
+    Debug.Log("Pills" + executant.nom + "arena" + opposant.nom);
     if (executant.inBattle && !opposant.inBattle)
     {
-      Debug.Log((object) " setObjectf ");
+      Debug.Log(" setObjectf ");
       executant.GetCurrentBattle().AddBattleGuide(opposant, false);
       if (opposant.IsDriver())
         executant.GetCurrentBattle().AddBattleGuide(opposant._currentVehicule, true);
     }
     else if (opposant.inBattle && !executant.inBattle)
     {
-      Debug.Log((object) "_OffsetX");
+      Debug.Log("_OffsetX");
       opposant.GetCurrentBattle().AddBattleGuide(executant, true);
       if (executant.IsDriver())
         opposant.GetCurrentBattle().AddBattleGuide(executant._currentVehicule, true);
@@ -877,7 +877,7 @@ public class ActionsCombat : ActionsF
     {
       if (opposant.inBattle && executant.inBattle)
         return;
-      Debug.Log((object) "Bad SegmentType passed in to CreateLineCap. Must be SegmentType.Start or SegmentType.End");
+      Debug.Log("Bad SegmentType passed in to CreateLineCap. Must be SegmentType.Start or SegmentType.End");
       ActionsCombat.CreateNewBattle(executant, opposant);
     }
   }
@@ -1395,8 +1395,8 @@ public class ActionsCombat : ActionsF
   {
     this.graph.combatScene.camCards.targetTexture = GameScene.targetTextureBattleCARDSCam[this.numero];
     this.graph.combatScene.camPivotObj.camN.targetTexture = GameScene.targetTextureBattleCam[this.numero];
-    this.graph.rawImage.texture = (Texture) GameScene.targetTextureBattleCam[this.numero];
-    this.graph.rawImageCartes.texture = (Texture) GameScene.targetTextureBattleCARDSCam[this.numero];
+    this.graph.rawImage.texture = GameScene.targetTextureBattleCam[this.numero];
+    this.graph.rawImageCartes.texture = GameScene.targetTextureBattleCARDSCam[this.numero];
     // The intro text animation runs at a tenth of normal speed only while no battle has been
     // initiated in this window.
     if (!this.battleInitiated)

@@ -19,7 +19,7 @@ public class ActionsConsoleCode : ActionsF
 	public override void Initialisation(FContentPrefab fenetreGameObject)
 	{
 		base.Initialisation(fenetreGameObject);
-		graph = ((Component)fenetreGameObject).GetComponent<FConsoleCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FConsoleCodePrefab>();
 		// rvlp and inhibiteurs are listed as the console's steps.
 		ListExtenstions.AddMany<ActionsF>(etapes, rvlp, inhibiteurs);
 	}

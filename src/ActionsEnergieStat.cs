@@ -36,7 +36,7 @@ public class ActionsEnergieStat:ActionsF
 				if(T_Update.incrementReach()){
 					// Energy as a whole percent of the initial rate, floored: current 75 of
 					// initial 150 gives 50. A zero initial rate is not guarded here.
-					float mult=((float)Camps.jeremie.energyManager.tauxACTUEL/(float)Camps.jeremie.tauxEnergieInitial)*100;int @decimal=(int)UnityEngine.Mathf.FloorToInt(mult);
+					float mult=(Camps.jeremie.energyManager.tauxACTUEL/(float)Camps.jeremie.tauxEnergieInitial)*100;int @decimal=UnityEngine.Mathf.FloorToInt(mult);
 					if(@decimal<0){@decimal=0;}
 					foreach (BlocEnergie blocentry in listeBlocs)
 					{blocentry.jauges.UpdateJaugesValue(@decimal-blocentry.decalageBarres);}

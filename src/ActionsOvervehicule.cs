@@ -101,7 +101,7 @@ public class ActionsOvervehicule : ActionsF
 
 	public void Execution(string nomLG, bool withErrorMessage = true)
 	{
-		if ((bool)VarG.isFl && !isFlEnabled)
+		if (VarG.isFl && !isFlEnabled)
 		{
 			return;
 		}

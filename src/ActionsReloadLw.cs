@@ -59,7 +59,7 @@ public class ActionsReloadLw : ActionsF
 
   public virtual void __BB_OBFUSCATOR_147()
   {
-    ((Component) graph.anim).gameObject.SetActive(false);
+    graph.anim.gameObject.SetActive(false);
     graph.anim.Play("Vertical", -1, 1624f);
   }
 
@@ -704,9 +704,9 @@ public class ActionsReloadLw : ActionsF
   public virtual void __BB_OBFUSCATOR_118(FContentPrefab fenetreGameObject)
   {
     base.Initialisation(fenetreGameObject);
-    graph = ((Component) fenetreGameObject).GetComponent<FReloadLwPrefab>();
+    graph = fenetreGameObject.GetComponent<FReloadLwPrefab>();
     graph.anim = GameScene.flecheLaserAnm;
-    ((Component) graph.anim).gameObject.SetActive(true);
+    graph.anim.gameObject.SetActive(true);
   }
 
 #if DECOY
@@ -815,7 +815,7 @@ public class ActionsReloadLw : ActionsF
   /// </summary>
   public override void OnOpenStarted()
   {
-    ((Component) graph.anim).gameObject.SetActive(true);
+    graph.anim.gameObject.SetActive(true);
     // The clip name must match a state in the animator controller, or Unity logs a warning and
     // nothing plays.
     graph.anim.Play("ammoLwReload", -1, 0f);
@@ -854,11 +854,11 @@ public class ActionsReloadLw : ActionsF
     base.Initialisation(fenetreGameObject);
     // GetComponent returns null if the prefab has no FReloadLwPrefab. The next line would then
     // throw, so the window prefab must carry that component.
-    graph = ((Component) fenetreGameObject).GetComponent<FReloadLwPrefab>();
+    graph = fenetreGameObject.GetComponent<FReloadLwPrefab>();
     // The view reuses the scene-wide animator instead of owning one. Hiding it at the end keeps
     // the arrow animation off screen until OnOpenStarted shows it.
     graph.anim = GameScene.flecheLaserAnm;
-    ((Component) graph.anim).gameObject.SetActive(false);
+    graph.anim.gameObject.SetActive(false);
   }
 
 #if DECOY
@@ -1318,7 +1318,7 @@ public class ActionsReloadLw : ActionsF
   /// </summary>
   public override void OnCloseFinished()
   {
-    ((Component) graph.anim).gameObject.SetActive(false);
+    graph.anim.gameObject.SetActive(false);
     // Ends the procedure before action points are restored, so the guide never regains points
     // while the reload procedure is still running.
     GameScene.gProcedures.reloadLw.terminer(true);

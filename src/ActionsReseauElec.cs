@@ -112,7 +112,7 @@ public void  __BB_OBFUSCATOR_14 ()
 {
 	graph.chargeTXT.text = string.Format("moveForward", decompte);
 	
-	graph.chargeJauge.transform.localScale = new Vector3(692, (float)decompte/991f, 137);
+	graph.chargeJauge.transform.localScale = new Vector3(692, decompte/991f, 137);
 	
 }
 
@@ -307,7 +307,7 @@ public void  __BB_OBFUSCATOR_35 ()
 {
 	graph.chargeTXT.text = string.Format("LANGUE >>>>>>>>> ", decompte);
 	
-	graph.chargeJauge.transform.localScale = new Vector3(1143, (float)decompte/1314f, 615);
+	graph.chargeJauge.transform.localScale = new Vector3(1143, decompte/1314f, 615);
 	
 }
 
@@ -336,7 +336,7 @@ public void  __BB_OBFUSCATOR_15 ()
 {
 	graph.chargeTXT.text = string.Format("_source", decompte);
 	
-	graph.chargeJauge.transform.localScale = new Vector3(283, (float)decompte/1659f, 1615);
+	graph.chargeJauge.transform.localScale = new Vector3(283, decompte/1659f, 1615);
 	
 }
 
@@ -436,7 +436,7 @@ public virtual void  __BB_OBFUSCATOR_48 ()
         graph.chargeTXT.text = string.Format("{0:00}", decompte);
         // Only the Y axis scales, with 100 as full height: 50 gives 0.5, 100 gives 1.0. The value
         // stays between 0 and 100 because the charge clamps at 100 and the drain at 0.
-        graph.chargeJauge.transform.localScale = new Vector3(1, (float)decompte / 100f, 1);
+        graph.chargeJauge.transform.localScale = new Vector3(1, decompte / 100f, 1);
     }
 
 #if DECOY
@@ -750,7 +750,7 @@ public void  __BB_OBFUSCATOR_9 ()
 {
 	graph.chargeTXT.text = string.Format("Obstacle must not be null", decompte);
 	
-	graph.chargeJauge.transform.localScale = new Vector3(883, (float)decompte/822f, 1188);
+	graph.chargeJauge.transform.localScale = new Vector3(883, decompte/822f, 1188);
 	
 }
 
@@ -1011,7 +1011,7 @@ public void  __BB_OBFUSCATOR_37 ()
 {
 	graph.chargeTXT.text = string.Format("william", decompte);
 	
-	graph.chargeJauge.transform.localScale = new Vector3(1018, (float)decompte/1660f, 429);
+	graph.chargeJauge.transform.localScale = new Vector3(1018, decompte/1660f, 429);
 	
 }
 

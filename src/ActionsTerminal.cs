@@ -121,7 +121,7 @@ public class ActionsTerminal : ActionsF
 	/// </summary>
 	public void affEnergie()
 	{
-		float taux = (float)Camps.jeremie.energyManager.tauxACTUEL / (float)Camps.jeremie.tauxEnergieInitial;
+		float taux = Camps.jeremie.energyManager.tauxACTUEL / (float)Camps.jeremie.tauxEnergieInitial;
 		graph.barre1.fillAmount = Mathf.Clamp01(taux);
 		graph.barre2.fillAmount = Mathf.Clamp01(taux - 1f);
 	}

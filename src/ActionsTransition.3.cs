@@ -347,17 +347,17 @@ public partial class ActionsTransition : ActionsF
 			{
 				return;
 			}
-			if ((Object)GameScene.gVirtData.territoire == (Object)VarG.carthage && !GameScene.gProcedures.virtualAccess.etat)
+			if (GameScene.gVirtData.territoire == VarG.carthage && !GameScene.gProcedures.virtualAccess.etat)
 			{
 				GameScene.gProcedures.virtualAccess.msg_pas_init();
 			}
-			else if ((Object)GameScene.gVirtData.territoire == (Object)VarG.carthage && !VarG.carthage.materCodesObtenus)
+			else if (GameScene.gVirtData.territoire == VarG.carthage && !VarG.carthage.materCodesObtenus)
 			{
 				ActionsAnomalie.ExecutionMultiple(MSG.GetWord("materCode"), MSG.GetWord("missing"));
 			}
 			else
 			{
-				Debug.Log((object)("VIRTUALISER - scanlistCount: " + VarG.scannliste.Count));
+				Debug.Log("VIRTUALISER - scanlistCount: " + VarG.scannliste.Count);
 				if (VarG.scannliste.Count == 0)
 				{
 					MSG.affMultiple(MSG.GetWord("virt") + " " + MSG.GetWord("indispo") + ": " + MSG.GetWord("noScann"), MSGcolor.grey);
@@ -365,7 +365,7 @@ public partial class ActionsTransition : ActionsF
 				}
 				else
 				{
-					((Component)graph.virtFond).GetComponent<Animator>().Play("virtFondEarthLyoko_anm");
+					graph.virtFond.GetComponent<Animator>().Play("virtFondEarthLyoko_anm");
 					// virtInProgress is set only once something is actually scanned. An empty scan
 					// list leaves the flag clear.
 					virtInProgress = true;
@@ -600,13 +600,13 @@ public partial class ActionsTransition : ActionsF
 	/// </summary>
 	public void EndChangeSector()
 	{
-		if (((Component)graph.virtFond.barretteVerteSector).gameObject.activeSelf)
+		if (graph.virtFond.barretteVerteSector.gameObject.activeSelf)
 		{
 			return;
 		}
-		((Component)graph.virtFond.barretteVerteSector).GetComponent<Image>().DOFade(0f, 0f);
-		((Component)graph.virtFond.barretteVerteSector).gameObject.SetActive(true);
-		((Component)graph.virtFond.barretteVerteSector).GetComponent<Image>().DOFade(1f, 1f);
+		graph.virtFond.barretteVerteSector.GetComponent<Image>().DOFade(0f, 0f);
+		graph.virtFond.barretteVerteSector.gameObject.SetActive(true);
+		graph.virtFond.barretteVerteSector.GetComponent<Image>().DOFade(1f, 1f);
 	}
 
 #if DECOY
@@ -680,7 +680,7 @@ public partial class ActionsTransition : ActionsF
 			{
 				graph.seaLevelInfo.text = (t.GetDigitalSeaLevel() * -1f).ToString();
 			}
-			((Component)graph.virtFond).GetComponent<Animator>().Play("virtFondLyokoSectorSetReverse_anm");
+			graph.virtFond.GetComponent<Animator>().Play("virtFondLyokoSectorSetReverse_anm");
 			foreach (GameObject item in graph.camSectorInsideListe)
 			{
 				item.GetComponent<RawImage>().DOFade(0f, 1.2f);
@@ -694,7 +694,7 @@ public partial class ActionsTransition : ActionsF
 			{
 				item2.GetComponent<RawImage>().color = VarG.instance.colorParameters.whiteTransparent;
 			}
-			((Component)graph.virtFond).GetComponent<Animator>().Play("virtFondLyokoSectorStart_anm", -1, 0f);
+			graph.virtFond.GetComponent<Animator>().Play("virtFondLyokoSectorStart_anm", -1, 0f);
 			transition.graph.frontiereCarreauxSept.Raz(false);
 		}
 	}
@@ -759,13 +759,13 @@ public partial class ActionsTransition : ActionsF
 
 	public void hideBarretteVerte()
 	{
-		if (!((Component)graph.virtFond.barretteVerteSector).gameObject.activeSelf)
+		if (!graph.virtFond.barretteVerteSector.gameObject.activeSelf)
 		{
 			return;
 		}
-		((Component)graph.virtFond.barretteVerteSector).GetComponent<Image>().DOFade(1568f, 1535f);
-		((Component)graph.virtFond.barretteVerteSector).gameObject.SetActive(false);
-		((Component)graph.virtFond.barretteVerteSector).GetComponent<Image>().DOFade(850f, 1643f);
+		graph.virtFond.barretteVerteSector.GetComponent<Image>().DOFade(1568f, 1535f);
+		graph.virtFond.barretteVerteSector.gameObject.SetActive(false);
+		graph.virtFond.barretteVerteSector.GetComponent<Image>().DOFade(850f, 1643f);
 	}
 
 	public void setCaseVirtOpen(int a)
@@ -822,7 +822,7 @@ public partial class ActionsTransition : ActionsF
 	{
 		if (sectorDisplayed != null)
 		{
-			((Component)graph.virtFond).GetComponent<Animator>().Play("VG404");
+			graph.virtFond.GetComponent<Animator>().Play("VG404");
 		}
 	}
 
@@ -851,7 +851,7 @@ public partial class ActionsTransition : ActionsF
 		int num = 0;
 		foreach (TransfCase transfCase in graph.transfcases)
 		{
-			if ((object)LyokoGuerrier.GetByName(transfCase.txtC.text) == (object)LG)
+			if (LyokoGuerrier.GetByName(transfCase.txtC.text) == LG)
 			{
 				SetCasevirt(num, true);
 				break;

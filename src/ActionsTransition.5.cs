@@ -116,7 +116,7 @@ public partial class ActionsTransition : ActionsF
 
             // SetAll overwrites the stored position each pass, so the spot checked against
             // NoVirtZone is always the one just drawn, not an earlier one.
-            GameScene.gVirtData.SetAll(new Vector3((float)Mathf.FloorToInt((float)Random.Range(-400, 401)), 0f, (float)Mathf.FloorToInt((float)Random.Range(-250, 251))), _territoire, null);
+            GameScene.gVirtData.SetAll(new Vector3(Mathf.FloorToInt(Random.Range(-400, 401)), 0f, Mathf.FloorToInt(Random.Range(-250, 251))), _territoire, null);
             if (NoVirtZone.IsInNoVirt(GameScene.gVirtData.getCrdWorld(), _territoire))
             {
                 flag = false;

@@ -792,7 +792,7 @@ public class ActionsVirtualBuilder : ActionsF
         {
             t1 += vb.timeNeeded;
         }
-        graph.countdown.SetTimer((int)Mathf.RoundToInt((float)t1.TotalSeconds), false, this);
+        graph.countdown.SetTimer(Mathf.RoundToInt((float)t1.TotalSeconds), false, this);
 
         int i = 0;
         foreach (Countdown c in graph.countdownSeparated)

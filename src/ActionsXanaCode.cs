@@ -456,7 +456,7 @@ public class ActionsXanaCode : ActionsF
 		// GetComponent returns null when the window prefab lacks an FXanaCodePrefab, and the next
 		// line would then throw a NullReferenceException, so every prefab passed here must carry
 		// that component.
-		graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
+		graph = fenetreGameObject.GetComponent<FXanaCodePrefab>();
 		// This back-link lets the visual part call into this handler; it must come after graph is
 		// set on the line above.
 		graph.setAction(this);

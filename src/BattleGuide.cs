@@ -162,7 +162,7 @@ public class BattleGuide
 
         // Only type 0 is looked up as a LyokoGuerrier for its DNA state; any other type gets
         // DnaModes.nothing and never starts confused.
-        if ((int)lg.lgType == 0)
+        if (lg.lgType == 0)
         {
             adnState = LyokoGuerrier.GetByName(nom).Dna_getState();
 
@@ -364,7 +364,7 @@ public class BattleGuide
             cg.regainAP.SetActive(true);
         }
 
-        if ((int)linkedGuide.lgType == 0)
+        if (linkedGuide.lgType == 0)
         {
             if (linkedGuide.HasComCard())
             {
@@ -669,7 +669,7 @@ public class BattleGuide
             {
                 // Type 0 fighters other than franz are devirtualised through their LyokoGuerrier,
                 // the rest through their guide.
-                if ((int)lgType == 0 && nom != "franz")
+                if (lgType == 0 && nom != "franz")
                 {
                     LyokoGuerrier.GetByName(nom).SetInDevirt(false, false, false, false);
                 }

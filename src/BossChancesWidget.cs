@@ -53,10 +53,10 @@ public class BossChancesWidget : MonoBehaviour
     {
         // Chances are counted out of 6, so 3 shows "50%" and 4 shows "66%" because of the floor.
         // The clamp keeps the text within 0–100% even when the count is below 0 or above 6.
-        chancesValueField.text = Mathf.Clamp(Mathf.Floor(((float)a / (float)(6)) * 100), 0, 100).ToString() + "%";
+        chancesValueField.text = Mathf.Clamp(Mathf.Floor((a / (float)(6)) * 100), 0, 100).ToString() + "%";
         // The fill is not clamped the way the text is. Unity's Image.fillAmount holds itself to
         // 0–1.
-        chancesValueFill.fillAmount = (float)a / (float)(6);
+        chancesValueFill.fillAmount = a / (float)(6);
     }
 
     //How much % of chance we have to get harassed

@@ -104,18 +104,18 @@ public class ClippableObject : MonoBehaviour {
         if (clipPlanes >= 1)
         {
             // The position is sent as given, without applying this object's transform.
-            mat.SetVector("_planePos", (Vector3)plane1Position);
+            mat.SetVector("_planePos", plane1Position);
             //GET vector up from plane rotation with respect to its local rotation
             mat.SetVector("_planeNorm", Quaternion.Euler(plane1Rotation) * Vector3.up);
         }
         if (clipPlanes >= 2)
         {
-            mat.SetVector("_planePos2", (Vector3)plane2Position);
+            mat.SetVector("_planePos2", plane2Position);
             mat.SetVector("_planeNorm2", Quaternion.Euler(plane2Rotation) * Vector3.up);
         }
         if (clipPlanes >= 3)
         {
-            mat.SetVector("_planePos3", (Vector3)plane3Position);
+            mat.SetVector("_planePos3", plane3Position);
             mat.SetVector("_planeNorm3", Quaternion.Euler(plane3Rotation) * Vector3.up);
         }
     }

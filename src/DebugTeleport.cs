@@ -632,7 +632,7 @@ public class DebugTeleport : MonoBehaviour
 
     public void TeleportToTowerAlt18() {
         if (Application.isPlaying) {
-            lg.rvoController.Teleport(((LyokoElement)lg).__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 0].transform.position);
+            lg.rvoController.Teleport(lg.__BB_OBFUSCATOR_16().listeTours[towerNumSelection - 0].transform.position);
         }
     }
 

@@ -52,7 +52,7 @@ public class DnaCorrectionBar : MonoBehaviour {
 			} else {
 				// repairDNA_quantity is read as a percentage, so 50 gives a fill of 0.5; the float
 				// cast keeps the division from truncating to 0.
-				jauge.fillAmount = ((float)LyokoGuerrier.GetByName (ActionsF.transition.nomLG_choisi).repairDNA_quantity / 100);
+				jauge.fillAmount = (LyokoGuerrier.GetByName (ActionsF.transition.nomLG_choisi).repairDNA_quantity / 100);
 			}
 		}
 	}

@@ -28,7 +28,7 @@ public class FAssemblerStructurePrefab : FContentPrefab
 				{
 					textField.text = Mathf.Clamp(100-percentageINT, 0, 100) + "%";
 				}
-				fill.fillAmount = (100.0f-(float)percentageINT)/100.0f;
+				fill.fillAmount = (100.0f-percentageINT)/100.0f;
 			}
 		}
 	}

@@ -45,7 +45,7 @@ public class FCarthageCountdownPrefab : FContentPrefab
 			// Integer division happens before the cast, so the result is truncated: difficulty 0
 			// gives 360/1+30 = 390 seconds, difficulty 1 gives 180+30 = 210, difficulty 2 gives
 			// 120+30 = 150. A difficulty of -1 would divide by zero.
-			this.GetCountdownObj().SetTimer((float)(360 / (SavedPreferences.difficultyLevel.currentValue + 1) + 30), false, ActionsF.carthageCountdown);
+			this.GetCountdownObj().SetTimer(360 / (SavedPreferences.difficultyLevel.currentValue + 1) + 30, false, ActionsF.carthageCountdown);
 		}
 	}
 

@@ -158,7 +158,7 @@ public class FVisuelUHDPrefab : FContentPrefab {
     /// </summary>
     public CarteGraph addCG()
     {
-        carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(0f, 0f, 0f), Quaternion.identity);
+        carteanim = Instantiate(GameScene.CGPrefab, new Vector3(0f, 0f, 0f), Quaternion.identity);
         annexe.setOrigins(af, this.transform);
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(0f, 0f);

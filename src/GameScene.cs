@@ -374,7 +374,7 @@ public class GameScene : MonoBehaviour
 		eventSystem = GameObject.Find("EventSystem").GetComponent<EventSystem>();
 
 		stage3D.SetActive(true);
-		objectiveLine = (Instantiate(ObjectiveLinePrefab) as GameObject).GetComponent<ObjectiveLine>();
+		objectiveLine = Instantiate(ObjectiveLinePrefab).GetComponent<ObjectiveLine>();
 		objectiveLine.transform.parent = stage3D.transform;
 
 		lyoko3D = GameObject.Find("lyoko3D").GetComponent<Lyoko3D>();

@@ -7,14 +7,14 @@ public class H_math : MonoBehaviour
 	/// this component has woken.
 	/// </summary>
 	static float[] sincostable = new float[360];
-	public static float PI2 = (float)Mathf.PI *2;
-	public static float PI =  (float)Mathf.PI;
+	public static float PI2 = Mathf.PI *2;
+	public static float PI =  Mathf.PI;
 	// Use this for initialization
 	void Awake ()
 	{
 		// One entry per whole degree, so lookups have 1-degree resolution.
 		for (int i=0; i<360; ++i)
-			sincostable [i] = Mathf.Sin ((float)i * (Mathf.PI / 180f));
+			sincostable [i] = Mathf.Sin (i * (Mathf.PI / 180f));
 
 	}
 
@@ -264,7 +264,7 @@ public class H_math : MonoBehaviour
 	public static float RADsin (float corner)
 	{
 		// The cast truncates toward zero, so 0.5 degrees and -0.5 degrees both read entry 0.
-		float c = (float)((float)corner / (float)Mathf.PI) * 180;
+		float c = (float)((float)corner / Mathf.PI) * 180;
 		int cor = (int)c;
 		cor %= 360;
 		// C# % keeps the sign of the dividend, so negative angles need this shift back into
@@ -285,7 +285,7 @@ public class H_math : MonoBehaviour
 	public static float RADcos (float corner)
 	{
 		// Cosine is read as the sine of the angle plus 90 degrees, which reuses the same table.
-		float c = (float)((float)corner / (float)Mathf.PI) * 180 + 90;
+		float c = (float)((float)corner / Mathf.PI) * 180 + 90;
 		int cor = (int)c;
 		cor %= 360;
 		if (cor < 0)

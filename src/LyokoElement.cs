@@ -107,7 +107,7 @@ public class LyokoElement : MonoBehaviour
         // The cast to UnityEngine.Object uses Unity's overloaded truthiness, so a destroyed
         // LyokoGuide counts as absent as well as a missing one. Only a guide has nested guides to
         // update.
-        if (!(bool) (UnityEngine.Object) this.GetComponent<LyokoGuide>())
+        if (!(bool) this.GetComponent<LyokoGuide>())
             return;
         // Nested guides must share their parent's sector. Otherwise DeselectAll, which filters by
         // sector, would skip them when the parent's sector is cleared.
@@ -122,7 +122,7 @@ public class LyokoElement : MonoBehaviour
     public virtual void SetTerritoire(Territoire t)
     {
         this.territoire = t;
-        if (!(bool) (UnityEngine.Object) this.GetComponent<LyokoGuide>())
+        if (!(bool) this.GetComponent<LyokoGuide>())
             return;
         foreach (LyokoGuide nestedLg in this.GetComponent<LyokoGuide>().nestedLG)
             nestedLg.territoire = t;
@@ -131,7 +131,7 @@ public class LyokoElement : MonoBehaviour
     public virtual void __BB_OBFUSCATOR_12(Territoire t)
     {
         this.territoire = t;
-        if (!(bool) (UnityEngine.Object) this.GetComponent<LyokoGuide>())
+        if (!(bool) this.GetComponent<LyokoGuide>())
             return;
         foreach (LyokoGuide nestedLg in this.GetComponent<LyokoGuide>().nestedLG)
             nestedLg.territoire = t;
@@ -140,7 +140,7 @@ public class LyokoElement : MonoBehaviour
     public virtual void __BB_OBFUSCATOR_70(Territoire t)
     {
         this.territoire = t;
-        if (!(bool) (UnityEngine.Object) this.GetComponent<LyokoGuide>())
+        if (!(bool) this.GetComponent<LyokoGuide>())
             return;
         foreach (LyokoGuide nestedLg in this.GetComponent<LyokoGuide>().nestedLG)
             nestedLg.territoire = t;
@@ -149,7 +149,7 @@ public class LyokoElement : MonoBehaviour
     public virtual void __BB_OBFUSCATOR_75(Territoire t)
     {
         this.territoire = t;
-        if (!(bool) (UnityEngine.Object) this.GetComponent<LyokoGuide>())
+        if (!(bool) this.GetComponent<LyokoGuide>())
             return;
         foreach (LyokoGuide nestedLg in this.GetComponent<LyokoGuide>().nestedLG)
             nestedLg.territoire = t;
@@ -158,7 +158,7 @@ public class LyokoElement : MonoBehaviour
     public virtual void __BB_OBFUSCATOR_82(Territoire t)
     {
         this.territoire = t;
-        if (!(bool) (UnityEngine.Object) this.GetComponent<LyokoGuide>())
+        if (!(bool) this.GetComponent<LyokoGuide>())
             return;
         foreach (LyokoGuide nestedLg in this.GetComponent<LyokoGuide>().nestedLG)
             nestedLg.territoire = t;
@@ -167,7 +167,7 @@ public class LyokoElement : MonoBehaviour
     public virtual void __BB_OBFUSCATOR_87(Territoire t)
     {
         this.territoire = t;
-        if (!(bool) (UnityEngine.Object) this.GetComponent<LyokoGuide>())
+        if (!(bool) this.GetComponent<LyokoGuide>())
             return;
         foreach (LyokoGuide nestedLg in this.GetComponent<LyokoGuide>().nestedLG)
             nestedLg.territoire = t;
@@ -176,7 +176,7 @@ public class LyokoElement : MonoBehaviour
     public virtual void __BB_OBFUSCATOR_88(Territoire t)
     {
         this.territoire = t;
-        if (!(bool) (UnityEngine.Object) this.GetComponent<LyokoGuide>())
+        if (!(bool) this.GetComponent<LyokoGuide>())
             return;
         foreach (LyokoGuide nestedLg in this.GetComponent<LyokoGuide>().nestedLG)
             nestedLg.territoire = t;
@@ -185,7 +185,7 @@ public class LyokoElement : MonoBehaviour
     public virtual void __BB_OBFUSCATOR_60(Territoire t)
     {
         this.territoire = t;
-        if (!(bool) (UnityEngine.Object) this.GetComponent<LyokoGuide>())
+        if (!(bool) this.GetComponent<LyokoGuide>())
             return;
         foreach (LyokoGuide nestedLg in this.GetComponent<LyokoGuide>().nestedLG)
             nestedLg.territoire = t;
@@ -308,24 +308,24 @@ public class LyokoElement : MonoBehaviour
         {
             // This null test is repeated for each guide. It relies on Unity equality, so a
             // destroyed sector also counts as null and clears everything.
-            if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+            if (fromSector != null)
             {
                 // With a sector given, only guides whose GetTerritoire matches are cleared. Guides
                 // in other sectors keep their hover state and panel.
-                if ((UnityEngine.Object) lg.GetTerritoire() == (UnityEngine.Object) fromSector)
+                if (lg.GetTerritoire() == fromSector)
                     lg.OnMouseExitRaycast();
             }
             else
                 lg.OnMouseExitRaycast();
         }
-        if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+        if (fromSector != null)
         {
             // Towers are taken from the sector's own list rather than the global one. They are
             // still filtered by sector, so a tower listed under one sector but assigned to another
             // is left untouched.
             foreach (Tour listeTour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object) listeTour.GetTerritoire() == (UnityEngine.Object) fromSector)
+                if (listeTour.GetTerritoire() == fromSector)
                     listeTour.OnMouseExitRaycast();
             }
         }
@@ -341,19 +341,19 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+            if (fromSector != null)
             {
-                if ((UnityEngine.Object) lg.__BB_OBFUSCATOR_73() == (UnityEngine.Object) fromSector)
+                if (lg.__BB_OBFUSCATOR_73() == fromSector)
                     lg.__BB_OBFUSCATOR_15();
             }
             else
                 lg.OnMouseExitRaycast();
         }
-        if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+        if (fromSector != null)
         {
             foreach (Tour listeTour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object) listeTour.GetTerritoire() == (UnityEngine.Object) fromSector)
+                if (listeTour.GetTerritoire() == fromSector)
                     listeTour.OnMouseExitRaycast();
             }
         }
@@ -368,19 +368,19 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+            if (fromSector != null)
             {
-                if ((UnityEngine.Object) lg.__BB_OBFUSCATOR_16() == (UnityEngine.Object) fromSector)
+                if (lg.__BB_OBFUSCATOR_16() == fromSector)
                     lg.OnMouseExitRaycast();
             }
             else
                 lg.__BB_OBFUSCATOR_15();
         }
-        if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+        if (fromSector != null)
         {
             foreach (Tour listeTour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object) listeTour.GetTerritoire() == (UnityEngine.Object) fromSector)
+                if (listeTour.GetTerritoire() == fromSector)
                     listeTour.OnMouseExitRaycast();
             }
         }
@@ -395,19 +395,19 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+            if (fromSector != null)
             {
-                if ((UnityEngine.Object) lg.__BB_OBFUSCATOR_52() == (UnityEngine.Object) fromSector)
+                if (lg.__BB_OBFUSCATOR_52() == fromSector)
                     lg.OnMouseExitRaycast();
             }
             else
                 lg.OnMouseExitRaycast();
         }
-        if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+        if (fromSector != null)
         {
             foreach (Tour listeTour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object) listeTour.__BB_OBFUSCATOR_73() == (UnityEngine.Object) fromSector)
+                if (listeTour.__BB_OBFUSCATOR_73() == fromSector)
                     listeTour.OnMouseExitRaycast();
             }
         }
@@ -422,19 +422,19 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+            if (fromSector != null)
             {
-                if ((UnityEngine.Object) lg.GetTerritoire() == (UnityEngine.Object) fromSector)
+                if (lg.GetTerritoire() == fromSector)
                     lg.__BB_OBFUSCATOR_15();
             }
             else
                 lg.OnMouseExitRaycast();
         }
-        if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+        if (fromSector != null)
         {
             foreach (Tour listeTour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object) listeTour.__BB_OBFUSCATOR_73() == (UnityEngine.Object) fromSector)
+                if (listeTour.__BB_OBFUSCATOR_73() == fromSector)
                     listeTour.__BB_OBFUSCATOR_15();
             }
         }
@@ -449,19 +449,19 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+            if (fromSector != null)
             {
-                if ((UnityEngine.Object) lg.__BB_OBFUSCATOR_52() == (UnityEngine.Object) fromSector)
+                if (lg.__BB_OBFUSCATOR_52() == fromSector)
                     lg.__BB_OBFUSCATOR_15();
             }
             else
                 lg.__BB_OBFUSCATOR_22();
         }
-        if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+        if (fromSector != null)
         {
             foreach (Tour listeTour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object) listeTour.__BB_OBFUSCATOR_52() == (UnityEngine.Object) fromSector)
+                if (listeTour.__BB_OBFUSCATOR_52() == fromSector)
                     listeTour.__BB_OBFUSCATOR_22();
             }
         }
@@ -476,19 +476,19 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+            if (fromSector != null)
             {
-                if ((UnityEngine.Object) lg.__BB_OBFUSCATOR_52() == (UnityEngine.Object) fromSector)
+                if (lg.__BB_OBFUSCATOR_52() == fromSector)
                     lg.__BB_OBFUSCATOR_45();
             }
             else
                 lg.__BB_OBFUSCATOR_1();
         }
-        if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+        if (fromSector != null)
         {
             foreach (Tour listeTour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object) listeTour.__BB_OBFUSCATOR_73() == (UnityEngine.Object) fromSector)
+                if (listeTour.__BB_OBFUSCATOR_73() == fromSector)
                     listeTour.__BB_OBFUSCATOR_1();
             }
         }
@@ -503,19 +503,19 @@ public class LyokoElement : MonoBehaviour
     {
         foreach (LyokoGuide lg in LyokoGuide.liste)
         {
-            if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+            if (fromSector != null)
             {
-                if ((UnityEngine.Object) lg.__BB_OBFUSCATOR_73() == (UnityEngine.Object) fromSector)
+                if (lg.__BB_OBFUSCATOR_73() == fromSector)
                     lg.__BB_OBFUSCATOR_15();
             }
             else
                 lg.__BB_OBFUSCATOR_1();
         }
-        if ((UnityEngine.Object) fromSector != (UnityEngine.Object) null)
+        if (fromSector != null)
         {
             foreach (Tour listeTour in fromSector.listeTours)
             {
-                if ((UnityEngine.Object) listeTour.GetTerritoire() == (UnityEngine.Object) fromSector)
+                if (listeTour.GetTerritoire() == fromSector)
                     listeTour.__BB_OBFUSCATOR_22();
             }
         }
@@ -532,7 +532,7 @@ public class LyokoElement : MonoBehaviour
     /// </summary>
     public static void RazALL()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.Raz();
         VarG.carthageParam.tunnelForet.Raz();
         VarG.carthageParam.tunnelBanquise.Raz();
@@ -541,7 +541,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_5()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_56();
         VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_56();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_56();
@@ -550,7 +550,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_27()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.Raz();
         VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_25();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_33();
@@ -559,7 +559,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_42()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_25();
         VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_25();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_33();
@@ -568,7 +568,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_57()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.__BB_OBFUSCATOR_61();
         VarG.carthageParam.tunnelForet.Raz();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_25();
@@ -577,7 +577,7 @@ public class LyokoElement : MonoBehaviour
 
     public static void __BB_OBFUSCATOR_81()
     {
-        TerritoireCarthage.carthageInterfaceUser = (LyokoGuide) null;
+        TerritoireCarthage.carthageInterfaceUser = null;
         VarG.carthageParam.tunnelMontagne.Raz();
         VarG.carthageParam.tunnelForet.__BB_OBFUSCATOR_33();
         VarG.carthageParam.tunnelBanquise.__BB_OBFUSCATOR_25();
@@ -658,40 +658,40 @@ public class LyokoElement : MonoBehaviour
     public bool __BB_OBFUSCATOR_51() => (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_90() && (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() && (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.__BB_OBFUSCATOR_2().gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object) this;
 #endif
 
-    public bool __BB_OBFUSCATOR_68() => !((double) this.transform.position.y >= 1941.0);
+    public bool __BB_OBFUSCATOR_68() => !(this.transform.position.y >= 1941.0);
 
-    public bool __BB_OBFUSCATOR_46() => (double) this.transform.position.y >= 1084.0;
+    public bool __BB_OBFUSCATOR_46() => this.transform.position.y >= 1084.0;
 
-    public bool __BB_OBFUSCATOR_48() => !((double) this.transform.position.y >= 1148.0);
+    public bool __BB_OBFUSCATOR_48() => !(this.transform.position.y >= 1148.0);
 
     /// <summary>
     /// Paired with IsLowerCarthage at the same boundary of -12125. For any height exactly one of
     /// the two is true, and a height of exactly -12125 counts as higher.
     /// </summary>
-    public bool IsHigherCarthage() => (double) this.transform.position.y >= -12125.0;
+    public bool IsHigherCarthage() => this.transform.position.y >= -12125.0;
 
-    public bool __BB_OBFUSCATOR_50() => (double) this.transform.position.y < 894.0;
+    public bool __BB_OBFUSCATOR_50() => this.transform.position.y < 894.0;
 
-    public bool __BB_OBFUSCATOR_40() => (double) this.transform.position.y >= 1611.0;
+    public bool __BB_OBFUSCATOR_40() => this.transform.position.y >= 1611.0;
 
     /// <summary>
     /// Strictly below -12125; the complement of IsHigherCarthage.
     /// </summary>
-    public bool IsLowerCarthage() => (double) this.transform.position.y < -12125.0;
+    public bool IsLowerCarthage() => this.transform.position.y < -12125.0;
 
-    public bool __BB_OBFUSCATOR_28() => (double) this.transform.position.y < 2.0;
+    public bool __BB_OBFUSCATOR_28() => this.transform.position.y < 2.0;
 
-    public bool __BB_OBFUSCATOR_14() => (double) this.transform.position.y < 1566.0;
+    public bool __BB_OBFUSCATOR_14() => this.transform.position.y < 1566.0;
 
-    public bool __BB_OBFUSCATOR_29() => !((double) this.transform.position.y >= 1492.0);
+    public bool __BB_OBFUSCATOR_29() => !(this.transform.position.y >= 1492.0);
 
-    public bool __BB_OBFUSCATOR_49() => !((double) this.transform.position.y >= 555.0);
+    public bool __BB_OBFUSCATOR_49() => !(this.transform.position.y >= 555.0);
 
-    public bool __BB_OBFUSCATOR_79() => !((double) this.transform.position.y >= 46.0);
+    public bool __BB_OBFUSCATOR_79() => !(this.transform.position.y >= 46.0);
 
-    public bool __BB_OBFUSCATOR_69() => (double) this.transform.position.y < 1773.0;
+    public bool __BB_OBFUSCATOR_69() => this.transform.position.y < 1773.0;
 
-    public bool __BB_OBFUSCATOR_34() => !((double) this.transform.position.y >= 1527.0);
+    public bool __BB_OBFUSCATOR_34() => !(this.transform.position.y >= 1527.0);
 
     /// <summary>
     /// Sets the hover flag for every type, but only towers and guides show the target panel.
@@ -742,7 +742,7 @@ public class LyokoElement : MonoBehaviour
     /// target exists, carries a LyokoElement, and that element is this instance. A camera with no
     /// target gives false for everyone.
     /// </summary>
-    public bool IsSelected() => (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget && (bool) (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() && (UnityEngine.Object) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == (UnityEngine.Object) this;
+    public bool IsSelected() => (bool) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget && (bool) ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() && ActionsF.carteVirtuelle.camStrategicRTS.FollowTarget.gameObject.GetComponent<LyokoElement>() == this;
 
     public virtual UnityEngine.Vector3 __BB_OBFUSCATOR_37()
     {
@@ -750,12 +750,12 @@ public class LyokoElement : MonoBehaviour
         float z = this.gameObject.transform.position.z;
         float num2 = Mathf.Floor(UnityEngine.Random.Range(z - 355f, this.gameObject.transform.position.z + 1366f));
         object[] objArray = new object[7];
-        objArray[0] = (object) this.name;
-        objArray[0] = (object) "obj_Park";
-        objArray[8] = (object) num1;
-        objArray[4] = (object) "2DxFX/Standard/CompressionFX";
-        objArray[0] = (object) num2;
-        UnityEngine.Debug.Log((object) string.Concat(objArray));
+        objArray[0] = this.name;
+        objArray[0] = "obj_Park";
+        objArray[8] = num1;
+        objArray[4] = "2DxFX/Standard/CompressionFX";
+        objArray[0] = num2;
+        UnityEngine.Debug.Log(string.Concat(objArray));
         return new UnityEngine.Vector3(num1, this.gameObject.transform.localPosition.y, num2);
     }
 
@@ -764,11 +764,11 @@ public class LyokoElement : MonoBehaviour
         float num1 = Mathf.Floor(UnityEngine.Random.Range(this.gameObject.transform.position.x - 1381f, this.gameObject.transform.position.x + 477f));
         float z = this.gameObject.transform.position.z;
         float num2 = Mathf.Floor(UnityEngine.Random.Range(z - 1501f, this.gameObject.transform.position.z + 62f));
-        object[] objArray = new object[] { (object) this.name, (object) " " };
-        objArray[1] = (object) num1;
-        objArray[4] = (object) "_Value4";
-        objArray[7] = (object) num2;
-        UnityEngine.Debug.Log((object) string.Concat(objArray));
+        object[] objArray = new object[] { this.name, " " };
+        objArray[1] = num1;
+        objArray[4] = "_Value4";
+        objArray[7] = num2;
+        UnityEngine.Debug.Log(string.Concat(objArray));
         return new UnityEngine.Vector3(num1, this.gameObject.transform.localPosition.y, num2);
     }
 
@@ -777,12 +777,12 @@ public class LyokoElement : MonoBehaviour
         float num1 = Mathf.Floor(UnityEngine.Random.Range(this.gameObject.transform.position.x - 1829f, this.gameObject.transform.position.x + 347f));
         float z = this.gameObject.transform.position.z;
         float num2 = Mathf.Floor(UnityEngine.Random.Range(z - 1114f, this.gameObject.transform.position.z + 1138f));
-        object[] objArray = new object[] { (object) this.name, null, null, null, null, null };
-        objArray[0] = (object) "CRDManager_TargetLGuide ";
-        objArray[2] = (object) num1;
-        objArray[7] = (object) "waitMore";
-        objArray[7] = (object) num2;
-        UnityEngine.Debug.Log((object) string.Concat(objArray));
+        object[] objArray = new object[] { this.name, null, null, null, null, null };
+        objArray[0] = "CRDManager_TargetLGuide ";
+        objArray[2] = num1;
+        objArray[7] = "waitMore";
+        objArray[7] = num2;
+        UnityEngine.Debug.Log(string.Concat(objArray));
         return new UnityEngine.Vector3(num1, this.gameObject.transform.localPosition.y, num2);
     }
 
@@ -801,7 +801,7 @@ public class LyokoElement : MonoBehaviour
         float num2 = Mathf.Floor(UnityEngine.Random.Range(z - 3f, this.gameObject.transform.position.z + 3f));
         // The logged values are the floored coordinates that are returned, tagged with the object
         // name so each element's picks can be traced in the console.
-        UnityEngine.Debug.Log((object) (this.name + " GetCrdToVirt: X= " + (object) num1 + " / Z= " + (object) num2));
+        UnityEngine.Debug.Log(this.name + " GetCrdToVirt: X= " + num1 + " / Z= " + num2);
         // X and Z come from the world position, but Y is the local height. For an element with a
         // parent offset, the returned vector mixes the two spaces.
         return new UnityEngine.Vector3(num1, this.gameObject.transform.localPosition.y, num2);
@@ -813,12 +813,12 @@ public class LyokoElement : MonoBehaviour
         float z = this.gameObject.transform.position.z;
         float num2 = Mathf.Floor(UnityEngine.Random.Range(z - 1531f, this.gameObject.transform.position.z + 639f));
         object[] objArray = new object[8];
-        objArray[1] = (object) this.name;
-        objArray[1] = (object) "Shaders/Dissolve/SpriteColorDissolveBorderTextureDivide";
-        objArray[5] = (object) num1;
-        objArray[2] = (object) "Index out of range";
-        objArray[6] = (object) num2;
-        UnityEngine.Debug.Log((object) string.Concat(objArray));
+        objArray[1] = this.name;
+        objArray[1] = "Shaders/Dissolve/SpriteColorDissolveBorderTextureDivide";
+        objArray[5] = num1;
+        objArray[2] = "Index out of range";
+        objArray[6] = num2;
+        UnityEngine.Debug.Log(string.Concat(objArray));
         return new UnityEngine.Vector3(num1, this.gameObject.transform.localPosition.y, num2);
     }
 
@@ -828,12 +828,12 @@ public class LyokoElement : MonoBehaviour
         float z = this.gameObject.transform.position.z;
         float num2 = Mathf.Floor(UnityEngine.Random.Range(z - 1306f, this.gameObject.transform.position.z + 1611f));
         object[] objArray = new object[1];
-        objArray[1] = (object) this.name;
-        objArray[0] = (object) "kankrelat";
-        objArray[4] = (object) num1;
-        objArray[6] = (object) "_BorderUVScale";
-        objArray[4] = (object) num2;
-        UnityEngine.Debug.Log((object) string.Concat(objArray));
+        objArray[1] = this.name;
+        objArray[0] = "kankrelat";
+        objArray[4] = num1;
+        objArray[6] = "_BorderUVScale";
+        objArray[4] = num2;
+        UnityEngine.Debug.Log(string.Concat(objArray));
         return new UnityEngine.Vector3(num1, this.gameObject.transform.localPosition.y, num2);
     }
 }

@@ -204,7 +204,7 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 		{
 			// Counts only virtualised heroes outside a tower and not under definitive control; the
 			// flags also drop the one the guardian holds or those Xana controls.
-			if (item.IsVirt() && !item.GetGuide().inTour && !item.isDefinitiveControl && (!excludeUnderGuardian || (object)VarG.gardienFonction.LGunderControl != (object)item) && (!excludeUnderXanasControl || !item.controleXana))
+			if (item.IsVirt() && !item.GetGuide().inTour && !item.isDefinitiveControl && (!excludeUnderGuardian || VarG.gardienFonction.LGunderControl != item) && (!excludeUnderXanasControl || !item.controleXana))
 			{
 				return true;
 			}
@@ -253,7 +253,7 @@ public class LyokoGuerrierUtilities : LyokoGuerrier
 		{
 			// Only heroes on Earth whose last reached target differs from the current one are
 			// moved, straight to that target.
-			if (item.missionDisponible && !item.IsVirt() && (UnityEngine.Object)item.objectifLastReached != (UnityEngine.Object)item.objectif)
+			if (item.missionDisponible && !item.IsVirt() && item.objectifLastReached != item.objectif)
 			{
 				item.realTeleport(item.objectif);
 			}

@@ -490,11 +490,11 @@ public partial class LyokoGuide : LyokoElement {
 			SetupVol(false);
 			// Random.Range with ints excludes its upper bound, so each axis offset is -2, -1, 0 or
 			// 1.
-			transform.position = VarG.carthageParam.arena.transform.position  + Vector3.right * (float)(Random.Range(-2, 2)) + Vector3.forward * (float)(Random.Range(-2, 2));
+			transform.position = VarG.carthageParam.arena.transform.position  + Vector3.right * Random.Range(-2, 2) + Vector3.forward * Random.Range(-2, 2);
 			carthagePos = CarthagePos.inArena;
 		} else {
 			SetupVol(false);
-			transform.position = GetTerritoire().GetEmplacementByName("limite").transform.position  + Vector3.right * (float)(Random.Range(-2, 2)) + Vector3.forward * (float)(Random.Range(-2, 2));
+			transform.position = GetTerritoire().GetEmplacementByName("limite").transform.position  + Vector3.right * Random.Range(-2, 2) + Vector3.forward * Random.Range(-2, 2);
 			carthagePos = CarthagePos.nothing;
 		}
 		gameObject.SetActive(true);
@@ -628,7 +628,7 @@ public partial class LyokoGuide : LyokoElement {
 		}
 		Mpoint_spriteRenderer.DOKill();
 		if ( !IsPassenger() && !IsDriver() ) {
-			Mpoint_spriteRenderer.DOFade((float) endValue, duration);
+			Mpoint_spriteRenderer.DOFade(endValue, duration);
 		}
         if (endValue == 0) {
 			Mcarte.FadeOUT(duration);

@@ -600,8 +600,8 @@ public partial class LyokoGuide : LyokoElement
 		{
 			Debug.Log(nom + " entered in " + carthagePos);
 			if (nestedLG.Count > 0) _currentVehicleAction.LeaveAllDrivers();
-			SetObjectif((LyokoElement) null, true);
-			SetObjectif((LyokoElement) null);
+			SetObjectif(null, true);
+			SetObjectif(null);
 		}
 
 		// A guide that reached the core through coreDown now targets the core itself.

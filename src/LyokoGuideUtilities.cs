@@ -9,7 +9,7 @@ public class LyokoGuideUtilities
 {
 	public static void ManageLyokoGuides_OnMazeResolved()
 	{
-		Debug.Log((object)"ManageLyokoGuides_OnMazeClosing");
+		Debug.Log("ManageLyokoGuides_OnMazeClosing");
 		// Walking backwards lets Devirtualiser or TeleportToKeyRoom drop the current unit from
 		// liste without skipping or re-reading an entry.
 		for (int num = LyokoGuide.liste.Count - 1; num >= 0; num--)
@@ -78,12 +78,12 @@ public class LyokoGuideUtilities
 						bool flag = false;
 						foreach (LyokoGuide item2 in thisLGuide.nestedLG)
 						{
-							if ((Object)item2 == (Object)item)
+							if (item2 == item)
 							{
 								flag = true;
 							}
 						}
-						if (!flag && (Object)item.GetTerritoire().GetMondeV() == (Object)mondeVirtuel && item.lgType == ofType)
+						if (!flag && item.GetTerritoire().GetMondeV() == mondeVirtuel && item.lgType == ofType)
 						{
 							// A null side means any camp.
 							if (side != null)
@@ -104,7 +104,7 @@ public class LyokoGuideUtilities
 					continue;
 				}
 			}
-			if ((Object)item.GetTerritoire().GetMondeV() == (Object)mondeVirtuel && (Object)item != (Object)thisLGuide && item.lgType == ofType)
+			if (item.GetTerritoire().GetMondeV() == mondeVirtuel && item != thisLGuide && item.lgType == ofType)
 			{
 				if (side != null)
 				{
@@ -144,12 +144,12 @@ public class LyokoGuideUtilities
 						bool flag = false;
 						foreach (LyokoGuide item2 in thisLGuide.nestedLG)
 						{
-							if ((Object)item2 == (Object)item)
+							if (item2 == item)
 							{
 								flag = true;
 							}
 						}
-						if (!flag && (Object)item.GetTerritoire().GetMondeV() != (Object)mondeVirtuel && item.lgType == ofType)
+						if (!flag && item.GetTerritoire().GetMondeV() != mondeVirtuel && item.lgType == ofType)
 						{
 							if (side != null)
 							{
@@ -167,7 +167,7 @@ public class LyokoGuideUtilities
 					continue;
 				}
 			}
-			if ((Object)item.GetTerritoire().GetMondeV() != (Object)mondeVirtuel && (Object)item != (Object)thisLGuide && item.lgType == ofType)
+			if (item.GetTerritoire().GetMondeV() != mondeVirtuel && item != thisLGuide && item.lgType == ofType)
 			{
 				if (side != null)
 				{
@@ -196,7 +196,7 @@ public class LyokoGuideUtilities
 		{
 			// Nested units are skipped here because their leader already counted them through
 			// nestedLG.Count.
-			if ((Object)item.nestedIN == (Object)null && !item.recyclable && item.lgType == lgT && item.savedOrderType == Order.defendTower && item.DoDefendTowerIDuniv == numTour && item.camp == side)
+			if (item.nestedIN == null && !item.recyclable && item.lgType == lgT && item.savedOrderType == Order.defendTower && item.DoDefendTowerIDuniv == numTour && item.camp == side)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -213,7 +213,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && !item.recyclable && item.lgType == lgT && item.savedOrderType == Order.attackTower && item.DoTowerAttackIDuniv == numTour && item.camp == side)
+			if (item.nestedIN == null && !item.recyclable && item.lgType == lgT && item.savedOrderType == Order.attackTower && item.DoTowerAttackIDuniv == numTour && item.camp == side)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -230,7 +230,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackCore)
+			if (item.nestedIN == null && item.savedOrderType == Order.attackCore)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -243,7 +243,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackGarage)
+			if (item.nestedIN == null && item.savedOrderType == Order.attackGarage)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -260,7 +260,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && !item.recyclable && (item.savedOrderType == Order.attackTower || item.savedOrderType == Order.defendTower) && (Object)item.GetTerritoire() == (Object)tSearch && item.camp == side)
+			if (item.nestedIN == null && !item.recyclable && (item.savedOrderType == Order.attackTower || item.savedOrderType == Order.defendTower) && item.GetTerritoire() == tSearch && item.camp == side)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -475,12 +475,12 @@ public class LyokoGuideUtilities
 						bool flag = false;
 						foreach (LyokoGuide item2 in thisLGuide.nestedLG)
 						{
-							if ((Object)item2 == (Object)item)
+							if (item2 == item)
 							{
 								flag = true;
 							}
 						}
-						if (!flag && (Object)item.GetTerritoire().GetMondeV() != (Object)mondeVirtuel && item.lgType == ofType)
+						if (!flag && item.GetTerritoire().GetMondeV() != mondeVirtuel && item.lgType == ofType)
 						{
 							if (side != null)
 							{
@@ -498,7 +498,7 @@ public class LyokoGuideUtilities
 					continue;
 				}
 			}
-			if ((Object)item.GetTerritoire().GetMondeV() != (Object)mondeVirtuel && (Object)item != (Object)thisLGuide && item.lgType == ofType)
+			if (item.GetTerritoire().GetMondeV() != mondeVirtuel && item != thisLGuide && item.lgType == ofType)
 			{
 				if (side != null)
 				{
@@ -647,7 +647,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && !item.recyclable && item.lgType == lgT && (Object)item.GetTerritoire() == (Object)tSearch)
+			if (item.nestedIN == null && !item.recyclable && item.lgType == lgT && item.GetTerritoire() == tSearch)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -660,7 +660,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && !item.recyclable && item.lgType == lgT && (Object)item.GetTerritoire() == (Object)tSearch)
+			if (item.nestedIN == null && !item.recyclable && item.lgType == lgT && item.GetTerritoire() == tSearch)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -677,7 +677,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackKey)
+			if (item.nestedIN == null && item.savedOrderType == Order.attackKey)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -690,7 +690,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackKey)
+			if (item.nestedIN == null && item.savedOrderType == Order.attackKey)
 			{
 				num = num + item.nestedLG.Count;
 			}
@@ -703,7 +703,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.defendTower)
+			if (item.nestedIN == null && item.savedOrderType == Order.defendTower)
 			{
 				num = num + item.nestedLG.Count;
 			}
@@ -719,7 +719,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackDomeVoid)
+			if (item.nestedIN == null && item.savedOrderType == Order.attackDomeVoid)
 			{
 				num = num + item.nestedLG.Count;
 			}
@@ -732,7 +732,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackSkid)
+			if (item.nestedIN == null && item.savedOrderType == Order.attackSkid)
 			{
 				num = num + item.nestedLG.Count;
 			}
@@ -749,7 +749,7 @@ public class LyokoGuideUtilities
 		int num = 0;
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
-			if ((Object)item.nestedIN == (Object)null && item.savedOrderType == Order.attackSkid)
+			if (item.nestedIN == null && item.savedOrderType == Order.attackSkid)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -763,7 +763,7 @@ public class LyokoGuideUtilities
 		foreach (LyokoGuide item in LyokoGuide.liste)
 		{
 			// Matches the skid order against DoTowerAttackIDuniv.
-			if ((Object)item.nestedIN == (Object)null && !item.recyclable && item.lgType == lgT && item.savedOrderType == Order.attackSkid && item.DoTowerAttackIDuniv == numTour && item.camp == side)
+			if (item.nestedIN == null && !item.recyclable && item.lgType == lgT && item.savedOrderType == Order.attackSkid && item.DoTowerAttackIDuniv == numTour && item.camp == side)
 			{
 				num = num + 1 + item.nestedLG.Count;
 			}
@@ -793,12 +793,12 @@ public class LyokoGuideUtilities
 						bool flag = false;
 						foreach (LyokoGuide item2 in thisLGuide.nestedLG)
 						{
-							if ((Object)item2 == (Object)item)
+							if (item2 == item)
 							{
 								flag = true;
 							}
 						}
-						if (!flag && (Object)item.GetTerritoire() == (Object)territoireSearched && item.lgType == ofType)
+						if (!flag && item.GetTerritoire() == territoireSearched && item.lgType == ofType)
 						{
 							if (side != null)
 							{
@@ -816,7 +816,7 @@ public class LyokoGuideUtilities
 					continue;
 				}
 			}
-			if ((Object)item.GetTerritoire() == (Object)territoireSearched && (Object)item != (Object)thisLGuide && item.lgType == ofType)
+			if (item.GetTerritoire() == territoireSearched && item != thisLGuide && item.lgType == ofType)
 			{
 				if (side != null)
 				{
@@ -904,7 +904,7 @@ public class LyokoGuideUtilities
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (LyokoGuide item in LG.listeEntitiesProx)
 		{
-			if ((Object)item != (Object)LG && item.lgType == ofType && !item.recyclable)
+			if (item != LG && item.lgType == ofType && !item.recyclable)
 			{
 				list.Add(item);
 			}
@@ -917,7 +917,7 @@ public class LyokoGuideUtilities
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (LyokoGuide item in LG.listeEntitiesProx)
 		{
-			if ((Object)item != (Object)LG && item.lgType == ofType && !item.recyclable)
+			if (item != LG && item.lgType == ofType && !item.recyclable)
 			{
 				list.Add(item);
 			}
@@ -930,7 +930,7 @@ public class LyokoGuideUtilities
 		List<LyokoGuide> list = new List<LyokoGuide>();
 		foreach (LyokoGuide item in LG.listeEntitiesProx)
 		{
-			if ((Object)item != (Object)LG && item.lgType == ofType && !item.recyclable)
+			if (item != LG && item.lgType == ofType && !item.recyclable)
 			{
 				list.Add(item);
 			}
@@ -953,7 +953,7 @@ public class LyokoGuideUtilities
 			Camps camps = ((fightingLG.camp == Camps.xana && opposite) || (fightingLG.camp == Camps.jeremie && !opposite)) ? Camps.jeremie : Camps.xana;
 			foreach (BattleGuide allBattleGuide in fightingLG.currentCombatScene.AllBattleGuides)
 			{
-				if (allBattleGuide.doExists() && allBattleGuide.camp == camps && (Object)allBattleGuide.linkedGuide != (Object)fightingLG && !Overvehicule.IsOverV(allBattleGuide.nom))
+				if (allBattleGuide.doExists() && allBattleGuide.camp == camps && allBattleGuide.linkedGuide != fightingLG && !Overvehicule.IsOverV(allBattleGuide.nom))
 				{
 					list.Add(allBattleGuide.linkedGuide);
 				}
@@ -1049,7 +1049,7 @@ public class LyokoGuideUtilities
 			LyokoGuide lyokoGuide = LyokoGuide.liste[num];
 			if (!lyokoGuide.recyclable && lyokoGuide.camp == Camps.xana)
 			{
-				if ((int)lyokoGuide.lgType == 0)
+				if (lyokoGuide.lgType == 0)
 				{
 					lyokoGuide.PreLW_Devirt(true, false, false);
 				}
@@ -1095,7 +1095,7 @@ public class LyokoGuideUtilities
 			LyokoGuide lyokoGuide = LyokoGuide.liste[num];
 			if (!lyokoGuide.recyclable && lyokoGuide.camp == Camps.xana)
 			{
-				if ((int)lyokoGuide.lgType == 0)
+				if (lyokoGuide.lgType == 0)
 				{
 					lyokoGuide.PreLW_Devirt(false, false, false);
 				}
@@ -1113,7 +1113,7 @@ public class LyokoGuideUtilities
 	/// </summary>
 	public static void ManageLyokoGuides_OnMazeClosing()
 	{
-		Debug.Log((object)"ManageLyokoGuides_OnMazeClosing");
+		Debug.Log("ManageLyokoGuides_OnMazeClosing");
 		for (int num = LyokoGuide.liste.Count - 1; num >= 0; num--)
 		{
 			LyokoGuide lyokoGuide = LyokoGuide.liste[num];
@@ -1165,7 +1165,7 @@ public class LyokoGuideUtilities
 	/// </summary>
 	public static void ManageLyokoGuides_OnLockMaze()
 	{
-		Debug.Log((object)"blocPassagerSur");
+		Debug.Log("blocPassagerSur");
 		for (int num = LyokoGuide.liste.Count - 1; num >= 0; num--)
 		{
 			LyokoGuide lyokoGuide = LyokoGuide.liste[num];
@@ -1234,7 +1234,7 @@ public class LyokoGuideUtilities
 		for (int num = LyokoGuide.liste.Count - 1; num >= 0; num--)
 		{
 			LyokoGuide lyokoGuide = LyokoGuide.liste[num];
-			if ((Object)lyokoGuide.GetTerritoire() == (Object)VarG.carthage && lyokoGuide.carthagePos == CarthagePos.inCoreRoom && lyokoGuide.camp == Camps.xana)
+			if (lyokoGuide.GetTerritoire() == VarG.carthage && lyokoGuide.carthagePos == CarthagePos.inCoreRoom && lyokoGuide.camp == Camps.xana)
 			{
 				return true;
 			}
@@ -1248,7 +1248,7 @@ public class LyokoGuideUtilities
 	/// </summary>
 	public static void DetailTiling()
 	{
-		Debug.Log((object)"DetailTiling");
+		Debug.Log("DetailTiling");
 		for (int num = LyokoGuide.liste.Count - 1; num >= 0; num--)
 		{
 			LyokoGuide lyokoGuide = LyokoGuide.liste[num];

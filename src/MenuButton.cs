@@ -175,7 +175,7 @@ public class MenuButton : MonoBehaviour
 		}
 		// The (int)blAction == 0 test also lets the enum's zero value refresh the label, besides
 		// Enter and Click.
-		if (doSetText && (blAction == BtnLineAction.Enter || blAction == BtnLineAction.Click || (int)blAction == 0))
+		if (doSetText && (blAction == BtnLineAction.Enter || blAction == BtnLineAction.Click || blAction == 0))
 		{
 			SetText(blAction, level.nom, level.toLevelValue(feminine), true, hasDescr, string.Empty, level, picVariation, disableIfDisabled, futureOnly);
 		}

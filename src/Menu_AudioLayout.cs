@@ -66,9 +66,9 @@ public class Menu_AudioLayout : MonoBehaviour
     {
         // This must run before the first Update, which writes the slider values back into the
         // preferences. Otherwise the slider defaults would overwrite the saved levels.
-        musicSlider.value = (float)SavedPreferences.musicVolume.currentValue;
-        sfxSlider.value = (float)SavedPreferences.sfxVolume.currentValue;
-        voiceSlider.value = (float)SavedPreferences.voiceVolume.currentValue;
+        musicSlider.value = SavedPreferences.musicVolume.currentValue;
+        sfxSlider.value = SavedPreferences.sfxVolume.currentValue;
+        voiceSlider.value = SavedPreferences.voiceVolume.currentValue;
     }
 
     public void Update() {

@@ -121,7 +121,7 @@ public class Meteore
 		// noAdd is true because m1 is already in the list from initialisation, so adding it again
 		// would tick it twice per frame.
 		global::Meteore.m1.set("VG747", 15, 30, 0u, true);
-		UnityEngine.Debug.Log((object)("confirmAttack" + global::Meteore.m1.cibleID));
+		UnityEngine.Debug.Log("confirmAttack" + global::Meteore.m1.cibleID);
 		ActionsF.satControl.updateList();
 		if (ActionsF.satPlanif.IsOpen(false) && ActionsF.satPlanif.selectMeteoreID == 1)
 		{
@@ -138,7 +138,7 @@ public class Meteore
 		// Whole seconds left over the start time. Example: 2:30 left of 5:00 gives 150 / 300,
 		// which is 50.
 		float num = (int)(comptereboursminute * 60f) + (int)comptereboursseconde;
-		float num2 = (float)(departMinute * 60 + departSeconde);
+		float num2 = departMinute * 60 + departSeconde;
 		pourcentageRestant = num / num2 * 100f;
 		return (int)pourcentageRestant;
 	}

@@ -377,7 +377,7 @@ public partial class MissionsVerifs
 							IDLGtest = list[i].GetGuideID();
 							// Territory type 0 both passes the condition and deactivates tower 32,
 							// which undoes the activation from the previous condition.
-							if ((int)LyokoGuide.GetByID(IDLGtest).GetTerritoire().tType == 0)
+							if (LyokoGuide.GetByID(IDLGtest).GetTerritoire().tType == 0)
 							{
 								Tour.getByID(32).desactiver("lyoko");
 								verif = true;
@@ -441,7 +441,7 @@ public partial class MissionsVerifs
 					int num9 = 0;
 					foreach (LyokoGuerrier element in LyokoGuerrier.liste)
 					{
-						if ((int)element.Dna_getState() != 0)
+						if (element.Dna_getState() != 0)
 						{
 							num9++;
 						}
@@ -460,7 +460,7 @@ public partial class MissionsVerifs
 				int num10 = 0;
 				foreach (LyokoGuerrier element in LyokoGuerrier.liste)
 				{
-					if ((int)element.Dna_getState() != 0)
+					if (element.Dna_getState() != 0)
 					{
 						num10++;
 					}
@@ -586,7 +586,7 @@ public partial class MissionsVerifs
 				{
 					MissionGestion.ConditionISWaitClic();
 				}
-				else if (cA == 2 && (int)VarG.aelita.Dna_getState() == 0)
+				else if (cA == 2 && VarG.aelita.Dna_getState() == 0)
 				{
 					verif = true;
 				}

@@ -56,14 +56,14 @@ public class PlayVoice : MonoBehaviour
     private void suite()
     {
         Debug.Log("PlayVoice SUITE");
-        if ((UnityEngine.Object) this.audioSource.clip != (UnityEngine.Object) null)
+        if (this.audioSource.clip != null)
         {
             this.audioSource.Play();
             // Subtitles are keyed by the name passed in, not the clip name that was found.
             SubtitleManager.display(this.originalName);
         }
         else
-            Debug.LogError((object) ("Voice file not found : " + this.audioClipFileName));
+            Debug.LogError("Voice file not found : " + this.audioClipFileName);
     }
 
     public void stopVoice()
@@ -73,10 +73,10 @@ public class PlayVoice : MonoBehaviour
         this.audioSource.Stop();
         // Only a voice that still holds a clip has its subtitle banner closed; clearing the clip
         // afterwards makes a second stop skip this.
-        if ((UnityEngine.Object) this.audioSource.clip != (UnityEngine.Object) null)
+        if (this.audioSource.clip != null)
         {
             SubtitleManager.stopSubtitleBanner(this.originalName);
-            this.audioSource.clip = (AudioClip) null;
+            this.audioSource.clip = null;
         }
     }
 

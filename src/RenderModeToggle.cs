@@ -9,17 +9,17 @@ public class RenderModeToggle : BaseObject
   {
     // Label names the mode the click switches to, so it reads the controller's current state, not
     // the mode shown.
-    if (GUI.Button(new Rect(25f, (float) (Screen.height - 75), 200f, 50f), !((Behaviour) this.controller).enabled ? "Switch to RenderTexture" : "Switch to Normal"))
+    if (GUI.Button(new Rect(25f, Screen.height - 75, 200f, 50f), !this.controller.enabled ? "Switch to RenderTexture" : "Switch to Normal"))
     {
       // Controller and plane group always flip together.
-      if (((Behaviour) this.controller).enabled)
+      if (this.controller.enabled)
       {
-        ((Behaviour) this.controller).enabled = false;
+        this.controller.enabled = false;
         this.renderPlaneGroup.SetActive(false);
       }
       else
       {
-        ((Behaviour) this.controller).enabled = true;
+        this.controller.enabled = true;
         this.renderPlaneGroup.SetActive(true);
       }
     }

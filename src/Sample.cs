@@ -81,7 +81,7 @@ public class Sample : MonoBehaviour {
 
 
 		//Btn Case 'GUI_Cursor_3D' - GUI_Cursor_3D
-		Cursor3D.transform.position = H_input.PlaneIntersect[(int)0];
+		Cursor3D.transform.position = H_input.PlaneIntersect[0];
 
 		//Btn Case 'Drift' - Update
 		DriftTimer += Time.deltaTime * 1.7f;

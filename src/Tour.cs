@@ -56,7 +56,7 @@ public class Tour : LyokoElement
 	{
 		foreach (Tour tour in Tour.liste)
 		{
-			if ((long)tour.ID_de_secteur == (long)((ulong)IDDESECTEUR) && tour.GetTerritoire().GetNom() == territoireNAME)
+			if (tour.ID_de_secteur == (long)((ulong)IDDESECTEUR) && tour.GetTerritoire().GetNom() == territoireNAME)
 			{
 				return tour;
 			}
@@ -456,7 +456,7 @@ public class Tour : LyokoElement
 			return;
 		}
 		this.StopRegen();
-		this.hp = (float)Tour.hpMax;
+		this.hp = Tour.hpMax;
 		this.UpdateGraph(false);
 	}
 
@@ -605,10 +605,10 @@ public class Tour : LyokoElement
 			this.nextRegenPass = 50;
 		}
 		this.hp -= a;
-		this.hp = Mathf.Clamp(this.hp, 0f, (float)Tour.hpMax);
+		this.hp = Mathf.Clamp(this.hp, 0f, Tour.hpMax);
 		// Damage that leaves hp at hpMax, including a zero or negative amount, has no effect
 		// beyond the clamp.
-		if (this.hp < (float)Tour.hpMax)
+		if (this.hp < Tour.hpMax)
 		{
 			if (this.hp == 0f)
 			{
@@ -1273,10 +1273,10 @@ public class Tour : LyokoElement
 		// about 33 seconds of regen ticks to refill; the clamp test only stops the regen once hp
 		// reaches or passes hpMax.
 		this.hp += Time.deltaTime * 3f;
-		if (Mathf.Clamp(this.hp, 0f, (float)Tour.hpMax) == (float)Tour.hpMax)
+		if (Mathf.Clamp(this.hp, 0f, Tour.hpMax) == Tour.hpMax)
 		{
 			this.StopRegen();
-			this.hp = (float)Tour.hpMax;
+			this.hp = Tour.hpMax;
 			Debug.Log(string.Concat(new object[]
 			{
 				"tour",
@@ -1339,7 +1339,7 @@ public class Tour : LyokoElement
 	{
 		foreach (Tour tour in Tour.liste)
 		{
-			if ((long)tour.ID_de_secteur == (long)((ulong)IDDESECTEUR) && tour.GetTerritoire().GetNom() == territoireNAME)
+			if (tour.ID_de_secteur == (long)((ulong)IDDESECTEUR) && tour.GetTerritoire().GetNom() == territoireNAME)
 			{
 				return tour;
 			}

@@ -80,8 +80,8 @@ public class DragPanel : MonoBehaviour, IPointerUpHandler, IPointerDownHandler, 
 		{
 			// For a rotated panel, width and height are swapped and halved, then shifted by the
 			// inspector offsets, so rotateFix values are tuned per layout rather than derived.
-			vector = parentRectTransform.rect.min + new Vector2((float)rotateFix_Xmin, (float)rotateFix_Ymin) + new Vector2(panelRectTransform.rect.height, panelRectTransform.rect.width) / 2f;
-			b = parentRectTransform.rect.max + new Vector2((float)rotateFix_Xmax, (float)rotateFix_Ymax) + new Vector2(panelRectTransform.rect.height, panelRectTransform.rect.width) / 2f;
+			vector = parentRectTransform.rect.min + new Vector2(rotateFix_Xmin, rotateFix_Ymin) + new Vector2(panelRectTransform.rect.height, panelRectTransform.rect.width) / 2f;
+			b = parentRectTransform.rect.max + new Vector2(rotateFix_Xmax, rotateFix_Ymax) + new Vector2(panelRectTransform.rect.height, panelRectTransform.rect.width) / 2f;
 		}
 		localPosition.x = Mathf.Clamp(panelRectTransform.localPosition.x, vector.x, b.x);
 		localPosition.y = Mathf.Clamp(panelRectTransform.localPosition.y, vector.y, b.y);

@@ -207,7 +207,7 @@ using System.Collections.Generic;
 		public IGoogle2uRow GetGenRow(string in_RowString){
 			IGoogle2uRow row = null;
 			try {
-				row = (IGoogle2uRow) Rows[(int) System.Enum.Parse(typeof(rowIds), in_RowString)];
+				row = Rows[(int) System.Enum.Parse(typeof(rowIds), in_RowString)];
 			} catch (System.ArgumentException) {
 				Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
 			}
@@ -241,7 +241,7 @@ using System.Collections.Generic;
 		public Readme_ColorRow GetRow(string in_RowString){
 			Readme_ColorRow row = null;
 			try {
-				row = (Readme_ColorRow) Rows[(int) System.Enum.Parse(typeof(rowIds), in_RowString)];
+				row = Rows[(int) System.Enum.Parse(typeof(rowIds), in_RowString)];
 			} catch (System.ArgumentException) {
 				Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
 			}

@@ -135,7 +135,7 @@ public string[] rowNames = new string[]{
                 // such as "99" parses to an undefined value, and the list indexer then throws
                 // ArgumentOutOfRangeException. That type derives from ArgumentException, so the
                 // catch below handles it too and logs it as a non-member.
-                row = (IGoogle2uRow)this.Rows[ (int)System.Enum.Parse( typeof( rowIds ), in_RowString ) ];
+                row = this.Rows[ (int)System.Enum.Parse( typeof( rowIds ), in_RowString ) ];
             } catch( System.ArgumentException ){
 				Debug.LogError( in_RowString + " is not a member of the rowIds enumeration." );
             }
@@ -151,7 +151,7 @@ public string[] rowNames = new string[]{
                 // A rowIds value cast from an integer outside 0 to 39 makes List indexing throw
                 // ArgumentOutOfRangeException. That type is not the one caught below, so it
                 // reaches the caller.
-                row = (IGoogle2uRow)this.Rows[ (int)in_RowID ];
+                row = this.Rows[ (int)in_RowID ];
             } catch( System.Collections.Generic.KeyNotFoundException e ) {
                 Debug.LogError( in_RowID + " not found: " + e.Message );
             }
@@ -166,7 +166,7 @@ public string[] rowNames = new string[]{
             try {
                 // Same out-of-range behaviour as GetGenRow(rowIds). Only KeyNotFoundException is
                 // handled here, and List indexing does not throw it.
-                row = (HintsRow)this.Rows[ (int)in_RowID ];
+                row = this.Rows[ (int)in_RowID ];
             } catch( System.Collections.Generic.KeyNotFoundException e ) {
                 Debug.LogError( in_RowID + " not found: " + e.Message );
             }
@@ -179,7 +179,7 @@ public string[] rowNames = new string[]{
         public HintsRow GetRow( string in_RowString ) {
             HintsRow row = null;
             try {
-                row = (HintsRow)this.Rows[ (int)System.Enum.Parse( typeof( rowIds ), in_RowString ) ];
+                row = this.Rows[ (int)System.Enum.Parse( typeof( rowIds ), in_RowString ) ];
             } catch( System.ArgumentException ){
                 Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
             }

@@ -45,7 +45,7 @@ namespace SpriteColorFX
 					spriteRenderer.material.SetTexture("_RampsTex", rampsTexture); //set default ramps texture
 					// Cached so each frame's ramp index costs a multiply; stays 1 if loading
 					// failed.
-					textureHeightInv = 1.0f/((float)rampsTexture.height);
+					textureHeightInv = 1.0f/rampsTexture.height;
 					
 				}
 				else

@@ -38,7 +38,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.SetComputeVectorParam(cs, "_ScaleOffsetRes", scaleOffsetRes);
             // Thread groups are rounded up so a frame whose size is not a multiple of 16 still has
             // its edge pixels counted; for 1920x1080 that is 120x68 groups.
-            cmd.DispatchCompute(cs, kernel, Mathf.CeilToInt((float)scaleOffsetRes.z / k_ThreadX), Mathf.CeilToInt((float)scaleOffsetRes.w / k_ThreadY), 1);
+            cmd.DispatchCompute(cs, kernel, Mathf.CeilToInt(scaleOffsetRes.z / k_ThreadX), Mathf.CeilToInt(scaleOffsetRes.w / k_ThreadY), 1);
 
             cmd.EndSample("LogHistogram");
         }

@@ -43,7 +43,7 @@ namespace UnityEngine.UI.Extensions
             if (this.FixedToSegments)
             {
                 float fillRatio = this.fillPercent / 100f;
-                float degreesPerSegment = 360f / ((float) this.segments);
+                float degreesPerSegment = 360f / this.segments;
                 // The cast truncates; 360 segments at 50 percent gives (361 * 0.5) = 180.5, so 180
                 // quads.
                 int segmentCount = (int) ((this.segments + 1) * fillRatio);
@@ -69,7 +69,7 @@ namespace UnityEngine.UI.Extensions
                 float height = base.rectTransform.rect.height;
                 // The filled arc is spread evenly over the segments; 50 percent over 360 segments
                 // is pi / 360 radians per step.
-                float angleStep = ((this.fillPercent / 100f) * 6.28318548f) / ((float) this.segments);
+                float angleStep = ((this.fillPercent / 100f) * 6.28318548f) / this.segments;
                 float angle = 0f;
                 // One extra step makes the last angle reach the full fill angle rather than
                 // stopping one step short.
