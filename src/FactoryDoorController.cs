@@ -190,28 +190,24 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		// This check comes before the busy-flag guard, so even while a call is pending, a Closed
 		// door still re-syncs the elevator and the barrier.
-		bool flag = this.currentStatus == DoorStatus.Closed;
-		if (flag)
+		if (this.currentStatus == DoorStatus.Closed)
 		{
 			Elevator3D.Instance.CallDirectClose_PorteCoulissante();
 			Elevator3D.Instance.antiGoThrough.SetActive(true);
 			return;
 		}
 		// Only Open proceeds. Opening, Closing and the other states fall through silently.
-		bool flag2 = this.currentStatus != DoorStatus.Open || Elevator3D.Instance.delayedOpenDoor || this.hasbeenCalled || Elevator3D.Instance.porteCoulissante_hasbeenCalled;
-		if (flag2)
+		if (this.currentStatus != DoorStatus.Open || Elevator3D.Instance.delayedOpenDoor || this.hasbeenCalled || Elevator3D.Instance.porteCoulissante_hasbeenCalled)
 		{
 			return;
 		}
 		Debug.Log("TryCloseDoor >> " + direct);
-		bool flag3 = direct;
 		// Direct mode plays "FermeturePorte" at normalized time 1, which is its last frame, so the
 		// door appears shut at once with no sound. The status is not changed on this path.
-		if (flag3)
+		if (direct)
 		{
 			this.porteMC.Play("FermeturePorte", 0, 1f);
-			bool flag4 = !this.isShutter;
-			if (flag4)
+			if (!this.isShutter)
 			{
 				this.porteS.Play("FermeturePorte", 0, 1f);
 			}
@@ -226,15 +222,13 @@ public class FactoryDoorController : MonoBehaviour
 		ActionsF.elevator.CloseDoor_From3DElement(Elevator3D.Instance.positionIndex);
 		// Normalized time 0 starts the close animation from its first frame.
 		this.porteMC.Play("FermeturePorte", 0, 0f);
-		bool flag5 = !this.isShutter;
-		if (flag5)
+		if (!this.isShutter)
 		{
 			this.porteS.Play("FermeturePorte", 0, 0f);
 		}
 		// A shutter and a normal door share one closing routine and differ only in the clip played
 		// here.
-		bool flag6 = this.isShutter;
-		if (flag6)
+		if (this.isShutter)
 		{
 			Elevator3D.Instance.PlayElevatorSound(BanqueSonore.Instance.factory_shutter);
 		}
@@ -969,8 +963,7 @@ public class FactoryDoorController : MonoBehaviour
 		// Starts the opening clip from frame 0 on layer 0. porteS follows only for a non-shutter
 		// door.
 		this.porteMC.Play("OuverturePorte", 0, 0f);
-		bool flag = !this.isShutter;
-		if (flag)
+		if (!this.isShutter)
 		{
 			this.porteS.Play("OuverturePorte", 0, 0f);
 		}
@@ -1162,19 +1155,16 @@ public class FactoryDoorController : MonoBehaviour
 		}
 		// Only Closed may open. A door that is Opening, Closing or in any other state ignores the
 		// call.
-		bool flag = this.currentStatus != DoorStatus.Closed || Elevator3D.Instance.delayedOpenDoor || this.hasbeenCalled || Elevator3D.Instance.porteCoulissante_hasbeenCalled;
-		if (flag)
+		if (this.currentStatus != DoorStatus.Closed || Elevator3D.Instance.delayedOpenDoor || this.hasbeenCalled || Elevator3D.Instance.porteCoulissante_hasbeenCalled)
 		{
 			return;
 		}
-		bool flag2 = direct;
-		if (flag2)
+		if (direct)
 		{
 			Elevator3D.Instance.CallDirectOpen_PorteCoulissante();
 			// Normalized time 1 puts the clip on its last frame, so the door appears fully open.
 			this.porteMC.Play("OuverturePorte", 0, 1f);
-			bool flag3 = !this.isShutter;
-			if (flag3)
+			if (!this.isShutter)
 			{
 				this.porteS.Play("OuverturePorte", 0, 1f);
 			}
@@ -1193,8 +1183,7 @@ public class FactoryDoorController : MonoBehaviour
 			// The status moves to Opening. Neither this method nor OpenDoorDelayed sets it to
 			// Open.
 			this.currentStatus = DoorStatus.Opening;
-			bool flag4 = this.isShutter;
-			if (flag4)
+			if (this.isShutter)
 			{
 				Elevator3D.Instance.PlayElevatorSound(BanqueSonore.Instance.factory_shutter);
 			}
@@ -1492,15 +1481,13 @@ public class FactoryDoorController : MonoBehaviour
 	{
 		// Blocked only while the player is inside an elevator whose destination differs from its
 		// position. Otherwise a stopped cab, or a player outside, can toggle.
-		bool flag = RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat;
-		if (flag)
+		if (RealPlayerParameters.instance.isInsideElevator && Elevator3D.Instance.destinationFloat != Elevator3D.Instance.positionFloat)
 		{
 			return;
 		}
 		// Both flags are checked here, and the called methods check them again. Returning early
 		// keeps InvertDoorAction from touching state at all while busy.
-		bool flag2 = this.hasbeenCalled || Elevator3D.Instance.porteCoulissante_hasbeenCalled;
-		if (flag2)
+		if (this.hasbeenCalled || Elevator3D.Instance.porteCoulissante_hasbeenCalled)
 		{
 			return;
 		}
