@@ -11,19 +11,16 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void InitDejaMaterial()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
 		// defaultMaterial is created only once. It is what the restore methods put back later.
-		bool flag2 = this.defaultMaterial == null;
-		if (flag2)
+		if (this.defaultMaterial == null)
 		{
 			this.defaultMaterial = new Material(Shader.Find("deja"));
 		}
-		bool flag3 = this.ForceMaterial == null;
-		if (flag3)
+		if (this.ForceMaterial == null)
 		{
 			// This variant turns on per-frame property updates. Some other Init variants leave
 			// them off.
@@ -31,15 +28,13 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 			// Each call makes a new Material, and the previous tempMaterial is not destroyed here.
 			this.tempMaterial = new Material(Shader.Find(this.shader));
 			this.tempMaterial.hideFlags = HideFlags.None;
-			bool flag4 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag4)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
 			}
 			else
 			{
-				bool flag5 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.tempMaterial;
 				}
@@ -49,15 +44,13 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		{
 			this.ForceMaterial.shader = Shader.Find(this.shader);
 			this.ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
-			bool flag6 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag6)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
 			}
 			else
 			{
-				bool flag7 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag7)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.ForceMaterial;
 				}
@@ -71,31 +64,26 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void InitTutoMaterial()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = this.defaultMaterial == null;
-		if (flag2)
+		if (this.defaultMaterial == null)
 		{
 			this.defaultMaterial = new Material(Shader.Find("tutoCommandesName"));
 		}
-		bool flag3 = this.ForceMaterial == null;
-		if (flag3)
+		if (this.ForceMaterial == null)
 		{
 			this.ActiveChange = false;
 			this.tempMaterial = new Material(Shader.Find(this.shader));
 			this.tempMaterial.hideFlags = HideFlags.HideInHierarchy;
-			bool flag4 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag4)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
 			}
 			else
 			{
-				bool flag5 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.tempMaterial;
 				}
@@ -105,15 +93,13 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		{
 			this.ForceMaterial.shader = Shader.Find(this.shader);
 			this.ForceMaterial.hideFlags = HideFlags.None;
-			bool flag6 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag6)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
 			}
 			else
 			{
-				bool flag7 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag7)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.ForceMaterial;
 				}
@@ -133,31 +119,26 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void InitEnergyMaterial()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = this.defaultMaterial == null;
-		if (flag2)
+		if (this.defaultMaterial == null)
 		{
 			this.defaultMaterial = new Material(Shader.Find("energieCase2AnmReverse"));
 		}
-		bool flag3 = this.ForceMaterial == null;
-		if (flag3)
+		if (this.ForceMaterial == null)
 		{
 			this.ActiveChange = false;
 			this.tempMaterial = new Material(Shader.Find(this.shader));
 			this.tempMaterial.hideFlags = HideFlags.None;
-			bool flag4 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag4)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
 			}
 			else
 			{
-				bool flag5 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.tempMaterial;
 				}
@@ -167,15 +148,13 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		{
 			this.ForceMaterial.shader = Shader.Find(this.shader);
 			this.ForceMaterial.hideFlags = HideFlags.None;
-			bool flag6 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag6)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
 			}
 			else
 			{
-				bool flag7 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag7)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.ForceMaterial;
 				}
@@ -196,36 +175,30 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void RestoreDefaultInEditor()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
 		// Play mode is excluded so runtime materials are left alone.
-		bool flag2 = !Application.isPlaying && Application.isEditor;
-		if (flag2)
+		if (!Application.isPlaying && Application.isEditor)
 		{
-			bool flag3 = this.tempMaterial != null;
-			if (flag3)
+			if (this.tempMaterial != null)
 			{
 				// DestroyImmediate is used because deferred Destroy is not processed in edit mode.
 				UnityEngine.Object.DestroyImmediate(this.tempMaterial);
 			}
 			// An inactive object, or one that never had a defaultMaterial, keeps whatever material
 			// it has.
-			bool flag4 = base.gameObject.activeSelf && this.defaultMaterial != null;
-			if (flag4)
+			if (base.gameObject.activeSelf && this.defaultMaterial != null)
 			{
-				bool flag5 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 				{
 					base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
 					base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
 				}
 				else
 				{
-					bool flag6 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-					if (flag6)
+					if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 					{
 						this.CanvasImage.material = this.defaultMaterial;
 						this.CanvasImage.material.hideFlags = HideFlags.None;
@@ -241,32 +214,26 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void RestoreDefaultInEditorHiddenImage()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = !Application.isPlaying && Application.isEditor;
-		if (flag2)
+		if (!Application.isPlaying && Application.isEditor)
 		{
-			bool flag3 = this.tempMaterial != null;
-			if (flag3)
+			if (this.tempMaterial != null)
 			{
 				UnityEngine.Object.DestroyImmediate(this.tempMaterial);
 			}
-			bool flag4 = base.gameObject.activeSelf && this.defaultMaterial != null;
-			if (flag4)
+			if (base.gameObject.activeSelf && this.defaultMaterial != null)
 			{
-				bool flag5 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 				{
 					base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
 					base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.None;
 				}
 				else
 				{
-					bool flag6 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-					if (flag6)
+					if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 					{
 						this.CanvasImage.material = this.defaultMaterial;
 						this.CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
@@ -282,8 +249,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void LookupCanvasImage()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
@@ -303,8 +269,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 
 	private void FetchCanvasImage()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
@@ -315,32 +280,26 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void RestoreDefaultInEditorHidden()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = !Application.isPlaying && Application.isEditor;
-		if (flag2)
+		if (!Application.isPlaying && Application.isEditor)
 		{
-			bool flag3 = this.tempMaterial != null;
-			if (flag3)
+			if (this.tempMaterial != null)
 			{
 				UnityEngine.Object.DestroyImmediate(this.tempMaterial);
 			}
-			bool flag4 = base.gameObject.activeSelf && this.defaultMaterial != null;
-			if (flag4)
+			if (base.gameObject.activeSelf && this.defaultMaterial != null)
 			{
-				bool flag5 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 				{
 					base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
 					base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
 				}
 				else
 				{
-					bool flag6 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-					if (flag6)
+					if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 					{
 						this.CanvasImage.material = this.defaultMaterial;
 						this.CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
@@ -357,31 +316,26 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void UpdateMaterialProperties()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
 		// A ShaderChange of 0 with a ForceMaterial set rebinds ForceMaterial every call and
 		// destroys any temp material left from before.
-		bool flag2 = this.ShaderChange == 0 && this.ForceMaterial != null;
-		if (flag2)
+		if (this.ShaderChange == 0 && this.ForceMaterial != null)
 		{
 			this.ShaderChange = 0;
-			bool flag3 = this.tempMaterial != null;
-			if (flag3)
+			if (this.tempMaterial != null)
 			{
 				UnityEngine.Object.DestroyImmediate(this.tempMaterial);
 			}
-			bool flag4 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag4)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
 			}
 			else
 			{
-				bool flag5 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.ForceMaterial;
 				}
@@ -394,27 +348,23 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		// A ShaderChange of 1 is a one-shot request, set by RequestShaderChange. A new temp
 		// material is built from the current shader name and the flag goes back to 0, so
 		// rebuilding happens only once per request.
-		bool flag6 = this.ForceMaterial == null && this.ShaderChange == 1;
-		if (flag6)
+		if (this.ForceMaterial == null && this.ShaderChange == 1)
 		{
 			// The old temp material is destroyed before being replaced, so repeated requests do
 			// not pile up material instances.
-			bool flag7 = this.tempMaterial != null;
-			if (flag7)
+			if (this.tempMaterial != null)
 			{
 				UnityEngine.Object.DestroyImmediate(this.tempMaterial);
 			}
 			this.tempMaterial = new Material(Shader.Find(this.shader));
 			this.tempMaterial.hideFlags = HideFlags.None;
-			bool flag8 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag8)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
 			}
 			else
 			{
-				bool flag9 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag9)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.tempMaterial;
 				}
@@ -439,8 +389,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 			}
 			// A SpriteRenderer takes precedence. The Image path is used only when no
 			// SpriteRenderer is present.
-			bool flag10 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag10)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				// The first value is written as a constant minus _Alpha, so a larger _Alpha gives
 				// a smaller shader value.
@@ -457,8 +406,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 			{
 				// The Image path uses its own property names and a different constant in front of
 				// _Alpha.
-				bool flag11 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag11)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					// CanvasImage is expected to have been filled at the top of this method when
 					// an Image exists.
@@ -498,14 +446,12 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 			}
 			// When a timer passes its limit it jumps back to a fixed value, so the timers never
 			// grow without bound over a long session.
-			bool flag12 = this._WaveTimeX > 747f;
-			if (flag12)
+			if (this._WaveTimeX > 747f)
 			{
 				this._WaveTimeX = 260f;
 			}
 			// WaveTimeY uses its own limit and reset value, separate from those of WaveTimeX.
-			bool flag13 = this._WaveTimeY > 77f;
-			if (flag13)
+			if (this._WaveTimeY > 77f)
 			{
 				this._WaveTimeY = 0f;
 			}
@@ -517,31 +463,26 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void InitControlUpMaterial()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = this.defaultMaterial == null;
-		if (flag2)
+		if (this.defaultMaterial == null)
 		{
 			this.defaultMaterial = new Material(Shader.Find("controlUp"));
 		}
-		bool flag3 = this.ForceMaterial == null;
-		if (flag3)
+		if (this.ForceMaterial == null)
 		{
 			this.ActiveChange = true;
 			this.tempMaterial = new Material(Shader.Find(this.shader));
 			this.tempMaterial.hideFlags = HideFlags.None;
-			bool flag4 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag4)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
 			}
 			else
 			{
-				bool flag5 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.tempMaterial;
 				}
@@ -551,15 +492,13 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		{
 			this.ForceMaterial.shader = Shader.Find(this.shader);
 			this.ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
-			bool flag6 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag6)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
 			}
 			else
 			{
-				bool flag7 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag7)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.ForceMaterial;
 				}
@@ -578,24 +517,20 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void RestoreDefaultHiddenSprite()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = base.gameObject.activeSelf && this.defaultMaterial != null;
-		if (flag2)
+		if (base.gameObject.activeSelf && this.defaultMaterial != null)
 		{
-			bool flag3 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag3)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
 				base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
 			}
 			else
 			{
-				bool flag4 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag4)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.defaultMaterial;
 					this.CanvasImage.material.hideFlags = HideFlags.None;
@@ -618,32 +553,26 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void RestoreDefaultInEditorHiddenSprite()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = !Application.isPlaying && Application.isEditor;
-		if (flag2)
+		if (!Application.isPlaying && Application.isEditor)
 		{
-			bool flag3 = this.tempMaterial != null;
-			if (flag3)
+			if (this.tempMaterial != null)
 			{
 				UnityEngine.Object.DestroyImmediate(this.tempMaterial);
 			}
-			bool flag4 = base.gameObject.activeSelf && this.defaultMaterial != null;
-			if (flag4)
+			if (base.gameObject.activeSelf && this.defaultMaterial != null)
 			{
-				bool flag5 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 				{
 					base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
 					base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
 				}
 				else
 				{
-					bool flag6 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-					if (flag6)
+					if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 					{
 						this.CanvasImage.material = this.defaultMaterial;
 						this.CanvasImage.material.hideFlags = HideFlags.None;
@@ -658,31 +587,26 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void InitCityMaterial()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = this.defaultMaterial == null;
-		if (flag2)
+		if (this.defaultMaterial == null)
 		{
 			this.defaultMaterial = new Material(Shader.Find("obj_city"));
 		}
-		bool flag3 = this.ForceMaterial == null;
-		if (flag3)
+		if (this.ForceMaterial == null)
 		{
 			this.ActiveChange = false;
 			this.tempMaterial = new Material(Shader.Find(this.shader));
 			this.tempMaterial.hideFlags = HideFlags.HideInHierarchy;
-			bool flag4 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag4)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
 			}
 			else
 			{
-				bool flag5 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.tempMaterial;
 				}
@@ -692,15 +616,13 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		{
 			this.ForceMaterial.shader = Shader.Find(this.shader);
 			this.ForceMaterial.hideFlags = HideFlags.None;
-			bool flag6 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag6)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
 			}
 			else
 			{
-				bool flag7 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag7)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.ForceMaterial;
 				}
@@ -710,8 +632,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 
 	private void GrabCanvasImage()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
@@ -719,8 +640,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 
 	private void CacheCanvasImage()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
@@ -736,8 +656,7 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 
 	private void FindCanvasImage()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
@@ -749,24 +668,20 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void RestoreDefaultHidden()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = base.gameObject.activeSelf && this.defaultMaterial != null;
-		if (flag2)
+		if (base.gameObject.activeSelf && this.defaultMaterial != null)
 		{
-			bool flag3 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag3)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.defaultMaterial;
 				base.GetComponent<Renderer>().sharedMaterial.hideFlags = HideFlags.HideInHierarchy;
 			}
 			else
 			{
-				bool flag4 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag4)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.defaultMaterial;
 					this.CanvasImage.material.hideFlags = HideFlags.HideInHierarchy;
@@ -781,31 +696,26 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 	/// </summary>
 	private void InitPlaceholderMaterial()
 	{
-		bool flag = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null;
-		if (flag)
+		if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null && this.CanvasImage == null)
 		{
 			this.CanvasImage = base.gameObject.GetComponent<UnityEngine.UI.Image>();
 		}
-		bool flag2 = this.defaultMaterial == null;
-		if (flag2)
+		if (this.defaultMaterial == null)
 		{
 			this.defaultMaterial = new Material(Shader.Find("..."));
 		}
-		bool flag3 = this.ForceMaterial == null;
-		if (flag3)
+		if (this.ForceMaterial == null)
 		{
 			this.ActiveChange = false;
 			this.tempMaterial = new Material(Shader.Find(this.shader));
 			this.tempMaterial.hideFlags = HideFlags.HideInHierarchy;
-			bool flag4 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag4)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.tempMaterial;
 			}
 			else
 			{
-				bool flag5 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag5)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.tempMaterial;
 				}
@@ -815,15 +725,13 @@ public partial class _2dxFX_Mystic_Distortion : MonoBehaviour
 		{
 			this.ForceMaterial.shader = Shader.Find(this.shader);
 			this.ForceMaterial.hideFlags = HideFlags.HideInHierarchy;
-			bool flag6 = base.gameObject.GetComponent<SpriteRenderer>() != null;
-			if (flag6)
+			if (base.gameObject.GetComponent<SpriteRenderer>() != null)
 			{
 				base.GetComponent<Renderer>().sharedMaterial = this.ForceMaterial;
 			}
 			else
 			{
-				bool flag7 = base.gameObject.GetComponent<UnityEngine.UI.Image>() != null;
-				if (flag7)
+				if (base.gameObject.GetComponent<UnityEngine.UI.Image>() != null)
 				{
 					this.CanvasImage.material = this.ForceMaterial;
 				}
