@@ -226,15 +226,15 @@ public class FHorlogePrefab : FContentPrefab
         // Z rotation goes clockwise as the value grows, and the +90 offset turns a zero rotation
         // toward 12 o'clock. Hour 3 gives -90+90 = 0, hour 0 gives 90. Hours 13 to 23 give the
         // same angle as 1 to 11 because the rotation wraps at 360.
-        hoursArrow.localRotation = Quaternion.Euler(0, 0, VarG.fictionalTime.Hour * -30f + 90f);
-        minutesArrow.localRotation = Quaternion.Euler(0, 0, VarG.fictionalTime.Minute * -6f + 90f);
+        hoursArrow.localRotation = Quaternion.Euler(0, 0, VarG.fictionalTime.Hour * -hoursToDegrees + 90f);
+        minutesArrow.localRotation = Quaternion.Euler(0, 0, VarG.fictionalTime.Minute * -minutesToDegrees + 90f);
 
         // The seconds hand is only rotated when the second changes, and previousSecondTick
         // remembers the last value drawn. It starts at 0, so the hand is not set on the first
         // frame if the second is 0.
         if (previousSecondTick != VarG.fictionalTime.Second)
 		{
-            secondsArrow.localRotation = Quaternion.Euler(0, 0, VarG.fictionalTime.Second * -6f + 90f);
+            secondsArrow.localRotation = Quaternion.Euler(0, 0, VarG.fictionalTime.Second * -secondsToDegrees + 90f);
             previousSecondTick = VarG.fictionalTime.Second;
         }
 

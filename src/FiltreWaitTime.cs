@@ -104,9 +104,9 @@ public class FiltreWaitTime : MonoBehaviour
 		}
 		// Hands start at +90° (12 o'clock) and turn clockwise: 30° per hour, 6° per minute or
 		// second. E.g. 3h gives 3 × -30 + 90 = 0°.
-		this.hoursArrow.localRotation = Quaternion.Euler(0f, 0f, VarG.fictionalTime.Hour * -30f + 90f);
-		this.minutesArrow.localRotation = Quaternion.Euler(0f, 0f, VarG.fictionalTime.Minute * -6f + 90f);
-		this.secondsArrow.localRotation = Quaternion.Euler(0f, 0f, VarG.fictionalTime.Second * -6f + 90f);
+		this.hoursArrow.localRotation = Quaternion.Euler(0f, 0f, VarG.fictionalTime.Hour * -hoursToDegrees + 90f);
+		this.minutesArrow.localRotation = Quaternion.Euler(0f, 0f, VarG.fictionalTime.Minute * -minutesToDegrees + 90f);
+		this.secondsArrow.localRotation = Quaternion.Euler(0f, 0f, VarG.fictionalTime.Second * -secondsToDegrees + 90f);
 		// Alarm fires once the span to the next alarm is zero or negative; it then moves a day
 		// ahead so it won't refire at once.
 		if (ActionsF.horloge.graph.alarmEnabled && ActionsF.horloge.GetSpanTime_TillNextAlarm().CompareTo(TimeSpan.Zero) <= 0)
