@@ -379,9 +379,8 @@ public class ActionsRvlp : ActionsF
 
     public bool hasMinimumSec()
     {
-        // This holds the bounds rvlpMinSec..rvlpMaxSec (5..99) inclusive, but as literals, so a
-        // change to the constants will not reach it.
-        return graph.secondes >= 5 && graph.secondes <= 99;
+        // This holds the bounds rvlpMinSec..rvlpMaxSec (5..99) inclusive.
+        return graph.secondes >= rvlpMinSec && graph.secondes <= rvlpMaxSec;
     }
 
     public void OnWhiteScreen()
