@@ -51,7 +51,7 @@ namespace UnityEngine.UI.Extensions
                 {
                     // Converts degrees to radians; each quad starts at a whole multiple of the
                     // segment angle.
-                    float radians = 0.017453292f * (i * degreesPerSegment);
+                    float radians = Mathf.Deg2Rad * (i * degreesPerSegment);
                     float cos = Mathf.Cos(radians);
                     float sin = Mathf.Sin(radians);
                     uv0 = new Vector2(0f, 1f);
