@@ -176,7 +176,7 @@ public void ouvrir(bool withErrorMessage = false)
 {
     // Without the connection, the window is refused unless it is mid-close (etat 3). States used
     // in this class: 0 closed, 2 opening, 1 open, 3 closing.
-    if (!ActionsF.connexionLyoko.etatConnexion && needConnexionLyoko && actionLink.etat != 3)
+    if (!ActionsF.connexionLyoko.etatConnexion && needConnexionLyoko && actionLink.etat != (uint)FCState.closing)
     {
         if (withErrorMessage)
         {
@@ -308,7 +308,7 @@ public void ouvrir(bool withErrorMessage = false)
 
             // etat 2 (opening) is what sends the end of the flicker into ouverturesuite rather
             // than removal.
-            actionLink.etat = 2;
+            actionLink.etat = (uint)FCState.opening;
 
             pushFront();
             if (actionLink is ActionsCarteScann || actionLink is ActionsXanaTerrestre || actionLink is ActionsScannerIndiv)
@@ -432,7 +432,7 @@ public void pushFront()
         // After any window comes to the front, the moving transfer bar and an active firewall are
         // pushed back on top.
         if (BarreTransfert.isMoving || BarreTransfert.moved) BarreTransfert.graph.pushFront();
-        if (ActionsF.firewall.etat != 0) ActionsF.firewall.pushFront(true);
+        if (ActionsF.firewall.etat != (uint)FCState.closed) ActionsF.firewall.pushFront(true);
     }
 }
 
@@ -594,7 +594,7 @@ surbrillance.transform.SetAsLastSibling();
 			StartCoroutine ("SomeCoroutineX");
 		} else {
 			surbrillance.SetActive (false);
-			if (actionLink.etat != 2) {
+			if (actionLink.etat != (uint)FCState.opening) {
 				suppression ();
 			}
 		}
@@ -604,9 +604,9 @@ surbrillance.transform.SetAsLastSibling();
 
 public void Fermer()
 {
-    if (actionLink.etat != 0 && actionLink.etat != 3)
+    if (actionLink.etat != (uint)FCState.closed && actionLink.etat != (uint)FCState.closing)
     {//si mode normal et que ouverte
-        actionLink.etat = 3;
+        actionLink.etat = (uint)FCState.closing;
         if (minimized) suite();
         // The virtual heart stops following updates during closing. SomeCoroutine and suppression
         // turn it back on.
@@ -667,7 +667,7 @@ public void AgrandirTaille(bool manual = true)
 {
     // The state checks only block manual calls. A call with manual false goes on to resize even
     // when minimised or not open.
-    if (minimized || !tailleReduite || actionLink.etat != 1)
+    if (minimized || !tailleReduite || actionLink.etat != (uint)FCState.open)
     {
         if (manual)
         {
@@ -705,7 +705,7 @@ public void ReduireTaille(bool manual = true)
 {
     // Like AgrandirTaille, the state checks only block manual requests. A non-manual call still
     // resizes a minimised window, and that breaks the minimise/maximise position pairing.
-    if (minimized || tailleReduite || actionLink.etat != 1)
+    if (minimized || tailleReduite || actionLink.etat != (uint)FCState.open)
     {
         if (manual)
         {
@@ -761,7 +761,7 @@ public void ReduireTaille(bool manual = true)
 public void SuiteMinimisation()
 {
     // Only an open, non-minimised window can be minimised. Repeated calls do nothing.
-    if (actionLink.etat == 1 && !minimized)
+    if (actionLink.etat == (uint)FCState.open && !minimized)
     {
         if (actionLink is ActionsCarteScann)
         {
@@ -863,7 +863,7 @@ public void Maximiser(bool manual = true)
     // Sounds are unmuted before any check, so a refused call still leaves them audible.
     foreach (AudioSource audio in content.audioSources) audio.mute = false;
     Debug.Log("tentative d'agrandissement de la fenetre" + nf);
-    if (actionLink.etat == 1 && minimized)
+    if (actionLink.etat == (uint)FCState.open && minimized)
     {
         // Scan cards may only be restored by code, not by the button.
         if (actionLink is ActionsCarteScann && manual)
@@ -1149,7 +1149,7 @@ public IEnumerator SomeCoroutineX()
     surbrillance.SetActive(false);
     // This flicker is shared by opening and closing. etat 2 means opening, so the window goes on
     // to ouverturesuite; any other state ends in removal.
-    if (actionLink.etat == 2) ouverturesuite();
+    if (actionLink.etat == (uint)FCState.opening) ouverturesuite();
     else suppression(false);
     yield return null;
 }
@@ -1166,7 +1166,7 @@ public IEnumerator SomeCoroutine()
         deactivateFollowMAJ = false;
     // The window counts as open (etat 1) only after both tweens finish. Until then, minimise,
     // maximise and resize requests that check etat 1 are refused.
-    actionLink.etat = 1;
+    actionLink.etat = (uint)FCState.open;
     actionLink.OnOpenFinished();
     StopCoroutine("SomeCoroutine");
 }
@@ -1177,7 +1177,7 @@ public void suppression(bool supprDirecte = false)
 
     // Removal runs only once. A window already at etat 0 is left as it is, apart from the muting
     // above.
-    if (actionLink.etat != 0)
+    if (actionLink.etat != (uint)FCState.closed)
     {
         if (supprDirecte)
         {
@@ -1194,7 +1194,7 @@ public void suppression(bool supprDirecte = false)
         ReplacerFenetresMinimized();
         if (nf == "coeur virtuel") deactivateFollowMAJ = false;
         minimized = false;
-        actionLink.etat = 0;
+        actionLink.etat = (uint)FCState.closed;
     }
 }
 
