@@ -881,11 +881,11 @@ public class ActionsTerminal : ActionsF
 	/// </summary>
 	private System.Collections.IEnumerator composer(string numero)
 	{
-		while (ActionsF.telephone.etat == 2u)
+		while (ActionsF.telephone.etat == (uint)FCState.opening)
 		{
 			yield return null;
 		}
-		if (ActionsF.telephone.etat == 1u)
+		if (ActionsF.telephone.etat == (uint)FCState.open)
 		{
 			ActionsF.telephone.autoComposer(numero);
 		}
@@ -1215,7 +1215,7 @@ public class ActionsTerminal : ActionsF
 		}
 		uint avant = a.etat;
 		a.Execution(true);
-		if (avant == 0 && a.etat != 0)
+		if (avant == (uint)FCState.closed && a.etat != (uint)FCState.closed)
 		{
 			MSG.affMultiple(a.fGameObject.GetComponent<Fenetre>().nf + " " + MSG.GetWord("ouvert"), MSGcolor.blue);
 		}
@@ -1226,11 +1226,11 @@ public class ActionsTerminal : ActionsF
 	/// </summary>
 	private bool ouvrirSiFerme(ActionsF a)
 	{
-		if (a.etat == 0)
+		if (a.etat == (uint)FCState.closed)
 		{
 			ouvrirF(a);
 		}
-		return a.etat != 0;
+		return a.etat != (uint)FCState.closed;
 	}
 
 	/// <summary>

@@ -37,7 +37,7 @@ public class AnimationEvents : MonoBehaviour
     public void locBlip()
     {
         // The blip is skipped when the virtual map is in state 3.
-        if (GameScene.initEnd && ActionsF.carteVirtuelle.etat != 3)
+        if (GameScene.initEnd && ActionsF.carteVirtuelle.etat != (uint)FCState.closing)
         {
             ActionsF.carteVirtuelle.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonLocateBip);
         }

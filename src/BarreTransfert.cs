@@ -180,7 +180,7 @@ public class BarreTransfert
         BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonBarreTransfertButton);
 
         // The bar can always be closed. It can only be opened while the transition state is 0.
-        if (ActionsF.transition.etat == 0u || moved)
+        if (ActionsF.transition.etat == (uint)FCState.closed || moved)
             deplacementbarretransf();
 
 
@@ -506,7 +506,7 @@ public class BarreTransfert
                 }
             }
 
-            if (ActionsF.transition.etat == 1)
+            if (ActionsF.transition.etat == (uint)FCState.open)
                 ActionsF.transition.updateCasesNoms();
         }
         else

@@ -21,7 +21,7 @@ public class Barretransfgraph : MonoBehaviour {
 		// Becoming the last sibling draws this panel above the others; the firewall overlay is
 		// then re-raised unless its state is zero.
 		transform.SetAsLastSibling();
-		if(ActionsF.firewall.etat != 0)
+		if(ActionsF.firewall.etat != (uint)FCState.closed)
 		{
 			ActionsF.firewall.pushFront(false);
 		}

@@ -108,7 +108,7 @@ public class FrontiereProfile
 
                 // The erasure display is refreshed only in transition states 1 and 2. Progression
                 // still advances in every other state.
-                if (ActionsF.transition.etat == 1 || ActionsF.transition.etat == 2)
+                if (ActionsF.transition.etat == (uint)FCState.open || ActionsF.transition.etat == (uint)FCState.opening)
                 {
                     ActionsF.transition.majEffacement(f.LGref.nom);
 

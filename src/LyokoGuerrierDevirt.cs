@@ -356,7 +356,7 @@ public partial class LyokoGuerrier
 	{
 		T_Inconscient.Stop ();
 		inconscientInfini = false;
-		if(ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != 0){
+		if(ActionsF.memoireLG.LwSelected == this && ActionsF.memoireLG.etat != (uint)FCState.closed){
 			ActionsF.memoireLG.Fermer ();
 		}
 		if(IsVirt())

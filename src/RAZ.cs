@@ -36,7 +36,7 @@ public class RAZ : MonoBehaviour {
 		VarG.scannliste.Clear();
 		VarG.transfertliste.Clear();
 		// The transition's name cells are refreshed only when the transition is not in state 0.
-		if (ActionsF.transition.etat != 0)
+		if (ActionsF.transition.etat != (uint)FCState.closed)
 			ActionsF.transition.updateCasesNoms();
 
 		if (!withoutMessages)
@@ -390,7 +390,7 @@ public class RAZ : MonoBehaviour {
 				ActionsF.scanners.killBarreVirt(item.id);
 			}
 		VarG.devirtliste.Clear();
-		if (ActionsF.transition.etat != 0)
+		if (ActionsF.transition.etat != (uint)FCState.closed)
 			ActionsF.transition.updateCasesNoms(); //car network change d'être
 	}
 

@@ -64,7 +64,7 @@ public class ScannerObject : MonoBehaviour {
 				box.SetActive(false);
 				gauges.gameObject.SetActive(true);
 				if (scannerMatch.puissance != currentAvancee) {
-					if (ActionsF.scanners.etat == 1 || ActionsF.scanners.etat == 2) {
+					if (ActionsF.scanners.etat == (uint)FCState.open || ActionsF.scanners.etat == (uint)FCState.opening) {
 						// Moves at most 3 units per tick toward puissance, e.g. from 10 to a
 						// target of 25 takes five ticks.
 						for(int i = 3; i > 0; i--) {
