@@ -200,7 +200,7 @@ public class ActionsCarteScann : ActionsF
     {
         foreach (ActionsCarteScann act in listeDevirt)
         {
-            if (act.etat == 0)
+            if (act.etat == (uint)FCState.closed)
             {
                 // Execution opens the card before scannedWhenOpen is set; OnOpenFinished reads the
                 // flag, so this order assumes opening has not finished inside Execution.

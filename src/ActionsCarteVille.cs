@@ -49,7 +49,7 @@ public partial class ActionsCarteVille : ActionsF
     {
         // etat is unsigned; zero means the map procedure has not been initialised, and every zoom
         // is then refused with the same message.
-        if (ActionsF.carteVille.etat != 0u)
+        if (ActionsF.carteVille.etat != (uint)FCState.closed)
         {
             PortraitPhoneLoc.deselectAny();
             if (this.graph.rawLocator.alpha >= 1f)
@@ -126,7 +126,7 @@ public partial class ActionsCarteVille : ActionsF
         {
             ActionsF.reseauElectrique.Execution(false);
         }
-        if (ActionsF.carteVille.etat != 0u)
+        if (ActionsF.carteVille.etat != (uint)FCState.closed)
         {
             if (this.zoomType != zoomOnType.powerplant)
             {

@@ -455,7 +455,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		}
 		// Sun shafts are on only while the displayed sector is being created or destroyed.
 		sunshafts.enabled = secteurAff != null && (secteurAff.status == VirtualBuildStatus.inCreation || secteurAff.status == VirtualBuildStatus.inDestruction);
-		if (etat == 1u && secteurAff != null)
+		if (etat == (uint)FCState.open && secteurAff != null)
 		{
 			foreach (Tour listeTour in secteurAff.listeTours)
 			{

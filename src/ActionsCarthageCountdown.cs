@@ -1331,7 +1331,7 @@ public class ActionsCarthageCountdown : ActionsF
     /// </summary>
     public override void Execution(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == (uint)FCState.closed)
         {
             // When virtual access is not ready, the window stays closed and the access object
             // reports that it has not been initialised.

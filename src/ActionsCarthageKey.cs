@@ -837,7 +837,7 @@ public class ActionsCarthageKey : ActionsF
     {
         // Any nonzero etat counts as already open, not only 1, so new state values added later
         // will also block reopening.
-        if (this.etat == 0u)
+        if (this.etat == (uint)FCState.closed)
         {
             // This is checked only after the window is known to be closed. Because of that order,
             // an open window reports "already open" even while the access system is down.

@@ -725,7 +725,7 @@ public class ActionsCarthageTunnel : ActionsF
 	/// </summary>
 	public override void Execution(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == (uint)FCState.closed)
 		{
 			if (GameScene.gProcedures.virtualAccess.etat)
 			{

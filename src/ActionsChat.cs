@@ -199,7 +199,7 @@ public class ActionsChat : ActionsF
 	{
 		// Only this request opens the window through ouvrir; with a nonzero etat it gives the same
 		// already-open notice as LanceNiveauSolo.
-		if (this.etat == 0u)
+		if (this.etat == (uint)FCState.closed)
 		{
 			this.ouvrir(false);
 			return;

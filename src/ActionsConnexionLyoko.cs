@@ -60,7 +60,7 @@ public class ActionsConnexionLyoko : ActionsF
 				// etat values 1 and 2 are treated as an opening or open window. Only then is the
 				// running timer stopped and the grid rewound from the start of the reverse
 				// animation.
-				if (this.etat == 1u || this.etat == 2u)
+				if (this.etat == (uint)FCState.open || this.etat == (uint)FCState.opening)
 				{
 					this.graph.StopCoroutine("coroutineTimer");
 					this.graph.carreaux.Raz(true);
@@ -76,7 +76,7 @@ public class ActionsConnexionLyoko : ActionsF
 					{
 						BarreTransfert.deplacementbarretransf();
 					}
-					if (ActionsF.connexionLyoko.etat == 1u)
+					if (ActionsF.connexionLyoko.etat == (uint)FCState.open)
 					{
 						this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDeconnectLyoko);
 					}

@@ -32,7 +32,7 @@ public class ActionsDigitalSeaSensors : ActionsF
 	{
 		// etat 0 is the only state that allows the action. Any other state shows a message and
 		// changes nothing.
-		if (this.etat == 0U)
+		if (this.etat == (uint)FCState.closed)
 		{
 			// A normal execution opens with false. Only the internet variant passes true.
 			this.ouvrir(false);

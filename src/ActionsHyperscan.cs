@@ -16,7 +16,7 @@ public class ActionsHyperscan : ActionsF
     {
         // Only state 0 lets the window open; any other value, including a state the base class
         // adds later, falls through to the notice.
-        if (etat == 0u)
+        if (etat == (uint)FCState.closed)
         {
             // The argument is passed as false here; some other open paths pass true, so keep each
             // path's flag when editing it.

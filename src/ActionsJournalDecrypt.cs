@@ -78,7 +78,7 @@ public class ActionsJournalDecrypt : ActionsF
 		}
 		Camps.getByName(this.tourDecryptage.activation).energyManager.SendTo(this.energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 		ActionsF.journalDecrypt.Execution(false);
-		if (ActionsF.journalFranz.etat != 1U)
+		if (ActionsF.journalFranz.etat != (uint)FCState.open)
 		{
 			ActionsF.journalFranz.Execution(true);
 		}

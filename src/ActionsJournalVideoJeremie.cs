@@ -422,7 +422,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 		// If the window is already in state 1, the next message is shown in place without a step
 		// increment. Otherwise the window is opened, and OnOpenFinished then calls callSuite.
 		if (canDisplayTuto) {
-			if (etat == 1u) {
+			if (etat == (uint)FCState.open) {
 				callSuite ();
 			} else {
 				Execution (false);
@@ -792,7 +792,7 @@ public class ActionsJournalVideoJeremie : ActionsF
 
 
 		if (canDisplayTuto) {
-			if (etat == 0u) {
+			if (etat == (uint)FCState.closed) {
 				callSuite (true);
 			} else {
 				Execution (true);

@@ -128,7 +128,7 @@ public class ActionsMatAelita : ActionsF
 	public void lancer(){
 		bool check = false;
 		// States 0 and 3 refuse the test and report check false.
-		if(etat == 0 || etat == 3) //Desactivé ou commence la fermeture
+		if(etat == (uint)FCState.closed || etat == (uint)FCState.closing) //Desactivé ou commence la fermeture
 		{
 			MSG.aff("devImpoAelita", MSGcolor.grey);
 			check = false;

@@ -165,7 +165,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
                 graph.animator.Play("memoryWindowAppear");
                 // The init sound plays only when etat is 2. The modes below always play the end
                 // sound.
-                if (etat == 2) { audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMemoireInit); }
+                if (etat == (uint)FCState.opening) { audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMemoireInit); }
                 EnableBrainAnimators(true);
                 graph.xanaLogo.SetActive(true);
                 graph.brainGaugeAnimator.Play("memoryBrainGaugeAbsorb");
@@ -178,7 +178,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
                 break;
             case 1:
                 graph.animator.Play("memoryWindowAppear");
-                if (etat == 2) { audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMemoireInit); }
+                if (etat == (uint)FCState.opening) { audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMemoireInit); }
                 EnableBrainAnimators(true);
                 graph.xanaLogo.SetActive(true);
                 graph.brainGaugeAnimator.Play("memoryBrainGaugeFill");
@@ -189,7 +189,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
                 break;
             case 2:
                 graph.animator.Play("memoryWindowAppear");
-                if (etat == 2) { audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMemoireInit); }
+                if (etat == (uint)FCState.opening) { audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMemoireInit); }
                 EnableBrainAnimators(true);
                 // Idle hides the logo and keeps the brain animators running. The taken-over and
                 // lost modes freeze them.
@@ -659,7 +659,7 @@ public override void Initialisation(FContentPrefab fenetreGameObject)
     /// </summary>
     public void maj()
     {
-        if (etat == 0 || etat == 3) { return; }
+        if (etat == (uint)FCState.closed || etat == (uint)FCState.closing) { return; }
         if (LwSelected == null) { return; }
 
         // Pads memory to four digits, for example 42 shows as "0042".

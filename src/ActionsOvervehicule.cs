@@ -105,7 +105,7 @@ public class ActionsOvervehicule : ActionsF
 		{
 			return;
 		}
-		if (etat == 0)
+		if (etat == (uint)FCState.closed)
 		{
 			if (link.IsUsed())
 			{

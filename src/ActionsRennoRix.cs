@@ -410,7 +410,7 @@ public class ActionsRennoRix : ActionsF
 	/// </summary>
 	public override void Execution(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == (uint)FCState.closed)
 		{
 			ouvrir(false);
 		}

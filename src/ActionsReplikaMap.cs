@@ -337,7 +337,7 @@ public class ActionsReplikaMap : ActionsF
 	/// </summary>
 	public override void Execution(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == (uint)FCState.closed)
 		{
 			ouvrir(false);
 		}

@@ -104,7 +104,7 @@ public class ActionsResolve : ActionsF {
     public static void ExecutionMultiple(string color){
         if (!activation) { return; }
         for (int i = 0; i < liste.Count; i++){
-            if (liste[i].etat == 0){
+            if (liste[i].etat == (uint)FCState.closed){
                 liste[i].ouvrir(false);
                 // The colour must be set before UpdateName so the new title matches the icon and
                 // background.

@@ -499,7 +499,7 @@ public class ActionsRvlp : ActionsF
             {
                 InitDate();
                 // The timer restarts only for states 1 and 2.
-                if (etat == 1 || etat == 2)
+                if (etat == (uint)FCState.open || etat == (uint)FCState.opening)
                     T_Rvlp.Start();
             }
         }

@@ -88,7 +88,7 @@ public class ActionsSatControl : ActionsF
 
     public void selectionnerSat(int a)
     {
-        if (this.etat == 1 && debloquage)
+        if (this.etat == (uint)FCState.open && debloquage)
         {
             // Selection frame x is -279.3 + 70 per index, so index 0 is at -279.3, index 2 at
             // -139.3 and index 8 at 280.7.
@@ -113,7 +113,7 @@ public class ActionsSatControl : ActionsF
     {
         // State is checked again because the window can close or lock during the 1-second tween;
         // the planning screen then keeps its old target.
-        if (this.etat == 1 && debloquage)
+        if (this.etat == (uint)FCState.open && debloquage)
         {
             ActionsF.satPlanif.selectMeteore(this.selectionSat);
         }

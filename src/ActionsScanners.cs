@@ -56,7 +56,7 @@ public class ActionsScanners : ActionsF
 
 	public void selectionner(int numScanner, bool selectionnerEnsemble = false)
 	{
-		if (ActionsF.scanners.etat == 1 || ActionsF.scanners.etat == 2)
+		if (ActionsF.scanners.etat == (uint)FCState.open || ActionsF.scanners.etat == (uint)FCState.opening)
 		{
 			if (!selectionnerEnsemble)
 			{
@@ -115,7 +115,7 @@ public class ActionsScanners : ActionsF
 	{
 		if (!bloqueurMission)
 		{
-			if (ActionsF.scanners.etat == 1 || ActionsF.scanners.etat == 2)
+			if (ActionsF.scanners.etat == (uint)FCState.open || ActionsF.scanners.etat == (uint)FCState.opening)
 			{
 				if (selectALL)
 				{
@@ -147,7 +147,7 @@ public class ActionsScanners : ActionsF
 
 	public void selectionnerALL()
 	{
-		if (etat == 1 || etat == 2)
+		if (etat == (uint)FCState.open || etat == (uint)FCState.opening)
 		{
 			selectALL = true;
 			// selectALL is set first so that selectionner, called with true, does not clear it.
@@ -164,7 +164,7 @@ public class ActionsScanners : ActionsF
 
 	public void majApparencesScanners(bool direct = false)
 	{
-		if (ActionsF.scanners.etat == 1 || ActionsF.scanners.etat == 2)
+		if (ActionsF.scanners.etat == (uint)FCState.open || ActionsF.scanners.etat == (uint)FCState.opening)
 		{
 			for (int i = 0; i < graph.scannersListe.Count; i++)
 			{

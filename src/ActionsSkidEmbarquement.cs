@@ -233,7 +233,7 @@ public class ActionsSkidEmbarquement : ActionsF
 	/// </summary>
 	public override void Execution(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == (uint)FCState.closed)
 		{
 			// The bool passed to ouvrir differs between the open entries here, false in some and
 			// true in others; keep each value as it stands when editing one of them.

@@ -235,7 +235,7 @@ public class ActionsSuperscan : ActionsF
     {
         // Info refreshes only while idle, unpaused, with the window in state 1 and the text
         // active. Otherwise the panel keeps its last contents.
-        if (!this.recherche_en_cours && !VarG.modePause && base.etat == 1u && this.graph.infoTourTXT.IsActive())
+        if (!this.recherche_en_cours && !VarG.modePause && base.etat == (uint)FCState.open && this.graph.infoTourTXT.IsActive())
         {
             if (this.IDUniv_tour_aff != -1)
             {
@@ -363,7 +363,7 @@ public class ActionsSuperscan : ActionsF
 
     public void alertedesactivation(int IDtour_se_desactivant)
     {
-        if (base.etat != 0u && this.IDUniv_tour_aff == IDtour_se_desactivant && !this.recherche_en_cours && this.animEnded)
+        if (base.etat != (uint)FCState.closed && this.IDUniv_tour_aff == IDtour_se_desactivant && !this.recherche_en_cours && this.animEnded)
         {
             this.suiteX();
         }

@@ -88,7 +88,7 @@ public class ActionsTelephone : ActionsF
     /// </summary>
     public void mVoix(bool auto = true, bool onOFF = false)
     {
-        if (telephone.etat == 1u)
+        if (telephone.etat == (uint)FCState.open)
         {
             if (auto)
             {

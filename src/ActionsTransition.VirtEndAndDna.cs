@@ -17,7 +17,7 @@ public partial class ActionsTransition : ActionsF
         // Runs when the virt animation ends; all the transfer work happens only when etat is 1,
         // while the auto-close check below runs in every state.
         Debug.Log("endAnimVirt");
-        if (etat==1)
+        if (etat==(uint)FCState.open)
         {
             bool plusDeDroit = false;
             bool noVirt = false;

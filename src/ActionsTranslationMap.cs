@@ -30,7 +30,7 @@ public class ActionsTranslationMap : ActionsF
 	/// </summary>
 	public override void Execution(bool withErrorMessage = true)
 	{
-		if (this.etat == 0U)
+		if (this.etat == (uint)FCState.closed)
 		{
 			this.ouvrir(false);
 			return;

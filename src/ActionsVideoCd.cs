@@ -353,7 +353,7 @@ public class ActionsVideoCd : ActionsF {
 
 	public override void Execution(bool withErrorMessage = true)
 		{
-			if (etat == 0) {
+			if (etat == (uint)FCState.closed) {
 				return;
 			}
 			MSG.affDEJAouvert (string.Empty, MSGcolor.blue);

@@ -33,7 +33,7 @@ public class ActionsVirtualBuilder : ActionsF
     public override void Execution(bool withErrorMessage = true)
     {
         // ===========================================================================
-        if (etat == 0)
+        if (etat == (uint)FCState.closed)
         {
             ouvrir(false);
         }

@@ -107,20 +107,20 @@ public class ActionsVirtualHeart : ActionsF {
         // Returns the energy that OnOpenFinished sent to energieProfile while the window was open.
         energieProfile.rendreEnergie(true, true);
         MSG.aff("fermeAutoFconnexioncvLink", MSGcolor.blue);
-        if (ActionsF.carteVirtuelle.etat == 1 || ActionsF.carteVirtuelle.etat == 2) {
+        if (ActionsF.carteVirtuelle.etat == (uint)FCState.open || ActionsF.carteVirtuelle.etat == (uint)FCState.opening) {
             if (ActionsF.carteVirtuelle.secteurAff == VarG.carthage) {
                 ActionsF.carteVirtuelle.Fermer();
             }
         }
         foreach (ActionsComCarte a in ActionsComCarte.liste) {
-            if (a.etat == 1 || a.etat == 2) {
+            if (a.etat == (uint)FCState.open || a.etat == (uint)FCState.opening) {
                 // Unlike CloseLinkedWindows, this reads guideCible and indexes liste by numero.
                 if (a.guideCible != null && a.guideCible.GetTerritoire() == VarG.carthage) {
                     ActionsComCarte.liste[a.numero].Fermer();
                 }
             }
         }
-        if (ActionsF.superscan.etat == 1 || ActionsF.superscan.etat == 2) {
+        if (ActionsF.superscan.etat == (uint)FCState.open || ActionsF.superscan.etat == (uint)FCState.opening) {
             if (ActionsF.superscan.IDUniv_tour_aff == VarG.carthage.listeTours[0].ID_universel) {
                 ActionsF.superscan.Fermer();
             }
@@ -146,7 +146,7 @@ public class ActionsVirtualHeart : ActionsF {
     }
 
     public void Execution() {
-        if (etat == 0) {
+        if (etat == (uint)FCState.closed) {
             if (AskForEnergy()) {
                 ouvrir(false);
             } else {

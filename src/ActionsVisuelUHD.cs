@@ -118,7 +118,7 @@ public class ActionsVisuelUHD : ActionsF {
                 SetVisual(true, false, false);
                 // The side panel toggles only in state 1. annexeClose makes each open or close
                 // animation play once per change instead of every frame.
-                if (etat == 1) {
+                if (etat == (uint)FCState.open) {
                     if (g.HasComCard()) {
                         if (!annexeClose) {
                             annexeClose = true;

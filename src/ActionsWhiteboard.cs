@@ -766,7 +766,7 @@ public class ActionsWhiteboard : ActionsF
 	/// </summary>
 	public override void Execution(bool withErrorMessage = true)
 	{
-		if (etat == 0)
+		if (etat == (uint)FCState.closed)
 		{
 			// Always passes false whatever the caller gave. The only feedback a user sees from
 			// this path is the "already open" message in the else branch.
