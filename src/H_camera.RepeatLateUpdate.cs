@@ -145,12 +145,12 @@ public class H_camera : MonoBehaviour
 			{
 				CamShk = MaximalShakingAccumulation;
 			}
-			if(CamShk > 0.3f)
+			if(CamShk > 0f)
 			{
 				CamShk -= ShakingFalloffSpeed * Time.deltaTime;
 				if(CamShk < 0.01f)
 				{
-					CamShk = 0.3f;
+					CamShk = 0f;
 				}
 			}
 			// The countdown until the next random jitter direction. While it runs, the same
