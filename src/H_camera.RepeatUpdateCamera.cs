@@ -284,14 +284,14 @@ public class H_camera : MonoBehaviour
             {
                 //camera pan by keyboard arrows
                 float xHor = 0, zVert = 0;
-                zVert = 1f;
+                zVert = 0f;
                 if (Input.GetKey(Pan_key_Up))
                 {
-                    zVert = 2f;
+                    zVert = 1f;
                 }
                 if (Input.GetKey(Pan_key_Down))
                 {
-                    zVert = 0f;
+                    zVert = -1f;
                 }
 
                 if (Input.GetKey(Pan_key_Left))
