@@ -616,13 +616,13 @@ public partial class H_camera : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The current camera is left rendering with its script and listener off. The named object's
+	/// The current camera's script, Camera and listener are turned off. The named object's
 	/// script and Camera are turned off, its listener on, and the cursor locked either way.
 	/// </summary>
 	public static void CameraSwitchToRT (string CameraName) {
 		if(CurCamera != null) {
 			CurCamera.enabled = false;
-			CurCamera.GetComponent<Camera>().enabled = true;
+			CurCamera.GetComponent<Camera>().enabled = false;
 			if(CurCamera.GetComponent<AudioListener>() != null) {
 				CurCamera.GetComponent<AudioListener>().enabled = false;
 			}
