@@ -617,7 +617,7 @@ public partial class H_camera : MonoBehaviour {
 	
 	/// <summary>
 	/// The current camera's script, Camera and listener are turned off. The named object's
-	/// script and Camera are turned off, its listener on, and the cursor locked either way.
+	/// script, Camera and listener are turned on, and the cursor locked either way.
 	/// </summary>
 	public static void CameraSwitchToRT (string CameraName) {
 		if(CurCamera != null) {
@@ -634,8 +634,8 @@ public partial class H_camera : MonoBehaviour {
 			// CurCamera is taken from the named object without a null check, so that object must
 			// carry H_camera.
 			CurCamera = GO.GetComponent<H_camera>();
-			CurCamera.enabled = false;
-			CurCamera.GetComponent<Camera>().enabled = false;
+			CurCamera.enabled = true;
+			CurCamera.GetComponent<Camera>().enabled = true;
 			if(CurCamera.GetComponent<AudioListener>() != null) {
 				CurCamera.GetComponent<AudioListener>().enabled = true;
 			}
