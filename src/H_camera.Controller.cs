@@ -617,7 +617,7 @@ public partial class H_camera : MonoBehaviour {
 	
 	/// <summary>
 	/// The current camera's script, Camera and listener are turned off. The named object's
-	/// script, Camera and listener are turned on, and the cursor locked either way.
+	/// script, Camera and listener are turned on, and the cursor locked if it has the lock option.
 	/// </summary>
 	public static void CameraSwitchToRT (string CameraName) {
 		if(CurCamera != null) {
@@ -644,7 +644,7 @@ public partial class H_camera : MonoBehaviour {
 				H_input.Hide_Cursor();
 			} else {
 				H_input.Show_Cursor();
-				Cursor.lockState = CursorLockMode.Locked;
+				Cursor.lockState = CursorLockMode.None;
 			}
 			
 			GO.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Default;

@@ -207,13 +207,13 @@ public class H_camera : MonoBehaviour
 			}
 			if(CurCamera.Rot_By_MouseMove_lock_cursor)
 			{
-				Cursor.lockState = CursorLockMode.None;//Make mouse cinema-able
+				Cursor.lockState = CursorLockMode.Locked;//Make mouse cinema-able
 				H_input.SetMouseAsNonMouse();
 			}
 			else
 			{
 				H_input.SetMouseAsMouse();
-				Cursor.lockState = CursorLockMode.Locked;
+				Cursor.lockState = CursorLockMode.None;
 			}
 			SelectedCam.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Default;
 			Camera.SetupCurrent(SelectedCam.GetComponent<Camera>());//Make camera current

@@ -651,13 +651,13 @@ public partial class H_camera : MonoBehaviour
                 CurCamera.GetComponent<AudioListener>().enabled = false;
             if (CurCamera.Rot_By_MouseMove_lock_cursor)
             {
-                Cursor.lockState = CursorLockMode.None;
+                Cursor.lockState = CursorLockMode.Locked;
                 H_input.Lock_FreeMouse();
             }
             else
             {
                 H_input.Lock_MobileMode_off();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             obj.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)6;
             Camera.SetupCurrent(obj.GetComponent<Camera>());
