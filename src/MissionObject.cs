@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Each instance adds itself to its own liste, so liste is per instance, not a shared registry.
+/// Each instance adds itself to the shared liste, so liste lists every mission built.
 /// </summary>
 public class MissionObject
 {
@@ -12,7 +12,7 @@ public class MissionObject
     public List<String> tableauTransitions = new List<String>();
     public String nom;
     public List<int> fIndispo = new List<int>();
-    public List<MissionObject> liste = new List<MissionObject>();
+    public static List<MissionObject> liste = new List<MissionObject>();
 
     public MissionObject(String N, String FI, List<String> contenuEtapes, List<String> transitions,List<String> etapesNamesListe)
     {
