@@ -358,7 +358,7 @@ public partial class MissionsVerifs
 									Camps.xana.__BB_OBFUSCATOR_98(-49, true, TowerTypeAttack.NonHumanXanatif);
 									break;
 								}
-								if (i == list.Count)
+								if (i == list.Count - 1)
 								{
 									MissionsVerifs.verif = true;
 								}
