@@ -342,6 +342,8 @@ public partial class MissionsVerifs {
                     // if neither of the first two hits the Foret break.
                     lgl_liste.AddMany(VarG.aelita, VarG.odd, null, null, null, null);
                     for (int i = 0; i < lgl_liste.Count; i++) {
+                        if (lgl_liste[i] == null)
+                            continue;
                         if (lgl_liste[i].EstSurLyoko()) {
                             IDLGtest = lgl_liste[i].GetGuideID();
                             // If a warrior's nearest tower is of type Foret, the effect is applied

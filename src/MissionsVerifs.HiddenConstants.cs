@@ -433,6 +433,8 @@ public partial class MissionsVerifs
 							// The loop starts at index 1, so list[0] (odd) is never tested here.
 							for (int i = 1; i < list.Count; i++)
 							{
+								if (list[i] == null)
+									continue;
 								if (list[i].__BB_OBFUSCATOR_44())
 								{
 									IDLGtest = list[i].GetGuideID();

@@ -342,6 +342,8 @@ public partial class MissionsVerifs
 					// early.
 					for (int l = 0; l < LYL.Count; l++)
 					{
+						if (LYL[l] == null)
+							continue;
 						if (LYL[l].__BB_OBFUSCATOR_44())
 						{
 							IDLGtest = LYL[l].GetGuideID();
@@ -379,6 +381,8 @@ public partial class MissionsVerifs
 
 					for (int l = 0; l < LyL.Count; l++)
 					{
+						if (LyL[l] == null)
+							continue;
 						// A warrior that is not virtualized sets verif to false. A later warrior
 						// in a world zone still sets it to true and breaks, so list order only
 						// matters for warriors placed after the match.

@@ -484,6 +484,8 @@ public partial class MissionsVerifs
 					list.AddMany(VarG.aelita, VarG.odd, null, null, null, null);
 					for (int j = 0; j < list.Count; j++)
 					{
+						if (list[j] == null)
+							continue;
 						if (list[j].IsDispo())
 						{
 							IDLGtest = list[j].GetGuideID();
