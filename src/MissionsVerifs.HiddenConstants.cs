@@ -238,9 +238,9 @@ public partial class MissionsVerifs
 								{
 									if (Tour.isThereActive("yumi"))
 									{
-										// Index [1] needs at least two active towers of that kind.
-										// With fewer, the lookup throws.
-										if (VarG.aelita.GetGuide().id_UNIV_tourEntrable == Tour.ReturnActiveTowersInt("AC_QUALITY_MOBILE")[1])
+										// Index [0] is the first active tower of that kind, which
+										// exists once isThereActive has returned true.
+										if (VarG.aelita.GetGuide().id_UNIV_tourEntrable == Tour.ReturnActiveTowersInt("AC_QUALITY_MOBILE")[0])
 										{
 											verif = false;
 										}

@@ -126,9 +126,9 @@ public partial class MissionsVerifs
 			{
 				if (MissionsVerifs.cA == 0 && MissionsVerifs.__BB_OBFUSCATOR_83(2) && Tour.isThereActive("_Distortion"))
 				{
-					// The indexer needs at least two towers returned for this name, or it throws
-					// before the comparison.
-					if (ActionsF.superscan.IDUniv_tour_aff == Tour.__BB_OBFUSCATOR_9("There is no animation object specified in the Camera Path Animator component. Nothing to animate.\nYou can find this component in the main camera path game object called ")[1].ID_universel)
+					// The indexer reads the first tower returned for this name, which exists once
+					// isThereActive has returned true.
+					if (ActionsF.superscan.IDUniv_tour_aff == Tour.__BB_OBFUSCATOR_9("There is no animation object specified in the Camera Path Animator component. Nothing to animate.\nYou can find this component in the main camera path game object called ")[0].ID_universel)
 					{
 						MissionsVerifs.verif = true;
 					}
@@ -193,9 +193,8 @@ public partial class MissionsVerifs
 					{
 						if (Tour.isThereActive("xana"))
 						{
-							// Needs at least two active tower ids here; the branch at 203 needs at
-							// least one.
-							if (VarG.aelita.__BB_OBFUSCATOR_6().id_UNIV_tourEntrable == Tour.ReturnActiveTowersInt("FX/FX_BlipChute_Prefab")[1])
+							// Needs at least one active tower id here, as the next branch does.
+							if (VarG.aelita.__BB_OBFUSCATOR_6().id_UNIV_tourEntrable == Tour.ReturnActiveTowersInt("FX/FX_BlipChute_Prefab")[0])
 							{
 								MissionsVerifs.verif = false;
 							}
