@@ -59,7 +59,7 @@ public partial class ActionsTransition : ActionsF
                 }
             }
 
-            Debug.Log("GameScene.gVirtData.territoire ===> " + GameScene.gVirtData.territoire.GetTranslatedName());
+            Debug.Log("GameScene.gVirtData.territoire ===> " + (GameScene.gVirtData.territoire != null ? GameScene.gVirtData.territoire.GetTranslatedName() : "null"));
             // Characters are sent only into a sector that is fully created and available;
             // otherwise every scanned character gets the sector error instead.
             if (GameScene.gVirtData.territoire != null && GameScene.gVirtData.territoire.status == VirtualBuildStatus.created && !GameScene.gVirtData.territoire.getIndispo())

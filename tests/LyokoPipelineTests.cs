@@ -103,6 +103,9 @@ public class LyokoPipelineTests
 		var virt = After(output, "virt : proc. initialized");
 		Assert.Equal(2, virt.Split("coordinates mismatch").Length - 1);
 		Assert.Contains("tower 2 selected", virt);
+		// a warrior target who isn't virtualised leaves no sector: the scanned warrior gets the sector error
+		var noSector = Game(Transfer.Concat(new[] { "aelita.scan", ":wait 4", "virt.odd", "virt.exe", ":wait 10" }).ToArray());
+		Assert.Contains("coordinates mismatch: sector unavailable", After(noSector, "[link] coordinates : odd"));
 	}
 
 	[Fact]
