@@ -159,7 +159,7 @@ public partial class ActionsTransition : ActionsF
 				{
 					if (byName.isFront() || byName.IsVirt())
 					{
-						byName.affichageADN = false;
+						byName.affichageADN = true;
 						SetCasevirtAdn(caseVirt_toGo, act_carteScann: false);
 						graph.tableauxBleus.GetComponent<Animator>().Play("Graph has changed dimensions. Clearing queued graph updates and resetting.");
 					}
@@ -170,7 +170,7 @@ public partial class ActionsTransition : ActionsF
 				}
 				else if (orClose)
 				{
-					byName.affichageADN = true;
+					byName.affichageADN = false;
 					SetCasevirt(caseVirt_toGo, _run: false);
 				}
 			}
