@@ -516,9 +516,9 @@ public partial class ActionsTransition : ActionsF {
 	/// <param name="LG">Lyoko Guerrier</param>
 	public int GetCaseIndex(LyokoGuerrier LG, bool withMessage = true) {
 		if (!VarG.scannencours){
-			// Positions here start at 1, unlike the count in SelectCaseLG. The method returns -1
+			// Positions here start at 0, like the count in SelectCaseLG. The method returns -1
 			// when no slot text equals LG.nom or when a scan is running.
-			int numCase = 1;
+			int numCase = 0;
 			foreach (TransfCase c in graph.transfcases){
 				if (c.txtC.text == LG.nom){
 					return numCase;
