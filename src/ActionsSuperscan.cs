@@ -469,9 +469,8 @@ public class ActionsSuperscan : ActionsF
     private void Desaff()
     {
         // recherche_en_cours is set before the fade so that the animation-end callback (endSwitch)
-        // restarts the search. When closing, OnCloseStarted clears the flag afterwards, so
-        // endSwitch only sets animVoid.
-        this.recherche_en_cours = true;
+        // restarts the search. When closing, it is left false, so endSwitch only sets animVoid.
+        this.recherche_en_cours = base.etat != (uint)FCState.closing;
         // If nothing is shown (animVoid), there is nothing to fade, so the next step is taken
         // directly.
         if (!this.animVoid)
