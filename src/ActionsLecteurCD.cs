@@ -126,8 +126,8 @@ public class ActionsLecteurCD : ActionsF
 		// stays unchanged.
 		if (GameScene.gProcedures.cdprog.etat) { 
 			// Picking the program that is already selected, or passing nothing, acts as a toggle
-			// off. The current program's window is closed and the selection becomes pt, so it ends
-			// up as nothing in the first case and unchanged in the second.
+			// off. The current program's window is closed and the selection becomes nothing, so the
+			// next pick opens the program again.
 			if (programSelected == pt ||pt == ProgramsTypes.nothing ) {
 				// Firewall and hopperchannel have no case here, so their windows stay open when
 				// the selection is cleared.
@@ -148,7 +148,7 @@ public class ActionsLecteurCD : ActionsF
 				// Console lines are prepended, so the newest status line is always at the top of
 				// cdText.
 				graph.cdText.text = ".............................................................. PROGRAM SWITCH: NULL..............................................................."+"\n"+ graph.cdText.text ;
-				programSelected = pt ;
+				programSelected = ProgramsTypes.nothing ;
 				return ;
 			}	
 			// The selection is stored before the program is launched, so it holds pt even when the
