@@ -536,7 +536,7 @@ public class LyokoElement : MonoBehaviour
         VarG.carthageParam.tunnelMontagne.Raz();
         VarG.carthageParam.tunnelForet.Raz();
         VarG.carthageParam.tunnelBanquise.Raz();
-        VarG.carthageParam.tunnelMontagne.Raz();
+        VarG.carthageParam.tunnelDesert.Raz();
     }
 
     public static void __BB_OBFUSCATOR_5()
