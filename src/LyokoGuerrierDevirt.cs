@@ -377,7 +377,8 @@ public partial class LyokoGuerrier
 			GetGuide().Descendre_vehicule (true);
 		}
 		T_Inconscient.Start ();
-		// Reached without a null check even when the hero is not virtualised.
-		GetGuide ().blocageATT = 7;
+		if(GetGuide() != null) {
+			GetGuide ().blocageATT = 7;
+		}
 	}
 }

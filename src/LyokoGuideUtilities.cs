@@ -300,8 +300,8 @@ public class LyokoGuideUtilities
 	}
 
 	/// <summary>
-	/// Here exceptions works the other way from KillAllMonsters: only warriors whose nom is listed
-	/// are devirtualised, so null or empty devirtualises none.
+	/// Devirtualises every live warrior whose nom is not listed in exceptions, as KillAllMonsters
+	/// does for monsters. A null exceptions devirtualises all of them.
 	/// </summary>
 	public static void DevirtualizeAllLyokoWarriors(string[] exceptions = null)
 	{
@@ -312,13 +312,13 @@ public class LyokoGuideUtilities
 			{
 				continue;
 			}
-			bool flag = false;
+			bool flag = true;
 			string[] array = exceptions ?? new string[0];
 			foreach (string text in array)
 			{
 				if (lyokoGuide.nom == text)
 				{
-					flag = true;
+					flag = false;
 					break;
 				}
 			}
