@@ -85,10 +85,6 @@ public class Popup : MonoBehaviour
     }
     public void Appear(TypePopup newTypePopup = TypePopup.nothing, bool hasCancel = false, string overrideText = "")
     {
-        if (!VarG.useInterfaceCam && RealPlayerParameters.instance)
-        {
-            RealPlayerParameters.instance.fpsController.enabled = false;
-        }
         if (newTypePopup == TypePopup.gameOverOfferDefXana && ActionsF.rvlp != null && ActionsF.rvlp.whiteOn)
         {
             return;
@@ -99,6 +95,10 @@ public class Popup : MonoBehaviour
             {
                 return;
             }
+        }
+        if (!VarG.useInterfaceCam && RealPlayerParameters.instance)
+        {
+            RealPlayerParameters.instance.fpsController.enabled = false;
         }
         if (buttonConfirm)
         {

@@ -150,6 +150,11 @@ public class XanaAndCombatTests
 		var lost = output.Substring(output.IndexOf("[popup] aelita is ko, you cannot survive this attack"));
 		Assert.Contains("resign current game?", lost);
 		Assert.Contains("[scene] Results loaded", lost);
+		// declined, the game goes on; her erasure ending later, in the room's view, leaves the player free to walk
+		var declined = PartiePerso(Dossier("earthCodeResolved=0", "earthTroubles=0", "dnaFusion=0", "xanaDnaManipulation=0"), 1, Scannee.Concat(new[] {
+			"virt.desert.1", "virt.exe", ":wait 10", "aelita.devirt", ":wait 3", "rttp", ":wait 2", "rttp.10", "rttp.exe", ":wait 20", ":click Popup.Cancel",
+			":key Tab", ":wait 470", ":key E", ":key Z 1" }).ToArray());
+		Assert.Contains("[lab] room view, standing at 0,4", declined.Substring(declined.IndexOf("[terminal] - aelita lyokowarrior lost")));
 	}
 
 	[Fact]
