@@ -135,7 +135,7 @@ public class Fx_Vmap : MonoBehaviour
 
     public void SetColor(Color32 _color)
     {
-        this.gameObject.GetComponent<MeshRenderer>().material.SetColor("Tint Color", _color);
+        this.gameObject.GetComponent<MeshRenderer>().material.SetColor("_TintColor", _color);
     }
 
     public void SetRotation(Quaternion _rotation)
