@@ -19,9 +19,8 @@ public class Marabounta : MonoBehaviour {
             if (index == liste.Count)
             {
                 index = 0;
-                // The sort uses the particle type's default comparer, so the visiting order after
-                // each full pass depends on how MarabountaParticle compares.
-                liste.Sort();
+                // After each full pass the particles not yet tested come first.
+                liste.Sort((p1, p2) => p1.alreadyTested.CompareTo(p2.alreadyTested));
             }
             // This guards liste[index] against an empty list.
             if (liste.Count > 0)
