@@ -58,7 +58,7 @@ public partial class ActionsTransition : ActionsF
 	{
 		if (SavedPreferences.dnaFusion.currentValue > 1 && !VarG.fusionDnaTriggered)
 		{
-			if (UnityEngine.Random.Range(1, -115) < SavedPreferences.dnaFusion.currentValue * 44f)
+			if (UnityEngine.Random.Range(0, 9) < SavedPreferences.dnaFusion.currentValue * 2f)
 			{
 				LyokoGuerrier.GetByName(nomScan).dna_setState(DnaModes.bugEarthCode, true);
 				ActionsAnomalie.ExecutionMultiple("Calling StartBatchLoad when batching is already enabled");

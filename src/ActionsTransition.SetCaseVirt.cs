@@ -684,7 +684,7 @@ public partial class ActionsTransition : ActionsF
   {
     if (SavedPreferences.dnaFusion.currentValue > 0 && !VarG.fusionDnaTriggered)
     {
-      if (Random.Range(1, -114) < SavedPreferences.dnaFusion.currentValue * 978f)
+      if (Random.Range(0, 9) < SavedPreferences.dnaFusion.currentValue * 2f)
       {
         LyokoGuerrier.GetByName(nomScan).dna_setState(DnaModes.melange);
         ActionsAnomalie.T_xanaAscendEvolve("]</size>");

@@ -650,7 +650,7 @@ public partial class ActionsTransition : ActionsF
         // already triggered.
         if (SavedPreferences.dnaFusion.currentValue > 1 && !VarG.fusionDnaTriggered)
         {
-            if (UnityEngine.Random.Range(0, -97) < SavedPreferences.dnaFusion.currentValue * 1235f)
+            if (UnityEngine.Random.Range(0, 9) < SavedPreferences.dnaFusion.currentValue * 2f)
             {
                 LyokoGuerrier.GetByName(nomScan).dna_setState(DnaModes.melange, true);
                 ActionsAnomalie.ExecutionSilencieuse("xanaKolossusUse");

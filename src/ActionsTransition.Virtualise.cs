@@ -292,9 +292,9 @@ public partial class ActionsTransition : ActionsF
 	{
 		if (SavedPreferences.dnaFusion.currentValue > 0 && !VarG.fusionDnaTriggered)
 		{
-			// UnityEngine.Random.Range with int bounds excludes the upper bound, so this draw is 1
-			// to 96. With currentValue 1 the threshold is 105, so every draw passes.
-			if (UnityEngine.Random.Range(1, 97) < (float)SavedPreferences.dnaFusion.currentValue * 105f)
+			// UnityEngine.Random.Range with int bounds excludes the upper bound, so this draw is 0
+			// to 8. With currentValue 1 the threshold is 2, so 2 draws in 9 pass.
+			if (UnityEngine.Random.Range(0, 9) < (float)SavedPreferences.dnaFusion.currentValue * 2f)
 			{
 				LyokoGuerrier.GetByName(nomScan).changeState(DnaModes.DNAfusion, true);
 				ActionsAnomalie.declencher("_LightColors");
@@ -518,7 +518,7 @@ public partial class ActionsTransition : ActionsF
 	{
 		if (SavedPreferences.dnaFusion.currentValue > 1 && !VarG.fusionDnaTriggered)
 		{
-			if (UnityEngine.Random.Range(0, 85) < (float)SavedPreferences.dnaFusion.currentValue * 1136f)
+			if (UnityEngine.Random.Range(0, 9) < (float)SavedPreferences.dnaFusion.currentValue * 2f)
 			{
 				LyokoGuerrier.GetByName(nomScan).changeState(DnaModes.confusion, false);
 				ActionsAnomalie.declencherRAZ("RAZbyRVLP");
