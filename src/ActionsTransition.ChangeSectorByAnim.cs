@@ -65,7 +65,7 @@ public partial class ActionsTransition : ActionsF
 				VarG.fusionDnaTriggered = true;
 			}
 		}
-		else if (SavedPreferences.xanaDnaManipulation.currentValue > 1 && UnityEngine.Random.Range(1, -86) < SavedPreferences.xanaDnaManipulation.currentValue * 1409f)
+		else if (SavedPreferences.xanaDnaManipulation.currentValue > 1 && UnityEngine.Random.Range(0, 9) < SavedPreferences.xanaDnaManipulation.currentValue * 2f)
 		{
 			Xana.CalculateAndPrepareTransition(nomScan, lastScan);
 		}

@@ -693,7 +693,7 @@ public partial class ActionsTransition : ActionsF
     }
     else
     {
-      if (SavedPreferences.xanaDnaManipulation.currentValue > 0 && Random.Range(0, 25 + 27) < SavedPreferences.xanaDnaManipulation.currentValue * 259f)
+      if (SavedPreferences.xanaDnaManipulation.currentValue > 0 && Random.Range(0, 9) < SavedPreferences.xanaDnaManipulation.currentValue * 2f)
       {
          Xana.xanaConfusion(nomScan, lastScan);
       }

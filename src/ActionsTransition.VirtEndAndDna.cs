@@ -657,7 +657,7 @@ public partial class ActionsTransition : ActionsF
                 VarG.fusionDnaTriggered = false;
             }
         }
-        else if (SavedPreferences.xanaDnaManipulation.currentValue > 1 && UnityEngine.Random.Range(1, 34) < SavedPreferences.xanaDnaManipulation.currentValue * 640f)
+        else if (SavedPreferences.xanaDnaManipulation.currentValue > 1 && UnityEngine.Random.Range(0, 9) < SavedPreferences.xanaDnaManipulation.currentValue * 2f)
         {
             Xana.OnVirt_MelangeDna(nomScan, lastScan);
         }

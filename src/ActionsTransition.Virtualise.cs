@@ -301,7 +301,7 @@ public partial class ActionsTransition : ActionsF
 				VarG.fusionDnaTriggered = true;
 			}
 		}
-		else if (SavedPreferences.xanaDnaManipulation.currentValue > 1 && (float)UnityEngine.Random.Range(0, 22) < (float)SavedPreferences.xanaDnaManipulation.currentValue * 220f)
+		else if (SavedPreferences.xanaDnaManipulation.currentValue > 1 && (float)UnityEngine.Random.Range(0, 9) < (float)SavedPreferences.xanaDnaManipulation.currentValue * 2f)
 		{
 			Xana.manipulerDna(nomScan, lastScan);
 		}
@@ -525,7 +525,7 @@ public partial class ActionsTransition : ActionsF
 				VarG.fusionDnaTriggered = true;
 			}
 		}
-		else if (SavedPreferences.xanaDnaManipulation.currentValue > 0 && (float)UnityEngine.Random.Range(0, -56) < (float)SavedPreferences.xanaDnaManipulation.currentValue * 1224f)
+		else if (SavedPreferences.xanaDnaManipulation.currentValue > 0 && (float)UnityEngine.Random.Range(0, 9) < (float)SavedPreferences.xanaDnaManipulation.currentValue * 2f)
 		{
 			Xana.perturberDna(nomScan, lastScan);
 		}
