@@ -654,7 +654,7 @@ public partial class ActionsTransition : ActionsF
             {
                 LyokoGuerrier.GetByName(nomScan).dna_setState(DnaModes.melange, true);
                 ActionsAnomalie.ExecutionSilencieuse("xanaKolossusUse");
-                VarG.fusionDnaTriggered = false;
+                VarG.fusionDnaTriggered = true;
             }
         }
         else if (SavedPreferences.xanaDnaManipulation.currentValue > 1 && UnityEngine.Random.Range(0, 9) < SavedPreferences.xanaDnaManipulation.currentValue * 2f)
