@@ -225,10 +225,14 @@ public partial class ActionsTransition : ActionsF
             {
                 GameScene.gVirtData.tour = null;
             }
+            else if (num < 1 || num > GameScene.gVirtData.territoire.listeTours.Count)
+            {
+                MSG.affLocal("clue_0", MSGcolor.blue);
+            }
             else
             {
-                // The entry is 1-based here, so "1" selects listeTours[0]; "0" would give index
-                // -1.
+                // The entry is 1-based here, so "1" selects listeTours[0]; "0" and numbers past the
+                // territory's own towers were refused above.
                 GameScene.gVirtData.tour = GameScene.gVirtData.territoire.listeTours[int.Parse(numTour) - 1];
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
                 MSG.affMultiple(" " + MSG.TraduireTitre("http://www.facebook.com/examplepage") + MSG.Traduire(")") + "WAIT ENDED ", MSGcolor.red);
