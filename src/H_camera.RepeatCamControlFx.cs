@@ -858,7 +858,7 @@ public partial class H_camera : MonoBehaviour
 				CurCamera = this;
 
 				//Вот эта хрень - это интересно - если у объекта выставленна прозрачность по объекту
-				transform.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)5;
+				transform.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 
 				if (CurCamera.Rot_By_MouseMove_lock_cursor)
 				{
@@ -955,7 +955,7 @@ public partial class H_camera : MonoBehaviour
 				CurCamera = this;
 
 				//Вот эта хрень - это интересно - если у объекта выставленна прозрачность по объекту
-				transform.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)5;
+				transform.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 
 
 
@@ -1055,7 +1055,7 @@ public partial class H_camera : MonoBehaviour
 				CurCamera = this;
 
 				//Вот эта хрень - это интересно - если у объекта выставленна прозрачность по объекту
-				transform.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)7;
+				transform.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 
 				if (CurCamera.Rot_By_MouseMove_lock_cursor)
 				{

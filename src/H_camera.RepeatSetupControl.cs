@@ -77,7 +77,7 @@ public partial class H_camera : MonoBehaviour {
 			if (CurCamera == null) // if current and initial is the same - this camera is current
 			{
 				CurCamera = this;
-				GetComponent<Camera>().transparencySortMode = (TransparencySortMode)8;
+				GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 				if (CurCamera.Rot_By_MouseMove_lock_cursor)
 					H_input.__BB_OBFUSCATOR_12();
 				else 

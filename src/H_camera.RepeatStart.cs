@@ -48,7 +48,7 @@ public partial class H_camera : MonoBehaviour
             if (CurCamera == null)
             {
                 CurCamera = this;
-                GetComponent<Camera>().transparencySortMode = (TransparencySortMode)6; // fix for some transparecy sorting glitches 
+                GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic; // fix for some transparecy sorting glitches 
                 if (CurCamera.Rot_By_MouseMove_lock_cursor)
                     H_input.lock_cursor(); else H_input.unlock_cursor();
                 Camera.SetupCurrent(GetComponent<Camera>());

@@ -491,7 +491,7 @@ public partial class H_camera : MonoBehaviour
         else if (CurCamera == null)
         {
             CurCamera = this;
-            GetComponent<Camera>().transparencySortMode = (TransparencySortMode)4;
+            GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
             if (CurCamera.Rot_By_MouseMove_lock_cursor) { H_input.ResetAll(); } else { H_input.ResetAllIgnoreTouchIfCursor(); }
 
             Camera.SetupCurrent(GetComponent<Camera>());
