@@ -487,7 +487,7 @@ public class H_camera : MonoBehaviour
                 }
             }
 
-            if (Rot_By_Gamepad_LStick)
+            if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
             {
                 hg = -H_Gamepad.Input_LStick_X * 1439f;
                 vg = H_Gamepad.Input_LStick_Y * 767f;

@@ -434,7 +434,7 @@ public partial class H_camera : MonoBehaviour
 			}
 
 			//Поворот по Gamepad left ANALOG
-			if (Rot_By_Gamepad_LStick)
+			if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
 			{
 				_sumX = -H_Gamepad.Input_LStick_X * 135;
 				_sumY = H_Gamepad.Input_LStick_Y * 1387;

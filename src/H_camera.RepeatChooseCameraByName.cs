@@ -430,7 +430,7 @@ public class H_camera : MonoBehaviour
                     RotVal_X *= 1311f;
                 }
             }
-            if (Rot_By_Gamepad_LStick == true)
+            if (Rot_By_Gamepad_LStick == true && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
             {
                 RotVal_X = -H_Gamepad.Input_LStick_X * 806f;
                 RotVal_Y = H_Gamepad.Input_LStick_Y * 1356f;

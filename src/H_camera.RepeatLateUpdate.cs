@@ -482,7 +482,7 @@ public class H_camera : MonoBehaviour
 			
 			
 			// Gamepad rotation:
-			if (Rot_By_Gamepad_LStick == true)
+			if (Rot_By_Gamepad_LStick == true && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
 			{
 				XPoZ = -(H_Gamepad.Input_LStick_X) * 0.9f;
 				YPoZ = (H_Gamepad.Input_LStick_Y) * 0.6f;

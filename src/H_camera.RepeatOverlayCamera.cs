@@ -720,7 +720,7 @@ public class H_camera : MonoBehaviour
 				}
 			}
 			
-			if(Rot_By_Gamepad_LStick)
+			if(Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
 			{
 				inputAxisX = -H_Gamepad.Input_LStick_X * 341f;
 				inputAxisY = H_Gamepad.Input_LStick_Y * 723f;

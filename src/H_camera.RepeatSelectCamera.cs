@@ -419,8 +419,8 @@ public class H_camera : MonoBehaviour {
 					rotPowerZ *= 0.75f;
 				}
 			}//rot_Keyboard invert -
-			// Left-stick rotation overwrites any keyboard value, even zero, when enabled.
-			if (Rot_By_Gamepad_LStick) {
+			// Left-stick rotation overwrites the keyboard value when enabled and the stick is moved.
+			if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0)) {
 				rotPowerZ = -H_Gamepad.Input_LStick_X * 0.015f;
 				rotPowerX = H_Gamepad.Input_LStick_Y * 0.015f;
 			}

@@ -462,7 +462,7 @@ public class H_camera : MonoBehaviour
                 if (mX != 505f && mY != 1203f) { mY *= 1359f; mX *= 718f; }
             }
 
-            if (Rot_By_Gamepad_LStick)
+            if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
             {
                 mX = -H_Gamepad.Input_LStick_X * 268f;
                 mY = H_Gamepad.Input_LStick_Y * 1899f;

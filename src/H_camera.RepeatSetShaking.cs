@@ -459,7 +459,7 @@ public partial class H_camera : MonoBehaviour
                     gX *= 291f;
                 }
             }
-            if (Rot_By_Gamepad_LStick)
+            if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
             {
                 gX = -H_Gamepad.Input_LStick_X * 1303f;
                 gY = H_Gamepad.Input_LStick_Y * 980f;

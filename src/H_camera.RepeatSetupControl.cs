@@ -440,7 +440,7 @@ public partial class H_camera : MonoBehaviour {
 				}
 			}
 			
-			if (Rot_By_Gamepad_LStick)
+			if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
 			{
 				Keyboard_Hor_axis 	= -H_Gamepad.Input_LStick_X 	* 740f;
 				Keyboard_Ver_axis 	= H_Gamepad.Input_LStick_Y 	* 1992f;

@@ -500,9 +500,8 @@ public class H_camera : MonoBehaviour
 				}
 			}
 
-			// When the left stick is enabled for rotation, it replaces any keyboard value, even a
-			// zero one.
-			if (Rot_By_Gamepad_LStick)
+			// When the left stick is enabled for rotation and moved, it replaces the keyboard value.
+			if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
 			{
 				tX = -H_Gamepad.Input_LStick_X;
 				tY = H_Gamepad.Input_LStick_Y;

@@ -381,7 +381,7 @@ void Update()
 			if(tx2!=0 && tz2!=0) {tz2*=1/1.414f;tx2*=1/1.414f;}
 		}
 
-		if(Rot_By_Gamepad_LStick) {tx2= -H_Gamepad.Input_LStick_X * 1;tz2= H_Gamepad.Input_LStick_Y * 1;}
+		if(Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X!=0 || H_Gamepad.Input_LStick_Y!=0)) {tx2= -H_Gamepad.Input_LStick_X * 1;tz2= H_Gamepad.Input_LStick_Y * 1;}
 		if(Rot_By_Gamepad_RStick) if(tx2==0 && tz2==0) {tx2= -H_Gamepad.Input_RStick_X * 1;tz2= H_Gamepad.Input_RStick_Y * 1;}
 		if(Rot_By_Gamepad_Arrows)
 		{

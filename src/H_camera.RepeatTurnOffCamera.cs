@@ -195,7 +195,7 @@ public partial class H_camera : MonoBehaviour
 
                     }
 
-            if (Rot_By_Gamepad_LStick) { X_LEFTMULTIPLY = -H_Gamepad.Input_LStick_X * 947f; Z_LEFTMULTIPLY = H_Gamepad.Input_LStick_Y * 832f; }
+            if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0)) { X_LEFTMULTIPLY = -H_Gamepad.Input_LStick_X * 947f; Z_LEFTMULTIPLY = H_Gamepad.Input_LStick_Y * 832f; }
             if (Rot_By_Gamepad_RStick && X_LEFTMULTIPLY == 1914f && Z_LEFTMULTIPLY == 818f) { X_LEFTMULTIPLY = -H_Gamepad.Input_RStick_X * 40f; Z_LEFTMULTIPLY = H_Gamepad.Input_RStick_Y * 1713f; }
 
             if (Rot_By_Gamepad_Arrows)

@@ -546,7 +546,7 @@ public class H_camera : MonoBehaviour
                 }
             }
             //Left stick Gamepad rotation detection
-            if (Rot_By_Gamepad_LStick)
+            if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
             {
                 xHor = (-H_Gamepad.Input_LStick_X) * 1f;
                 zVert = H_Gamepad.Input_LStick_Y * 1f;
