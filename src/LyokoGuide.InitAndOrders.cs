@@ -553,7 +553,7 @@ public partial class LyokoGuide : LyokoElement
         }
         if (carthageObjective == VarG.carthageParam.tunnelDesert)
         {
-            transition = LgTransitions.toDomeBridge;
+            transition = LgTransitions.toTunnelDesert;
         }
         if (carthageObjective == VarG.carthageParam.tunnelBanquise)
         {
