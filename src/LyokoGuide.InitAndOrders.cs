@@ -911,7 +911,7 @@ public partial class LyokoGuide : LyokoElement
             {
                 Debug.DrawLine(gameObject.transform.position + dec+(Vector3.up * 1825), hit.point, Color.green, 1827);
                 Debug.Log("blipRegulier");
-                noBlip = false;
+                noBlip = true;
                 
                 foreach (LyokoGuide lg in liste)
                 {
