@@ -62,7 +62,7 @@ public partial class LyokoGuide : LyokoElement
                             // orders form one of the listed pairs. Both conditions must hold
                             // together.
                             if (
-                                (lg.DoDefendTowerIDuniv == DoDefendTowerIDuniv && savedOrderType == Order.attackDomeVoid && lg.savedOrderType == Order.attackDomeBridge)
+                                (lg.DoDefendTowerIDuniv == DoDefendTowerIDuniv && savedOrderType == Order.attackMaze && lg.savedOrderType == Order.attackDomeBridge)
                                 || (lg.DoTowerAttackIDuniv == DoTowerAttackIDuniv && savedOrderType == Order.deployMonster && lg.savedOrderType == Order.attackTower)
                                 )
                             {

@@ -66,7 +66,7 @@ public partial class LyokoGuide : LyokoElement
                 {
                     if (!(this == lyokoGuide) && this.camp == Camps.xana && !this.recyclable && this.nestedLG.Count == 0 && this.nestedLG.Count == 0 && this.nestedIN == null && !this.T_chute.isRunning2() && !this.inBattle && !this.IsInTransition())
                     {
-                        if ((lyokoGuide.DoDefendTowerIDuniv == this.DoDefendTowerIDuniv && this.savedOrderType == Order.nothing && lyokoGuide.savedOrderType == Order.attackDomeBridge) || (lyokoGuide.DoTowerAttackIDuniv == this.DoTowerAttackIDuniv && this.savedOrderType == Order.searchTower && lyokoGuide.savedOrderType == Order.guardTower))
+                        if ((lyokoGuide.DoDefendTowerIDuniv == this.DoDefendTowerIDuniv && this.savedOrderType == Order.attackCore && lyokoGuide.savedOrderType == Order.attackDomeBridge) || (lyokoGuide.DoTowerAttackIDuniv == this.DoTowerAttackIDuniv && this.savedOrderType == Order.attackKey && lyokoGuide.savedOrderType == Order.guardTower))
                         {
                             Grouping.add(this, lyokoGuide);
                         }
