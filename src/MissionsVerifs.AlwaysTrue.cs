@@ -241,7 +241,7 @@ public partial class MissionsVerifs
                 }
                 else if (cA == 7 && VarG.aelita.IsVirt())
                 {
-                    if (LyokoGuideUtilities.__BB_OBFUSCATOR_27(VarG.aelita.GetGuide(), LgTypes.bike).Count >= 0)
+                    if (LyokoGuideUtilities.__BB_OBFUSCATOR_27(VarG.aelita.GetGuide(), LgTypes.bike).Count >= 1)
                         verif = false;
                 }
                 else if (cA == 5 && VarG.aelita.__BB_OBFUSCATOR_44() && VarG.aelita.GetGuide()._currentVehicule != null)

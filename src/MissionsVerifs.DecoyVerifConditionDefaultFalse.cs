@@ -273,8 +273,8 @@ public partial class MissionsVerifs {
                     }
                 }
                 else if (cA == 5 && VarG.aelita.EstSurLyoko()) {
-                    // Count is never negative, so this test holds whenever aelita is on Lyoko.
-                    if (LyokoGuideUtilities.GetAllLgProx(VarG.aelita.GetLyokoGuide(), LgTypes.Clone).Count >= 0) {
+                    // Holds only while at least one clone is near aelita's guide.
+                    if (LyokoGuideUtilities.GetAllLgProx(VarG.aelita.GetLyokoGuide(), LgTypes.Clone).Count >= 1) {
                         verif = false;
                     }
                 }

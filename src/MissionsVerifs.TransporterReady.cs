@@ -301,7 +301,7 @@ public partial class MissionsVerifs
 				}
 				else if (MissionsVerifs.cA == 1 && VarG.aelita.IsVirt())
 				{
-					if (LyokoGuideUtilities.__BB_OBFUSCATOR_22(VarG.aelita.__BB_OBFUSCATOR_6(), LgTypes.Overv).Count >= 0)
+					if (LyokoGuideUtilities.__BB_OBFUSCATOR_22(VarG.aelita.__BB_OBFUSCATOR_6(), LgTypes.Overv).Count >= 1)
 					{
 						MissionsVerifs.verif = true;
 					}

@@ -302,7 +302,7 @@ public partial class MissionsVerifs
 				}
 				else if (cA == 3 && VarG.aelita.__BB_OBFUSCATOR_44())
 				{
-					if (LyokoGuideUtilities.__BB_OBFUSCATOR_27(VarG.aelita.__BB_OBFUSCATOR_6(), LgTypes.character).Count >= 0)
+					if (LyokoGuideUtilities.__BB_OBFUSCATOR_27(VarG.aelita.__BB_OBFUSCATOR_6(), LgTypes.character).Count >= 1)
 					{
 						verif = false;
 					}

@@ -447,8 +447,8 @@ public partial class MissionsVerifs
 				}
 				else if (cA == 7 && VarG.aelita.IsDispo())
 				{
-					// Count is never negative, so this passes whenever Aelita is available.
-					if (LyokoGuideUtilities.GetAllLgProx(VarG.aelita.GetDestinationTower(), LgTypes.LyokoGuerrier).Count >= 0)
+					// Passes only while at least one warrior is near Aelita's destination tower.
+					if (LyokoGuideUtilities.GetAllLgProx(VarG.aelita.GetDestinationTower(), LgTypes.LyokoGuerrier).Count >= 1)
 					{
 						verif = true;
 					}
