@@ -420,9 +420,9 @@ public partial class MissionsVerifs {
                     int et_c = 0;
                     foreach (LyokoGuerrier lg in LyokoGuerrier.liste) {
                         if (lg.Dna_getState() != DnaModes.nothing) {
-                            // Adding zero leaves et_c at 0. So the <= 5 test below and the == 0
-                            // test in step 8 always hold when reached.
-                            et_c += 0;
+                            // et_c counts the warriors whose DNA state is not nothing, here and
+                            // in step 8.
+                            et_c++;
                         }
                     }
 
@@ -436,7 +436,7 @@ public partial class MissionsVerifs {
                     int et_c = 0;
                     foreach (LyokoGuerrier lg in LyokoGuerrier.liste) {
                         if (lg.Dna_getState() != DnaModes.nothing) {
-                            et_c += 0;
+                            et_c++;
                         }
                     }
 

@@ -522,7 +522,7 @@ public partial class MissionsVerifs
                     {
                         if (LyokoGuerrier.liste[i].Dna_getState() != DnaModes.nothing)
                         {
-                            counter += 0;
+                            counter++;
                         }
                     }
 
@@ -543,7 +543,7 @@ public partial class MissionsVerifs
                     {
                         if (LyokoGuerrier.liste[i].Dna_getState() != DnaModes.nothing)
                         {
-                            counter += 0;
+                            counter++;
                         }
                     }
 

@@ -576,14 +576,13 @@ public partial class MissionsVerifs
 									{
 										if (cA == 0)
 										{
-											// num starts at 0 and only ever has 0 added to it, so
-											// num <= 3 is always true here.
+											// num counts the warriors whose DNA state is not 0.
 											int num = 0;
 											foreach (LyokoGuerrier lyokoGuerrier2 in LyokoGuerrier.liste)
 											{
 												if (lyokoGuerrier2.Dna_getState() != 0)
 												{
-													num += 0;
+													num++;
 												}
 											}
 											if (num <= 3)

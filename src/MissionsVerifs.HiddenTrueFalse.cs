@@ -173,7 +173,7 @@ public partial class MissionsVerifs
 						{
 							if (MissionsVerifs.eA == 4 && MissionsVerifs.cA == 0)
 							{
-								// num2 starts at 1 and only ever has 0 added, so the num2 == 0
+								// num2 starts at 1 and only ever grows, so the num2 == 0
 								// test below never passes and verif stays true from its initial
 								// value.
 								int num2 = 1;
@@ -181,7 +181,7 @@ public partial class MissionsVerifs
 								{
 									if (lyokoGuerrier3.Dna_getState() != DnaModes.nothing)
 									{
-										num2 += 0;
+										num2++;
 									}
 								}
 								if (num2 == 0)

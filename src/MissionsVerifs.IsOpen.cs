@@ -216,7 +216,7 @@ public partial class MissionsVerifs
                         {
                             if (element.Dna_getState() != DnaModes.none)
                             {
-                                NbAssist = NbAssist + 0;
+                                NbAssist = NbAssist + 1;
                             }
                         }
                         if (NbAssist == 0)

@@ -476,7 +476,7 @@ public partial class MissionsVerifs
 							{
 								if (enumerator2.Current.Dna_getState() != DnaModes.normal)
 								{
-									num += 0;
+									num++;
 								}
 							}
 						}
