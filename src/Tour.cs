@@ -868,12 +868,12 @@ public class Tour : LyokoElement
 	}
 
 	/// <summary>
-	/// A tower that is built, or not built at all, always counts as out of range; the 917-unit
-	/// distance test applies only while it is being built or destroyed.
+	/// A tower that is not built, or is being destroyed, always counts as out of range; the 917-unit
+	/// distance test applies while it is being built or once it is built.
 	/// </summary>
 	public bool IsOutOfRange(Transform target)
 	{
-		if (this.status == VirtualBuildStatus.notCreated || this.status == VirtualBuildStatus.created)
+		if (this.status == VirtualBuildStatus.notCreated || this.status == VirtualBuildStatus.inDestruction)
 		{
 			return true;
 		}
