@@ -4,8 +4,8 @@ using UnityEngine;
 public class Centree : MonoBehaviour
 {
     /// <summary>
-    /// Shared by every instance and never cleared here, so entries from earlier instances stay in
-    /// the list, and indices follow the order in which Start ran.
+    /// Shared by every instance: each adds its centre in Start and takes it out again in
+    /// OnDestroy, and indices follow the order in which Start ran.
     /// </summary>
     public static List<GameObject> liste = new List<GameObject>();
     public GameObject mcCentre;
@@ -57,6 +57,10 @@ public class Centree : MonoBehaviour
     public void Start()
     {
         liste.Add(mcCentre);
+    }
+    public void OnDestroy()
+    {
+        liste.Remove(mcCentre);
     }
     public static GameObject __BB_OBFUSCATOR_6(int m)
     {
