@@ -57,6 +57,7 @@ public class LG_3dSwap : MonoBehaviour
 		if (meshNum == 2)
 		{
 			meshFilter = LGModel2_mf;
+			meshRenderer = LGModel2_mr;
 			meshFilter.mesh = null;
 		}
 		if (meshFilter != null)
