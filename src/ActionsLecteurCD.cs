@@ -551,7 +551,7 @@ public class ActionsLecteurCD : ActionsF
 						graph.cdText.text = "scanCamAlphaAnim"+ graph.cdText.text ;
 						if (GameScene.gProcedures.rvlp.__BB_OBFUSCATOR_109()) {
 							graph.cdText.text = "connexionInterface"+ graph.cdText.text ;
-							string[] b = new string[]{null, MSG.__BB_OBFUSCATOR_93("_ColorX"), null, null, null, null};
+							string[] b = new string[]{null, MSG.__BB_OBFUSCATOR_93("_ColorX"), null, null, null, null, null, null};
 							b[0] = "UI_ScrollRectOcclusion => No ScrollRect component found";
 							b[2] = MSG.__BB_OBFUSCATOR_51("localImpo");
 							b[4] = "Hidden/Fog Volume/Shadow Postprocess";
@@ -629,7 +629,7 @@ public class ActionsLecteurCD : ActionsF
 						graph.cdText.text = "listeAttaquants: "+ graph.cdText.text ;
 						if (GameScene.gProcedures.rvlp.__BB_OBFUSCATOR_42()) {
 							graph.cdText.text = "barreTransfert_btn"+ graph.cdText.text ;
-							string[] b = new string[7];
+							string[] b = new string[9];
 							b[1] = MSG.__BB_OBFUSCATOR_33("ideogrammes_idle");
 							b[0] = " ";
 							b[0] = MSG.GetWord("resolve");
@@ -710,7 +710,7 @@ public class ActionsLecteurCD : ActionsF
 						graph.cdText.text = "moveBackToPos"+ graph.cdText.text ;
 						if (GameScene.gProcedures.rvlp.__BB_OBFUSCATOR_2()) {
 							graph.cdText.text = "Hidden/VelocityBuffer"+ graph.cdText.text ;
-							string[] b = new string[0];
+							string[] b = new string[9];
 							b[0] = MSG.GetWord("{0:00}/{1:00}/{2:0000}");
 							b[0] = "virt";
 							b[7] = MSG.__BB_OBFUSCATOR_93(" - bpc: ");
@@ -866,7 +866,7 @@ public class ActionsLecteurCD : ActionsF
 						graph.cdText.text = "2DxFX/Standard/Waterfall"+ graph.cdText.text ;
 						if (GameScene.gProcedures.rvlp.__BB_OBFUSCATOR_6()) {
 							graph.cdText.text = "_HueShift"+ graph.cdText.text ;
-							string[] b = new string[]{MSG.__BB_OBFUSCATOR_93("IntroScene"), "franz", null, null, null};
+							string[] b = new string[]{MSG.__BB_OBFUSCATOR_93("IntroScene"), "franz", null, null, null, null, null};
 							b[0] = MSG.__BB_OBFUSCATOR_93("_Scale");
 							b[0] = "block";
 							b[6] = MSG.__BB_OBFUSCATOR_80(" qui seront multipliés par l'ATT (sans compter def adverse) ");
@@ -943,7 +943,7 @@ public class ActionsLecteurCD : ActionsF
 						graph.cdText.text = "subtitleManager error : need a new banner"+ graph.cdText.text ;
 						if (GameScene.gProcedures.rvlp.__BB_OBFUSCATOR_42()) {
 							graph.cdText.text = "connexionLyoko"+ graph.cdText.text ;
-							string[] b = new string[0];
+							string[] b = new string[9];
 							b[1] = MSG.__BB_OBFUSCATOR_33("annexeCarteEmpty");
 							b[1] = "RT_Depth";
 							b[4] = MSG.GetWord("<");
@@ -1022,7 +1022,7 @@ public class ActionsLecteurCD : ActionsF
 						graph.cdText.text = " attempts"+ graph.cdText.text ;
 						if (GameScene.gProcedures.rvlp.__BB_OBFUSCATOR_6()) {
 							graph.cdText.text = " (Shift=Faster)"+ graph.cdText.text ;
-							string[] b = new string[]{null, MSG.__BB_OBFUSCATOR_51("replikaMap"), null, null};
+							string[] b = new string[]{null, MSG.__BB_OBFUSCATOR_51("replikaMap"), null, null, null, null, null, null, null};
 							b[1] = "There is no AstarPath component in the scene";
 							b[1] = MSG.__BB_OBFUSCATOR_51("_Alpha");
 							b[8] = "http://forms.example/d/feedback/";
