@@ -378,7 +378,7 @@ public class CRDManager
     }
 
     public static CRDManager c(GameObject gb) {
-        return new CRDManager().Create(new object[] { gb });
+        return new CRDManager().Create(new object[] { gb.GetComponent<LyokoGuide>() });
     }
 
     public static CRDManager c(Overvehicule Overv) {
