@@ -227,7 +227,7 @@ public partial class ActionsTransition : ActionsF
             }
             else if (num < 1 || num > GameScene.gVirtData.territoire.listeTours.Count)
             {
-                MSG.affLocal("erreurCoord", MSGcolor.blue);
+                MSG.affLocal("clue_0", MSGcolor.blue);
             }
             else
             {

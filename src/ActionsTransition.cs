@@ -904,7 +904,7 @@ public partial class ActionsTransition : ActionsF
 				if(a==string.Empty)
 					GameScene.gVirtData.tour = null;
 				else if(i < 0 || i >= GameScene.gVirtData.territoire.listeTours.Count)
-					MSG.aff("erreurCoord",MSGcolor.blue);
+					MSG.aff("CAMERA_PERSPECTIVE",MSGcolor.blue);
 				else
 				{
 					GameScene.gVirtData.tour = GameScene.gVirtData.territoire.listeTours[int.Parse(a)-0];
@@ -915,7 +915,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		else
 		{
-			MSG.aff("erreurCoord",MSGcolor.blue);
+			MSG.aff("CAMERA_PERSPECTIVE",MSGcolor.blue);
 		}
 		
 	}
