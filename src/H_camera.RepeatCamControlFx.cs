@@ -148,7 +148,7 @@ public partial class H_camera : MonoBehaviour
 			}
 
 			//Panning by RMB or Two fingers
-			if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
+			if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
 			{
 				if (Pan_2D)
 				{

@@ -106,7 +106,7 @@ public partial class H_camera : MonoBehaviour
             if (Pan_As_Align_To_Object != null && Pan_As_Align_Active) { PaningX = Pan_As_Align_To_Object.position.x; PaningY = Pan_As_Align_To_Object.position.y; PaningZ = Pan_As_Align_To_Object.position.z; }
 
             if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[0].x * Pan_Speed; PaningY -= H_input.Frame_delta[0].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[0].y * Pan_Speed * Y__normalizedFlow + H_input.Frame_delta[0].x * Pan_Speed * X__normalizedFlow; PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Y__normalizedFlow - H_input.Frame_delta[0].y * Pan_Speed * X__normalizedFlow; } }
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[1].x * Pan_Speed; PaningY -= H_input.Frame_delta[1].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[1].y * Pan_Speed * Y__normalizedFlow + H_input.Frame_delta[1].x * Pan_Speed * X__normalizedFlow; PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * Y__normalizedFlow - H_input.Frame_delta[1].y * Pan_Speed * X__normalizedFlow; } }
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[1].x * Pan_Speed; PaningY -= H_input.Frame_delta[1].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[1].y * Pan_Speed * Y__normalizedFlow + H_input.Frame_delta[1].x * Pan_Speed * X__normalizedFlow; PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * Y__normalizedFlow - H_input.Frame_delta[1].y * Pan_Speed * X__normalizedFlow; } }
 
             // 0.7071 is about 1/√2. With two keys held, (1,1) becomes length 1, so diagonal
             // panning is no faster than straight panning.
@@ -194,7 +194,7 @@ public partial class H_camera : MonoBehaviour
             }
 
             if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) { if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; } else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; } if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; } else { Rot_Z += H_input.Frame_delta[0].x * Rot_Speed; } }
-            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[0]) { if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; } else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; } if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; } else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; } }
+            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1]) { if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; } else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; } if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; } else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; } }
 
             float X__rotFlow = 0, Y__rotFlow = 0; if (Rot_By_Keyboard) { if (Input.GetKey(Rot_key_Up)) { Y__rotFlow = 1; } if (Input.GetKey(Rot_key_Down)) { Y__rotFlow = -1; } if (Input.GetKey(Rot_key_Left)) { X__rotFlow = -1; } if (Input.GetKey(Rot_key_Right)) { X__rotFlow = 1; } if (X__rotFlow != 0 && Y__rotFlow != 0) { Y__rotFlow *= 0.7071f; X__rotFlow *= 0.7071f; } }
 

@@ -455,7 +455,7 @@ public class H_camera : MonoBehaviour
 			}
 			
 			if(Pan_By_RMB_or_TwoFingers)
-			if(H_input.Moving[0])
+			if(H_input.Moving[1])
 			{
 				if(Pan_2D)
 				{

@@ -276,7 +276,7 @@ public partial class H_camera : MonoBehaviour
                     PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * c - H_input.Frame_delta[0].y * Pan_Speed * s;
                 }
             }
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (Pan_2D)
                 {
@@ -431,7 +431,7 @@ public partial class H_camera : MonoBehaviour
                 else
                     Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
             }
-            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[0])
+            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (H_input.Invert_Y_axis)
                     Rot_X += H_input.Frame_delta[0].y * Rot_Speed;

@@ -229,7 +229,7 @@ public partial class H_camera : MonoBehaviour {
 				}
 				
 				// or finger availiable
-				if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0]) 
+				if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1]) 
 				{
 					if (Pan_2D)
 					{
@@ -408,7 +408,7 @@ public partial class H_camera : MonoBehaviour {
 					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
 			}
 			
-			if (Rot_By_RMB_or_TwoFingers && H_input.Moving[0]) 
+			if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1]) 
 			{
 				if (H_input.Invert_Y_axis)
 					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;

@@ -270,7 +270,7 @@ public class H_camera : MonoBehaviour {
 				}	
 			}
 			if (Pan_By_RMB_or_TwoFingers == true){ // pan by mouse RMB or mobile two fingers
-				if (H_input.Moving[0] == true){
+				if (H_input.Moving[1] == true){
 					if (Pan_2D == true) {
 						PaningX -=  H_input.Frame_delta[1].x * Pan_Speed ;
 						PaningY -= H_input.Frame_delta[1].y * Pan_Speed ;
@@ -393,7 +393,7 @@ public class H_camera : MonoBehaviour {
 				}
 			}
 			if (Rot_By_RMB_or_TwoFingers == true){  // mouse RMB or mobile two finger Rotate prefs    
-				if(H_input.Moving[0] == true){ 
+				if(H_input.Moving[1] == true){ 
 					if(H_input.Invert_Y_axis == true){Rot_X += H_input.Frame_delta[0].y*Rot_Speed;} 
 					else {Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;}
 					if(H_input.Invert_X_axis == true) {Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;}

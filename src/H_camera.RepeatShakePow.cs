@@ -226,7 +226,7 @@ public class H_camera : MonoBehaviour
                     PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
                 }
             }
-            if (Pan_By_RMB_or_TwoFingers == true && H_input.Moving[0] == true)
+            if (Pan_By_RMB_or_TwoFingers == true && H_input.Moving[1] == true)
             {
                 if (Pan_2D == false)
                 {
@@ -387,7 +387,7 @@ public class H_camera : MonoBehaviour
                 if (H_input.Invert_X_axis == true) { Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; }
                 else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; }
             }
-            if (Rot_By_RMB_or_TwoFingers == true && H_input.Moving[0] == true)
+            if (Rot_By_RMB_or_TwoFingers == true && H_input.Moving[1] == true)
             {
                 if (H_input.Invert_Y_axis == true) { Rot_X += H_input.Frame_delta[1].y * Rot_Speed; }
                 else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }

@@ -265,7 +265,7 @@ public class H_camera : MonoBehaviour
                     PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cosZ - H_input.Frame_delta[1].y * Pan_Speed * sinZ;
                 }
             }
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (Pan_2D)
                 {
