@@ -459,8 +459,8 @@ public class H_camera : MonoBehaviour
         {
             float dirZ = Rot_Limit_Z_direction;
             while (dirZ < 0) dirZ += 360;
-            while (Rot_Z > 360) Rot_Z -= 360;
-            while (dirZ - Rot_Z > 360) Rot_Z += 360;
+            while (Rot_Z > 180) Rot_Z -= 360;
+            while (dirZ - Rot_Z > 180) Rot_Z += 360;
             H_math.Limit(ref Rot_Z, dirZ - Rot_Limit_Z_value, dirZ + Rot_Limit_Z_value);
             H_math.Limit(ref Targ_Rot_Z, dirZ - Rot_Limit_Z_value, dirZ + Rot_Limit_Z_value);
         }
