@@ -486,7 +486,7 @@ public partial class H_camera : MonoBehaviour {
 			while(rlZDir < 0) {
 				rlZDir += 360f;
 			}
-			while(Rot_Z > 360f) {
+			while(Rot_Z > 180f) {
 				Rot_Z -= 360f;
 			}
 			while(rlZDir - Rot_Z > 180f) {
