@@ -201,7 +201,7 @@ public partial class H_camera : MonoBehaviour
             if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0)) { X__rotFlow = -H_Gamepad.Input_LStick_X * 0.4f; Y__rotFlow = H_Gamepad.Input_LStick_Y * 0.5f; }
             if (Rot_By_Gamepad_RStick) { if (X__rotFlow == 0 && Y__rotFlow == 0) { X__rotFlow = -H_Gamepad.Input_RStick_X * 0.9f; Y__rotFlow = H_Gamepad.Input_RStick_Y * 0.95f; } }
 
-            if (Rot_By_Gamepad_Arrows) { if (H_Gamepad.L_Up_KeyDowned) { Y__rotFlow = 0.13f; } if (H_Gamepad.L_Down_KeyDowned) { Y__rotFlow = -0.49f; } if (H_Gamepad.L_Left_KeyDowned) { X__rotFlow = 1.17f; } if (H_Gamepad.L_Right_KeyDowned) { X__rotFlow = -0.57f; } if (X__rotFlow != 0 && Y__rotFlow != 0) { Y__rotFlow *= 0.7071f; X__rotFlow *= 0.7071f; } }
+            if (Rot_By_Gamepad_Arrows) { if (H_Gamepad.L_Up_KeyDowned) { Y__rotFlow = 1; } if (H_Gamepad.L_Down_KeyDowned) { Y__rotFlow = -1; } if (H_Gamepad.L_Left_KeyDowned) { X__rotFlow = -1; } if (H_Gamepad.L_Right_KeyDowned) { X__rotFlow = 1; } if (X__rotFlow != 0 && Y__rotFlow != 0) { Y__rotFlow *= 0.7071f; X__rotFlow *= 0.7071f; } }
 
             if (H_input.Invert_Y_axis) { Rot_X += Y__rotFlow * Rot_Speed; } else { Rot_X -= Y__rotFlow * Rot_Speed; } if (H_input.Invert_X_axis) { Rot_Z -= X__rotFlow * Rot_Speed; } else { Rot_Z += X__rotFlow * Rot_Speed; }
             #endregion
