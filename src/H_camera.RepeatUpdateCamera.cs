@@ -343,11 +343,11 @@ public class H_camera : MonoBehaviour
                 //camera pan by gamepad arrows
                 if (H_Gamepad.L_Up_KeyDowned)
                 {
-                    zVert2 = 2f;
+                    zVert2 = 1f;
                 }
                 if (H_Gamepad.L_Down_KeyDowned)
                 {
-                    zVert2 = 0f;
+                    zVert2 = -1f;
                 }
 
                 if (H_Gamepad.L_Left_KeyDowned)
