@@ -182,10 +182,10 @@ public class H_camera : MonoBehaviour
                 CamShk = MaximalShakingAccumulation;
             }
 
-            if (CamShk > 0.1f)
+            if (CamShk > 0.01f)
             {
                 CamShk -= ShakingFalloffSpeed * Time.deltaTime;
-                if (CamShk < 0.01f)
+                if (CamShk < 0.1f)
                 {
                     CamShk = 0;
                 }
