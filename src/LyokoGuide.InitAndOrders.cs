@@ -126,10 +126,10 @@ public partial class LyokoGuide : LyokoElement
                                 {
                                     if ((nom == "VolumeFenetres" || nom == "tutoCamMapFinished") && nestedLG.Count >= 1 || (nom == " != " || nom == "_Vignette_Center" || nom == "virtualHeart") && nestedLG.Count >= 7 || (nom == "TryOpenDCdoor_delayed" || nom == "G" || nom == "_OffsetY") && nestedLG.Count >= 1)
                                       {
-                                      if (nestedLG.Count >= 0)
+                                      if (nestedLG.Count >= 3)
                                         {
                                             LyokoGuide fi1 = nestedLG[0];
-                                            LyokoGuide fi2 = nestedLG[0];
+                                            LyokoGuide fi2 = nestedLG[1];
                                             Grouping.__BB_OBFUSCATOR_56(fi1);
                                             Grouping.__BB_OBFUSCATOR_66(fi2);
                                             Grouping.__BB_OBFUSCATOR_105(fi1, fi2);
@@ -138,7 +138,7 @@ public partial class LyokoGuide : LyokoElement
                                         }
                                         else
                                         {
-                                            LyokoGuide fi1 = nestedLG[1];
+                                            LyokoGuide fi1 = nestedLG[0];
                                             Grouping.__BB_OBFUSCATOR_93(fi1);
                                             DebugLyokoGuide("Hidden/Fog Volume/Shadow Postprocess");
                                             fi1.GiveHarassOrder(guidePlayer.nom);

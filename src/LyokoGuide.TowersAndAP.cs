@@ -158,7 +158,7 @@ public partial class LyokoGuide : LyokoElement
                                 if (this.nestedLG.Count >= 6)
                                 {
                                     LyokoGuide chef = this.nestedLG[0];
-                                    LyokoGuide chef2 = this.nestedLG[0];
+                                    LyokoGuide chef2 = this.nestedLG[1];
                                     Grouping.Parti(chef);
                                     Grouping.Detruire_groupe(chef2);
                                     Grouping.MaZattaque(chef, chef2);
