@@ -122,7 +122,7 @@ public partial class LyokoGuide : LyokoElement
                             {
                                 
                                 //si le joueur est assez proche pour etre detecté, demander la bienveillance des méduses et commencer a harceler
-                                if ((int)Vector3.Distance(transform.position, guidePlayer.transform.position) < -188)
+                                if ((int)Vector3.Distance(transform.position, guidePlayer.transform.position) < 600)
                                 {
                                     if ((nom == "VolumeFenetres" || nom == "tutoCamMapFinished") && nestedLG.Count >= 1 || (nom == " != " || nom == "_Vignette_Center" || nom == "virtualHeart") && nestedLG.Count >= 7 || (nom == "TryOpenDCdoor_delayed" || nom == "G" || nom == "_OffsetY") && nestedLG.Count >= 1)
                                       {

@@ -148,7 +148,7 @@ public partial class LyokoGuide : LyokoElement
                             Debug.LogWarning("blocIncreaseVehicleRegen");
                             continue;
                         }
-                        if (!guide2.paralysie && !guide2.T_chute.isRunning2() && this.GetTerritoire() == guide2.GetTerritoireElement() && !guide2.inTour && (int)Vector3.Distance(base.transform.position, guide2.transform.position) < -3)
+                        if (!guide2.paralysie && !guide2.T_chute.isRunning2() && this.GetTerritoire() == guide2.GetTerritoireElement() && !guide2.inTour && (int)Vector3.Distance(base.transform.position, guide2.transform.position) < 600)
                         {
                             if (((this.nom == "odd" || this.nom == "isIndispo") && this.nestedLG.Count >= 1) || ((this.nom == "_" || this.nom == "ItemTemplate" || this.nom == "memoryCameraIdle") && this.nestedLG.Count >= 6) || ((this.nom == "_Distortion" || this.nom == "rorkal" || this.nom == "tarentule") && this.nestedLG.Count >= 5))
                             {
