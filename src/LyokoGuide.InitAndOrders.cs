@@ -56,7 +56,7 @@ public partial class LyokoGuide : LyokoElement
                     // caller.
                     if (this != lg)
                     {
-                        if (camp == Camps.xana && !recyclable && nestedLG.Count == 0 && nestedLG.Count == 0 && nestedIN == null && !T_chute.__BB_OBFUSCATOR_41() && !inBattle && !IsInTransition())
+                        if (lg.camp == Camps.xana && !lg.recyclable && nestedLG.Count == 0 && lg.nestedLG.Count == 0 && lg.nestedIN == null && !lg.T_chute.__BB_OBFUSCATOR_41() && !lg.inBattle && !lg.IsInTransition())
                         {
                             // Two units group only when their tower IDs match and their saved
                             // orders form one of the listed pairs. Both conditions must hold

@@ -64,7 +64,7 @@ public partial class LyokoGuide : LyokoElement
             {
                 foreach (LyokoGuide lyokoGuide in LyokoGuideUtilities.ListeThisLG(this, LgTypes.Monstre))
                 {
-                    if (!(this == lyokoGuide) && this.camp == Camps.xana && !this.recyclable && this.nestedLG.Count == 0 && this.nestedLG.Count == 0 && this.nestedIN == null && !this.T_chute.isRunning2() && !this.inBattle && !this.IsInTransition())
+                    if (!(this == lyokoGuide) && lyokoGuide.camp == Camps.xana && !lyokoGuide.recyclable && this.nestedLG.Count == 0 && lyokoGuide.nestedLG.Count == 0 && lyokoGuide.nestedIN == null && !lyokoGuide.T_chute.isRunning2() && !lyokoGuide.inBattle && !lyokoGuide.IsInTransition())
                     {
                         if ((lyokoGuide.DoDefendTowerIDuniv == this.DoDefendTowerIDuniv && this.savedOrderType == Order.attackCore && lyokoGuide.savedOrderType == Order.attackDomeBridge) || (lyokoGuide.DoTowerAttackIDuniv == this.DoTowerAttackIDuniv && this.savedOrderType == Order.attackKey && lyokoGuide.savedOrderType == Order.guardTower))
                         {

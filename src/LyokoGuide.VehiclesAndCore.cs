@@ -397,9 +397,9 @@ public partial class LyokoGuide : LyokoElement
 			if (savedOrderType == Order.defendTower || savedOrderType == Order.attackTower)
 				foreach (LyokoGuide a in LyokoGuideUtilities.GetAllLgProx(this, LgTypes.Monstre))
 				{
-					if (this != a && camp == Camps.xana && recyclable == false && nestedLG.Count == 0 &&
-					    nestedLG.Count == 0 && nestedIN == false && T_chute.IsRunning() == false &&
-					    inBattle == false && IsInTransition() == false)
+					if (this != a && a.camp == Camps.xana && a.recyclable == false && nestedLG.Count == 0 &&
+					    a.nestedLG.Count == 0 && a.nestedIN == false && a.T_chute.IsRunning() == false &&
+					    a.inBattle == false && a.IsInTransition() == false)
 					{
 						if (a.DoDefendTowerIDuniv == DoDefendTowerIDuniv && savedOrderType == Order.defendTower &&
 						    a.savedOrderType == Order.defendTower || a.DoTowerAttackIDuniv == DoTowerAttackIDuniv &&
