@@ -108,8 +108,9 @@ public partial class LyokoGuide : LyokoElement
 #if REPEAT
 	public void Descendre_vehicule(bool direct = false)
 	{
-		// Does nothing for recyclable guides, during a tower transition, or when not on a vehicle.
-		if (!recyclable && lgTransition != LgTransitions.tour && _currentVehicule != null)
+		// Does nothing for recyclable guides, during a tower transition, or when not on a vehicle (a
+		// vehicle destroyed meanwhile still lets the guide step off).
+		if (!recyclable && lgTransition != LgTransitions.tour && !ReferenceEquals(_currentVehicule, null))
 		{
 			EnableRvoController(false);
 			Mcarte.transform.SetParent(base.transform);

@@ -302,13 +302,13 @@ public partial class LyokoGuide : LyokoElement
     #region VEHICULE
 #if REPEAT
     /// <summary>
-    /// Drops the unit off its vehicle. Nothing happens if the unit is recyclable, already
-    /// surfacing, or has no vehicle.
+    /// Drops the unit off its vehicle, even one destroyed meanwhile. Nothing happens if the unit
+    /// is recyclable, already surfacing, or has no vehicle.
     /// </summary>
     public void Descendre_vehicule(bool direct = false) {
         if (recyclable == true)
             return;
-        if (lgTransition == LgTransitions.surface || _currentVehicule == null) {
+        if (lgTransition == LgTransitions.surface || ReferenceEquals(_currentVehicule, null)) {
             return;
         }
 
