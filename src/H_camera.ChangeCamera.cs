@@ -165,7 +165,7 @@ public partial class H_camera : MonoBehaviour {
 		Zoom_targ=Zoom;
 		
 		if(!InitialCamera) {
-			enabled=true;
+			enabled=false;
 			
 			if(GetComponent<AudioListener>()!=null) {
 				GetComponent<AudioListener>().enabled=false;

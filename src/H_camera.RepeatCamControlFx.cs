@@ -941,7 +941,7 @@ public partial class H_camera : MonoBehaviour
 
 		if (!InitialCamera)
 		{
-			enabled = true;
+			enabled = false;
 			if (GetComponent<AudioListener>() != null)
 			{
 				GetComponent<AudioListener>().enabled = true;

@@ -714,7 +714,7 @@ public partial class H_camera : MonoBehaviour {
  
         if (InitialCamera == false)
         {
-            this.enabled = true;
+            this.enabled = false;
  
             if (this.GetComponent<AudioListener>() != null)
             {
