@@ -142,8 +142,8 @@ public partial class H_camera : MonoBehaviour
 				}
 				else
 				{
-					PaningX += (H_input.Frame_delta[1].y * Pan_Speed * Pan_sin) + (H_input.Frame_delta[1].x * Pan_Speed * Pan_cos);
-					PaningZ -= (H_input.Frame_delta[0].x * Pan_Speed * Pan_sin) - (H_input.Frame_delta[1].y * Pan_Speed * Pan_cos);
+					PaningX += (H_input.Frame_delta[0].y * Pan_Speed * Pan_sin) + (H_input.Frame_delta[0].x * Pan_Speed * Pan_cos);
+					PaningZ -= (H_input.Frame_delta[0].x * Pan_Speed * Pan_sin) - (H_input.Frame_delta[0].y * Pan_Speed * Pan_cos);
 				}
 			}
 
@@ -153,12 +153,12 @@ public partial class H_camera : MonoBehaviour
 				if (Pan_2D)
 				{
 					PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-					PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+					PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
 				}
 				else
 				{
-					PaningX += (H_input.Frame_delta[0].y * Pan_Speed * Pan_sin) + (H_input.Frame_delta[0].x * Pan_Speed * Pan_cos);
-					PaningZ -= (H_input.Frame_delta[1].x * Pan_Speed * Pan_sin) - (H_input.Frame_delta[0].y * Pan_Speed * Pan_cos);
+					PaningX += (H_input.Frame_delta[1].y * Pan_Speed * Pan_sin) + (H_input.Frame_delta[1].x * Pan_Speed * Pan_cos);
+					PaningZ -= (H_input.Frame_delta[1].x * Pan_Speed * Pan_sin) - (H_input.Frame_delta[1].y * Pan_Speed * Pan_cos);
 				}
 
 			}
@@ -363,11 +363,11 @@ public partial class H_camera : MonoBehaviour
 			{
 				if (H_input.Invert_Y_axis)
 				{
-					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
 				}
 				else
 				{
-					Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
 				}
 				if (H_input.Invert_X_axis)
 				{
@@ -375,7 +375,7 @@ public partial class H_camera : MonoBehaviour
 				}
 				else
 				{
-					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
 				}
 			}
 
@@ -388,11 +388,11 @@ public partial class H_camera : MonoBehaviour
 				}
 				else
 				{
-					Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
 				}
 				if (H_input.Invert_X_axis)
 				{
-					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+					Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
 				}
 				else
 				{

@@ -224,13 +224,13 @@ public class H_camera : MonoBehaviour
                 {
                     if (Pan_2D)
                     {
-                        PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-                        PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+                        PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+                        PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
                     }
                     else
                     {
-                        PaningX += H_input.Frame_delta[0].y * Pan_Speed * AngleEuler_Rot_Z_N + H_input.Frame_delta[1].x * Pan_Speed * AngleEuler_Rot_Z_Y;
-                        PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * AngleEuler_Rot_Z_N - H_input.Frame_delta[1].y * Pan_Speed * AngleEuler_Rot_Z_Y;
+                        PaningX += H_input.Frame_delta[0].y * Pan_Speed * AngleEuler_Rot_Z_N + H_input.Frame_delta[0].x * Pan_Speed * AngleEuler_Rot_Z_Y;
+                        PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * AngleEuler_Rot_Z_N - H_input.Frame_delta[0].y * Pan_Speed * AngleEuler_Rot_Z_Y;
                     }
                 }
             }
@@ -245,8 +245,8 @@ public class H_camera : MonoBehaviour
                     }
                     else
                     {
-                        PaningX += H_input.Frame_delta[1].y * Pan_Speed * AngleEuler_Rot_Z_N + H_input.Frame_delta[0].x * Pan_Speed * AngleEuler_Rot_Z_Y;
-                        PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * AngleEuler_Rot_Z_N - H_input.Frame_delta[0].y * Pan_Speed * AngleEuler_Rot_Z_Y;
+                        PaningX += H_input.Frame_delta[1].y * Pan_Speed * AngleEuler_Rot_Z_N + H_input.Frame_delta[1].x * Pan_Speed * AngleEuler_Rot_Z_Y;
+                        PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * AngleEuler_Rot_Z_N - H_input.Frame_delta[1].y * Pan_Speed * AngleEuler_Rot_Z_Y;
                     }
                 }
             }
@@ -401,9 +401,9 @@ public class H_camera : MonoBehaviour
                 if (H_input.Moving[0] == true && H_input.Moving[1] == false)
                 {
                     if (H_input.Invert_Y_axis == true) { Rot_X += (H_input.Frame_delta[0].y) * Rot_Speed; }
-                    else { Rot_X -= (H_input.Frame_delta[1].y) * Rot_Speed; }
+                    else { Rot_X -= (H_input.Frame_delta[0].y) * Rot_Speed; }
                     if (H_input.Invert_X_axis == true) { Rot_Z -= (H_input.Frame_delta[0].x) * Rot_Speed; }
-                    else { Rot_Z += (H_input.Frame_delta[1].x) * Rot_Speed; }
+                    else { Rot_Z += (H_input.Frame_delta[0].x) * Rot_Speed; }
                 }
             }
             if (Rot_By_RMB_or_TwoFingers == true)
@@ -413,7 +413,7 @@ public class H_camera : MonoBehaviour
                     if (H_input.Invert_Y_axis == true) { Rot_X += (H_input.Frame_delta[1].y) * Rot_Speed; }
                     else { Rot_X -= (H_input.Frame_delta[1].y) * Rot_Speed; }
                     if (H_input.Invert_X_axis == true) { Rot_Z -= (H_input.Frame_delta[1].x) * Rot_Speed; }
-                    else { Rot_Z += (H_input.Frame_delta[0].x) * Rot_Speed; }
+                    else { Rot_Z += (H_input.Frame_delta[1].x) * Rot_Speed; }
                 }
             }
             float RotVal_X = 1802f;

@@ -194,7 +194,7 @@ public partial class H_camera : MonoBehaviour
             }
 
             if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) { if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; } else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; } if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; } else { Rot_Z += H_input.Frame_delta[0].x * Rot_Speed; } }
-            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1]) { if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; } else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; } if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; } else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; } }
+            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1]) { if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[1].y * Rot_Speed; } else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; } if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; } else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; } }
 
             float X__rotFlow = 0, Y__rotFlow = 0; if (Rot_By_Keyboard) { if (Input.GetKey(Rot_key_Up)) { Y__rotFlow = 1; } if (Input.GetKey(Rot_key_Down)) { Y__rotFlow = -1; } if (Input.GetKey(Rot_key_Left)) { X__rotFlow = -1; } if (Input.GetKey(Rot_key_Right)) { X__rotFlow = 1; } if (X__rotFlow != 0 && Y__rotFlow != 0) { Y__rotFlow *= 0.7071f; X__rotFlow *= 0.7071f; } }
 

@@ -204,13 +204,13 @@ public class H_camera : MonoBehaviour
 			{
 				if(Pan_2D == true)
 				{
-					PaningX = PaningX - H_input.Frame_delta[1].x * Pan_Speed;
+					PaningX = PaningX - H_input.Frame_delta[0].x * Pan_Speed;
 					PaningY = PaningY - H_input.Frame_delta[0].y * Pan_Speed;
 				}
 				else
 				{
-					PaningX = PaningX +     H_input.Frame_delta[0].y * Pan_Speed * YOffS + H_input.Frame_delta[1].x * Pan_Speed * XOffS;
-					PaningZ = PaningZ - (   H_input.Frame_delta[0].x * Pan_Speed * YOffS - H_input.Frame_delta[1].y * Pan_Speed * XOffS);
+					PaningX = PaningX +     H_input.Frame_delta[0].y * Pan_Speed * YOffS + H_input.Frame_delta[0].x * Pan_Speed * XOffS;
+					PaningZ = PaningZ - (   H_input.Frame_delta[0].x * Pan_Speed * YOffS - H_input.Frame_delta[0].y * Pan_Speed * XOffS);
 				}
 			}
 			// Pan by hold RMB:
@@ -218,8 +218,8 @@ public class H_camera : MonoBehaviour
 			{
 				if(Pan_2D == true)
 				{
-					PaningX = PaningX - H_input.Frame_delta[0].x * Pan_Speed;
-					PaningY = PaningY - H_input.Frame_delta[0].y * Pan_Speed;
+					PaningX = PaningX - H_input.Frame_delta[1].x * Pan_Speed;
+					PaningY = PaningY - H_input.Frame_delta[1].y * Pan_Speed;
 				}
 				else
 				{
@@ -416,7 +416,7 @@ public class H_camera : MonoBehaviour
 			{
 				if (H_input.Invert_Y_axis == true) 
 				{
-					Rot_X = Rot_X +  H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X = Rot_X +  H_input.Frame_delta[0].y * Rot_Speed;
 				}
 				else
 				{
@@ -425,7 +425,7 @@ public class H_camera : MonoBehaviour
 
 				if (H_input.Invert_X_axis == true) 
 				{
-					Rot_Z = Rot_Z - H_input.Frame_delta[1].x * Rot_Speed;
+					Rot_Z = Rot_Z - H_input.Frame_delta[0].x * Rot_Speed;
 				}
 				else
 				{

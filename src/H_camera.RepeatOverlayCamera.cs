@@ -445,12 +445,12 @@ public class H_camera : MonoBehaviour
 				if(Pan_2D)
 				{
 					PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-					PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+					PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 				}
 				else
 				{
-					PaningX += (H_input.Frame_delta[1].y * Pan_Speed *cosZ) + (H_input.Frame_delta[1].x * Pan_Speed *sinZ);
-					PaningZ -= (H_input.Frame_delta[0].x * Pan_Speed *cosZ) - (H_input.Frame_delta[1].y * Pan_Speed *sinZ);
+					PaningX += (H_input.Frame_delta[0].y * Pan_Speed *cosZ) + (H_input.Frame_delta[0].x * Pan_Speed *sinZ);
+					PaningZ -= (H_input.Frame_delta[0].x * Pan_Speed *cosZ) - (H_input.Frame_delta[0].y * Pan_Speed *sinZ);
 				}
 			}
 			
@@ -459,12 +459,12 @@ public class H_camera : MonoBehaviour
 			{
 				if(Pan_2D)
 				{
-					PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+					PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
 					PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
 				}
 				else
 				{
-					PaningX += (H_input.Frame_delta[0].y * Pan_Speed *cosZ) + (H_input.Frame_delta[0].x * Pan_Speed *sinZ);
+					PaningX += (H_input.Frame_delta[1].y * Pan_Speed *cosZ) + (H_input.Frame_delta[1].x * Pan_Speed *sinZ);
 					PaningZ -= (H_input.Frame_delta[1].x * Pan_Speed *cosZ) - (H_input.Frame_delta[1].y * Pan_Speed *sinZ);
 				}
 			}
@@ -656,7 +656,7 @@ public class H_camera : MonoBehaviour
 			{
 				if(H_input.Invert_Y_axis)
 				{
-					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
 				}
 				else
 				{
@@ -668,7 +668,7 @@ public class H_camera : MonoBehaviour
 				}
 				else
 				{
-					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
 				}
 			}
 			
@@ -677,7 +677,7 @@ public class H_camera : MonoBehaviour
 			{
 				if(H_input.Invert_Y_axis)
 				{
-					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
 				}
 				else
 				{
@@ -685,7 +685,7 @@ public class H_camera : MonoBehaviour
 				}
 				if(H_input.Invert_X_axis)
 				{
-					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+					Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
 				}
 				else
 				{

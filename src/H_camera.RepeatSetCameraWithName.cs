@@ -259,12 +259,12 @@ public class H_camera : MonoBehaviour
                 {
                     if (Pan_2D)
                     {
-                        PaningX -= H_input.Frame_delta[1].x * Pan_Speed; PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+                        PaningX -= H_input.Frame_delta[0].x * Pan_Speed; PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
                     }
                     else
                     {
                         PaningX += H_input.Frame_delta[0].y * Pan_Speed * sn0 + H_input.Frame_delta[0].x * Pan_Speed * cs0;
-                        PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * sn0 - H_input.Frame_delta[0].y * Pan_Speed * cs0;
+                        PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * sn0 - H_input.Frame_delta[0].y * Pan_Speed * cs0;
                     }
                 }
             }
@@ -279,8 +279,8 @@ public class H_camera : MonoBehaviour
                     }
                     else
                     {
-                        PaningX += H_input.Frame_delta[0].y * Pan_Speed * sn0 + H_input.Frame_delta[1].x * Pan_Speed * cs0;
-                        PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * sn0 - H_input.Frame_delta[1].y * Pan_Speed * cs0;
+                        PaningX += H_input.Frame_delta[1].y * Pan_Speed * sn0 + H_input.Frame_delta[1].x * Pan_Speed * cs0;
+                        PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * sn0 - H_input.Frame_delta[1].y * Pan_Speed * cs0;
                     }
                 }
             }
@@ -433,9 +433,9 @@ public class H_camera : MonoBehaviour
                 if (H_input.Moving[0] && !H_input.Moving[1])
                 {
                     if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; }
-                    else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; }
+                    else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }
                     if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; }
-                    else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; }
+                    else { Rot_Z += H_input.Frame_delta[0].x * Rot_Speed; }
                 }
             }
 

@@ -267,19 +267,6 @@ public partial class H_camera : MonoBehaviour
             {
                 if (Pan_2D)
                 {
-                    PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-                    PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
-                }
-                else
-                {
-                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * c + H_input.Frame_delta[1].x * Pan_Speed * s;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * c - H_input.Frame_delta[0].y * Pan_Speed * s;
-                }
-            }
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
-            {
-                if (Pan_2D)
-                {
                     PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
                     PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
                 }
@@ -287,6 +274,19 @@ public partial class H_camera : MonoBehaviour
                 {
                     PaningX += H_input.Frame_delta[0].y * Pan_Speed * c + H_input.Frame_delta[0].x * Pan_Speed * s;
                     PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * c - H_input.Frame_delta[0].y * Pan_Speed * s;
+                }
+            }
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
+            {
+                if (Pan_2D)
+                {
+                    PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+                    PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+                }
+                else
+                {
+                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * c + H_input.Frame_delta[1].x * Pan_Speed * s;
+                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * c - H_input.Frame_delta[1].y * Pan_Speed * s;
                 }
             }
             if (Pan_By_Keyboard)
@@ -423,9 +423,9 @@ public partial class H_camera : MonoBehaviour
             if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
             {
                 if (H_input.Invert_Y_axis)
-                    Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+                    Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
                 else
-                    Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
+                    Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
                 if (H_input.Invert_X_axis)
                     Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                 else
@@ -434,13 +434,13 @@ public partial class H_camera : MonoBehaviour
             if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (H_input.Invert_Y_axis)
-                    Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+                    Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
                 else
-                    Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+                    Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
                 if (H_input.Invert_X_axis)
-                    Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+                    Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
                 else
-                    Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+                    Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
             }
             float gX = 511f, gY = 1463f;
             if (Rot_By_Keyboard)

@@ -219,12 +219,12 @@ public partial class H_camera : MonoBehaviour {
 				{
 					if (Pan_2D)
 					{
-						PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-						PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+						PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+						PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 					} else
 					{
-						PaningX += H_input.Frame_delta[1].y * Pan_Speed * HorizontallMover  +  H_input.Frame_delta[1].x * Pan_Speed * VertikallMover ;
-						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * HorizontallMover -  H_input.Frame_delta[0].y * Pan_Speed * VertikallMover ;
+						PaningX += H_input.Frame_delta[0].y * Pan_Speed * HorizontallMover  +  H_input.Frame_delta[0].x * Pan_Speed * VertikallMover ;
+						PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * HorizontallMover -  H_input.Frame_delta[0].y * Pan_Speed * VertikallMover ;
 					}
 				}
 				
@@ -233,12 +233,12 @@ public partial class H_camera : MonoBehaviour {
 				{
 					if (Pan_2D)
 					{
-						PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-						PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+						PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+						PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
 					} else
 					{
-						PaningX += H_input.Frame_delta[0].y * Pan_Speed * HorizontallMover  +  H_input.Frame_delta[0].x * Pan_Speed * VertikallMover ;
-						PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * HorizontallMover -  H_input.Frame_delta[1].y * Pan_Speed * VertikallMover ;
+						PaningX += H_input.Frame_delta[1].y * Pan_Speed * HorizontallMover  +  H_input.Frame_delta[1].x * Pan_Speed * VertikallMover ;
+						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * HorizontallMover -  H_input.Frame_delta[1].y * Pan_Speed * VertikallMover ;
 					}
 				}
 				
@@ -398,9 +398,9 @@ public partial class H_camera : MonoBehaviour {
 			if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) 
 			{
 				if (H_input.Invert_Y_axis)
-					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
 				else 
-					Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
 				
 				if (H_input.Invert_X_axis) 
 					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
@@ -411,14 +411,14 @@ public partial class H_camera : MonoBehaviour {
 			if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1]) 
 			{
 				if (H_input.Invert_Y_axis)
-					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
 				else 
-					Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
 				
 				if (H_input.Invert_X_axis) 
-					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+					Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
 				else 
-					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
 			}
 			
 			float Keyboard_Hor_axis	= 475f;	// dummy initials

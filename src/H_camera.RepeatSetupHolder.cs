@@ -259,13 +259,13 @@ public class H_camera : MonoBehaviour {
 				if (H_input.Moving[0] && !H_input.Moving[1]){
 					if (Pan_2D == true) {
 						PaningX -= H_input.Frame_delta[0].x * Pan_Speed ;
-						PaningY -= H_input.Frame_delta[1].y * Pan_Speed ;
+						PaningY -= H_input.Frame_delta[0].y * Pan_Speed ;
 					}
 					else {
-						PaningX += H_input.Frame_delta[1].y * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
-						PaningX += H_input.Frame_delta[1].x * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
-						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
-						PaningZ += H_input.Frame_delta[1].y * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
+						PaningX += H_input.Frame_delta[0].y * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
+						PaningX += H_input.Frame_delta[0].x * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
+						PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
+						PaningZ += H_input.Frame_delta[0].y * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
 					}
 				}	
 			}
@@ -276,10 +276,10 @@ public class H_camera : MonoBehaviour {
 						PaningY -= H_input.Frame_delta[1].y * Pan_Speed ;
 					}
 					else {
-						PaningX += H_input.Frame_delta[0].y * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
-						PaningX += H_input.Frame_delta[0].x * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
-						PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
-						PaningZ += H_input.Frame_delta[0].y * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
+						PaningX += H_input.Frame_delta[1].y * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
+						PaningX += H_input.Frame_delta[1].x * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
+						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * rotOfs ; // rotOfs => for correct sliding in 3D-mode
+						PaningZ += H_input.Frame_delta[1].y * Pan_Speed * rotOf2 ; // rotOf2 => for correct sliding in 3D-mode
 					}
 				}	
 			}
@@ -394,10 +394,10 @@ public class H_camera : MonoBehaviour {
 			}
 			if (Rot_By_RMB_or_TwoFingers == true){  // mouse RMB or mobile two finger Rotate prefs    
 				if(H_input.Moving[1] == true){ 
-					if(H_input.Invert_Y_axis == true){Rot_X += H_input.Frame_delta[0].y*Rot_Speed;} 
-					else {Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;}
-					if(H_input.Invert_X_axis == true) {Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;}
-					else {Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;}
+					if(H_input.Invert_Y_axis == true){Rot_X += H_input.Frame_delta[1].y*Rot_Speed;} 
+					else {Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;}
+					if(H_input.Invert_X_axis == true) {Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;}
+					else {Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;}
 				}	
 			}
 

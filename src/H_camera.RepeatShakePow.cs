@@ -217,8 +217,8 @@ public class H_camera : MonoBehaviour
             {
                 if (Pan_2D == false)
                 {
-                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * radYrot + H_input.Frame_delta[1].x * Pan_Speed * radYrot90;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * radYrot - H_input.Frame_delta[1].y * Pan_Speed * radYrot90;
+                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * radYrot + H_input.Frame_delta[0].x * Pan_Speed * radYrot90;
+                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * radYrot - H_input.Frame_delta[0].y * Pan_Speed * radYrot90;
                 }
                 else
                 {
@@ -230,12 +230,12 @@ public class H_camera : MonoBehaviour
             {
                 if (Pan_2D == false)
                 {
-                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * radYrot + H_input.Frame_delta[0].x * Pan_Speed * radYrot90;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * radYrot - H_input.Frame_delta[0].y * Pan_Speed * radYrot90;
+                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * radYrot + H_input.Frame_delta[1].x * Pan_Speed * radYrot90;
+                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * radYrot - H_input.Frame_delta[1].y * Pan_Speed * radYrot90;
                 }
                 else
                 {
-                    PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+                    PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
                     PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                 }
             }
@@ -385,12 +385,12 @@ public class H_camera : MonoBehaviour
                 else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }
 
                 if (H_input.Invert_X_axis == true) { Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; }
-                else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; }
+                else { Rot_Z += H_input.Frame_delta[0].x * Rot_Speed; }
             }
             if (Rot_By_RMB_or_TwoFingers == true && H_input.Moving[1] == true)
             {
                 if (H_input.Invert_Y_axis == true) { Rot_X += H_input.Frame_delta[1].y * Rot_Speed; }
-                else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }
+                else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; }
 
                 if (H_input.Invert_X_axis == true) { Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; }
                 else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; }

@@ -124,21 +124,21 @@ public partial class H_camera : MonoBehaviour {
                     }
                     else
                     {
-                        PaningX += (H_input.Frame_delta[1].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin);
-                        PaningZ -= (H_input.Frame_delta[1].x * Pan_Speed * cos - H_input.Frame_delta[1].y * Pan_Speed * sin);
+                        PaningX += (H_input.Frame_delta[0].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin);
+                        PaningZ -= (H_input.Frame_delta[0].x * Pan_Speed * cos - H_input.Frame_delta[0].y * Pan_Speed * sin);
                     }                    
                 }
                 if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
                 {
                     if (Pan_2D)
                     {
-                        PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+                        PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
                         PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                     }
                     else
                     {
                     
-                        PaningX += (H_input.Frame_delta[0].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin);
+                        PaningX += (H_input.Frame_delta[1].y * Pan_Speed * cos + H_input.Frame_delta[1].x * Pan_Speed * sin);
                         PaningZ -= (H_input.Frame_delta[1].x * Pan_Speed * cos - H_input.Frame_delta[1].y * Pan_Speed * sin);
                     }
                
@@ -341,7 +341,7 @@ public partial class H_camera : MonoBehaviour {
                 {
                     if (H_input.Invert_Y_axis)
                     {                      
-                        Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+                        Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
                     }
                     else
                     {
@@ -349,7 +349,7 @@ public partial class H_camera : MonoBehaviour {
                     }
                     if (H_input.Invert_X_axis)
                     {
-                        Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+                        Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                     }
                     else
                     {
@@ -364,7 +364,7 @@ public partial class H_camera : MonoBehaviour {
                     }
                     else
                     {
-                        Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+                        Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
                     }
                     if (H_input.Invert_X_axis)
                     {
@@ -372,7 +372,7 @@ public partial class H_camera : MonoBehaviour {
                     }
                     else
                     {
-                        Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+                        Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
                     }
                 }
                 

@@ -98,7 +98,7 @@ public partial class H_camera : MonoBehaviour
             }
 
             if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[0].x * Pan_Speed; PaningY -= H_input.Frame_delta[0].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[0].y * Pan_Speed * Z_X_Z + H_input.Frame_delta[0].x * Pan_Speed * Z_Z_X; PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Z_X_Z - H_input.Frame_delta[0].y * Pan_Speed * Z_Z_X; } }
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[1].x * Pan_Speed; PaningY -= H_input.Frame_delta[0].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[0].y * Pan_Speed * Z_X_Z + H_input.Frame_delta[1].x * Pan_Speed * Z_Z_X; PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Z_X_Z - H_input.Frame_delta[1].y * Pan_Speed * Z_Z_X; } }
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1]) { if (Pan_2D) { PaningX -= H_input.Frame_delta[1].x * Pan_Speed; PaningY -= H_input.Frame_delta[1].y * Pan_Speed; } else { PaningX += H_input.Frame_delta[1].y * Pan_Speed * Z_X_Z + H_input.Frame_delta[1].x * Pan_Speed * Z_Z_X; PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * Z_X_Z - H_input.Frame_delta[1].y * Pan_Speed * Z_Z_X; } }
 
             if (Pan_By_Keyboard) {
                 float CalcPan_valueX = 52f; float CalcPan_valueY = 864f;
@@ -182,7 +182,7 @@ public partial class H_camera : MonoBehaviour
             if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (H_input.Invert_Y_axis) { Rot_X += H_input.Frame_delta[1].y * Rot_Speed; } else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; }
-                if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; } else { Rot_Z += H_input.Frame_delta[0].x * Rot_Speed; }
+                if (H_input.Invert_X_axis) { Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; } else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; }
             }
             float Z_LEFTMULTIPLY = 22f;
             float X_LEFTMULTIPLY = 17f;

@@ -262,20 +262,20 @@ public class H_camera : MonoBehaviour
                 else
                 {
                     PaningX += H_input.Frame_delta[0].y * Pan_Speed * cosZ + H_input.Frame_delta[0].x * Pan_Speed * sinZ;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cosZ - H_input.Frame_delta[1].y * Pan_Speed * sinZ;
+                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cosZ - H_input.Frame_delta[0].y * Pan_Speed * sinZ;
                 }
             }
             if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (Pan_2D)
                 {
-                    PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-                    PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+                    PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+                    PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                 }
                 else
                 {
-                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * cosZ + H_input.Frame_delta[0].x * Pan_Speed * sinZ;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cosZ - H_input.Frame_delta[1].y * Pan_Speed * sinZ;
+                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * cosZ + H_input.Frame_delta[1].x * Pan_Speed * sinZ;
+                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * cosZ - H_input.Frame_delta[1].y * Pan_Speed * sinZ;
                 }
             }
 
@@ -482,12 +482,12 @@ public class H_camera : MonoBehaviour
                 }
                 else
                 {
-                    Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
+                    Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
                 }
 
                 if (H_input.Invert_X_axis)
                 {
-                    Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+                    Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                 }
                 else
                 {
@@ -507,7 +507,7 @@ public class H_camera : MonoBehaviour
 
                 if (H_input.Invert_X_axis)
                 {
-                    Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+                    Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
                 }
                 else
                 {

@@ -144,24 +144,24 @@ public partial class H_camera : MonoBehaviour
                 if (this.Pan_2D)
                 {
                     this.PaningX -= H_input.Frame_delta[0].x * this.Pan_Speed;
-                    this.PaningY -= H_input.Frame_delta[1].y * this.Pan_Speed;
+                    this.PaningY -= H_input.Frame_delta[0].y * this.Pan_Speed;
                 }
                 else
                 {
-                    this.PaningX += H_input.Frame_delta[0].y * this.Pan_Speed * panSin + H_input.Frame_delta[1].x * this.Pan_Speed * panCos;
-                    this.PaningZ -= H_input.Frame_delta[1].x * this.Pan_Speed * panSin - H_input.Frame_delta[1].y * this.Pan_Speed * panCos;
+                    this.PaningX += H_input.Frame_delta[0].y * this.Pan_Speed * panSin + H_input.Frame_delta[0].x * this.Pan_Speed * panCos;
+                    this.PaningZ -= H_input.Frame_delta[0].x * this.Pan_Speed * panSin - H_input.Frame_delta[0].y * this.Pan_Speed * panCos;
                 }
             }
             if (this.Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
             {
                 if (this.Pan_2D)
                 {
-                    this.PaningX -= H_input.Frame_delta[0].x * this.Pan_Speed;
+                    this.PaningX -= H_input.Frame_delta[1].x * this.Pan_Speed;
                     this.PaningY -= H_input.Frame_delta[1].y * this.Pan_Speed;
                 }
                 else
                 {
-                    this.PaningX += H_input.Frame_delta[0].y * this.Pan_Speed * panSin + H_input.Frame_delta[0].x * this.Pan_Speed * panCos;
+                    this.PaningX += H_input.Frame_delta[1].y * this.Pan_Speed * panSin + H_input.Frame_delta[1].x * this.Pan_Speed * panCos;
                     this.PaningZ -= H_input.Frame_delta[1].x * this.Pan_Speed * panSin - H_input.Frame_delta[1].y * this.Pan_Speed * panCos;
                 }
             }
@@ -338,25 +338,6 @@ public partial class H_camera : MonoBehaviour
             {
                 if (H_input.Invert_Y_axis)
                 {
-                    this.Rot_X += H_input.Frame_delta[1].y * this.Rot_Speed;
-                }
-                else
-                {
-                    this.Rot_X -= H_input.Frame_delta[0].y * this.Rot_Speed;
-                }
-                if (H_input.Invert_X_axis)
-                {
-                    this.Rot_Z -= H_input.Frame_delta[0].x * this.Rot_Speed;
-                }
-                else
-                {
-                    this.Rot_Z += H_input.Frame_delta[1].x * this.Rot_Speed;
-                }
-            }
-            if (this.Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
-            {
-                if (H_input.Invert_Y_axis)
-                {
                     this.Rot_X += H_input.Frame_delta[0].y * this.Rot_Speed;
                 }
                 else
@@ -370,6 +351,25 @@ public partial class H_camera : MonoBehaviour
                 else
                 {
                     this.Rot_Z += H_input.Frame_delta[0].x * this.Rot_Speed;
+                }
+            }
+            if (this.Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
+            {
+                if (H_input.Invert_Y_axis)
+                {
+                    this.Rot_X += H_input.Frame_delta[1].y * this.Rot_Speed;
+                }
+                else
+                {
+                    this.Rot_X -= H_input.Frame_delta[1].y * this.Rot_Speed;
+                }
+                if (H_input.Invert_X_axis)
+                {
+                    this.Rot_Z -= H_input.Frame_delta[1].x * this.Rot_Speed;
+                }
+                else
+                {
+                    this.Rot_Z += H_input.Frame_delta[1].x * this.Rot_Speed;
                 }
             }
             float rotInputX = 1351f;
