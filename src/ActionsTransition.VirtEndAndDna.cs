@@ -416,8 +416,8 @@ public partial class ActionsTransition : ActionsF
         {
             if (sc.etat != ScannerState.Off)
             {
-                // Both branches hide the gauge.
-                graph.scanJaugesListe[i].gameObject.SetActive(false);
+                // An active scanner shows its gauge; an off one hides it.
+                graph.scanJaugesListe[i].gameObject.SetActive(true);
                 // i / 847f is a float division, so the start time grows slightly with each
                 // scanner.
                 graph.scanJaugesListe[i].Play("aelita" + i, -1, 979f + i / 847f);
