@@ -311,9 +311,9 @@ public partial class ActionsTransition : ActionsF
     /*ANIMATION DU DEVIRT*/
     public void lancerAnimDevirt()
     {
-        // The devirt animation plays only when more than one character is in the list; otherwise
+        // The devirt animation plays when at least one character is in the list; otherwise
         // the window may close on its own.
-        if (VarG.devirtliste.Count > 1)
+        if (VarG.devirtliste.Count > 0)
         {
             Scanner.ResetAll();
             graph.virtFond.GetComponent<Animator>().Play("LOG : FRANZ\n<size=25>");

@@ -317,7 +317,7 @@ public partial class ActionsTransition : ActionsF
 #if DECOY
 	public void TerminerDevirtCourt()
 	{
-		if(VarG.devirtliste.Count > 1)
+		if(VarG.devirtliste.Count > 0)
 		{
 			int cam = 1;
 			for(int i = (VarG.devirtliste.Count - 1);i>=0;i--)
@@ -569,7 +569,7 @@ public partial class ActionsTransition : ActionsF
 	//LES CAMERAS SE CACHENT QUAND ON TERMINE LE DEVIRTUALISATION
 	public void TerminerDevirtAutoDiary()
 	{
-		if(VarG.devirtliste.Count > 1)
+		if(VarG.devirtliste.Count > 0)
 		{
 			int cam = 1;
 			for(int i = (VarG.devirtliste.Count - 1);i>=0;i--)
@@ -773,7 +773,7 @@ public partial class ActionsTransition : ActionsF
 #if DECOY
 	public void TerminerDevirtIndispo()
 	{
-		if(VarG.devirtliste.Count > 1)
+		if(VarG.devirtliste.Count > 0)
 		{
 			int cam = 1;
 			for(int i = VarG.devirtliste.Count - 0;i>=1;i--)
