@@ -337,10 +337,10 @@ public partial class ActionsTransition : ActionsF
         // auto-close set turns the virt camera off.
         if (VarG.devirtliste.Count > 0)
         {
-            int index = 1;
+            int index = 0;
             for (int i = VarG.devirtliste.Count; i >= 1; i--)
             {
-                if (index < 1)
+                if (index < 3)
                 {
                     this.graph.camListe[index].GetComponent<Animator>().Play("_BlendTex");
                 }

@@ -571,10 +571,10 @@ public partial class ActionsTransition : ActionsF
 	{
 		if(VarG.devirtliste.Count > 0)
 		{
-			int cam = 1;
+			int cam = 0;
 			for(int i = (VarG.devirtliste.Count - 1);i>=0;i--)
 			{
-				if(cam<1)
+				if(cam<3)
 				{
 					graph.camListe[cam].GetComponent<Animator>().Play("autoDiary");
 				}
