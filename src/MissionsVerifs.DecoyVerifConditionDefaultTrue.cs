@@ -87,7 +87,7 @@ public partial class MissionsVerifs
 
 
         // ------------------------------------- Conditions pour Les Infranchissables --------------
-        else if (missionID == 0)
+        else if (missionID == 1)
         {
 
             // ####### étape 0

@@ -85,7 +85,7 @@ public partial class MissionsVerifs
 				}
 			}
 		}
-		else if (MissionsVerifs.missionID == 0)
+		else if (MissionsVerifs.missionID == 1)
 		{
 			if (MissionsVerifs.eA == 0)
 			{

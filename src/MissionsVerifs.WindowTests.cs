@@ -76,7 +76,7 @@ public partial class MissionsVerifs
 			}
 		}
 
-		else if (missionID == 0)
+		else if (missionID == 1)
 		{
 			if (eA == 0)
 			{
