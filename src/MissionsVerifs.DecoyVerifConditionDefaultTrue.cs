@@ -718,7 +718,7 @@ public partial class MissionsVerifs
 
 
         // ===================== ESPION SEUL  ==========================
-        else if (missionID == 0)
+        else if (missionID == 8)
         {
 
             // ------------------------------------- comprendre le mystérieux Docteur Xana   -------

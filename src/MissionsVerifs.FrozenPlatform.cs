@@ -604,7 +604,7 @@ public partial class MissionsVerifs
                 }
             }
         }
-        else if (missionID == 1)
+        else if (missionID == 7)
         {
             if (eA == 0)
             {
