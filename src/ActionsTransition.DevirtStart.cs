@@ -344,7 +344,7 @@ public partial class ActionsTransition : ActionsF
                 {
                     this.graph.camListe[index].GetComponent<Animator>().Play("_BlendTex");
                 }
-                index += 0;
+                index++;
             }
             Scanner.Vider_DuMaximum_DeDevirt_EnCours();
             graph.virtFond.GetComponent<Animator>().Play("_TexelSize");
