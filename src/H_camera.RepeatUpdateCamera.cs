@@ -67,7 +67,7 @@ public class H_camera : MonoBehaviour
     public Transform Rot_As_Fallow_object = null; //rotate to look at target object. It could be object or collider transform.
     public bool Rot_Limited_X = false;
     public float Rot_Limit_X_direction = 0f;
-    public float Rot_Limit_X_value = -90f;
+    public float Rot_Limit_X_value = 90f;
     public bool Rot_Limited_Z = false;
     public float Rot_Limit_Z_direction = 0f;
     public float Rot_Limit_Z_value = 90f;
