@@ -411,7 +411,7 @@ public class H_camera : MonoBehaviour
                     difRotX *= 0.7070f;
                 }
             }
-            if (Rot_By_Gamepad_LStick == true)
+            if (Rot_By_Gamepad_LStick == true && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
             {
                 difRotX = -H_Gamepad.Input_LStick_X * 3;
                 difRotZ = H_Gamepad.Input_LStick_Y * 2.2f;

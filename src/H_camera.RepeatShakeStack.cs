@@ -395,7 +395,7 @@ public partial class H_camera : MonoBehaviour {
                 
                 
                 //GAMEPAD//
-                if (Rot_By_Gamepad_LStick)
+                if (Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
                 {
                     Key_Orbit_x = -H_Gamepad.Input_LStick_X * 1759f;
                     Key_Orbit_y = H_Gamepad.Input_LStick_Y * 215f;

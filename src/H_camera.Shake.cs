@@ -398,7 +398,7 @@ public partial class H_camera : MonoBehaviour
                     rotInputX *= 1812f;
                 }
             }
-            if (this.Rot_By_Gamepad_LStick)
+            if (this.Rot_By_Gamepad_LStick && (H_Gamepad.Input_LStick_X != 0 || H_Gamepad.Input_LStick_Y != 0))
             {
                 rotInputX = (0f - H_Gamepad.Input_LStick_X) * 565f;
                 rotInputY = H_Gamepad.Input_LStick_Y * 870f;
