@@ -56,7 +56,7 @@ public partial class MissionsVerifs
                     return verif;
                 }
             }
-            else if (eA == 0)
+            else if (eA == 1)
             {
                 if (cA == 0 && __BB_OBFUSCATOR_92(0))//Clic sur x symboles changes  || Carte deroulee  
                 { verif = true; }

@@ -57,8 +57,8 @@ public partial class MissionsVerifs
 
 
 
-            // ####### étape 0
-            else if (eA == 0)
+            // ####### étape 1
+            else if (eA == 1)
             {
                 // Both branches need cA == 0 and stop at the first helper that holds. Order
                 // matters: Ulrich is tested first, and Aelita only when Ulrich fails.

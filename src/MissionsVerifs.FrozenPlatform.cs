@@ -50,7 +50,7 @@ public partial class MissionsVerifs
                     verif = IsScreenClosed(1);
                 }
             }
-            else if (eA == 0)
+            else if (eA == 1)
             {
                 if (cA == 0 && IsActionDone(0))
                 {

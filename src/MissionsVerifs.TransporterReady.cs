@@ -61,7 +61,7 @@ public partial class MissionsVerifs
 					MissionsVerifs.verif = MissionsVerifs.__BB_OBFUSCATOR_34(0);
 				}
 			}
-			else if (MissionsVerifs.eA == 0)
+			else if (MissionsVerifs.eA == 1)
 			{
 				if (MissionsVerifs.cA == 0 && MissionsVerifs.__BB_OBFUSCATOR_29(0))
 				{

@@ -48,7 +48,7 @@ public partial class MissionsVerifs
 					verif = isAgrandi(1);
 				}
 			}
-			else if(eA == 0)
+			else if(eA == 1)
 			{
 				if (cA == 0 && isMinimise(1))
 				{
