@@ -224,7 +224,7 @@ public partial class MissionsVerifs
                 else if (cA == 4)
                     MissionGestion.__BB_OBFUSCATOR_51();
             }
-            else if (eA == 5)
+            else if (eA == 6)
             {
                 if (cA == 0)//2 virts + aelita dans le lyoko
                 {

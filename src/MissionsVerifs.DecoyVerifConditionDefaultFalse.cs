@@ -260,7 +260,7 @@ public partial class MissionsVerifs {
                     MissionGestion.ConditionISDialogue();
                 }
             }
-            else if (eA == 0) {
+            else if (eA == 3) {
                 if (cA == 0) {
                     // Needs five or more virtualised warriors, with aelita among them.
                     if (VarG.virtliste.Count >= 5 && VarG.aelita.IsVirt()) {

@@ -325,7 +325,7 @@ public partial class MissionsVerifs
             }
 
             // ------------------------------------- Conditions pour SuperScan --------------
-            else if (eA == 5)
+            else if (eA == 6)
             {
                 if (cA == 0)
                 {

@@ -274,7 +274,7 @@ public partial class MissionsVerifs
           MissionGestion.VerifIsMoveIn();
         }
       }
-      else if(eA == 0)
+      else if(eA == 3)
       {
         if(cA == 0)
         {
