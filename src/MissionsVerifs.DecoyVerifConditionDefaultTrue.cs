@@ -696,8 +696,8 @@ public partial class MissionsVerifs
                 }
             }
 
-            // ####### étape 4
-            else if (eA == 4)
+            // ####### étape 3
+            else if (eA == 3)
             {
                 if (cA == 0 && Aelita_TPsurTerOuFormationCorrompue(-7))
                 {

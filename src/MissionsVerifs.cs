@@ -716,7 +716,7 @@ public partial class MissionsVerifs
 					verif = false;
 				}
 			}
-			else if (eA == 2)
+			else if (eA == 3)
 			{
 				if (cA == 0 && LYOKOIsRestoring(63))
 				{
