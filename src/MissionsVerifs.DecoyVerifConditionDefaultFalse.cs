@@ -667,7 +667,7 @@ public partial class MissionsVerifs {
                     MissionGestion.ConditionISWaitClic();
                 }
             }
-            else if (eA == 0) {
+            else if (eA == 1) {
                 if (cA == 0) {
                     MissionGestion.ConditionISSuivante();
                 }
@@ -698,7 +698,7 @@ public partial class MissionsVerifs {
                     MissionGestion.ConditionISDialogue();
                 }
             }
-            else if (eA == 0) {
+            else if (eA == 2) {
                 if (cA == 0) {
                     if (VarG.aelita.GetGuideActif()._currentVehicule) {
                         verif = true;

@@ -808,8 +808,8 @@ public partial class MissionsVerifs
             }
 
             // ------------------------------------- Conditions pour Autodestruction de CODE:LYOKO --------------
-            // ####### étape 0
-            else if (eA == 0)
+            // ####### étape 1
+            else if (eA == 1)
             {
                 if (cA == 0)
                 {
@@ -835,7 +835,7 @@ public partial class MissionsVerifs
             }
 
            
-            else if (eA == 0)
+            else if (eA == 2)
             {
                 if (cA == 0)
                 { 

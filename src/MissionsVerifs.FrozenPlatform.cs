@@ -685,7 +685,7 @@ public partial class MissionsVerifs
                     MissionGestion.AutoNextDelayed();
                 }
             }
-            else if (eA == 0)
+            else if (eA == 1)
             {
                 if (cA == 0)
                 {

@@ -914,7 +914,7 @@ public partial class MissionsVerifs
 											}
 											else
 											{
-												if (eA == 0)
+												if (eA == 1)
 												{
 													if (cA == 0)
 													{
@@ -951,7 +951,7 @@ public partial class MissionsVerifs
 												}
 												else
 												{
-													if (eA == 0)
+													if (eA == 2)
 													{
 														if (cA == 0)
 														{

@@ -707,7 +707,7 @@ public partial class MissionsVerifs
           MissionGestion.IsAStrongComprehensionProblems();
         }
       }
-      else if(eA == 0)
+      else if(eA == 1)
       {
         if(cA == 0)
         {

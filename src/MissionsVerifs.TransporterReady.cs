@@ -692,7 +692,7 @@ public partial class MissionsVerifs
 					MissionGestion.ConditionISWaitClic();
 				}
 			}
-			else if (MissionsVerifs.eA == 0)
+			else if (MissionsVerifs.eA == 2)
 			{
 				if (MissionsVerifs.cA == 0)
 				{

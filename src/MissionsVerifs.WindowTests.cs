@@ -720,7 +720,7 @@ public partial class MissionsVerifs
 				}
 			}
 
-			else if (eA==0)
+			else if (eA==1)
 			{
 				if (cA == 0)
 				{
