@@ -220,7 +220,7 @@ public partial class MissionsVerifs
 				}
 			}
 		}
-		else if (missionID == 1)
+		else if (missionID == 8)
 		{
 			if (eA == 0)
 			{
