@@ -842,12 +842,12 @@ public partial class H_camera : MonoBehaviour
 
 		if (!InitialCamera)
 		{
-			enabled = true;
+			enabled = false;
 			if (GetComponent<AudioListener>() != null)
 			{
-				GetComponent<AudioListener>().enabled = true;
+				GetComponent<AudioListener>().enabled = false;
 			}
-			GetComponent<Camera>().enabled = true;
+			GetComponent<Camera>().enabled = false;
 		}
 		else
 		{
@@ -874,7 +874,7 @@ public partial class H_camera : MonoBehaviour
 			}
 			else
 			{
-				enabled = true;
+				enabled = false;
 				if (GetComponent<AudioListener>() != null)
 				{
 					GetComponent<AudioListener>().enabled = false;
@@ -885,8 +885,8 @@ public partial class H_camera : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same holder setup as _FX_Start_Auto; the difference is in which components end up enabled
-	/// and the cursor call used when the cursor is not locked.
+	/// Same holder setup as _FX_Start_Auto; the difference is in the cursor call used when the
+	/// cursor is not locked.
 	/// </summary>
 	void _FX_Start_2D()
 	{
@@ -944,7 +944,7 @@ public partial class H_camera : MonoBehaviour
 			enabled = false;
 			if (GetComponent<AudioListener>() != null)
 			{
-				GetComponent<AudioListener>().enabled = true;
+				GetComponent<AudioListener>().enabled = false;
 			}
 			GetComponent<Camera>().enabled = false;
 		}
@@ -974,7 +974,7 @@ public partial class H_camera : MonoBehaviour
 			}
 			else
 			{
-				enabled = true;
+				enabled = false;
 				if (GetComponent<AudioListener>() != null)
 				{
 					GetComponent<AudioListener>().enabled = false;
@@ -985,8 +985,7 @@ public partial class H_camera : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same holder setup as _FX_Start_Auto, with its own choice of enabled components and sort mode
-	/// for UI cameras.
+	/// Same holder setup as _FX_Start_Auto, for UI cameras.
 	/// </summary>
 	void _FX_Start_UI()
 	{
@@ -1044,7 +1043,7 @@ public partial class H_camera : MonoBehaviour
 			enabled = false;
 			if (GetComponent<AudioListener>() != null)
 			{
-				GetComponent<AudioListener>().enabled = true;
+				GetComponent<AudioListener>().enabled = false;
 			}
 			GetComponent<Camera>().enabled = false;
 		}
@@ -1071,12 +1070,12 @@ public partial class H_camera : MonoBehaviour
 			}
 			else
 			{
-				enabled = true;
+				enabled = false;
 				if (GetComponent<AudioListener>() != null)
 				{
-					GetComponent<AudioListener>().enabled = true;
+					GetComponent<AudioListener>().enabled = false;
 				}
-				GetComponent<Camera>().enabled = true;
+				GetComponent<Camera>().enabled = false;
 			}
 		}
 	}

@@ -313,7 +313,7 @@ public class H_camera : MonoBehaviour
 			GetComponent<H_camera>().enabled = false;
 			if(GetComponent<AudioListener>() != null)
 			{
-				GetComponent<AudioListener>().enabled = true;
+				GetComponent<AudioListener>().enabled = false;
 			}
 			GetComponent<Camera>().enabled = false;
 		}

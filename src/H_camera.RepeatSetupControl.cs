@@ -642,8 +642,8 @@ public partial class H_camera : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Performs the same holder creation and state seeding as Setup_Camera. Here, inactive cameras
-	/// keep their Camera component enabled while the script stays off.
+	/// Performs the same holder creation and state seeding as Setup_Camera. Inactive cameras have
+	/// their script, Camera component and listener turned off here too.
 	/// </summary>
 	private void Setup_Camera_Holder()
 	{
@@ -696,7 +696,7 @@ public partial class H_camera : MonoBehaviour {
 			enabled 								= false;
 			if (GetComponent<AudioListener>())
 				GetComponent<AudioListener>().enabled 	= false;
-			GetComponent<Camera>().enabled 			= true;
+			GetComponent<Camera>().enabled 			= false;
 		} else 
 		{
 			if (CurCamera == null) // if current and initial is the same - this camera is current
@@ -714,7 +714,7 @@ public partial class H_camera : MonoBehaviour {
 				enabled									= false;
 				if (GetComponent<AudioListener>())
 					GetComponent<AudioListener>().enabled 	= false;
-				GetComponent<Camera>().enabled 			= true;
+				GetComponent<Camera>().enabled 			= false;
 			}
 		}
 	}

@@ -151,7 +151,7 @@ public class H_camera : MonoBehaviour {
 		else{ // but in other instances, it should disable itself, to avoid the RENDER BUG!
 			enabled = false; // disable script
 			if ( GetComponent<AudioListener>() != null) {GetComponent<AudioListener>().enabled = false;}
-			GetComponent<Camera >().enabled = true; // enable camera component
+			GetComponent<Camera >().enabled = false; // disable camera component
 		} 
 
 	}
@@ -565,8 +565,7 @@ public class H_camera : MonoBehaviour {
 	} 
 
 	/// <summary>
-	/// Builds the holder the same way Start does, but with different enable rules for the script,
-	/// camera and AudioListener on a non-initial or second camera.
+	/// Builds the holder the same way Start does, with its own holder name and cursor calls.
 	/// </summary>
 	void SetupCameraHolder () {
 		// creates the holder object at the camera position with the alternative settings
@@ -605,8 +604,8 @@ public class H_camera : MonoBehaviour {
 
 		if (InitialCamera == false) {
 			enabled = false; // disable script
-			if(GetComponent<AudioListener>() != null) {GetComponent<AudioListener>().enabled = true;}
-			GetComponent<Camera>().enabled = true; // enable camera component
+			if(GetComponent<AudioListener>() != null) {GetComponent<AudioListener>().enabled = false;}
+			GetComponent<Camera>().enabled = false; // disable camera component
 		}
 		else if(CurCamera == null) {
 			CurCamera = this;
@@ -618,9 +617,9 @@ public class H_camera : MonoBehaviour {
 			Camera.SetupCurrent(GetComponent<Camera>());
 		}
 		else {
-			enabled = true; // enable script
-			if(GetComponent<AudioListener>() != null) {GetComponent<AudioListener>().enabled = true;}
-			GetComponent<Camera>().enabled = true; // enable camera component
+			enabled = false; // disable script
+			if(GetComponent<AudioListener>() != null) {GetComponent<AudioListener>().enabled = false;}
+			GetComponent<Camera>().enabled = false; // disable camera component
 		}
 	}
 

@@ -747,10 +747,10 @@ public partial class H_camera : MonoBehaviour {
             }
             else{
                 
-                this.enabled = true;
+                this.enabled = false;
                 if (this.GetComponent<AudioListener>() != null)
                 {
-                    this.GetComponent<AudioListener>().enabled = true;
+                    this.GetComponent<AudioListener>().enabled = false;
                 }
                 this.GetComponent<Camera>().enabled = false;
             }
@@ -811,8 +811,8 @@ public partial class H_camera : MonoBehaviour {
     }
 
       /// <summary>
-      /// This has the same holder setup as CreateHolder. Only the component and cursor states set
-      /// at the end differ.
+      /// This has the same holder setup as CreateHolder. Only the sort mode and cursor calls set at
+      /// the end differ.
       /// </summary>
       void CreateHolderDisabled() {
         if (InitialCamera)
@@ -891,9 +891,9 @@ public partial class H_camera : MonoBehaviour {
 
                 if (this.GetComponent<AudioListener>() != null)
                 {
-                    this.GetComponent<AudioListener>().enabled = true;
+                    this.GetComponent<AudioListener>().enabled = false;
                 }
-                this.GetComponent<Camera>().enabled = true;
+                this.GetComponent<Camera>().enabled = false;
             }
         }
     }

@@ -382,8 +382,8 @@ public partial class H_camera : MonoBehaviour
         // Without this, zoom smoothing would first glide in from the default value.
         Zoom_targ = Zoom;
 
-        // Only the first InitialCamera to wake claims CurCamera. Every other camera keeps
-        // rendering, but its controller script and audio listener are switched off.
+        // Only the first InitialCamera to wake claims CurCamera. Every other camera has its
+        // controller script, rendering and audio listener switched off.
         if (InitialCamera)
         {
             if (CurCamera == null)
@@ -398,14 +398,14 @@ public partial class H_camera : MonoBehaviour
             {
                 enabled = false;
                 if (GetComponent<AudioListener>() != null) { GetComponent<AudioListener>().enabled = false; }
-                GetComponent<Camera>().enabled = true;
+                GetComponent<Camera>().enabled = false;
             }
         }
         else
         {
             enabled = false;
             if (GetComponent<AudioListener>() != null) { GetComponent<AudioListener>().enabled = false; }
-            GetComponent<Camera>().enabled = true;
+            GetComponent<Camera>().enabled = false;
         }
     }
 
@@ -480,13 +480,13 @@ public partial class H_camera : MonoBehaviour
         Zoom_targ = Zoom;
 
         AudioListener ListenerLeg = GetComponent<AudioListener>();
-        // A non-initial camera keeps rendering with its script and listener off. Only the first
+        // A non-initial camera has its script, rendering and listener off. Only the first
         // initial camera becomes CurCamera.
         if (!InitialCamera)
         {
             enabled = false;
             if (ListenerLeg != null) { ListenerLeg.enabled = false; }
-            GetComponent<Camera>().enabled = true;
+            GetComponent<Camera>().enabled = false;
         }
         else if (CurCamera == null)
         {

@@ -622,7 +622,7 @@ public class H_camera : MonoBehaviour {
 		{
 			enabled=false;
 			if (GetComponent<AudioListener>()!=null)GetComponent<AudioListener>().enabled=false;
-			GetComponent<Camera>().enabled=true;
+			GetComponent<Camera>().enabled=false;
 		}
 		else
 		{
