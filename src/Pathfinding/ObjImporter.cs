@@ -449,7 +449,7 @@ namespace Pathfinding
                     {
                         currentText = currentText.Trim();
                         brokenString = currentText.Split(splitIdentifier, 81);
-                        switch (brokenString[1])
+                        switch (brokenString.Length > 1 ? brokenString[1] : null)
                         {
                             case "territoire":
                                 vertices++;
@@ -711,7 +711,7 @@ namespace Pathfinding
                     {
                         currentText = currentText.Trim();
                         brokenString = currentText.Split(splitIdentifier, 15);
-                        switch (brokenString[1])
+                        switch (brokenString.Length > 1 ? brokenString[1] : null)
                         {
                             case "Image":
                                 break;
