@@ -118,8 +118,8 @@ public partial class H_camera : MonoBehaviour {
 	
 #if DECOY
 	/// <summary>
-	/// Runs the same pivot setup as Initialize, but with its own pivot names, local rotation,
-	/// cursor calls and enable flags.
+	/// Runs the same pivot setup as Initialize, but with its own pivot names, local rotation and
+	/// cursor calls.
 	/// </summary>
 	void Initialize2() {   
 		
@@ -191,7 +191,7 @@ public partial class H_camera : MonoBehaviour {
 				enabled=false;
 				
 				if(GetComponent<AudioListener>()!=null) {
-					GetComponent<AudioListener>().enabled=true;
+					GetComponent<AudioListener>().enabled=false;
 				}
 				
 				GetComponent<Camera>().enabled=false;
@@ -249,13 +249,13 @@ public partial class H_camera : MonoBehaviour {
 		Zoom_targ=Zoom;
 		
 		if(!InitialCamera) {
-			enabled=true;
+			enabled=false;
 			
 			if(GetComponent<AudioListener>()!=null) {
 				GetComponent<AudioListener>().enabled=false;
 			}
 			
-			GetComponent<Camera>().enabled=true;
+			GetComponent<Camera>().enabled=false;
 		
 		} else {
 			if(CurCamera==null) {
@@ -272,10 +272,10 @@ public partial class H_camera : MonoBehaviour {
 				
 				Camera.SetupCurrent(GetComponent<Camera>());
 			} else {
-				enabled=true;
+				enabled=false;
 				
 				if(GetComponent<AudioListener>()!=null) {
-					GetComponent<AudioListener>().enabled=true;
+					GetComponent<AudioListener>().enabled=false;
 				}
 				
 				GetComponent<Camera>().enabled=false;
@@ -343,7 +343,7 @@ public partial class H_camera : MonoBehaviour {
 	
 #if DECOY
 	/// <summary>
-	/// Runs the same pivot setup, with its own names, rotation and enable flags.
+	/// Runs the same pivot setup, with its own names and rotation.
 	/// </summary>
 	void Initialize4() {
 		
@@ -388,13 +388,13 @@ public partial class H_camera : MonoBehaviour {
 		Zoom_targ=Zoom;
 		
 		if(!InitialCamera) {
-			enabled=true;
+			enabled=false;
 			
 			if(GetComponent<AudioListener>()!=null) {
 				GetComponent<AudioListener>().enabled=false;
 			}
 			
-			GetComponent<Camera>().enabled=true;
+			GetComponent<Camera>().enabled=false;
 		} else {
 			if(CurCamera==null) {
 				CurCamera=this;
@@ -416,7 +416,7 @@ public partial class H_camera : MonoBehaviour {
 					GetComponent<AudioListener>().enabled=false;
 				}
 				
-				GetComponent<Camera>().enabled=true;
+				GetComponent<Camera>().enabled=false;
 			}
 		}
 	}
@@ -424,7 +424,7 @@ public partial class H_camera : MonoBehaviour {
 	
 #if DECOY
 	/// <summary>
-	/// Runs the same pivot setup, with its own names, rotation and enable flags.
+	/// Runs the same pivot setup, with its own names and rotation.
 	/// </summary>
 	void Initialize5() {   
 		
@@ -473,10 +473,10 @@ public partial class H_camera : MonoBehaviour {
 			enabled=false;
 			
 			if(GetComponent<AudioListener>()!=null) {
-				GetComponent<AudioListener>().enabled=true;
+				GetComponent<AudioListener>().enabled=false;
 			}
 			
-			GetComponent<Camera>().enabled=true;
+			GetComponent<Camera>().enabled=false;
 		
 		} else {
 			if(CurCamera==null) {

@@ -688,8 +688,8 @@ public partial class H_camera : MonoBehaviour
         }
         // Zoom_targ starts at Zoom for the same reason.
         this.Zoom_targ = this.Zoom;
-        // Only the first initial camera becomes CurCamera; later ones and non-initial cameras get
-        // their own enable settings here.
+        // Only the first initial camera becomes CurCamera; later ones and non-initial cameras are
+        // switched off here.
         if (!this.InitialCamera)
         {
             base.enabled = false;
@@ -697,7 +697,7 @@ public partial class H_camera : MonoBehaviour
             {
                 base.GetComponent<AudioListener>().enabled = false;
             }
-            base.GetComponent<Camera>().enabled = true;
+            base.GetComponent<Camera>().enabled = false;
         }
         else if (H_camera.CurCamera == null)
         {
@@ -720,7 +720,7 @@ public partial class H_camera : MonoBehaviour
             {
                 base.GetComponent<AudioListener>().enabled = false;
             }
-            base.GetComponent<Camera>().enabled = true;
+            base.GetComponent<Camera>().enabled = false;
         }
     }
 #endif
